@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using KwSql;
+using DataBase;
+
+namespace IxvaTo.mod_api
+{
+    internal class CApiFinish
+    {
+        public static void ReadOrders(ref string orderid, ref DateTime order, ref DateTime dbData)
+        {
+            DataTable dataTable = null;
+
+            try
+            {
+                // Any failure reading ORDERS_SAX, like an empty result, falls back to ORD.
+                dataTable = Basic.ExecuteDataTable("SELECT * FROM ORDERS_SAX");
+            }
+            catch
+            {
+            }
+
+            if(dataTable == null || dataTable.Rows.Count == 0)
+            {
+                dataTable = Basic.ExecuteDataTable("SELECT * FROM ORD");
+            }
+
+            // Throws if the fallback table is also empty; only the first row is read.
+            orderid = dataTable.Rows[0]["ORDERID"].ToString();
+            order = Convert.ToDateTime(dataTable.Rows[0]["ORDERDATE"]);
+            dbData = Convert.ToDateTime(dataTable.Rows[0]["DAY_DATE"]);
+        }
+
+        public static void WriteOrders(string id)
+        {
+            int num = 0;
+
+            try
+            {
+                Command command = new Command("INSERT INTO ORDERS_SAX (ORDERID) VALUES (@ID)");
+                command.AddParameter("ID", SqlDbType.NVarChar, id);
+                num = Basic.ExecuteNonQuery(command);
+            }
+            catch
+            {
+            }
+
+            // ORD is updated only after the ORDERS_SAX insert reports affected rows; a failed
+            // insert leaves ORD untouched.
+            if(num != 0)
+            {
+                Command command2 = new Command("UPDATE ORD SET ORDERID = @ID");
+                command2.AddParameter("ID", SqlDbType.NVarChar, id);
+                num = Basic.ExecuteNonQuery(command2);
+            }
+        }
+    }
+}
