@@ -529,6 +529,7 @@ namespace IxvaTo.mod_rezerwacje
             this.grafikView1.ReservationPeriodChange += new System.EventHandler<EvneRel.ReservationEventArgs>(this.grafikView1_ReservationPeriodChanging);
             this.grafikView1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grafikView1_MouseMove);
             this.grafikView1.StartDateChange += new EvneRel.DateEventHandle(this.SetDateToday);
+            this.grafikView1.ResolveRezerwacje += new EvneRel.ResolveRezerwacjeEventHandler(this.grafikView1_ResolveReservations);
             this.grafikView1.MouseHover += new System.EventHandler(this.label17_Click);
             // 
             // toolTip1
