@@ -57,6 +57,13 @@ namespace IxvaTo
 		public static string ObjectName = @"Uprawnienia";
 		public static int accessID = 0;
 
+		public AdminAcessForm()
+		{
+			bs_Users = new BindingSource();
+			bs_Profiles = new BindingSource();
+			InitializeComponent();
+		}
+
 		private void AdminUserForm_Load(object sender, EventArgs e)
 		{
 			// Only this user type gets the insert, edit and delete links and icons. Everyone else

@@ -138,6 +138,11 @@ namespace IxvaTo
         private bool starter=true;
         private string pomocniczaNazwa;
 
+        public AsortymentList()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// denominator is set only when gross prices are calculated. Otherwise it stays null and
         /// amounts are formatted with the general format, without rounding to four places.

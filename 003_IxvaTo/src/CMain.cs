@@ -10,6 +10,14 @@ namespace IxvaTo
         }
 
         /// <summary>
+        /// Defaults of Settings.Pozostale until config.ini says otherwise: a Polish program for
+        /// Poland.
+        /// </summary>
+        public static string proglang = "pl";
+        public static string language = "PL";
+        public static string country = "Poland";
+
+        /// <summary>
         /// Looks up texts in the IxvaTo.ResourcesTranslations resources embedded in this assembly.
         /// </summary>
         private static ResourceManager rm = new ResourceManager("IxvaTo.ResourcesTranslations", typeof(CMain).Assembly);

@@ -329,10 +329,35 @@ namespace IxvaTo
 		private CheckBox printerCheckBox8;
 		private Label printerLabel2;
 		private TextBox printerTextBox3;
+		private Label numberingHintLabel;
+		private Label numberingLabel;
+		private Label numberingUnitLabel;
+		private Label noteLabel1;
+		private Label noteLabel2;
+		private Label noteLabel3;
+		private Label noteLabel4;
+		private Label noteLabel5;
+		private Label noteLabel6;
+		private Label noteLabel7;
+		private Label noteLabel8;
+		private Label addressCityLabel;
+		private Label addressPhoneLabel;
+		private Label addressFaxLabel;
+		private Label addressEmailLabel;
+		private PictureBox usersPictureBox;
+		private Label vatZeroDescriptionLabel;
+		private Label vatZeroLabel;
+		private Label label7;
+		private CheckBox checkDofinansowanie;
 
 		static ConfigForm()
 		{
 			database = DataBase.Basic;
+		}
+
+		public ConfigForm()
+		{
+			InitializeComponent();
 		}
 
 		/// <summary>

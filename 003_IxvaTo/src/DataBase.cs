@@ -40,12 +40,27 @@ namespace IxvaTo {
             }
         }
 
+        /// <summary>
+        /// Nothing opens a separate handle for the admin tables, so until one is set this is the main database.
+        /// </summary>
         public static CAbstractDataBase Galica {
             get {
-                return _dbGalica;
+                return _dbGalica ?? _dbBasic;
             }
             set {
                 _dbGalica = value;
+            }
+        }
+
+        /// <summary>
+        /// The reservation-list tables (dziennik, spisRezerwacji, CIxvaToAccess) live with the admin tables: the same handle as Galica.
+        /// </summary>
+        public static CAbstractDataBase Cyrerex {
+            get {
+                return Galica;
+            }
+            set {
+                Galica = value;
             }
         }
     }

@@ -641,7 +641,7 @@ namespace IxvaTo
         {
             // The extra booking data is loaded only when both keys pass the check for a saved
             // group.
-            if (client != null && currentGroup.GrupaID != 0 && otherReservation.SprawdzKlucze(firstKeyBox.Text, reservationPinBox.Text) )
+            if (client != null && currentGroup.GrupaID != 0 && otherReservation.CheckKeys(firstKeyBox.Text, reservationPinBox.Text) )
             {
                 otherReservation = new mod_rezerwacje.CRezInne(firstKeyBox.Text, reservationPinBox.Text, currentGroup.GrupaID, true, true);
                 field1Box.Text = otherReservation.rin_pole1;

@@ -1,8 +1,7 @@
 namespace IxvaTo
 {
-    using DataBase;
+    using static IxvaTo.DataBase;
     using KwSql;
-    using IxvaTo.mod_infobd;
     using IxvaTo.mod_klienci;
     using IxvaTo.mod_pokoje;
     using IxvaTo.mod_rezerwacje;

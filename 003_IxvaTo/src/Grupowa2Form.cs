@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using KwSql;
-using DataBase;
+using static IxvaTo.DataBase;
 using IxvaTo.mod_klienci;
 using IxvaTo.mod_pokoje;
 

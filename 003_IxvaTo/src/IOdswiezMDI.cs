@@ -1,16 +1,23 @@
 using System.Windows.Forms;
-using IxvaTo.DataAccessLayer;
-using IxvaTo.DataAccessLayer.SQL.CkwRepository;
-using IxvaTo.Climatek.Controller;
-using IxvaTo.Climatek.Client.Standard;
-using IxvaTo.PluginLib.intr;
 
 namespace IxvaTo
 {
     /// <summary>
     /// Contract for forms that can be told to reload their contents through Odswiez.
     /// </summary>
-    interface IOdswiezMDI
+    interface IOdswiezMDI : MelriNia.IRefreshMdi
+    {
+        void Odswiez();
+    }
+}
+
+namespace IxvaTo.MelriNia
+{
+    /// <summary>
+    /// The same contract under the name MDIFaktury and MDIParent use; every IOdswiezMDI form is one
+    /// too, so a change of hotel refreshes them all.
+    /// </summary>
+    interface IRefreshMdi
     {
         void Odswiez();
     }

@@ -21,6 +21,10 @@ namespace IxvaTo
 		static MDIKlienci()
 		{
 		}
+		public MDIKlienci()
+		{
+			InitializeComponent();
+		}
 		private void MDIKlienci_Load(object sender, EventArgs e)
 		{
 			GetKlient();

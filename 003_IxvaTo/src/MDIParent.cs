@@ -198,6 +198,20 @@ namespace IxvaTo
             commit = true;
         }
 
+        /// <summary>
+        /// The database already passed the version check in Load, so its version is the one this
+        /// build expects. Plug-ins are loaded once the tool strip exists for their buttons.
+        /// </summary>
+        public MDIParent()
+        {
+            instance = this;
+            httpWeb = new VelveNia.IxvaTo.CHttpWeb();
+            backupOnLine = new IxvaTo.mod_main.BackupOnLine();
+            versionServer = IxvaTo.mod_start.BazaDanych.versjaAktualna;
+            InitializeComponent();
+            LoadPlugins();
+        }
+
         #endregion MDIParent
 
         #region Form
@@ -1506,7 +1520,7 @@ namespace IxvaTo
         /// </summary>
         private void tsm_statystyki_Click(object sender, EventArgs e)
         {
-            IxvaTo.Mod_Statystyki.MDIStatystyki stat = IxvaTo.Mod_Statystyki.MDIStatystyki.Instance();
+            IxvaTo.mod_statystyki.MDIStatystyki stat = IxvaTo.mod_statystyki.MDIStatystyki.Instance();
             if (stat != null)
             {
                 stat.MdiParent = this;
@@ -1710,6 +1724,53 @@ namespace IxvaTo
         public KwSql.CAbstractDataBase DataBaseBasic
         {
             get { return DataBase.Basic; }
+            set { DataBase.Basic = value; }
+        }
+
+        /// <summary>
+        /// The logged-in user as the plug-ins see it.
+        /// </summary>
+        public CUser CUser
+        {
+            get { return new CUser { UserID = IxvaTo.mod_user.UserLoginForm.UserID, UserName = IxvaTo.mod_user.UserLoginForm.UserName, Name = IxvaTo.mod_user.UserLoginForm.UserName }; }
+        }
+
+        /// <summary>
+        /// Both give the vat_id of the KOS_VAT rate marked vat_domyslny (0 when none is marked).
+        /// </summary>
+        public int VatPosilki
+        {
+            get { return VatDomyslny(); }
+        }
+
+        public int VatNocleg
+        {
+            get { return VatDomyslny(); }
+        }
+
+        private static int VatDomyslny()
+        {
+            if (IxvaTo.MelriNia.CVAT.TabVat != null)
+                foreach (DataRow dr in IxvaTo.MelriNia.CVAT.TabVat.Rows)
+                    if (dr["vat_domyslny"] != DBNull.Value && Convert.ToBoolean(dr["vat_domyslny"]))
+                        return Convert.ToInt32(dr["vat_id"]);
+            return 0;
+        }
+
+        /// <summary>
+        /// The interface form of KlienciFormShowDialog2: the same fields go through a CKlient2.
+        /// </summary>
+        public bool KlienciFormShowDialog(IKlient cKlient)
+        {
+            CKlient2 k = new CKlient2(cKlient._KlientID) { Nazwisko = cKlient.Nazwisko, Adres = cKlient.Adres, Email = cKlient.Email, Telefon = cKlient.Telefon };
+            if (!KlienciFormShowDialog2(k))
+                return false;
+            cKlient._KlientID = k.KlientID;
+            cKlient.Nazwisko = k.Nazwisko;
+            cKlient.Adres = k.Adres;
+            cKlient.Email = k.Email;
+            cKlient.Telefon = k.Telefon;
+            return true;
         }
 
         private void pluginButton_Click(object sender, EventArgs e)
@@ -1729,7 +1790,7 @@ namespace IxvaTo
         /// Edits a plug-in client in the standard client form. The plug-in object is updated,
         /// including the possibly new ID, only when the user confirms with OK.
         /// </summary>
-        public bool KlienciFormShowDialog(IxvaTo.PlugIn.CKlient cKlient)
+        public bool KlienciFormShowDialog2(IxvaTo.PlugIn.CKlient2 cKlient)
         {
             IxvaTo.mod_klienci.CKlient klient = new IxvaTo.mod_klienci.CKlient(cKlient.KlientID);
             klient.nazwisko = cKlient.Nazwisko;

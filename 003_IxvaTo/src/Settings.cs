@@ -353,9 +353,6 @@ public class Settings {
         public static string backupOnLine = Application.StartupPath;
         public static string ratePlanID = "0";
         public static string ReklamaTytul = "0";
-        /// <summary>
-        /// Saved with ToString, but Read() assigns the raw string from ReadValue to this int field.
-        /// </summary>
         public static int ReklamaZamkniec = 0;
     }
 

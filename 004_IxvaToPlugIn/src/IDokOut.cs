@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using IxvaTo.PlugIn;
-using CKWSQL;
+using KwSql;
 namespace IxvaTo.PlugIn
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using CKWSQL;
+using KwSql;
 namespace IxvaTo.PlugIn
 {
     /// <summary>

@@ -293,6 +293,12 @@ namespace PluginAgroBooking
             get { return this._Version; }
         }
 
+        // Wtyczka nie obsługuje płatności.
+        public bool Payment
+        {
+            get { return false; }
+        }
+
         public string NazwaPomInt
         {
             get { return ""; }

@@ -39,6 +39,12 @@ namespace PluginPririLio
         // _PomStr, _PomInt, _PomBool to kodfiguracja dla grupy (kilku) portali
         // (np. kodfiguracje do np. do operatorów) obłsugiwanych przez ten plugin
 
+        // Wtyczka nie obsługuje płatności.
+        public bool Payment
+        {
+            get { return false; }
+        }
+
         public string NazwaPomInt
         {
             get { return ""; }

@@ -192,6 +192,7 @@ namespace PluginYieldPlanet
                 requestBody.Credentials = userCredentials;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.GetPropertiesResponse ret = cManager.GetProperties(requestBody);
 
@@ -219,6 +220,7 @@ namespace PluginYieldPlanet
                 requestBody.Credentials = userCredentials;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
                 
                 PluginYieldPlanet.com.yieldplanet.GetPropertiesResponse ret = cManager.GetProperties(requestBody);
                 
@@ -258,6 +260,7 @@ namespace PluginYieldPlanet
                 getRatePlans.Credentials = hotelCredentials;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.GetRatePlansResponse ret = cManager.GetRatePlans(getRatePlans);
                 
@@ -298,6 +301,7 @@ namespace PluginYieldPlanet
                 getRooms.Credentials = hotelCredentials;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.GetRoomsResponse ret = cManager.GetRooms(getRooms);
 
@@ -342,6 +346,7 @@ namespace PluginYieldPlanet
                 setRate.Allotment = (byte)available;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.SetRateResponse ret = cManager.SetRate(setRate);
 
@@ -377,6 +382,7 @@ namespace PluginYieldPlanet
                 setRate.Price = price;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.SetRateResponse ret = cManager.SetRate(setRate);
 
@@ -409,6 +415,7 @@ namespace PluginYieldPlanet
                 getRateInfo.RoomId = int.Parse(roomType);
                 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.GetRateInfoResponse ret = cManager.GetRateInfo(getRateInfo);
 
@@ -460,6 +467,7 @@ namespace PluginYieldPlanet
                 setRate.Price = price;
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.SetRateResponse ret = cManager.SetRate(setRate);
 
@@ -502,6 +510,7 @@ namespace PluginYieldPlanet
                 _err = dtTo.ToShortDateString();
 
                 PluginYieldPlanet.com.yieldplanet.ChannelManager cManager = new PluginYieldPlanet.com.yieldplanet.ChannelManager();
+                cManager.Url = _url;
 
                 PluginYieldPlanet.com.yieldplanet.GetOrdersResponse ret = cManager.GetOrders(getOrders);
 

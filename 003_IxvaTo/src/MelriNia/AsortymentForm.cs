@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using KwSql;
-using KWSQL;
 
 namespace IxvaTo.MelriNia
 {
@@ -52,6 +51,12 @@ namespace IxvaTo.MelriNia
 		public AsortymentForm()
 		{
 			InitializeComponent();
+		}
+
+		public AsortymentForm(DataRowView editedDRV, bool addMode) : this()
+		{
+			_editedDRV = editedDRV;
+			_addMode = addMode;
 		}
 
 		private void AsortymentForm_Load(object sender, EventArgs e)

@@ -1,9 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using KwSql;
-using KW_DAL;
 using IxvaTo.MelriNia;
-using KWSQL;
 
 namespace IxvaTo.MelriNia
 {

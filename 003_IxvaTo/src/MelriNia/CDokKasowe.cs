@@ -1,7 +1,7 @@
 namespace IxvaTo.MelriNia
 {
     using KwSql;
-    using IxvaTo.DataBase;
+    using static IxvaTo.DataBase;
     using IxvaTo.mod_rezerwacje;
     using System;
     using System.Collections.Generic;
@@ -39,6 +39,12 @@ namespace IxvaTo.MelriNia
         private IxvaTo.mod_klienci.CKlient klient;
         public int dks_pole_rez_id;
         private static System.Resources.ResourceManager resourceManager;
+        // The register of a type pair (cash KP/KW or bank BP/BW) in this hotel, newest document first.
+        private const string Rejestr = " WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC";
+        private const string Wstaw = "INSERT INTO KaSa.dbo.DOKKAS (dks_typ, dks_nr, dks_nrpelny, dks_dodok_id, dks_dataplat, dks_user_id, dks_klient_id, dks_platnosc1_id, dks_waluta, dks_walutakurs, dks_kwota, dks_saldo, dks_rez_id, dks_rezgrup_id, dks_pole_rez_id, dks_tytul, dks_hotel_id) " +
+            "VALUES (@_dks_typ, @_dks_nr, @_dks_nrpelny, @_dks_dodok_id, @_dks_dataplat, @_dks_user_id, @_dks_klient_id, @_dks_platnosc1_id, @_dks_waluta, @_dks_walutakurs, @_dks_kwota, @_dks_saldo, @_dks_rez_id, @_dks_rezgrup_id, @_dks_pole_rez_id, @_dks_tytul, @_hotel_id)";
+        private const string Popraw = "UPDATE KaSa.dbo.DOKKAS SET dks_typ = @_dks_typ, dks_nr = @_dks_nr, dks_nrpelny = @_dks_nrpelny, dks_dodok_id = @_dks_dodok_id, dks_dataplat = @_dks_dataplat, dks_user_id = @_dks_user_id, dks_klient_id = @_dks_klient_id, dks_platnosc1_id = @_dks_platnosc1_id, " +
+            "dks_waluta = @_dks_waluta, dks_walutakurs = @_dks_walutakurs, dks_kwota = @_dks_kwota, dks_saldo = @_dks_saldo, dks_rez_id = @_dks_rez_id, dks_rezgrup_id = @_dks_rezgrup_id, dks_pole_rez_id = @_dks_pole_rez_id, dks_tytul = @_dks_tytul WHERE dks_id = @_dks_id";
         public bool oblNetto = true;
         public bool oblKlient = true;
         private string dodatkowyOpis = "";
@@ -67,6 +73,18 @@ namespace IxvaTo.MelriNia
             }
             this.UstawRodzaj();
             this.Dks_dataplat = this.dataPlatnosci;
+        }
+
+        /// <summary>
+        /// A new document for a reservation, a group or a camping stay (pole_rez_id). The amount
+        /// is given as a positive sum; KW and BW store it as a payout, below zero.
+        /// </summary>
+        public CDokKasowe(DokKasTyp dokKasTyp, decimal kwota, CRezerwacja cRez, CGrupowa cGru, int pole_rez_id) : this(dokKasTyp)
+        {
+            this.dks_kwota = ((dokKasTyp == DokKasTyp.KW) || (dokKasTyp == DokKasTyp.BW)) ? -Math.Abs(kwota) : Math.Abs(kwota);
+            this.cRezerwacja = cRez;
+            this.cGrupowa = cGru;
+            this.dks_pole_rez_id = pole_rez_id;
         }
 
         /// <summary>
@@ -319,7 +337,7 @@ namespace IxvaTo.MelriNia
             // one. When no rows come back, numbering starts at 1.
             if (this.numer == 0)
             {
-                cmdText = "dbo.[@OnDokKasaNowyNrLicz]";
+                cmdText = "SELECT TOP 1 dks_nr FROM KaSa.dbo.DOKKAS WHERE dks_typ = @_typ AND dks_dataplat >= @_wyszuk_od AND dks_dataplat < @_wyszuk_do AND dks_hotel_id = @_hotel_id ORDER BY dks_nr DESC";
                 command = new KwSql.Command(cmdText);
                 command.AddParameter("_typ", SqlDbType.Int, (int) this.dks_typ);
                 if (this.numeracjaMiesieczna)
@@ -359,7 +377,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = "KaSa.dbo.[@OnDokKasaZapisz]";
+                    cmdText = "SELECT TOP 1 dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
                 }
                 command = new KwSql.Command(cmdText);
                 // Cash documents (KP, KW) share one running balance and bank documents (BP, BW)
@@ -389,11 +407,11 @@ namespace IxvaTo.MelriNia
                 // and another for any other date.
                 if (this.dataPlatnosci.Date == System.DateTime.Today)
                 {
-                    cmdText = "dbo.[@OnDokKasaZapisz3]";
+                    cmdText = Wstaw;
                 }
                 else
                 {
-                    cmdText = "dbo.[@OnDokKasaZapisz4]";
+                    cmdText = Wstaw;
                 }
             }
             else
@@ -405,7 +423,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = "dbo.[@OnDokKasaZapisz2]";
+                    cmdText = "SELECT TOP 1 dks_id FROM KaSa.dbo.DOKKAS" + Rejestr;
                 }
                 command = new KwSql.Command(cmdText);
                 if ((this.dks_typ == DokKasTyp.KP) || (this.dks_typ == DokKasTyp.KW))
@@ -437,7 +455,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = "dbo.[@OnDokKasaZapisz6]";
+                    cmdText = Popraw;
                 }
                 // On edit the stored running balance is adjusted by the change in amount only.
                 // Example: saldoOld 500, kwotaOld 120, new dks_kwota 150 gives 500 - 120 + 150 =
@@ -683,7 +701,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "EXEC KaSa.dbo.[@OnKwdokGetTableKas2] @_typ, @_typ2, @_data_od, @_data_do, @_hotel_id";
+                cmdText = "SELECT * FROM KaSa.dbo.DOKKAS WHERE dks_typ IN (@_typ, @_typ2) AND dks_dataplat >= @_data_od AND dks_dataplat < @_data_do AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id";
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_typ", SqlDbType.Int, (int) dks_typ);
@@ -748,14 +766,14 @@ namespace IxvaTo.MelriNia
 
         public static DataTable Raport1(System.DateTime DataS, System.DateTime DataK, int user_id, DokKasTyp dokKasTyp)
         {
-            string cmdText = "EXEC KaSa.dbo.[@OnKwdokKasaRap2] @_data_od = @_data_od, @_data_do = @_data_do";
+            string cmdText = "SELECT * FROM KaSa.dbo.DOKKAS WHERE dks_dataplat >= @_data_od AND dks_dataplat < @_data_do";
             // The _user_id argument appears in the call text only when a user is given. With 0,
             // the parameter is attached but not referenced.
             if (user_id != 0)
             {
-                cmdText = cmdText + ", @_user_id = @_user_id";
+                cmdText = cmdText + " AND dks_user_id = @_user_id";
             }
-            cmdText = cmdText + ", @_dks_typ = @_dks_typ, @_hotel_id = @_hotel_id";
+            cmdText = cmdText + " AND dks_typ IN (@_dks_typ, @_dks_typ + 1) AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id";
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_data_od", SqlDbType.DateTime, DataS);
             // An end date at midnight is treated as a whole day, so one day is added. Any end time
@@ -788,7 +806,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "EXEC KaSa.dbo.[@OnKwdokGetAktualneSaldoKas2] @_saldo_od_typ_1, @_saldo_od_typ_2,@_hotel_id";
+                cmdText = "SELECT TOP 1 dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             if ((dks_typ == DokKasTyp.KP) || (dks_typ == DokKasTyp.KW))
@@ -825,7 +843,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "EXEC KaSa.dbo.[@OnKwdokKasaGetStanKasy2] @_saldo_od_typ_1, @_saldo_od_typ_2,@_hotel_id";
+                cmdText = "SELECT TOP 1 dks_id, dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_saldo_od_typ_1", SqlDbType.SmallInt, (byte) 1);

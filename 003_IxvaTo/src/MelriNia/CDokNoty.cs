@@ -32,6 +32,19 @@ namespace IxvaTo.MelriNia
         static ResourceManager rm;
 
         /// <summary>
+        /// 0 gives a new active note dated now for the logged-in user; another id loads that note.
+        /// </summary>
+        public CDokNoty(int dno_id)
+        {
+            dno_data = DateTime.Now;
+            dno_user_id = UserLoginForm.UserID;
+            dno_active = true;
+            dno_nrroz = dno_nrpelny = dno_koryg = dno_prawi = dno_rok = "";
+            if (dno_id != 0)
+                GetPozycjaFaktury(dno_id);
+        }
+
+        /// <summary>
         /// The resource manager is created once per process and shared by every T call.
         /// </summary>
         static CDokNoty() { rm = new ResourceManager("IxvaTo.Dokumenty.lang.lang", typeof(CDokNoty).Assembly); }
@@ -205,7 +218,7 @@ namespace IxvaTo.MelriNia
                 {
                     sql = "SELECT MAX([dno_id]) FROM [kw_doknoty] WHERE [dno_prawi] = @dno_prawi";
                     cmd = new Command(sql);
-                    cmd.AddParameter("@dno_prawi", 255, dno_koryg);
+                    cmd.AddParameter("@dno_prawi", 255, dno_prawi);
                     dno_id = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd).ToString());
                 }
                 return true; 

@@ -53,11 +53,11 @@ namespace IxvaTo.MelriNia
             //rozroznienie na add/modif
             if (row.RowState == System.Data.DataRowState.Added)
             {
-                sql = file.KWR.GetString("DokKorPoz_Insert");
+                sql = resourceMan.GetString("DokKorPoz_Insert");
             }
             else if (row.RowState == System.Data.DataRowState.Modified)
             {
-                sql = file.KWR.GetString("DokKorPoz_Update");
+                sql = resourceMan.GetString("DokKorPoz_Update");
             }
             else return true;
 

@@ -1,12 +1,13 @@
 namespace IxvaTo.MelriNia
 {
     using KwSql;
+    using QuerySql = KwSql;
     using IxvaTo;
     using IxvaTo.mod_klienci;
     using IxvaTo.mod_pokoje;
     using IxvaTo.mod_rezerwacje;
     using IxvaTo.mod_user;
-    using IxvaTo.Settings;
+    using static IxvaTo.Settings;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -85,6 +86,13 @@ namespace IxvaTo.MelriNia
             }
             // Sets prefix and series from the type; it must run after dok_typ is assigned.
             this.UstawNumeracje();
+        }
+
+        /// <summary>
+        /// A new document of the given type, not tied to a reservation or group.
+        /// </summary>
+        public CDokument(DokumentTyp doc_typ) : this(doc_typ, null, null)
+        {
         }
 
         public CDokument(int dok_id)
@@ -259,7 +267,7 @@ namespace IxvaTo.MelriNia
 
         public void Odczytaj(int dok_id)
         {
-            QuerySql.Command cmd = new QuerySql.Command(Constant.DokumentyZaznaczone);
+            QuerySql.Command cmd = new QuerySql.Command(Constant.Dokument);
             cmd.AddParameter("@dok_id", SqlDbType.Int, dok_id);
             DataTable dataTable = DataBase.Basic.ExecuteDataTable(cmd);
             // With no row the fields keep their defaults and dok_id is not set.
@@ -1404,19 +1412,16 @@ namespace IxvaTo.MelriNia
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
-                            // The summed values are cross-stored: line net goes into freBrutoSuma
-                            // and line gross into freNettoSuma, and the same pairing is kept in
-                            // every add and accumulate below.
-                            view["freBrutoSuma"] = num2;
-                            view["freNettoSuma"] = num5;
+                            view["freBrutoSuma"] = num5;
+                            view["freNettoSuma"] = num2;
                             source.EndEdit();
                         }
                         else
                         {
                             source.Position = index;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num2;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num5;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num5;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num2;
                         }
                     }
                     else
@@ -1439,36 +1444,36 @@ namespace IxvaTo.MelriNia
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num2;
-                            view["freNettoSuma"] = num5;
+                            view["freBrutoSuma"] = num5;
+                            view["freNettoSuma"] = num2;
                             source.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num3;
-                            view["freNettoSuma"] = num6;
+                            view["freBrutoSuma"] = num6;
+                            view["freNettoSuma"] = num3;
                             source.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num4;
-                            view["freNettoSuma"] = num7;
+                            view["freBrutoSuma"] = num7;
+                            view["freNettoSuma"] = num4;
                             source.EndEdit();
                         }
                         else
                         {
                             source.Position = index;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num2;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num5;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num5;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num2;
                             source.Position = index + 1;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num3;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num6;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num6;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num3;
                             source.Position = index + 2;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num4;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num7;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num7;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num4;
                         }
                     }
                 }
@@ -1583,8 +1588,8 @@ namespace IxvaTo.MelriNia
         }
 
         /// <summary>
-        /// Builds the full number as prefix/nr/year, or nr/year with no prefix. dok_rok already
-        /// starts with '/', so this gives, e.g., "F/12//2024".
+        /// Builds the full number as "prefix nr" followed by dok_rok, which starts with '/', e.g.
+        /// "F 12/2024", or "12/2024" with no prefix; Odczytaj splits it back the same way.
         /// </summary>
         public int Dok_nr
         {
@@ -1593,11 +1598,11 @@ namespace IxvaTo.MelriNia
                 this.dokNr = value;
                 if (this.dok_przedr != "")
                 {
-                    this.dok_nrpelny = string.Format("{0}/{1}/{2}", this.dok_przedr, this.dokNr, this.dok_rok);
+                    this.dok_nrpelny = string.Format("{0} {1}{2}", this.dok_przedr, this.dokNr, this.dok_rok);
                 }
                 else
                 {
-                    this.dok_nrpelny = string.Format("{0}/{1}", this.dokNr, this.dok_rok);
+                    this.dok_nrpelny = string.Format("{0}{1}", this.dokNr, this.dok_rok);
                 }
             }
             get
@@ -1622,14 +1627,27 @@ namespace IxvaTo.MelriNia
             RachunekZal = 23,
             ProformaZal = 24,
             NullKor = 60,
+            FakturaRachunek = 61,
             FakturaKor = 62,
             NullKorZal = 80,
             FakturaKorZal = 82,
+            InnyDokKsiegowy = 90,
+            KwitFiskalny = 91,
             Usuniete = 100,
             UsunietyParagon = 101,
             UsunietyFaktura = 102,
             UsunietyRachunek = 103,
             UsunietyProforma = 104
+        }
+
+        /// <summary>
+        /// Rodzaj rezerwacji, której dokumenty usuwa UsunRezerwacje (prefiks tabel szczegółów).
+        /// </summary>
+        public enum DokDocelowe
+        {
+            Grupa = 1,
+            Rezerwacja = 2,
+            Raport = 3
         }
     }
 }

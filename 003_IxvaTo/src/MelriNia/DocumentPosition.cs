@@ -19,6 +19,10 @@ namespace IxvaTo.MelriNia
 
         static System.Resources.ResourceManager res_man;
 
+        // Rodzaje pozycji korekty (klucze tłumaczeń).
+        public const string CTypAsortymentuLuzem = "Luzem";
+        public const string CTypAsortymentuPrzedpłata = "Przedpłata";
+
         public DocumentPosition()
         {
             magazyn_nazwa = "";

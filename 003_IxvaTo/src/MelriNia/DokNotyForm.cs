@@ -1,6 +1,5 @@
 namespace IxvaTo.MelriNia
 {
-	using IxvaTo.components;
 	using System;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Data;
 using IxvaTo.mod_pokoje;
 using IxvaTo.mod_klienci;
 using IxvaTo.mod_user;
-using IxvaTo.MelriNia.CDokumenty;
 using ReportPrinting;
 using IxvaTo;
 
@@ -105,6 +104,145 @@ namespace IxvaTo.MelriNia
         private Panel detailsPanel;
         private LinkLabel helpLink;
         private Button detachClientButton;
+
+        private DataTable box;
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            customerLabel = new Label(); addressLabel = new Label(); nipLabel = new Label(); dueLabel = new Label();
+            statusLabel = new Label(); numberLabel = new Label(); sellerLabel = new Label(); sumLabel = new Label();
+            hintLabel = new Label(); lockLabel = new Label(); clientLabel = new Label(); captionLabel = new Label();
+            priceLabel = new Label(); discountLabel = new Label(); totalLabel = new Label(); vatLabel = new Label();
+            netLabel = new Label(); grossLabel = new Label(); paidLabel = new Label(); remainingLabel = new Label();
+            issueLabel = new Label(); climateLabel = new Label(); regionLabel = new Label(); monthLabel = new Label();
+            headingLabel = new Label(); departmentLabel = new Label(); currencyLabel = new Label(); paymentLabel = new Label();
+            cityBox = new TextBox(); numberTextBox = new TextBox(); companyTextBox = new TextBox(); addressBox = new TextBox(); commentBox = new TextBox();
+            saleDatePicker = new DateTimePicker(); exitDatePicker = new DateTimePicker(); dueDatePicker = new DateTimePicker();
+            excludeRecentCheckBox = new CheckBox(); commentFlagCheck = new CheckBox(); invoiceCheckBox = new CheckBox(); correctionCheckBox = new CheckBox();
+            closeButton = new Button(); saveButton = new Button(); clientButton = new Button(); lookupButton = new Button();
+            correctionButton = new Button(); detachClientButton = new Button();
+            userCombo = new ComboBox(); payment1Combo = new ComboBox(); documentTypeComboBox = new ComboBox();
+            clientMenu = new ContextMenuStrip(components); errorProvider = new ErrorProvider(components); hintTip = new ToolTip(components);
+            refreshTimer = new System.Windows.Forms.Timer(components);
+            editLink = new LinkLabel(); linkClientSearch = new LinkLabel(); linkClientNew = new LinkLabel();
+            linkClientDetails = new LinkLabel(); exportLink = new LinkLabel(); helpLink = new LinkLabel();
+            headerPanel = new Panel(); footerPanel = new Panel(); leftPanel = new Panel(); rightPanel = new Panel();
+            clientPanel = new Panel(); paragonPanel = new Panel(); detailsPanel = new Panel();
+            amount1NumericUpDown = new NumericUpDown(); amount2NumericUpDown = new NumericUpDown();
+            assortmentList = new AsortymentList2();
+            SuspendLayout();
+            // Nagłówek: seria i numer, daty, sprzedawca.
+            numberLabel.Text = "Numer"; numberLabel.SetBounds(8, 10, 60, 20);
+            departmentLabel.SetBounds(70, 10, 40, 20);
+            numberTextBox.SetBounds(112, 8, 70, 20);
+            headingLabel.SetBounds(186, 10, 120, 20);
+            issueLabel.Text = "Data wystawienia"; issueLabel.SetBounds(320, 10, 110, 20);
+            exitDatePicker.SetBounds(432, 8, 130, 20);
+            statusLabel.Text = "Data sprzedaży"; statusLabel.SetBounds(320, 36, 110, 20);
+            saleDatePicker.SetBounds(432, 34, 130, 20);
+            dueLabel.Text = "Termin płatności"; dueLabel.SetBounds(320, 62, 110, 20);
+            dueDatePicker.SetBounds(432, 60, 130, 20);
+            dueDatePicker.ShowCheckBox = true;
+            sellerLabel.Text = "Wystawił"; sellerLabel.SetBounds(580, 10, 70, 20);
+            userCombo.SetBounds(652, 8, 150, 21); userCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            invoiceCheckBox.SetBounds(580, 36, 120, 20);
+            correctionCheckBox.Text = "Zaliczka"; correctionCheckBox.SetBounds(704, 36, 100, 20);
+            excludeRecentCheckBox.Text = "Wydrukowany"; excludeRecentCheckBox.SetBounds(580, 62, 120, 20);
+            lockLabel.SetBounds(8, 62, 300, 20); lockLabel.ForeColor = Color.Red; lockLabel.Visible = false;
+            lockLabel.Text = "Program zablokowany - wersja demonstracyjna";
+            regionLabel.SetBounds(8, 36, 300, 20); monthLabel.Visible = regionLabel.Visible = false;
+            headerPanel.Dock = DockStyle.Top; headerPanel.Height = 90;
+            headerPanel.Controls.AddRange(new Control[] { numberLabel, departmentLabel, numberTextBox, headingLabel, issueLabel, exitDatePicker, statusLabel, saleDatePicker,
+                dueLabel, dueDatePicker, sellerLabel, userCombo, invoiceCheckBox, correctionCheckBox, excludeRecentCheckBox, lockLabel, regionLabel, monthLabel });
+            // Nabywca (faktury) albo szczegóły paragonu.
+            clientLabel.Text = "Nabywca"; clientLabel.SetBounds(8, 8, 70, 20);
+            companyTextBox.SetBounds(80, 6, 330, 20);
+            clientButton.Text = "..."; clientButton.SetBounds(414, 5, 30, 22);
+            detachClientButton.Text = "Firma"; detachClientButton.SetBounds(448, 5, 60, 22); detachClientButton.Visible = false;
+            addressLabel.Text = "Adres"; addressLabel.SetBounds(8, 34, 70, 20);
+            addressBox.SetBounds(80, 32, 428, 40); addressBox.Multiline = true; addressBox.ReadOnly = true;
+            cityBox.Visible = customerLabel.Visible = nipLabel.Visible = false;
+            linkClientSearch.Text = "Szukaj"; linkClientSearch.SetBounds(520, 8, 80, 20);
+            linkClientNew.Text = "Nowy"; linkClientNew.SetBounds(520, 30, 80, 20);
+            linkClientDetails.Text = "Dane"; linkClientDetails.SetBounds(520, 52, 80, 20);
+            editLink.Text = "Popraw"; editLink.SetBounds(610, 8, 80, 20);
+            lookupButton.Text = "Klienci"; lookupButton.SetBounds(610, 30, 80, 22);
+            clientPanel.Dock = DockStyle.Top; clientPanel.Height = 80;
+            clientPanel.Controls.AddRange(new Control[] { clientLabel, companyTextBox, clientButton, detachClientButton, addressLabel, addressBox, cityBox, customerLabel, nipLabel,
+                linkClientSearch, linkClientNew, linkClientDetails, editLink, lookupButton });
+            helpLink.Text = "Dane nabywcy"; helpLink.SetBounds(8, 6, 200, 20);
+            helpLink.LinkClicked += new LinkLabelLinkClickedEventHandler(ShowDetailsPanel);
+            detailsPanel.Dock = DockStyle.Top; detailsPanel.Height = 30;
+            detailsPanel.Controls.Add(helpLink);
+            // Pozycje dokumentu.
+            assortmentList.Dock = DockStyle.Fill;
+            // Stopka: płatności, uwagi, przyciski.
+            paymentLabel.Text = "Płatność"; paymentLabel.SetBounds(8, 8, 70, 20);
+            payment1Combo.SetBounds(80, 6, 150, 21); payment1Combo.DropDownStyle = ComboBoxStyle.DropDownList;
+            amount1NumericUpDown.SetBounds(236, 6, 110, 20); amount1NumericUpDown.DecimalPlaces = 2;
+            paidLabel.Text = "Druga płatność"; paidLabel.SetBounds(8, 34, 70, 20);
+            documentTypeComboBox.SetBounds(80, 32, 150, 21); documentTypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            amount2NumericUpDown.SetBounds(236, 32, 110, 20); amount2NumericUpDown.DecimalPlaces = 2;
+            currencyLabel.SetBounds(350, 8, 50, 20); remainingLabel.SetBounds(350, 34, 50, 20);
+            commentFlagCheck.Text = "Uwagi"; commentFlagCheck.SetBounds(410, 6, 70, 20);
+            commentBox.SetBounds(482, 6, 320, 46); commentBox.Multiline = true;
+            sumLabel.SetBounds(8, 60, 300, 20); hintLabel.SetBounds(320, 60, 200, 20);
+            paragonPanel.SetBounds(0, 84, 400, 30);
+            correctionButton.Text = "Wystaw fakturę"; correctionButton.SetBounds(8, 118, 150, 26); correctionButton.Visible = false;
+            exportLink.Text = "Eksport"; exportLink.SetBounds(170, 122, 80, 20);
+            saveButton.Text = "Zapisz"; saveButton.SetBounds(622, 118, 85, 26);
+            closeButton.Text = "Zamknij"; closeButton.SetBounds(717, 118, 85, 26); closeButton.DialogResult = DialogResult.Cancel;
+            captionLabel.Text = "Uwaga"; grossLabel.Text = "Nie można powiązać dokumentu z rezerwacją.";
+            priceLabel.Text = "Wersja demonstracyjna pozwala na 10 pozycji asortymentu.";
+            climateLabel.Text = "szt."; discountLabel.Visible = totalLabel.Visible = vatLabel.Visible = netLabel.Visible = captionLabel.Visible = priceLabel.Visible = grossLabel.Visible = climateLabel.Visible = false;
+            footerPanel.Dock = DockStyle.Bottom; footerPanel.Height = 150;
+            footerPanel.Controls.AddRange(new Control[] { paymentLabel, payment1Combo, amount1NumericUpDown, paidLabel, documentTypeComboBox, amount2NumericUpDown, currencyLabel, remainingLabel,
+                commentFlagCheck, commentBox, sumLabel, hintLabel, paragonPanel, correctionButton, exportLink, saveButton, closeButton,
+                captionLabel, priceLabel, grossLabel, climateLabel, discountLabel, totalLabel, vatLabel, netLabel });
+            leftPanel.Visible = rightPanel.Visible = false;
+            // Zdarzenia.
+            Load += new EventHandler(OnFormLoad);
+            saveButton.Click += new EventHandler(OnSaveClick);
+            correctionButton.Click += new EventHandler(CreateInvoice);
+            detachClientButton.Click += new EventHandler(DetachCompanyClient);
+            companyTextBox.TextChanged += new EventHandler(ClearClient);
+            clientLabel.Click += new EventHandler(OnFocusClient);
+            clientMenu.ItemClicked += new ToolStripItemClickedEventHandler(OnClientMenuItemClicked);
+            correctionCheckBox.CheckedChanged += new EventHandler(ToggleCorrection);
+            invoiceCheckBox.CheckedChanged += new EventHandler(ColorInvoiceCheckBox);
+            dueDatePicker.ValueChanged += new EventHandler(SyncInvoiceCheck);
+            exitDatePicker.ValueChanged += new EventHandler(OnDateChanged);
+            amount1NumericUpDown.ValueChanged += new EventHandler(UpdateCardAmount);
+            amount2NumericUpDown.ValueChanged += new EventHandler(UpdateCashAmount);
+            assortmentList.PrzeliczonoBrutto += delegate { UpdateAmountLimits(null, null); };
+            numberTextBox.KeyPress += new KeyPressEventHandler(OnNumberKeyPress);
+            numberTextBox.TextChanged += new EventHandler(OnNumberValidating);
+            numberTextBox.Enter += new EventHandler(OnNumberEnter);
+            numberTextBox.Leave += new EventHandler(OnNumberReset);
+            numberTextBox.DoubleClick += new EventHandler(ResetNumberText);
+            ClientSize = new Size(810, 600);
+            Controls.Add(assortmentList);
+            Controls.Add(detailsPanel);
+            Controls.Add(clientPanel);
+            Controls.Add(headerPanel);
+            Controls.Add(footerPanel);
+            AcceptButton = saveButton;
+            CancelButton = closeButton;
+            StartPosition = FormStartPosition.CenterParent;
+            ResumeLayout(false);
+        }
+
+        public DokumentForm(CDokument cDok) : this(cDok, (DataTable)null)
+        {
+        }
+
+        /// <summary>
+        /// Opened from the document list; the document is edited the same way.
+        /// </summary>
+        public DokumentForm(CDokument cDok, bool zListy) : this(cDok, (DataTable)null)
+        {
+        }
 
         public DokumentForm(CDokument cDok, DataTable tab)
         {
@@ -364,6 +502,7 @@ namespace IxvaTo.MelriNia
         {
             while (true)
             {
+                ReferenceDocument = new CDokument( document.dok_dodok_id );
                 DataTable dtDokPoz = DocumentPosition.LoadTable( document.dok_dodok_id );
                 DataTable di = dtDokPoz.Clone( );
                 di.Columns[MAGPOZ.ilosc].AllowDBNull

@@ -5,9 +5,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using KwSql;
-using Settings;
-using IxvaTo.DataBase;
-using Settings.Klucze;
+using static IxvaTo.Settings;
+using static IxvaTo.DataBase;
 
 namespace IxvaTo.MelriNia
 {
@@ -453,6 +452,124 @@ namespace IxvaTo.MelriNia
                 this.BindClient();
                 this.detachClientButton.Visible = false;
             }
+        }
+
+        /// <summary>
+        /// Copies the controls into the document and saves it with its lines; a number typed by
+        /// the user is kept, an empty one is assigned on save. Links the saved document to its
+        /// reservation or group.
+        /// </summary>
+        private bool FillDocument()
+        {
+            if (!this.ValidateItems())
+                return false;
+            int nr;
+            this.document.dok_rok = this.headingLabel.Text;
+            if (int.TryParse(this.numberTextBox.Text, out nr) && nr > 0)
+                this.document.Dok_nr = nr;
+            this.document.dok_datasprz = this.saleDatePicker.Value;
+            this.document.dok_datawyst = this.exitDatePicker.Value;
+            this.document.dok_dataplat = this.dueDatePicker.Value;
+            if (this.userCombo.SelectedValue != null)
+                this.document.dok_user_id = Convert.ToInt32(this.userCombo.SelectedValue);
+            this.document.dok_platnosc1_id = Convert.ToInt32(this.payment1Combo.SelectedValue);
+            this.document.dok_platnosc2_id = Convert.ToInt32(this.documentTypeComboBox.SelectedValue);
+            this.document.dok_wbrutto1 = this.amount1NumericUpDown.Value;
+            this.document.dok_wbrutto2 = this.amount2NumericUpDown.Value;
+            this.document.dok_wnetto = this.assortmentList.SumaNetto;
+            this.document.dok_uwagi = (this.commentFlagCheck.Checked ? "=" : "") + this.commentBox.Text;
+            this.document.dok_status = this.invoiceCheckBox.Checked;
+            this.document.dok_wydruk = this.excludeRecentCheckBox.Checked;
+            this.document.dok_firma = this.companyTextBox.Text;
+            if (!this.document.Zapisz(this.assortmentList, this.forceSave))
+                return false;
+            this.SaveLinkedDocument(this.document.dok_id);
+            this.hasChanges = false;
+            return true;
+        }
+
+        /// <summary>
+        /// Saves; a new document goes straight to printing, as in CreateInvoice.
+        /// </summary>
+        private void OnSaveClick(object sender, EventArgs e)
+        {
+            bool nowy = this.document.dok_id <= 0;
+            if (!this.FillDocument())
+                return;
+            if (nowy)
+            {
+                Point polozenie = this.Location;
+                polozenie.X = polozenie.X + this.Size.Width;
+                polozenie.Y = polozenie.Y + this.Size.Height;
+                new DrukujDokumentForm(this.document, this.ReferenceDocument, nowy, polozenie, this.assortmentList).ShowDialog();
+            }
+            this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// A new document of a reservation or group starts with the lines of its earlier documents.
+        /// </summary>
+        private void AddBookedItems()
+        {
+            DataTable t = null;
+            if (this.document.cRezerwacja != null)
+                t = CDokument.GetTable(this.document.cRezerwacja.RezerwacjaID, false);
+            else if (this.document.cGrupowa != null)
+                t = CDokument.GetTable(this.document.cGrupowa.GrupaID, true);
+            if (t != null)
+                foreach (DataRow r in t.Rows)
+                    this.assortmentList.DodajAsortyment(r);
+        }
+
+        /// <summary>
+        /// A new document shows the series, month and year of its issue date.
+        /// </summary>
+        private void UpdateHeading()
+        {
+            if (this.document.dok_id != 0)
+                return;
+            this.isCancelled = false;
+            this.OnDateChanged(null, null);
+            this.isCancelled = true;
+        }
+
+        private void ValidateNumber()
+        {
+            int nr;
+            if (this.numberTextBox.Text == "" || this.numberTextBox.Text == "Kod" || (int.TryParse(this.numberTextBox.Text, out nr) && nr >= 0))
+                this.errorProvider.SetError(this.headingLabel, "");
+            else
+                this.errorProvider.SetError(this.headingLabel, "Proszę wpisać");
+        }
+
+        /// <summary>
+        /// Documents issued to a buyer need one: a chosen client or at least a typed name.
+        /// </summary>
+        private bool ValidateClient()
+        {
+            if (this.document.oblKlient && this.document.dok_klient_id == 0 && this.companyTextBox.Text.Trim() == "")
+            {
+                this.errorProvider.SetError(this.clientLabel, CDokument.Translate("Brak nabywcy"));
+                return false;
+            }
+            return true;
+        }
+
+        private bool ValidateItems2()
+        {
+            foreach (DataRow r in this.assortmentList.AsortymentDataTable.Rows)
+                if (r.RowState != DataRowState.Deleted)
+                    return true;
+            MessageBox.Show(CDokument.Translate("Brak pozycji w dokumencie"));
+            return false;
+        }
+
+        /// <summary>
+        /// Blinks the hint of a saved document.
+        /// </summary>
+        private void OnToggleHintClick(object sender, EventArgs e)
+        {
+            this.hintLabel.Visible = !this.hintLabel.Visible;
         }
 
         protected override void Dispose(bool disposing)

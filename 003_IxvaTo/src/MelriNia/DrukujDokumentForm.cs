@@ -1,6 +1,5 @@
 namespace IxvaTo.MelriNia
 {
-    using Ionic.Zip;
     using VelveNia;
     using IxvaTo.mod_klienci;
     using Microsoft.Reporting.WinForms;
@@ -69,6 +68,21 @@ namespace IxvaTo.MelriNia
         private Button openDrawerButton;
         private CheckBox addReceiptCheckBox;
         private Button pdfButton;
+
+        /// <summary>
+        /// cDokKor is the document a correction refers to; the form is placed with its bottom-right
+        /// corner at polozenie, and the payment box is offered for a new document.
+        /// </summary>
+        public DrukujDokumentForm(CDokument cDok, CDokument cDokKor, bool pokazPlatnosc, Point polozenie, AsortymentList2 asList)
+        {
+            this.loading = true;
+            this.InitializeComponent();
+            this.document = cDok;
+            this.correctedDocument = cDokKor;
+            this.showPayment = pokazPlatnosc;
+            this.startLocation = polozenie;
+            this.asortymentList = asList;
+        }
 
         private void DrukujDokumentForm_Load(object sender, EventArgs e)
         {

@@ -69,6 +69,11 @@ namespace IxvaTo.MelriNia {
         private Label label34;
         private DateTimePicker dateTimePicker2;
 
+        public ExportForm(CDokument.DokumentTyp dokType) {
+            this.dokType = dokType;
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Shared by the Export button. The combo box choice decides the output. The dialog closes
         /// only after an export is started or confirmed. Cancelling any file dialog leaves it open.

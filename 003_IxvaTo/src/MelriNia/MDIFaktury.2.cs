@@ -3,9 +3,6 @@ using KwSql;
 
 using System.Data;
 using IxvaTo;
-using Recepcja;
-using VelveNia.Lib.Db;
-using EvneRel.EvneRel2;
 namespace IxvaTo.MelriNia
 {
     public partial class MDIFaktury : Form, IRefreshMdi

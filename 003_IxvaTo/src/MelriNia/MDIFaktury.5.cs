@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using IxvaTo.MelriNia;
 using KwSql;
+using QuerySql = KwSql;
 
 namespace IxvaTo.MelriNia
 {
@@ -49,7 +50,7 @@ namespace IxvaTo.MelriNia
             // Document numbers are shown with '~' turned into '/'. Rows are ordered by naczastke,
             // then by the integer between the last '_' and the 10 characters before it, and then
             // by IdPlatnosc descending.
-            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma FROM DokumentInfo WHERE DataDokumentu > @datapocz AND DataDokumentu < @datakon && Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
+            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma FROM DokumentInfo WHERE DataDokumentu > @datapocz AND DataDokumentu < @datakon AND Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
             QuerySql.Command cmd = new QuerySql.Command(zapytanie);
             cmd.AddParameter("@datapocz", SqlDbType.DateTime, new DateTime((int)yearPicker.Value, 1, 1));
             // The range stops before 1 January of the next year, so only documents dated in the

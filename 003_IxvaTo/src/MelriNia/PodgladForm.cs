@@ -6,11 +6,11 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using System;
-using DataBase;
+using static IxvaTo.DataBase;
 using VelveNia;
 using IxvaTo.mod_klienci;
 using Microsoft.Reporting.WinForms;
-using Settings;
+using static IxvaTo.Settings;
 using Button = System.Windows.Forms.Button;
 
 namespace IxvaTo.MelriNia
@@ -62,6 +62,19 @@ namespace IxvaTo.MelriNia
 			_rV.LocalReport.DataSources.Add(rds2);
 			_rV.LocalReport.DataSources.Add(rds3);
 
+			_rV.LocalReport.SetParameters(p);
+		}
+
+		/// <summary>
+		/// The same without the third data source, for documents that have no correction summary.
+		/// </summary>
+		public PodgladForm(CDokument cDok, string reportPath, ReportDataSource rds1, ReportDataSource rds2, ReportParameter[] p)
+		{
+			InitializeComponent();
+			_rV.LocalReport.ReportPath = reportPath;
+			_rV.LocalReport.EnableExternalImages = true;
+			_rV.LocalReport.DataSources.Add(rds1);
+			_rV.LocalReport.DataSources.Add(rds2);
 			_rV.LocalReport.SetParameters(p);
 		}
 

@@ -21,6 +21,11 @@ namespace IxvaTo.MelriNia
         decimal AktualnyStan = 0;
         TextBox tb;
 
+        public StanKasyForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// If the booked balance cannot be read, the failure is swallowed: AktualnyStan stays 0 and
         /// the label keeps its unformatted text.

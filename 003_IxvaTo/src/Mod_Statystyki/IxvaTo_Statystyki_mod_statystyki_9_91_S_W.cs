@@ -1,4 +1,4 @@
-namespace IxvaTo.Mod_Statystyki {
+namespace IxvaTo.mod_statystyki {
 
     /// <summary>
     /// Maps a key, a start and a length to a text stored in this assembly's embedded resource, and
@@ -523,7 +523,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.Mod_Statystyki {
+namespace IxvaTo.mod_statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme, with its own resource name and constants.

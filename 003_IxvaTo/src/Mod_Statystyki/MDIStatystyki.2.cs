@@ -4,26 +4,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using IxvaTo.Mod_Klient;
 using IxvaTo.mod_user;
 using KwSql;
 using System.Data;
-using IxvaTo.mod_service;
 using System.Data.SqlClient;
-using DataBase;
-using IxvaTo.mod_Magazyn;
-using IxvaTo.mod_Admin;
+using static IxvaTo.DataBase;
 using System.Web;
 using System.Web.Configuration;
-using adysoft;
-using IxvaTo.Mod_Rezerwacja;
-using IxvaTo.Mod_PMS;
-using KWPrinterPos;
-using IxvaTo.Mod_Magazyn.Rotacja;
 using System.Globalization;
 using System.IO.Ports;
 
-namespace IxvaTo.Mod_Statystyki
+namespace IxvaTo.mod_statystyki
 {
     public partial class MDIStatystyki : Form, IOdswiezMDI
     {

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using KwSql;
-using DataBase;
+using static IxvaTo.DataBase;
 
-namespace IxvaTo.Mod_Statystyki
+namespace IxvaTo.mod_statystyki
 {
     public partial class MDIStatystyki : System.Windows.Forms.Form
     {

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
-using KwPlugInIF;
-using DataBase;
+using static IxvaTo.DataBase;
 using System.Data.SqlClient;
 using System.Data;
-using IxvaTo.Mod_Rezerwacje;
+using LorvoTor = KwSql;
 
-namespace IxvaTo.Mod_Statystyki
+namespace IxvaTo.mod_statystyki
 {
     public partial class MDIStatystyki :  Form, IOdswiezMDI
     {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using KwSql;
-using IxvaTo.DataBase;
+using static IxvaTo.DataBase;
 using IxvaTo.mod_rezerwacje;
 
-namespace IxvaTo.Mod_Statystyki
+namespace IxvaTo.mod_statystyki
 {
 	public partial class MDIStatystyki : Form, IOdswiezMDI
 	{

@@ -5,12 +5,11 @@ using System.Drawing.Imaging;
 using System.Data;
 using System.Globalization;
 using KwSql;
-using IxvaTo.Mod_Rozliczenia_Hotelowe;
 using ZedGraph;
 using System.ComponentModel;
 
 
-namespace IxvaTo.Mod_Statystyki
+namespace IxvaTo.mod_statystyki
 {
 	public partial class MDIStatystyki : Form, IOdswiezMDI
 	{
@@ -309,7 +308,7 @@ namespace IxvaTo.Mod_Statystyki
 			FormBorderStyle = FormBorderStyle.Sizable;
 		}
 
-		public void RefreshData()
+		public void Odswiez()
 		{
 			// The view is rebuilt before resultGrid is unbound, so the grid shows nothing until it
 			// is filled again.

@@ -305,6 +305,30 @@ namespace IxvaTo.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string New_Entity {
+            get {
+                return ResourceManager.GetString("New_Entity", resourceCulture);
+            }
+        }
+        
+        internal static string GrafikForm_INSERT_INTO_tPrzypomnienia {
+            get {
+                return ResourceManager.GetString("GrafikForm_INSERT_INTO_tPrzypomnienia", resourceCulture);
+            }
+        }
+        
+        internal static string GrafikForm_UPDATE_tPrzypomnienia {
+            get {
+                return ResourceManager.GetString("GrafikForm_UPDATE_tPrzypomnienia", resourceCulture);
+            }
+        }
+        
+        internal static string GrafikForm_UPDATE_tPrzypomnienia_1 {
+            get {
+                return ResourceManager.GetString("GrafikForm_UPDATE_tPrzypomnienia_1", resourceCulture);
+            }
+        }
     }
 }
 

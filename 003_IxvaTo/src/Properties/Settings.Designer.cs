@@ -32,5 +32,15 @@ namespace IxvaTo.Properties {
                 return ((string)(this[SettingStringDecoder.DecodeString(969901277, 704383434, 1914148320)]));
             }
         }
+        
+        // Początkowa wartość pól danych gościa w mod_admin.CProAdmin.
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string jestem {
+            get {
+                return ((string)(this["jestem"]));
+            }
+        }
     }
 }

@@ -267,16 +267,16 @@ namespace VelveNia
             else
             {
                 // Tysiące
+                // One thousand is "tysiąc" alone. Amounts below 1000 skip both branches and get no
+                // thousands word.
                 if (kwota >= 1000 && kwota < 2000)
                 {
-                    // Dropping the last three digits leaves the thousands group, e.g. "23456"
-                    // gives "23". Amounts below 1000 skip both branches and get no thousands word.
-                    setka = sWynikL.Remove(sWynikL.Length - 3).ToCharArray();       // przygotowanie tablicy znaków do przekazania do tłumaczenia
-                    sWynik += ly(setka);
                     sWynik += "tysiąc ";
                 }
                 else if (kwota >= 2000)
                 {
+                    // Dropping the last three digits leaves the thousands group, e.g. "23456"
+                    // gives "23".
                     setka = sWynikL.Remove(sWynikL.Length - 3).ToCharArray();       // przygotowanie tablicy znaków do przekazania do tłumaczenia
                     sWynik += ly(setka);
                     sWynik += "tysięcy ";

@@ -40,6 +40,12 @@ namespace IxvaTo.mod_admin
         public string Remarks;
         public status dzi_status;
 
+        public Booking3(int dzi_id)
+        {
+            if (dzi_id > 0)
+                czy(dzi_id);
+        }
+
         /// <summary>
         /// Loads one row by id; if the query finds no row or more than one, the fields keep their
         /// previous values and only a message is shown.

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DataBase;
+using static IxvaTo.DataBase;
 using KwSql;
 using IxvaTo.mod_user;
 using System.Data;
@@ -552,7 +552,7 @@ namespace IxvaTo.mod_admin
                              + "ORDER BY samkiedy DESC, samgodz DESC";
 
 
-                int  userId       = UserLoginForm.UserName;
+                int  userId       = UserLoginForm.UserID;
                 Command command = new Command(sSelectText);
                 command.AddParameter("iUserId", SqlDbType.Int, userId);
                 command.AddParameter("search", SqlDbType.NVarChar, "%" + txtSearchGuest.Text + "%");

@@ -11,7 +11,7 @@ namespace IxvaTo.mod_admin
     {
         DziennikForm dziennikForm;
         DataTable dt;
-        BindingSource bindingSource;
+        BindingSource bindingSource = new BindingSource();
         bool NiePrzeladuj;
         public static MDIDziennik aForm;
 
@@ -83,7 +83,7 @@ namespace IxvaTo.mod_admin
             if (row == null)
                 return;
 
-            Booking3 czynn = new Booking3((int)row["id"]);
+            Booking3 czynn = new Booking3((int)row["dzi_id"]);
             dziennikForm = new DziennikForm(czynn);
             if (dziennikForm.ShowDialog() == DialogResult.OK)
             {
@@ -101,7 +101,7 @@ namespace IxvaTo.mod_admin
             if (row == null)
                 return;
 
-            if (Booking3.Usun((int)row["id"]))
+            if (Booking3.Usun((int)row["dzi_id"]))
             {
                 // The row is removed from the binding only after Usun reports success, so a failed
                 // delete leaves the grid unchanged.
@@ -141,18 +141,18 @@ namespace IxvaTo.mod_admin
                 // Selecting an entry overwrites the whole shared current-person data in CProAdmin;
                 // fields the entry has no value for are cleared instead of being left from the
                 // previous person.
-                lblUzytkownik.Text = CProAdmin.Surname = row["autor"].ToString();
+                lblUzytkownik.Text = CProAdmin.Surname = row["dzi_kto"].ToString();
                 CProAdmin.adres = "";
-                CProAdmin.telefon = row["telefon"].ToString();
-                CProAdmin.email = row["email"].ToString();
+                CProAdmin.telefon = row["dzi_tel"].ToString();
+                CProAdmin.email = row["dzi_email"].ToString();
                 CProAdmin.Remarks = "";
                 CProAdmin.firma = "";
                 CProAdmin.dziecko = false;
                 CProAdmin.TaxId = "";
-                CProAdmin.osob = Convert.ToInt32(row["autor_id"]);
-                CProAdmin.DateFrom = (DateTime)row["dt_od"];
-                CProAdmin.DateTo = (DateTime)row["dt_do"];
-                CProAdmin.Notes = row["wpis"].ToString();
+                CProAdmin.osob = Convert.ToInt32(row["user_id"]);
+                CProAdmin.DateFrom = (DateTime)row["dzi_od"];
+                CProAdmin.DateTo = (DateTime)row["dzi_do"];
+                CProAdmin.Notes = row["dzi_nota"].ToString();
             }
             catch { }
         }

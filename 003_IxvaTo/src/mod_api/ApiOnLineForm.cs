@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CKWSQL;
+using KwSql;
 using IxvaTo.mod_api;
 using VelveNia.IxvaTo.PluginApiInterface;
 
@@ -37,6 +37,10 @@ namespace IxvaTo.mod_api
             api.api_id = 0;
             filling = false;
             sendThread = null;
+        }
+        public ApiOnLineForm(CApiOnLine api) : this()
+        {
+            this.api = api;
         }
 
         #region Dane

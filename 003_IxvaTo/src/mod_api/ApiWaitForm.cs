@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using IxvaTo.mod_rezerwacje;
-using VelveNia.IxvaTo.CHttpWeb;
+using VelveNia.IxvaTo;
 using VelveNia.IxvaTo.PluginApiInterface;
 using HttpEventHandler = VelveNia.IxvaTo.CHttpWeb.EventHandler;
 

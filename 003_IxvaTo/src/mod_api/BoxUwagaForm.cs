@@ -26,6 +26,11 @@ namespace IxvaTo.mod_api
             aForm = null;
         }
 
+        public BoxUwagaForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// True hides label1 and shows label2; false does the reverse. Does nothing visible once
         /// suppression is set.

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using KwSql;
-using DataBase;
+using static IxvaTo.DataBase;
 
 namespace IxvaTo.mod_api
 {

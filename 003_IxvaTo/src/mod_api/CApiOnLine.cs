@@ -35,9 +35,20 @@ namespace IxvaTo.mod_api
 
         #endregion
         #region Konstruktor
+        public const string DB = "api_OnLine";
+        public const string ID = "api_id";
+
         static CApiOnLine()
         {
             tab = null;
+        }
+        public CApiOnLine()
+        {
+        }
+        // Id 0 daje puste połączenie (nowy rekord); inne wczytuje wiersz z api_OnLine.
+        public CApiOnLine(int api_id)
+        {
+            if (api_id != 0) Odczyt(api_id);
         }
         #endregion
         #region Procedura Odczyt

@@ -34,6 +34,18 @@ namespace IxvaTo.mod_api {
                 new ResourceManager("mod_api.CApiRatePlan", typeof (CApiRatePlan).Assembly);
         }
 
+        // Id 0 daje nowy plan z pustą tabelą okresów (do dopisania przy zapisie).
+        public CApiRatePlan(int arp_id)
+        {
+            if (arp_id != 0)
+            {
+                Wczytaj(arp_id);
+                return;
+            }
+            tabOkers = new DataTable();
+            adapterOkresow = DataBase.Basic.FillDataTable("SELECT * FROM api_rate_plan_date WHERE arpd_arp_id=0", tabOkers);
+        }
+
         private void Wczytaj(int arp_id)
         {
             String a = "";

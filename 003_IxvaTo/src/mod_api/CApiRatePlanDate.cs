@@ -15,6 +15,14 @@ namespace IxvaTo.mod_api
 
         private static ResourceManager resources;
 
+        // Kolumny api_rate_plan_date (tabOkers planu); ich daty mają te same nazwy w tabeli SQLSetAllotment.
+        public const string Db_ID_ARP_DAT = "arpd_id";
+        public const string Db_ID_ARP = "arpd_arp_id";
+        public const string Db_DatOd = "arpd_since";
+        public const string Db_DatDo = "arpd_till";
+        public const string Db_Min = "arpd_min";
+        public const string Db_Max = "arpd_max";
+
         static CApiRatePlanDate()
         {
             resources =

@@ -4,7 +4,7 @@ using System.Data;
 using IxvaTo.mod_api;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataBase;
+using static IxvaTo.DataBase;
 
 using System.Resources;
 using System.Reflection;
@@ -27,6 +27,11 @@ namespace IxvaTo.mod_api
 		public decimal? apw_dec = null;
 		public string apw_str;
         static ResourceManager dpRes = new ResourceManager("IxvaTo.mod_api.kw.mod_api.ap_MACTermVehicle", Assembly.GetExecutingAssembly());
+
+		// Id 0 daje nowe zadanie; inne wczytuje wiersz z API_WAIT.
+		public CApiWait(int apw_id) {
+			if (apw_id != 0) dpLoadFromBase(apw_id);
+		}
 
 		private void dpLoadFromBase( int apw_id) {
 			string sSQL = "select * from API_WAIT " +

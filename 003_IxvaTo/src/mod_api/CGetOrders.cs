@@ -24,6 +24,11 @@ namespace IxvaTo.mod_api
         /// </summary>
         public CGetOrders.EventHandler SetOrders;
 
+        public CGetOrders(IPlugin plugin)
+        {
+            this.plugin = plugin;
+        }
+
         public bool IsAlive()
         {
             return this._readThread.IsAlive;

@@ -48,7 +48,7 @@ namespace IxvaTo.mod_api
             element1.InnerText = _languageName;
             root.AppendChild(element1);
 
-            string response = cHttpWeb.SendXML(urlApi, xmlDoc.InnerXml);
+            cHttpWeb.SendXML(urlApi, xmlDoc.InnerXml);
         }
         public static void Registration(VelveNia.IxvaTo.CHttpWeb cHttpWeb, string email, string licence)
         {
@@ -64,7 +64,7 @@ namespace IxvaTo.mod_api
             element1.InnerText = licence;
             root.AppendChild(element1);
 
-            string response = cHttpWeb.SendXML(urlApi, xmlDoc.InnerXml);
+            cHttpWeb.SendXML(urlApi, xmlDoc.InnerXml);
         }
         public static bool RegisterFull(VelveNia.IxvaTo.CHttpWeb cHttpWeb, bool popros)
         {

@@ -22,6 +22,12 @@ namespace IxvaTo.mod_api
         DataTable tabAllotment;
         DateTime dateStart, dateEnd;
 
+        public CSetAllotment(IPlugin plugin, DataTable tabAllotment)
+        {
+            this.plugin = plugin;
+            this.tabAllotment = tabAllotment;
+        }
+
         public Boolean IsAlive()
         {
             return _readThread.IsAlive;

@@ -72,6 +72,12 @@ namespace IxvaTo.mod_api
         DateTime dateFrom;
         DateTime dateTill;
 
+        public CSetPrice(IPlugin ipi, DataTable tab)
+        {
+            this.ipi = ipi;
+            this.tab = tab;
+        }
+
         public void Start()
         {
             _readThread = new Thread(SetPrice);

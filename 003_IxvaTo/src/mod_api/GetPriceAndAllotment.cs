@@ -26,6 +26,11 @@ namespace IxvaTo.mod_api
         {
             this.ipi = ipi;
         }
+        // Wtyczka wybierana po pokoju, jak w SetPokojID.
+        public GetPriceAndAllotment(int PokojID)
+        {
+            SetPokojID(PokojID);
+        }
 
         public int Api_id
         {

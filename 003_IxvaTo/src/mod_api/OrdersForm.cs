@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxvaTo.mod_rezerwacje;
 using KwSql;
-using DataBase;
+using static IxvaTo.DataBase;
 namespace IxvaTo.mod_api
 {
     /// <summary>

@@ -4,8 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using VelveNia.IxvaTo.PluginApiInterface;
 using IxvaTo.Properties;
-using CKWSQL;
-using VelveNia.IxvaTo.CHttpWeb;
+using KwSql;
+using VelveNia.IxvaTo;
 
 
 namespace IxvaTo.mod_api

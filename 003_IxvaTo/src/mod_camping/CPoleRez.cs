@@ -47,6 +47,15 @@ namespace IxvaTo.mod_camping
         public string nazwisko;
 
         /// <summary>
+        /// 0 gives a new booking; any other id is read with Wczytaj.
+        /// </summary>
+        public CPoleRez(int rez_id)
+        {
+            if (rez_id != 0)
+                this.Wczytaj(rez_id);
+        }
+
+        /// <summary>
         /// Fills the fields from the row with this rez_id. If no row or more than one row matches,
         /// only a message is shown and every field keeps its previous value.
         /// </summary>

@@ -28,6 +28,19 @@ namespace IxvaTo.mod_camping
         /// klient_id is taken from cKlient before loading. Wczytaj may then replace the client with
         /// the owner recorded on the row.
         /// </summary>
+        public CPrzyczepa()
+        {
+        }
+
+        /// <summary>
+        /// 0 gives a new caravan; any other id is read from the table.
+        /// </summary>
+        public CPrzyczepa(int przyczepa_id)
+        {
+            if (przyczepa_id != 0)
+                this.Wczytaj(przyczepa_id);
+        }
+
         public CPrzyczepa(int przyczepa_id, CKlient cKlient)
         {
             this.klient = cKlient;
@@ -129,8 +142,7 @@ namespace IxvaTo.mod_camping
             }
             if (this.przyczepa_id == 0)
             {
-                // przyczepa_id is inserted explicitly with the value 0.
-                commandText = "INSERT INTO przyczepa (przyczepa_id,typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@przyczepa_id,@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
+                commandText = "INSERT INTO przyczepa (typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
             }
             else
             {

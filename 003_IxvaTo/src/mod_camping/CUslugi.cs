@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using DataBase;
+using static IxvaTo.DataBase;
 
 namespace IxvaTo.mod_camping
 {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using KwSql;
+using IxvaTo.UI;
 
 namespace IxvaTo.mod_camping
 {

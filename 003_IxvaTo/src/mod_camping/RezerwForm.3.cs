@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 using System.Data.SqlServerCe;
 using KwSql;
+using IxvaTo.UI;
 using ReportPrinting;
 using IxvaTo.mod_klienci;
-using IxvaTo.mod_faktury;
 
 namespace IxvaTo.mod_camping
 {
@@ -626,7 +626,7 @@ namespace IxvaTo.mod_camping
 			}
 
 			int klientid = (int)cur["KLIENT_ID"];
-			SamochodForm frm = new SamochodForm((int)cur["SAM_ID"]);
+			SamochodForm frm = new SamochodForm(klientid);
 			if (frm.ShowDialog() == DialogResult.OK)
 			{				
 				DataRow newr = carTable.NewRow();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using KwSql;
+using IxvaTo.UI;
 using IxvaTo.mod_user;
 using Microsoft.Win32;
 

@@ -30,7 +30,7 @@ namespace IxvaTo.mod_camping
             // The birth date is used only when the picker is checked and the date lies before
             // today.
             if (birthDatePicker.Checked == true &&
-                Helper.ToShortDateString(birthDatePicker.Value) < DateTime.Today)
+                Helper.ToShortDateString((DateTime)birthDatePicker.Value) < DateTime.Today)
                 k.dataUr = birthDatePicker.Value;
             k.telefon = lastNameTextBox.Text;
             k.email = emailBox.Text;

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using IxvaTo.mod_grafik;
-using IxvaTo.mod_hotel;
 using IxvaTo.mod_klienci;
-using IxvaTo.mod_zamki;
-using IxvaTo.mod_raporty;
-using IxvaTo.sys_ustawienia;
 using System.Data.SqlClient;
-using IxvaTo.mod_winieta;
 using Umbrae.Windows.Forms;
 
 namespace IxvaTo.mod_camping
@@ -284,6 +278,26 @@ namespace IxvaTo.mod_camping
             startDate = dataS;
             endDate = dataE;
             this.InitializeData();
+        }
+
+        /// <summary>
+        /// Opens the booking of a list row (its first column is the booking id), or a new one for
+        /// no row; the row gets the saved values back.
+        /// </summary>
+        public RezerwForm(DataRowView drv) : this(drv == null ? 0 : Convert.ToInt32(drv[0]), true)
+        {
+            this.ReservationRow = drv;
+        }
+
+        /// <summary>
+        /// A new booking (rez_id 0) for the client klient_id on plot dzialka_id; 0 leaves either
+        /// unset.
+        /// </summary>
+        public RezerwForm(int rez_id, int klient_id, bool pom, int dzialka_id) : this(rez_id, pom)
+        {
+            this.plotId = dzialka_id;
+            if (klient_id != 0)
+                this.selectedClient = new CKlient(klient_id);
         }
 
         /// <summary>

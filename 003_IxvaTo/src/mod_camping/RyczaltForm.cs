@@ -33,6 +33,7 @@ namespace IxvaTo.mod_camping {
 		BindingSource samochodyBinding = new BindingSource();
 		BindingSource przyczepyBinding = new BindingSource();
 		private int rezId;
+		private int dzialkaId;
 		private DataRowView sourceView;
 		private int sezon = 2;
 		private decimal cenaPoczatkowa;
@@ -160,6 +161,24 @@ namespace IxvaTo.mod_camping {
 		}
 
 		/// <summary>
+		/// Opens the stored lump-sum reservation rez_id; pobyt_id is the season type.
+		/// </summary>
+		public RyczaltForm(int rez_id, int pobyt_id) {
+			InitializeComponent();
+			InitCtrl();
+			rezId = rez_id;
+			sezon = pobyt_id;
+		}
+
+		/// <summary>
+		/// A new lump-sum reservation of the given year for pitch dzialka_id.
+		/// </summary>
+		public RyczaltForm(int dzialka_id, int pobyt_id, int rok) : this(0, pobyt_id) {
+			numericRok.Value = rok;
+			dzialkaId = dzialka_id;
+		}
+
+		/// <summary>
 		///  inicjuje tabelkę DataGrid z listą samochodów
 		/// </summary>
 		private void InitCtrl() {
@@ -223,6 +242,9 @@ namespace IxvaTo.mod_camping {
 			// tryb edycji
 			if (rezId != 0) {
 				CargoRez();
+			}
+			else if (dzialkaId != 0) {
+				comboDzialka.SelectedValue = dzialkaId;
 			}
 
 			// The total (flat rate plus service) at opening is kept so that saving can tell

@@ -150,6 +150,15 @@ namespace IxvaTo.mod_camping
         /// fields are ignored, so an empty row can be passed for a new vehicle. The same view gets
         /// the saved values back in editSamochod.
         /// </summary>
+        /// <summary>
+        /// A new vehicle for the given client.
+        /// </summary>
+        public SamochodForm(int klient_id)
+        {
+            InitializeComponent();
+            _klient_id = klient_id;
+        }
+
         public SamochodForm(DataRowView viewSamochod)
         {
             InitializeComponent();

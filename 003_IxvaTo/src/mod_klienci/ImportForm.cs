@@ -25,6 +25,11 @@ namespace IxvaTo.mod_klienci
         private DataGridView bindGrid;
         private Label lblInfo;
 
+        public ImportForm()
+        {
+            InitializeComponent();
+        }
+
         #region metody
         
         /// <summary>

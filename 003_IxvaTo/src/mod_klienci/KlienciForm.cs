@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using KwSql;
 
-using IxvaTo.DataBase;
+using static IxvaTo.DataBase;
 using IxvaTo.mod_admin;
 using IxvaTo.mod_camping;
 using IxvaTo.mod_rezerwacje;
@@ -147,6 +147,10 @@ namespace IxvaTo.mod_klienci
         private System.Windows.Forms.CheckBox chkMailing;
         private System.Windows.Forms.Timer timerWyszukiwania;
 
+
+        public KlienciForm() : this(new CKlient(0), false)
+        {
+        }
 
         public KlienciForm(CKlient cKlient, bool bDodajKolejnegoVisible)
         {
@@ -1093,7 +1097,7 @@ namespace IxvaTo.mod_klienci
 
             chkMailing.Checked = klient.Mailing;
 
-            lblUzytkownik.Text = CUser.GetUserName(klient.UserID);
+            lblUzytkownik.Text = CUser.GetUserName(klient.UserID.GetValueOrDefault());
             if (klient.DataUtw.HasValue) { lblDataUtw.Text = klient.DataUtw.Value.ToString(); }
 
             this.Text = lblTytul.Text + " ID: " + klient.KlientID;

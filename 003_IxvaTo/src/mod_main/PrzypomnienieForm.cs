@@ -30,6 +30,15 @@ namespace IxvaTo.mod_main
             ckwBut_Blokujrezerwacje.Visible = false;
         }
 
+        /// <summary>
+        /// Opens the reminder with this id; the view row, when given, is updated on save.
+        /// </summary>
+        public PrzypomnienieForm(int id, DataRowView viev)
+            : this(viev)
+        {
+            id_przyp = id;
+        }
+
         private void PrzypomnienieForm_Load(object sender, EventArgs e)
         {
             // With no reminder id nothing is read and the postpone list keeps no selection.

@@ -44,6 +44,14 @@ namespace IxvaTo.mod_main
 
 
 
+        /// <summary>
+        /// An empty message; the user fills in everything.
+        /// </summary>
+        public SendEMailForm()
+            : this("", "", "", "")
+        {
+        }
+
         public SendEMailForm(string toEmail, string subject, string body, string attachments)
         {
             InitializeComponent();

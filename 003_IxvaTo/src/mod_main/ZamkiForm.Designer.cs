@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
-using CKWSQL;
 
 namespace IxvaTo.mod_main
 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Data;
-using IxvaTo.Settings;
+using static IxvaTo.Settings;
 using IKWZamki;
 
 
@@ -16,6 +16,12 @@ namespace IxvaTo.mod_main
 		private List<IKWZamki.IKWZamki> Pc;
 		private IKWZamki.IKWZamki Zamek;
 		#endregion
+		
+		public ZamkiForm()
+		{
+			Pc = new List<IKWZamki.IKWZamki>();
+			InitializeComponent();
+		}
 		
 		#region Metody
 		void ZamkiFormLoad(object sender, EventArgs e)

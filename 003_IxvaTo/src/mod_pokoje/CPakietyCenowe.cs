@@ -2,7 +2,6 @@ namespace IxvaTo.mod_pokoje {
 using KwSql;
 using IxvaTo;
 using IxvaTo.mod_api;
-using IxvaTo.Properties;
 using System;
 using System.Data;
 using System.Resources;
@@ -73,6 +72,15 @@ public partial class CPakietyCenowe
                 this.nazwagrupy = tab.Rows[0]["nazwagrupy"].ToString();
             }
         }
+    }
+
+    public CPakietyCenowe(int pakiet_id, byte osob, byte dni, decimal cena, string nazwa, byte vat) : this(pakiet_id)
+    {
+        this.osob = osob;
+        this.dni = dni;
+        this.cena = cena;
+        this.nazwa = nazwa;
+        this.vat = vat;
     }
 
     static CPakietyCenowe()

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using KwSql;
-using VelveNia.IxvaTo.Plugin;
 using System.Reflection;
-using PluginUtils;
 using System.Resources;
 
 namespace IxvaTo.mod_pokoje
@@ -45,6 +43,14 @@ namespace IxvaTo.mod_pokoje
       resources = new ResourceManager("RESOURCE_BASE_NAME", typeof(CPokojeGrupy).Assembly);
       table1 = null;
       table2 = null;
+    }
+
+    /// <summary>
+    /// The instance only carries the group id; every operation is static.
+    /// </summary>
+    public CPokojeGrupy(int grupaID)
+    {
+      IdGrupa = grupaID;
     }
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using KwSql;
 using System.Reflection;
-using PluginUtils;
 using System.Resources;
 
 namespace IxvaTo.mod_pokoje

@@ -40,6 +40,32 @@ namespace IxvaTo.mod_pokoje
         private Label label7;
         private Label labelA4;
 
+        /// <summary>
+        /// Shows the row's period, prices and days; naOsobe picks the per-person description
+        /// instead of the per-room one. A row added by AddNew counts as new.
+        /// </summary>
+        public CenySezonoweForm(DataRowView drv, bool naOsobe)
+        {
+            InitializeComponent();
+            this.drv = drv;
+            add = drv.IsNew;
+            textBox_opiskd.Visible = naOsobe;
+            textBox_opiskrt.Visible = !naOsobe;
+            monthCalendar_od.SelectionStart = Convert.ToDateTime(drv["od"]);
+            monthCalendar_do.SelectionStart = Convert.ToDateTime(drv["do"]);
+            textBox_normalny.Text = Convert.ToDecimal(drv["c_normalna"]).ToString("0.00");
+            textBox_nd.Text = Convert.ToDecimal(drv["c_weekend"]).ToString("0.00");
+            textBox_sobota.Text = Convert.ToDecimal(drv["c_sobota"]).ToString("0.00");
+            textBox_weekendowy.Text = Convert.ToDecimal(drv["c_niedziela"]).ToString("0.00");
+            numericUpDown_min.Value = Convert.ToDecimal(drv["terminnaDni"]);
+            // The same bit order ButtonOK_Click writes: p, w, s, o, c, n, d from the lowest bit.
+            int dni = Convert.ToInt32(drv["dni_tygodnia"]);
+            CheckBox[] dniTygodnia = { checkBox_p, checkBox_w, checkBox_s, checkBox_o, checkBox_c, checkBox_n, checkBox_d };
+            for (int i = 0; i < dniTygodnia.Length; i++)
+                dniTygodnia[i].Checked = (dni & (1 << i)) != 0;
+            checkBox_hurtowa.Checked = Convert.ToBoolean(drv["hurtowa"]);
+        }
+
         private void textBox_Enter(object sender, EventArgs e)
         {
             ((TextBox)sender).SelectAll();

@@ -11,6 +11,15 @@ namespace IxvaTo.mod_pokoje
 {
     class CPokoje
     {
+        /// <summary>
+        /// Column names of the room list (GetDataTableL) that the room editor reads.
+        /// </summary>
+        public static class DBF
+        {
+            public const string POKOJE_ID = "PokojId";
+            public const string STATUS = "Status";
+        }
+
         private static ResourceManager rm;
         static CPokoje()
         {

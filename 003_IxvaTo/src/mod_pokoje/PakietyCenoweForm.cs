@@ -7,7 +7,6 @@ namespace IxvaTo.mod_pokoje
     using System.IO;
     using System.Resources;
     using System.Windows.Forms;
-    using IxvaTo.Properties;
 
     public class PakietyCenoweForm : System.Windows.Forms.Form
     {
@@ -49,6 +48,12 @@ namespace IxvaTo.mod_pokoje
         private System.Windows.Forms.CheckBox checkBoxObowiazkowy;
         private System.Windows.Forms.TextBox textBoxNazwaGrupy;
         private System.Windows.Forms.Label labelNazwaGrupy;
+
+        public PakietyCenoweForm(DataRowView rowView)
+        {
+            InitializeComponent();
+            this.rowView = rowView;
+        }
 
         private void PakietyCenoweForm_Load(object sender, System.EventArgs e)
         {

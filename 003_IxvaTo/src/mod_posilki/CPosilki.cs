@@ -3,7 +3,7 @@ using System.Data;
 using KwSql;
 using IxvaTo.mod_rezerwacje;
 
-namespace IxvaTo.mod_posilki
+namespace IxvaTo.Mod_Posilki
 {
     class CPosilki
     {

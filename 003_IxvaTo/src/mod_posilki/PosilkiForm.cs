@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using IxvaTo.PlugIn;
 using IxvaTo.mod_user;
 
-using IxvaTo.Mod_Rezerwacji;
 using IKWZamki;
 
 namespace IxvaTo.Mod_Posilki {
@@ -707,7 +706,7 @@ namespace IxvaTo.Mod_Posilki {
             oplataForm.ShowDialog();
         }
         private void OpenHelpForm_Click(object sender, EventArgs e) {
-            IxvaTo.mod_posilki.PosilkiHelp ph = new IxvaTo.mod_posilki.PosilkiHelp();
+            IxvaTo.Mod_Posilki.PosilkiHelp ph = new IxvaTo.Mod_Posilki.PosilkiHelp();
             ph.ShowDialog();
         }
         /// <summary> jesli nie ma praw zapisu ukrywa guzik i nie pozwala na zmiany w komórkach tabeli</summary>

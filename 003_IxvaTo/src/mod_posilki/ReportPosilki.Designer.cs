@@ -1,4 +1,4 @@
-namespace IxvaTo.mod_posilki
+namespace IxvaTo.Mod_Posilki
 {
     using System.CodeDom.Compiler;
     using System.ComponentModel;

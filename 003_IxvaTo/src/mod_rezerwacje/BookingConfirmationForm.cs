@@ -10,6 +10,7 @@ namespace IxvaTo.mod_rezerwacje
     using System.Windows.Forms;
     using IxvaTo;
     using IxvaTo.Properties;
+    using Settings = IxvaTo.Settings;
     using Microsoft.Reporting.WinForms;
 
     public class BookingConfirmationForm : Form
@@ -41,6 +42,20 @@ namespace IxvaTo.mod_rezerwacje
         private TextBox translationTextBox;
         private ComboBox fieldComboBox;
         private SplitContainer mainContainer;
+
+        /// <summary>
+        /// bookPrw 1 lub 2 wybiera szablon potwierdzenia (WygladDok.Booking / Booking2) z folderu dokumentów.
+        /// </summary>
+        public BookingConfirmationForm(IRezerw booking, DataTable descriptionTable, DataTable objectTable, int bookPrw, string alName)
+        {
+            this.InitializeComponent();
+            this.booking = booking;
+            this.descriptionTable = descriptionTable;
+            this.objectTable = objectTable;
+            this.reportFile = Settings.Pozostale.pathDoc + ((bookPrw == 2) ? Settings.WygladDok.Booking2 : Settings.WygladDok.Booking);
+            this.LoadReport(bookPrw);
+            this.reportViewer.RefreshReport();
+        }
 
         private void BookingConfirmationForm_Load(object sender, EventArgs e)
         {

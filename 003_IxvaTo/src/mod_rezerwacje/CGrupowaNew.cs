@@ -1111,7 +1111,7 @@ WHERE rez_id = @rez_id";
             }
             // This is the default pricing path, used when no matching row exists. The price is the
             // default accommodation price plus the local fee.
-            rrez["rez_cena"] = c.CenaDomyslnaNoclegi(out cenPak, out cenTow, out cenKli, out zapzass, out cenaKlim) + c.CenaDomyslnaMiejscowa();
+            rrez["rez_cena"] = c.CenaDomyslnaNoclegi(ref cenPak, ref cenTow, ref cenKli, ref zapzass, ref cenaKlim) + c.CenaDomyslnaMiejscowa();
             rrez["rez_wplaty"] = cenPak;
             rrez["rez_cenaNocleg"] = cenTow;
             rrez["rez_wplataDof"] = zapzass + cenKli + cenaKlim;
@@ -1177,7 +1177,7 @@ WHERE rez_id = @rez_id";
             decimal cenPak = 0;
             decimal cenKli = 0;
             decimal cenKlima = 0;
-            c.CenaDomyslnaNoclegi(out cenAut, out cenTow, out cenPak, out cenKli, out cenKlima);
+            c.CenaDomyslnaNoclegi(ref cenAut, ref cenTow, ref cenPak, ref cenKli, ref cenKlima);
             rrez["rez_cena"] = cenAut;
             rrez["rez_cenaNocleg"] = cenTow;
             rrez["rez_cenaKlima"] = cenPak + cenKli + cenKlima;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using KwSql;
-using DataBase;
+using static IxvaTo.DataBase;
 using IxvaTo.mod_rezerwacje;
 using System.Windows.Forms;
 using System.Text;
@@ -44,6 +44,12 @@ namespace IxvaTo.mod_rezerwacje
             historiaID,
             rezerwID,
             grupaID
+        }
+
+        /// <summary>Wpis historii odczytany od razu; typID to wartość TypID (historiaID, rezerwID, grupaID).</summary>
+        public CRezHistoria(int id, int typID)
+        {
+            Odczyt(id, (TypID)typID);
         }
 
         /// <summary>

@@ -3,10 +3,8 @@ using System.Data;
 using System.Text;
 using System.Data.SqlClient;
 using IxvaTo.mod_start;
-using KWDbLibrary;
 using System.Windows.Forms;
 using System.IO;
-using AESAlgorithm;
 using IxvaTo.MelriNia;
 using EvneRel;
 using System.Resources;
@@ -31,6 +29,23 @@ namespace IxvaTo.mod_rezerwacje
         string kl2;
 
         static ResourceManager resourceManager = new ResourceManager("IxvaTo.Resources.Rezerwacje.rez_daty", typeof(Tlumacz).Assembly);
+
+        /// <summary>
+        /// Klucze kl1/kl2 służą do szyfrowania pól; przy odczyt i id różnym od 0 dane są od razu czytane z bazy.
+        /// </summary>
+        public CRezInne(string kl1, string kl2, int rin_rez_id, bool grupowa, bool odczyt)
+        {
+            this.kl1 = kl1;
+            this.kl2 = kl2;
+            if (rin_rez_id == 0)
+                return;
+            if (grupowa)
+                GroupId = rin_rez_id;
+            else
+                ReservationId = rin_rez_id;
+            if (odczyt)
+                Odczyt(rin_rez_id, grupowa);
+        }
 
         private void Odczyt(int rin_rez_id,bool grupowa)
         {

@@ -1,6 +1,5 @@
 using System.Data;
 using IxvaTo.mod_start;
-using KWDbLibrary;
 using System.Windows.Forms;
 
 namespace IxvaTo.mod_rezerwacje
@@ -11,6 +10,13 @@ namespace IxvaTo.mod_rezerwacje
         string rsk_nazwa;
 
         static DataTable dtSkad;
+
+        /// <summary>rsk_id 0 oznacza nowe źródło, bez odczytu z bazy.</summary>
+        public CRezSkad(int rsk_id)
+        {
+            if (rsk_id != 0)
+                Load(rsk_id);
+        }
 
         public void Load(int rsk_id)
         {

@@ -8,7 +8,7 @@ using IxvaTo.mod_user;
 using IxvaTo.mod_rezerwacje;
 using IxvaTo.mod_pokoje;
 using IxvaTo.mod_klienci;
-using IxvaTo.mod_posilki;
+using IxvaTo.Mod_Posilki;
 using System.Resources;
 using IxvaTo.mod_api;
 

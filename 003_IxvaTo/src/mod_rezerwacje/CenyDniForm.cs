@@ -24,6 +24,29 @@ namespace IxvaTo.mod_rezerwacje
         #endregion
 
         #region metody
+        /// <summary>
+        /// Ceny dzienne pobierane z kanału (GetPriceAndAllotment) dla pokoju propId i planu cenowego roomCatId.
+        /// </summary>
+        public CenyDniForm(int propId, int roomCatId, DateTime dtFrom, DateTime dtTo, DataTable dtPrices)
+        {
+            InitializeComponent();
+            this.propId = propId;
+            this.roomCatId = roomCatId;
+            this.dtFrom = dtFrom;
+            this.dtTo = dtTo;
+            this.dtPrices = dtPrices;
+            paa = new IxvaTo.mod_api.GetPriceAndAllotment(null);
+            paa.StatusError += new VelveNia.IxvaTo.CHttpWeb.EventHandler(OnStatusError);
+            paa.DataReceived += new VelveNia.IxvaTo.CHttpWeb.EventHandler(OnDataReceived);
+        }
+
+        /// <summary>Ceny dzienne już wczytane; bez zapytania do kanału.</summary>
+        public CenyDniForm(DataTable dtPrices)
+        {
+            InitializeComponent();
+            this.dtPrices = dtPrices;
+        }
+
         private void CenyDniForm_Load(object sender, EventArgs e)
         {
             int i = 0;

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using IxvaTo.rpt;
 using System.Data.SqlTypes;
-using IxvaTo.Kwwindows;
-using IxvaTo.Kwkontrolki;
 using KwSql;
 using VelveNia;
 using System.Windows;

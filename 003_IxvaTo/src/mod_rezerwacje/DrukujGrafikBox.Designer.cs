@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using IxvaTo.rpt;
 using System.Data.SqlTypes;
-using IxvaTo.Kwwindows;
-using IxvaTo.Kwkontrolki;
 using KwSql;
 
 namespace IxvaTo.mod_rezerwacje

@@ -43,6 +43,9 @@ namespace IxvaTo.mod_rezerwacje
 		public static Grafik aForm;
 
         int rezID = 0;
+        // Etykiety z tekstami opisów rezerwacji (teksty z zasobów formatki).
+        private Label textKlientRG = new Label(), textZawierajacaRG = new Label(), textDzialchlebowyRG = new Label(), textDzialchlebowy2 = new Label(),
+            textAdresRG = new Label(), textUwagiRG = new Label(), labelRY = new Label(), labelOD = new Label(), labelDO = new Label(), labelDNI = new Label(), labelWiadomośćRG = new Label();
 
         #endregion
 
@@ -147,6 +150,12 @@ namespace IxvaTo.mod_rezerwacje
             isBusy = false;
             LadujPokoje();
         }
+
+		/// <summary>Odświeżenie z MDIParent (np. po zmianie hotelu): zawsze wczytuje rezerwacje od nowa.</summary>
+		public void Odswiez()
+		{
+			Odswiez(true);
+		}
 
 		private void Odswiez(bool wymus)
 		{
@@ -1000,6 +1009,13 @@ namespace IxvaTo.mod_rezerwacje
         private void grafikView1_ReservationPeriodChanging(object sender, ReservationEventArgs e)
         {
             
+        }
+
+        public Grafik()
+        {
+            InitializeComponent();
+            lokalizacjeBindingSource = new BindingSource(components);
+            rezerwacjeCache = new List<global::EvneRel.Rezerwacja>();
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace IxvaTo.mod_rezerwacje
 {
-    using IxvaTo.DataModule;
     using IxvaTo.Properties;
+    using Settings = IxvaTo.Settings;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -43,6 +43,13 @@ namespace IxvaTo.mod_rezerwacje
         private Label labelOperator;
         private GroupBox groupNotes;
         private Label labelNotes;
+
+        public RezHistoriaForm(int recordId, ReservationKind idKind)
+        {
+            this.recordId = recordId;
+            this.idKind = idKind;
+            this.InitializeComponent();
+        }
 
         private void RezHistoriaForm_Load(object sender, EventArgs e)
         {

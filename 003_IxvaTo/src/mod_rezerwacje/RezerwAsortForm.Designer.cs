@@ -66,7 +66,7 @@ namespace IxvaTo.mod_rezerwacje
             this.lb_Oddzial = new System.Windows.Forms.Label();
             this.lb_Cena = new System.Windows.Forms.Label();
             this.label30 = new System.Windows.Forms.Label();
-            this.asortymentList1 = new IxvaTo.mod_rezerwacje.AsortymentList();
+            this.asortymentList1 = new IxvaTo.AsortymentList();
 
             this.SuspendLayout();
             // 

@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using KwSql;
-using IxvaTo.DataBase;
+using static IxvaTo.DataBase;
 using IxvaTo.mod_user;
 using IxvaTo.mod_pokoje;
-using IxvaTo.mod_podglad;
-using IxvaTo.Settings;
-using IxvaTo.mod_szukaj;
-using IxvaTo.mod_finanse;
+using static IxvaTo.Settings;
 
 namespace IxvaTo.mod_rezerwacje
 {

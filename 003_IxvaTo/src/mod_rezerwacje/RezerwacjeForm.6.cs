@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using KwSql;
 using IxvaTo.mod_klienci;
-using IxvaTo.mod_konfiguracja;
-using IxvaTo.mod_organizacja;
 using IxvaTo.MelriNia;
 using IxvaTo.mod_api;
-using IxvaTo.mod_stan;
 using IxvaTo.mod_user;
 using IxvaTo.mod_pokoje;
 

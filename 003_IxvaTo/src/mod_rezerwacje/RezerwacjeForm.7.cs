@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using IxvaTo;
-using IxvaTo.mod_generic_forms;
 using IxvaTo.mod_klienci;
 using IxvaTo.mod_pokoje;
 using KwSql;
+using Resources = IxvaTo.Properties.Resources;
 
 
 namespace IxvaTo.mod_rezerwacje

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using IxvaTo.mod_bazadanych;
 using System.Data;
-using IxvaTo.mod_firmy;
-using IxvaTo.EvneRel;
 using System.Drawing;
 using IxvaTo.mod_pokoje;
-using IxvaTo.mod_zamki;
-using IxvaTo.mod_dodatki;
 using System.Data.SqlClient;
 using IxvaTo.Properties;
 using IKWZamki;

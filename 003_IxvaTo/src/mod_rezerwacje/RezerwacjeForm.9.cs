@@ -1,5 +1,4 @@
 using System;
-using IxvaTo.ma_generator;
 
 namespace IxvaTo.mod_rezerwacje
 {

@@ -342,6 +342,10 @@ namespace IxvaTo.mod_rezerwacje
         private LinkLabel reportLinkLabel;
         private NumericUpDown countUpDown;
         private TextBox InputBox16;
+        private ComboBox packageComboBox;
+        // Lista pakietów cenowych, czytana w częściach formatki także pod tymi nazwami.
+        private ComboBox has => packageComboBox;
+        private ComboBox cm_pakietyCenoweID => packageComboBox;
 
         public RezerwacjeForm(DateTime SelectionStart, DateTime SelectionEnd, int pokojID)
         {
@@ -394,6 +398,13 @@ namespace IxvaTo.mod_rezerwacje
             // reads reservation.PokojID; with a new reservation it always records reservation ID 0
             // and the chosen room.
             RaportowanieBledow.error = string.Format(StringResourceDecoder.GetResourceString(875775671, 902652941, 432899165), reservationId, reservation.PokojID);
+        }
+        /// <summary>
+        /// Otwiera zapisaną rezerwację: Load wczytuje ją z bazy, bo reservationId jest różne od 0.
+        /// </summary>
+        public RezerwacjeForm(int rezerwacjaID) : this(DateTime.Today, DateTime.Today.AddDays(1), 0)
+        {
+            reservationId = rezerwacjaID;
         }
         /// <summary>
         /// Builds the in-memory table behind the reservations grid. Column 0 is read-only, non-null

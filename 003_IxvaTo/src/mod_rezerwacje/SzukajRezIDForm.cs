@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using CodeProject.SystemHotkey;
 using IxvaTo.mod_klienci;
-using IxvaTo.DataBase;
+using static IxvaTo.DataBase;
 
 namespace IxvaTo.mod_rezerwacje
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DataBase;
+using static IxvaTo.DataBase;
 using System.Data;
 
 namespace IxvaTo.mod_start

@@ -40,6 +40,15 @@ namespace IxvaTo.mod_start
             }
         }
 
+        /// <summary>
+        /// Writes the translated default texts again: the statements of the 0.22 upgrade step,
+        /// built from GetResourceString in the current UI culture.
+        /// </summary>
+        private bool SeedDatabase()
+        {
+            return SeedDatabase2();
+        }
+
         public bool Polacz()
         {
             return true;

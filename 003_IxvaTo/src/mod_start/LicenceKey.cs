@@ -4,7 +4,7 @@ using KwSql;
 using System.Management;
 using System.Collections;
 using System.Web.Security;
-using DataBase;
+using static IxvaTo.DataBase;
 using System.Data;
 using System.Globalization;
 using System.Resources;

@@ -12,6 +12,7 @@ using System.Threading;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
+using IxvaTo.UI;
 
 using ModifyRegistry;
 
@@ -151,6 +152,12 @@ namespace IxvaTo.mod_start
             outputBuilder = null;
             lastOutput = "";
         }
+
+		public Load()
+		{
+			InitializeComponent();
+			InitializeStartInfo();
+		}
 
 		#endregion
 		/// <summary>
@@ -392,7 +399,7 @@ namespace IxvaTo.mod_start
 				// cannot quit in the middle of an upgrade.
 				updateState = true;
 
-				if (bazaDanych.Update())
+				if (bazaDanych.Aktualizuj())
 				{
 					updateState = false;
                     this.AddStep(label_updatedMsg.Text);
@@ -674,7 +681,7 @@ namespace IxvaTo.mod_start
             {
                 if (!File.Exists(files)) throw new ArgumentException(String.Format("File {0} not found", files));
             }
-            ICSharpCode.SharpZipLib.Checksums.Crc32 crc = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+            ICSharpCode.SharpZipLib.Checksum.Crc32 crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
 
             using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zipStream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(path)))
             {

@@ -29,6 +29,10 @@ namespace IxvaTo.mod_start
 				enteredName = value;
 			}
 		}
+		public NowaNazwaBazyBox()
+		{
+			InitializeComponent();
+		}
 		void OkButtonClick( object sender,  System.EventArgs e )
 		{
 			// A name equal to the decoded placeholder or to the default label is refused. The box

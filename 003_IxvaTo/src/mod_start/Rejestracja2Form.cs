@@ -47,6 +47,10 @@ namespace IxvaTo.mod_start
 		/// Shows the code panel and the register button together. Nothing here hides them again, so
 		/// the change lasts for the life of the form.
 		/// </summary>
+		public Rejestracja2Form()
+		{
+			InitializeComponent();
+		}
 		void ShowCodeButtonClick( object sender, EventArgs e )
 		{
 			this.codePanel.Visible = true;

@@ -68,6 +68,17 @@ namespace IxvaTo.mod_start
 
 		private TextBox versionTextBox;
 
+		/// <summary>
+		/// The reply handlers are attached before any request can be sent from the form.
+		/// </summary>
+		public Rejestracja3Form()
+		{
+			httpWeb = new VelveNia.IxvaTo.CHttpWeb();
+			httpWeb.StatusError += new VelveNia.IxvaTo.CHttpWeb.EventHandler(OnStatusErrorWeb);
+			httpWeb.DataReceived += new VelveNia.IxvaTo.CHttpWeb.EventHandler(OnDataReceivedWeb);
+			InitializeComponent();
+		}
+
 		private void Rejestracja3Form_Load(object sender, EventArgs e)
 		{
 		}

@@ -2,8 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using KwSql;
-using IxvaTo.Dane;
-using DataBase;
+using static IxvaTo.DataBase;
 
 namespace IxvaTo.mod_start {
     public partial class RejestracjaForm : Form {

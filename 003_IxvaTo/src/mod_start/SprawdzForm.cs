@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Globalization;
-using Sabresonic.Activation;
 using IxvaTo;
 using KwSql;
 
@@ -33,6 +32,11 @@ namespace IxvaTo.mod_start
 		#endregion Kontrolki
 
 		#region Metody
+		public SprawdzForm()
+		{
+			InitializeComponent();
+		}
+
 		private void SprawdzForm_Load(object sender, EventArgs e)
 		{
             CultureInfo PolskiPL = new CultureInfo("pl-PL", false);

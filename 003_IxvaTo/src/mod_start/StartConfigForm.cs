@@ -29,6 +29,11 @@ namespace IxvaTo.mod_start
         private LinkLabel lblUtworzDemo;
         private CheckBox chbUstawZaokraglenia;
 
+        public StartConfigForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Runs after InitializeComponent has set the tax field to 23; any UI culture other than
         /// pl-PL lowers the starting value to 20.

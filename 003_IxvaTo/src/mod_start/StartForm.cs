@@ -20,6 +20,15 @@ namespace IxvaTo.mod_start
         }
 
         /// <summary>
+        /// Used by Instance(); the page is given afterwards through Url.
+        /// </summary>
+        public StartForm()
+        {
+            InitializeComponent();
+            cbShowStartScreen.Checked = Settings.Grafik.SzybkiStart;
+        }
+
+        /// <summary>
         /// An empty static constructor; it only makes the type initialise just before first use.
         /// </summary>
         static StartForm()

@@ -8,6 +8,11 @@ namespace IxvaTo.mod_user
         private static KwSql.CAbstractDataBase before = IxvaTo.DataBase.Basic;
         int id_hotela;
         string hasloUzytkownika;
+        public UserEditForm(int id_hotela)
+        {
+            this.id_hotela = id_hotela;
+            InitializeComponent();
+        }
         private void UserEdit_Load(object sender, EventArgs e)
         {
             CDaneObiektu.ComboBoxFeel(this.comboBox1);

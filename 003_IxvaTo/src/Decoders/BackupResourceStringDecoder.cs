@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder BackupResourceStringDecoder. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo
+{
+    internal static class BackupResourceStringDecoder
+    {
+        internal static string DecodeBackupResourceString(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(BackupResourceStringDecoder)); }
+    }
+}

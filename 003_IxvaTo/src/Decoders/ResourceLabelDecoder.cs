@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder ResourceLabelDecoder. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo
+{
+    internal static class ResourceLabelDecoder
+    {
+        internal static string Decode(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(ResourceLabelDecoder)); }
+    }
+}

@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder ResourceStringUnmasker. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo.mod_rezerwacje
+{
+    internal static class ResourceStringUnmasker
+    {
+        internal static string UnmaskResourceString(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(ResourceStringUnmasker)); }
+    }
+}

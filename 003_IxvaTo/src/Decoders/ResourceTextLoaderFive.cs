@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder ResourceTextLoaderFive. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo.MelriNia.Optima
+{
+    internal static class ResourceTextLoaderFive
+    {
+        internal static string DecryptResourceText(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(ResourceTextLoaderFive)); }
+    }
+}

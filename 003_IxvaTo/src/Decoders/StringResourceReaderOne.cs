@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder StringResourceReaderOne. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo.mod_klienci
+{
+    internal static class StringResourceReaderOne
+    {
+        internal static string DecodeResource(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(StringResourceReaderOne)); }
+    }
+}

@@ -1,0 +1,11 @@
+// Declares the hidden-text decoder TextResourceDecoder. Its resource blob is not in the repository,
+// so every call throws: the text it hides is not recovered here.
+using System.Resources;
+
+namespace IxvaTo.mod_api
+{
+    internal static class TextResourceDecoder
+    {
+        internal static string DecodeText(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(TextResourceDecoder)); }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.IO;
+using KwSql;
+using Xunit;
+
+namespace IxvaTo.Tests
+{
+    /// <summary>KwSql over the SQL Server Compact stand-in, on a temporary IxvaTo.sdf made from the shipped schema.</summary>
+    public class KwSqlTests : IDisposable
+    {
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "kwsql-" + Guid.NewGuid().ToString("N"));
+        private readonly CMsCeSQL db = new CMsCeSQL();
+
+        public KwSqlTests()
+        {
+            Directory.CreateDirectory(katalog);
+            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
+            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
+            Assert.True(db.Connect("master", "", "", ""), db.GetError);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            db.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
+        }
+
+        public void Dispose()
+        {
+            db.Disconnect();
+            Directory.Delete(katalog, true);
+        }
+
+        private int Dopisz(string nazwisko)
+        {
+            var cmd = new Command("INSERT INTO dziennik (dzi_nazwisko, dzi_od, dzi_osob, dzi_status) VALUES (@dzi_nazwisko, @dzi_od, 2, @s); SELECT @@IDENTITY");
+            cmd.AddParameter("@dzi_nazwisko", SqlDbType.NVarChar, nazwisko);
+            cmd.AddParameter("dzi_od", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+            cmd.AddParameter("@s", 20, "Nowe");
+            return (int)db.ExecuteScalar(cmd);
+        }
+
+        [Fact]
+        public void Parameters_with_and_without_at_sign_reach_the_statement()
+        {
+            int id = Dopisz("Kowalski");
+            var cmd = new Command("SELECT TOP 1 dzi_nazwisko FROM dbo.dziennik WHERE dzi_id = @id AND dzi_od = @od AND dzi_status = N'nowe'");
+            cmd.AddParameter("id", SqlDbType.Int, id);
+            cmd.AddParameter("@od", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+            Assert.Equal("Kowalski", db.ExecuteScalar(cmd));
+        }
+
+        [Fact]
+        public void ExecuteNonQueryTry_is_false_on_a_bad_statement_and_ExecuteNonQuery_throws()
+        {
+            Assert.False(db.ExecuteNonQueryTry("UPDATE brak_tabeli SET x = 1"));
+            Assert.Equal("-1", db.ToString());
+            Assert.ThrowsAny<Exception>(() => db.ExecuteNonQuery("UPDATE brak_tabeli SET x = 1"));
+            Assert.Equal(1, db.ExecuteNonQuery("UPDATE kwset SET value = value WHERE name = 'version'"));
+        }
+
+        [Fact]
+        public void FillDataTable_then_UpdateDataTable_writes_changes_back()
+        {
+            var dt = new DataTable();
+            object adapter = db.FillDataTable("select nazwa, bit from Const_Bool1", dt);
+            dt.Rows.Add("DOK_BRUTTO", true);
+            Assert.Equal(1, db.UpdateDataTable(dt, adapter));
+            dt.Rows[0]["bit"] = false;
+            Assert.Equal(1, db.UpdateDataTable(dt, adapter));
+            Assert.Equal(false, db.ExecuteScalar("SELECT bit FROM Const_Bool1 WHERE nazwa = 'dok_brutto'"));
+        }
+
+        [Fact]
+        public void Columns_come_back_with_the_types_the_code_casts_to()
+        {
+            Dopisz("Nowak");
+            DataTable vat = db.ExecuteDataTable("select vat_id, vat_nazwa, vat_wartosc, vat_opis, vat_domyslny from dbo.KOS_VAT");
+            Assert.Equal(typeof(int), vat.Columns["vat_id"].DataType);
+            Assert.Equal(typeof(decimal), vat.Columns["vat_wartosc"].DataType);
+            Assert.Equal(typeof(bool), vat.Columns["vat_domyslny"].DataType);
+            DataTable dz = db.ExecuteDataTable2(new Command("SELECT * FROM dziennik"));
+            Assert.Equal(new DateTime(2024, 5, 1), (DateTime)dz.Rows[0]["dzi_od"]);
+            Assert.Equal(5, (int)db.ExecuteScalar("SELECT COUNT(*) FROM KOS_VAT"));
+        }
+
+        [Fact]
+        public void Export_then_Import_restores_the_database()
+        {
+            string kopia = Path.Combine(katalog, "kopia.sdf");
+            Dopisz("Wiśniewski");
+            Assert.True(db.Export(kopia));
+            db.ExecuteNonQuery("DELETE FROM dziennik");
+            Assert.False(db.Import(Path.Combine(katalog, "brak.kwhl")));
+            Assert.True(db.Import(kopia));
+            Assert.Equal(1, (int)db.ExecuteScalar("SELECT COUNT(*) FROM dziennik"));
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IxvaTo.mod_start;
+using IxvaTo.mod_user;
+using KwSql;
+using Xunit;
+
+namespace IxvaTo.Tests
+{
+    /// <summary>The start's rules on a temporary IxvaTo.sdf made from the shipped schema.</summary>
+    public class StartTests : IDisposable
+    {
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+
+        public StartTests()
+        {
+            Directory.CreateDirectory(katalog);
+            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
+            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
+            DataBase.Basic = new CMsCeSQL();
+            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
+        }
+
+        public void Dispose()
+        {
+            DataBase.Basic.Disconnect();
+            Directory.Delete(katalog, true);
+        }
+
+        private static int SprawdzWersje(string wersja)
+        {
+            Command cmd = new Command("UPDATE kwset SET value = @v WHERE name = 'VERSION'");
+            cmd.AddParameter("@v", SqlDbType.NVarChar, wersja);
+            DataBase.Basic.ExecuteNonQuery(cmd);
+            return new BazaDanych().SprawdzWersje();
+        }
+
+        [Fact]
+        public void SprawdzWersje_tells_current_older_and_newer_databases_apart()
+        {
+            Assert.Equal(1, SprawdzWersje(BazaDanych.versjaAktualna.ToString()));
+            Assert.Equal(0, SprawdzWersje("0.40"));
+            Assert.Equal(2, SprawdzWersje("9.1"));
+        }
+
+        [Fact]
+        public void SprawdzWersje_is_3_when_the_version_cannot_be_read()
+        {
+            // The message it shows first is closed by a timer running inside the message box's loop.
+            Timer zamykaj = new Timer { Interval = 200 };
+            zamykaj.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
+            zamykaj.Start();
+            try { Assert.Equal(3, SprawdzWersje("brak")); }
+            finally { zamykaj.Dispose(); }
+        }
+
+        [Fact]
+        public void SprLicence_is_false_without_a_key()
+        {
+            Assert.False(LicenceKey.SprLicence(true));
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO OBIEKT (ObiektID, IxvaToID, Nazwa, OB_WERSJA, OB_CPUID, OB_MONITOR, OB_DELTA_GMT) VALUES (2, 2, 'Hotel', 0, 'CPU', 'MAC', 'DISK')");
+            Assert.False(LicenceKey.SprLicence(true));
+        }
+
+        [Fact]
+        public void Login_accepts_the_password_and_refuses_a_wrong_one()
+        {
+            UserLoginForm.StartUser();
+            Assert.False(UserLoginForm.Zaloguj("admin", "nimda"));
+            Assert.Equal("", UserLoginForm.UserName);
+            Assert.True(UserLoginForm.Zaloguj("admin", "admin"));
+            Assert.Equal(1, UserLoginForm.UserID);
+            Assert.Equal("admin", UserLoginForm.UserName);
+        }
+    }
+}
