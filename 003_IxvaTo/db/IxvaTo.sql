@@ -64,3 +64,84 @@ CREATE TABLE CIxvaToAccess (accessID INTEGER PRIMARY KEY, accessNazwaObiektu nva
   accessNazwaBazy nvarchar(100), accessUzytkownik nvarchar(100), accessHaslo nvarchar(100));
 CREATE TABLE Profiles (KP_ID INTEGER PRIMARY KEY, KP_Name nvarchar(100) COLLATE NOCASE);
 CREATE TABLE PC_Types (PCT_ID INTEGER PRIMARY KEY, PCT_Name nvarchar(100) COLLATE NOCASE);
+
+-- Finance: sales documents and their lines (CDokument, Constant), cash and bank documents (CDokKasowe), credit notes and
+-- their buyers (CDokNoty), payment forms (FormyPlatnosciForm, reports), assortment and its groups, the cash shifts
+-- (ShiftRecord) and the point-of-sale tables their report reads.
+CREATE TABLE Dokumenty (dok_id INTEGER PRIMARY KEY, dok_typ smallint, dok_nr int, dok_nrroz nvarchar(10) COLLATE NOCASE, dok_nrmie bit,
+  dok_nrpelny nvarchar(50) COLLATE NOCASE, dok_dodok_id int, dok_datasprz datetime, dok_datawyst datetime, dok_dataplat datetime,
+  dok_datautw datetime, dok_user_id int, dok_klient_id int, dok_platnosc1 int, dok_platnosc2 int, dok_waluta nvarchar(10),
+  dok_walutakurs decimal(18,4), dok_wnetto decimal(18,2), dok_wbrutto1 decimal(18,2), dok_wbrutto2 decimal(18,2), dok_rez_id int,
+  dok_rezgrup_id int, dok_pole_rez_id int, dok_uwagi nvarchar(1000), dok_status bit, dok_fiskalny bit, dok_wydruk bit, dok_rsk_id int,
+  dok_hotel_id tinyint, dok_usunal_id int);
+CREATE TABLE DokumentyPozycje (dp_id INTEGER PRIMARY KEY, dp_dok_id int, dp_asort_id int, dp_lp int, dp_nazwa nvarchar(255) COLLATE NOCASE,
+  dp_pkwiu nvarchar(50), dp_ilosc decimal(18,3), dp_jm nvarchar(20), dp_cenanetto decimal(18,4), dp_cenabrutto decimal(18,4),
+  dp_rabat decimal(18,2), dp_vat decimal(5,2), dp_wnetto decimal(18,2), dp_wbrutto decimal(18,2), dp_typ tinyint, dp_uwagi nvarchar(255));
+CREATE TABLE DOKKAS (dks_id INTEGER PRIMARY KEY, dks_typ smallint, dks_nr int, dks_nrpelny nvarchar(50) COLLATE NOCASE, dks_dodok_id int,
+  dks_dataplat datetime, dks_user_id int, dks_klient_id int, dks_platnosc1_id int, dks_waluta nvarchar(10), dks_walutakurs decimal(18,4),
+  dks_kwota decimal(18,2), dks_saldo decimal(18,2), dks_rez_id int, dks_rezgrup_id int, dks_pole_rez_id int, dks_tytul nvarchar(255),
+  dks_hotel_id tinyint);
+CREATE TABLE kw_doknoty (dno_id INTEGER PRIMARY KEY, dno_dok_id int, dno_klient_id int, dno_user_id int, dno_data datetime, dno_nr int,
+  dno_nrroz nvarchar(3), dno_nrmie bit, dno_nrpelny nvarchar(30) COLLATE NOCASE, dno_koryg nvarchar(255), dno_prawi nvarchar(255) COLLATE NOCASE,
+  dno_active bit, dno_hotelid tinyint);
+CREATE TABLE kw_klienci (klient_id INTEGER PRIMARY KEY, nazwisko nvarchar(255) COLLATE NOCASE, adres nvarchar(255), nip nvarchar(20),
+  country nvarchar(50) COLLATE NOCASE);
+CREATE TABLE FormaPlatnosci (Symbol INTEGER PRIMARY KEY, Opis nvarchar(100) COLLATE NOCASE);
+INSERT INTO FormaPlatnosci VALUES (1, 'Gotówka');
+INSERT INTO FormaPlatnosci VALUES (2, 'Karta płatnicza');
+INSERT INTO FormaPlatnosci VALUES (3, 'Przelew');
+INSERT INTO FormaPlatnosci VALUES (4, 'Zapłacono kartą');
+CREATE TABLE Asortyment (asort_id INTEGER PRIMARY KEY, nazwa nvarchar(255) COLLATE NOCASE, pkwiu nvarchar(50), netto decimal(18,4),
+  jednostka nvarchar(20), asort_aktywny bit, asort_grupa_id int);
+CREATE TABLE AsortymentGrupy (asort_grupy_agid INTEGER PRIMARY KEY, agr_grupy_grupa nvarchar(100) COLLATE NOCASE, agr_grupy_aktywny bit);
+CREATE TABLE usr_user (usr_id INTEGER PRIMARY KEY, usr_imie nvarchar(50), usr_nazwisko nvarchar(50), usr_level tinyint);
+INSERT INTO usr_user VALUES (1, 'Administrator', '', 0);
+CREATE TABLE dzm_zmiana (dzm_id INTEGER PRIMARY KEY, dzm_user_id int, dzm_hotel_id tinyint, dzm_dataS datetime, dzm_dataE datetime,
+  dzm_kwotaS decimal(18,2), dzm_kwotaE decimal(18,2), dzm_kwotaZ decimal(18,2) DEFAULT 0, dzm_dks_id0 int, dzm_dks_idE int DEFAULT 0);
+CREATE TABLE zmb_faktura (zmb_id INTEGER PRIMARY KEY, zmb_numer int, zmb_miesiacNr int, zmb_rokNr int, zmb_data datetime,
+  zmb_kwota decimal(18,2), zmb_opis nvarchar(255), zmb_user_id int);
+CREATE TABLE dks_kasa (dks_id INTEGER PRIMARY KEY, dks_typNr int, dks_miesiacNr int, dks_rokNr int, dks_data datetime, dks_numer int,
+  dks_przychod decimal(18,2), dks_rozchod decimal(18,2), dks_korekta decimal(18,2), dks_opis nvarchar(255), dks_user_id int, dks_ignoruj bit);
+CREATE TABLE zpl_platnosci (zpl_id INTEGER PRIMARY KEY, zpl_dks_id int);
+CREATE TABLE zmk_faktura (zmk_id INTEGER PRIMARY KEY, zmk_numer int, zmk_miesiacNr int, zmk_rokNr int, zmk_data datetime,
+  zmk_zestawParagon int, zmk_kwota decimal(18,2), zmk_opis nvarchar(255), zmk_user_id int);
+CREATE TABLE sop_sofp2prodb (sop_id INTEGER PRIMARY KEY, sop_zmk_id int);
+CREATE TABLE mgk_magazynK (mgk_id INTEGER PRIMARY KEY, mgk_sop_Id int, mgk_skladnik bit);
+CREATE TABLE zut_wypltyut (zut_id INTEGER PRIMARY KEY, zut_data datetime, zut_kwota decimal(18,2), zut_opis nvarchar(255));
+CREATE TABLE zwb_wydatkibut (zwb_id INTEGER PRIMARY KEY, zwb_data datetime, zwb_kwota decimal(18,2), zwb_opis nvarchar(255));
+
+-- Rooms and prices, camping dictionaries and fees (issue 8), as their visible SQL uses them. Rezerwacja and Grafik are
+-- only the package references CPakietyCenowe.Usun counts. A sector that still has plots cannot be deleted.
+CREATE TABLE pok_grupy (IdGrupa INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, IdHotel int DEFAULT 1, koment nvarchar(255),
+  liczbaLozekSD tinyint, liczbaLozekDB tinyint, liczbaLozekEB tinyint, stalaLiczbaLozek bit, cenaPodst decimal(18,2), cena1Lozko decimal(18,2),
+  cena2Lozka decimal(18,2), cena3Lozka decimal(18,2), sposobRozliczania bit, apartament bit, widoczny bit, czyDostepna bit,
+  RabatWeekendowy int, cenamin decimal(18,2), RoomTypeId int, OrderNo int);
+CREATE TABLE pakiet_cenowy (pakiet_id INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, opis nvarchar(255), osob tinyint, dni tinyint,
+  cena decimal(18,2), kolor int, data_str datetime, data_end datetime, potwierdzenie_path nvarchar(255), active bit, vat tinyint,
+  blok_dni bit, blok_mindni bit, obowiazkowy bit, posilek1 bit, posilek2 bit, posilek3 bit, posilek4 bit, nazwagrupy nvarchar(100),
+  HotelID tinyint DEFAULT 1);
+CREATE TABLE IF NOT EXISTS Rezerwacja (ID INTEGER PRIMARY KEY, pakiet_id int);
+CREATE TABLE IF NOT EXISTS Grafik (ID INTEGER PRIMARY KEY, pakiet_id int);
+CREATE TABLE Pokoj (PokojId INTEGER PRIMARY KEY, PokojNazwa nvarchar(50) COLLATE NOCASE, PokojNazwa2 nvarchar(50), TypId int, Kategoria int,
+  Zajety bit, OstatniaCena decimal(18,2), Standard int, Status int, CenaBezSniadania decimal(18,2), CenaZeSniadaniem decimal(18,2),
+  CenaZObiadem decimal(18,2), CenaZKolacja decimal(18,2), TypPokojuCenaId int, PokojGrupaId int, PokojGrupaKWID int, PokojStatus int,
+  NaKolejceDoSprzatania bit, PokojStatusNazwa nvarchar(50), HotelID int DEFAULT 1);
+CREATE TABLE PokojTyp (TypId INTEGER PRIMARY KEY, TypNazwa nvarchar(50));
+CREATE TABLE PokojKategoria (Kategoria INTEGER PRIMARY KEY, Nazwa nvarchar(50));
+CREATE TABLE Status (StatusId INTEGER PRIMARY KEY, Zameldowanie datetime, Wymeldowanie datetime, Sesja bit, Wywolany2 bit);
+CREATE TABLE KategoriaPokoju (KategoriaPokojuId INTEGER PRIMARY KEY, Nazwa nvarchar(50));
+CREATE TABLE PokojTypCeny (ID INTEGER PRIMARY KEY, TypCenyId int, DataCenyOd datetime, DataCenyDo datetime, DniTyg tinyint,
+  CenaZaPokoj decimal(18,2), CenaBezSniadania decimal(18,2), CenaZeSniadaniem decimal(18,2), CenaZObiadem decimal(18,2), CenaZKolacja decimal(18,2));
+CREATE TABLE basic_oplata (oplata_id INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, stawka decimal(18,2), procent_stawki decimal(5,2),
+  id_procent_stawki tinyint, ilosc_naliczen int, oplata_podstawowa bit);
+CREATE TABLE przyczepa (przyczepa_id INTEGER PRIMARY KEY, typ_id int, klient_id int, nr_nadwozia nvarchar(50),
+  rejestracja nvarchar(20) COLLATE NOCASE, dlugosc int, szerokosc int);
+CREATE TABLE PLANER_SEKTOR (PlanerSektorID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, CID int, konto nvarchar(50),
+  nazwa nvarchar(100) COLLATE NOCASE, alias decimal(18,0), nrKonta decimal(18,0), domyslny int);
+CREATE TABLE PLANER_DZIALKA (PlanerDzialkaID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, Konto nvarchar(50), CID int,
+  PlanerSektorID int, Power int, Nazwa nvarchar(100) COLLATE NOCASE, Alias decimal(18,0), NrKonta decimal(18,0), [Default] int);
+CREATE TABLE PLANER_TYPE_USLUGA (PlanerTypeUslugaID INTEGER PRIMARY KEY, Opis nvarchar(255), tabOrder int, Nazwa nvarchar(100) COLLATE NOCASE,
+  Skrot nvarchar(20), Kolor decimal(18,0));
+CREATE TRIGGER PLANER_SEKTOR_D BEFORE DELETE ON PLANER_SEKTOR
+  WHEN EXISTS (SELECT 1 FROM PLANER_DZIALKA WHERE PlanerSektorID = OLD.PlanerSektorID)
+BEGIN SELECT RAISE(ABORT, 'PLANER_DZIALKA'); END;

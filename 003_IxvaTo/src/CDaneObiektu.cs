@@ -14,6 +14,11 @@ namespace IxvaTo
         {
         }
 
+        /// <summary>
+        /// Column of the company row that names it.
+        /// </summary>
+        public const string P_dobSAZZ = "Nazwa";
+
         public static DataTable tabObiekt;
         public static DataRow rowFirma;
 

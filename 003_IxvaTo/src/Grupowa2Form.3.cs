@@ -123,7 +123,7 @@ namespace IxvaTo
 				decimal guests = (decimal)row["PrzyszlaCena"] + 2m * (decimal)row["PrzyszlaCenaOsobaDoba"];
 				bool optimized = (bool)row["optymalizowany"];
 				decimal weekendDiscount = (decimal)row["OptymalizacjaProcent"];
-				this.BuildPeriodTable();
+				this.PeriodTable = this.BuildPeriodTable();
 				System.Data.DataRow[] periods = this.PeriodTable.Select("PokojType=" + row["PokojTyp"].ToString());
 				// With no periods for this room type and no weekend discount, the base rates are
 				// simply multiplied by the number of nights. Both branches do the same thing.
@@ -307,8 +307,8 @@ namespace IxvaTo
 		}
 
 		/// <summary>
-		/// This builds an empty table with only the period columns it defines. The result is not
-		/// used by CalculatePrices, which reads PeriodTable instead.
+		/// This builds an empty table with only the period columns it defines; CalculatePrices
+		/// keeps it in PeriodTable.
 		/// </summary>
 		private System.Data.DataTable BuildPeriodTable()
 		{

@@ -1,4 +1,5 @@
 using System;
+using IxvaTo.UI;
 using System.Data;
 using System.Windows.Forms;
 using KwSql;

@@ -7,6 +7,7 @@ namespace IxvaTo
     using IxvaTo.mod_rezerwacje;
     using IxvaTo.mod_user;
     using System;
+    using IxvaTo.UI;
     using System.Data;
     using System.Diagnostics;
     using System.Drawing;

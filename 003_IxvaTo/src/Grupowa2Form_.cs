@@ -134,7 +134,7 @@ namespace IxvaTo
 				}
 				// Occupancy must be rebuilt before totals, since totals read the rows that were
 				// just repriced.
-				this.BuildOccupancyTable();
+				this.RecalculateDailyTotals();
 				this.RecalculateTotals();
 				// Relock in every path, so the grid never leaves these columns editable.
 				this.dataTable.Columns[MenuTableReader.GetString(1735402623, 519999320, 1887299107)].ReadOnly = true;
@@ -223,11 +223,11 @@ namespace IxvaTo
 			this.currentRow = this.gridView.CurrentCell.RowIndex;
 			this.currentColumn = this.gridView.CurrentCell.ColumnIndex;
 			// Column 2 changes which rooms count, so totals and occupancy are rebuilt. The
-			// settlement is redone only when BuildOccupancyTable returns false and totals exist.
+			// settlement is redone only when RecalculateDailyTotals returns false and totals exist.
 			if (this.currentColumn == 2)
 			{
 				this.RecalculateTotals();
-				if (!this.BuildOccupancyTable() && this.TotalsTable.Rows.Count > 0)
+				if (!this.RecalculateDailyTotals() && this.TotalsTable.Rows.Count > 0)
 				{
 					this.ComputeGroupSettlement(true);
 				}

@@ -26,11 +26,10 @@ namespace IxvaTo
 
     private void OnRefreshClick(object sender, EventArgs e)
     {
-      // Pobyt grupy przyjmuje daty z nagłówka (DataDo to ostatnia noc), po czym lista jest wczytana od nowa.
+      // Wolne pokoje dla dat z nagłówka (ostatnia noc to dzień przed wyjazdem) i sumy z wierszy od nowa.
       SaveReservation();
-      currentGroup.DataOd = dateFromPicker.Value.Date;
-      currentGroup.DataDo = dateToPicker.Value.Date.AddDays(-1);
-      LoadReservation();
+      freeRoomsSource.DataSource = currentGroup.TabWolnePokoje(dateFromPicker.Value.Date, dateToPicker.Value.Date.AddDays(-1), true);
+      LoadPrices();
     }
 
     private void OnPrintAllClick(object sender, EventArgs e)

@@ -333,6 +333,20 @@ public class Settings {
         public static int DobaE = 720;
     }
 
+    /// <summary>
+    /// Pokoj.Status of a room to be cleaned: 1, the value CPokoje writes for a dirty room. A new
+    /// room starts in it.
+    /// </summary>
+    public class PokojDoSprzatania {
+        public static string DefValueInvariant = "1";
+    }
+    /// <summary>
+    /// Pokoj.Status of a room out of order; the value is fixed here.
+    /// </summary>
+    public class PokojNiesprawny {
+        public static string DefValueInvariant = "2";
+    }
+
     public class Pozostale {
         /// <summary>
         /// These are copied from CMain when the class is first used. Read() then overrides language
@@ -432,6 +446,22 @@ public class Settings {
     /// UpdateDataTable.
     /// </summary>
     public class StaleBazy {
+        /// <summary>
+        /// Names of the Const_Opis1 entries that hold the document number series; the hotel's ID is
+        /// appended to the per-hotel ones.
+        /// </summary>
+        public static class ConstName {
+            public const string NumerFV = "NumerFV";
+            public const string NumerFVZal = "NumerFVZal";
+            public const string NumerFVKor = "NumerFVKor";
+            public const string NumerFVKorZal = "NumerFVKorZal";
+            public const string NumerRZ = "NumerRZ";
+            public const string NumerRZZal = "NumerRZZal";
+            public const string NumerProf = "NumerProf";
+            public const string NumerProfZal = "NumerProfZal";
+            public const string ZmianyDoSprOrgArtykulowMnoznik = "ZmianyDoSprOrgArtykulowMnoznik";
+        }
+
         private static DataTable bazaOpisow = null;
         private static object bazaOpisowObject = null;
         private static DataTable bazaCeny = null;

@@ -21,13 +21,19 @@ namespace IxvaTo.Tests
 
         public ChannelTests()
         {
+            url = Uruchom(out serwer);
+        }
+
+        // The stand-in server on a free loopback port; returns its address.
+        internal static string Uruchom(out Serwer serwer)
+        {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             serwer = new Serwer(port, "demo", "demo");
             serwer.Start();
-            url = "http://127.0.0.1:" + port + "/";
+            return "http://127.0.0.1:" + port + "/";
         }
 
         public void Dispose() { serwer.Stop(); }
@@ -38,13 +44,18 @@ namespace IxvaTo.Tests
         }
 
         // ApiOnLineForm.loadPluginButton_Click and connectButton_Click, with the program folder bin/ instead of StartupPath.
-        IPlugin Wtyczka(string dll, string haslo)
+        internal static IPlugin Zaladuj(string dll)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "bin", "mod", "api"))) dir = Path.GetDirectoryName(dir);
             Assembly a = Assembly.LoadFrom(Path.Combine(dir, "bin") + "\\mod\\api\\" + dll);
             Type t = a.GetExportedTypes().First(x => x.GetInterface(typeof(IPlugin).Name) != null);
-            IPlugin p = (IPlugin)Activator.CreateInstance(t);
+            return (IPlugin)Activator.CreateInstance(t);
+        }
+
+        IPlugin Wtyczka(string dll, string haslo)
+        {
+            IPlugin p = Zaladuj(dll);
             p.URL = url + Sciezka(dll);
             p.User = "demo";
             p.Password = haslo;

@@ -246,11 +246,11 @@ namespace IxvaTo.MelriNia
 
                 case DokumentTyp.Proforma:
                     // Pro-formas get no prefix, so their full number takes the form nr/year.
-                    dok_nrroz = StaleBazy.ConstName.NumerProf;
+                    dok_nrroz = StaleBazy.ConstOpis(StaleBazy.ConstName.NumerProf + CDaneObiektu.HotelID);
                     break;
 
                 case DokumentTyp.ProformaZal:
-                    dok_nrroz = StaleBazy.ConstName.NumerProfZal;
+                    dok_nrroz = StaleBazy.ConstOpis(StaleBazy.ConstName.NumerProfZal + CDaneObiektu.HotelID);
                     break;
 
                 default:
@@ -1386,6 +1386,8 @@ namespace IxvaTo.MelriNia
             column = new System.Data.DataColumn("freVATSuma_old", System.Type.GetType("System.Decimal"));
             table.Columns.Add(column);
             source.DataSource = table;
+            // Each new row is committed through its own view: on Mono, BindingSource.EndEdit after
+            // a Position change commits the old current row and the new one is lost.
             decimal num = 0M;
             decimal num2 = 0M;
             decimal num3 = 0M;
@@ -1414,7 +1416,7 @@ namespace IxvaTo.MelriNia
                             view["freNazwaVat"] = num + "%";
                             view["freBrutoSuma"] = num5;
                             view["freNettoSuma"] = num2;
-                            source.EndEdit();
+                            view.EndEdit();
                         }
                         else
                         {
@@ -1446,19 +1448,19 @@ namespace IxvaTo.MelriNia
                             view["freNazwaVat"] = num + "%";
                             view["freBrutoSuma"] = num5;
                             view["freNettoSuma"] = num2;
-                            source.EndEdit();
+                            view.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
                             view["freBrutoSuma"] = num6;
                             view["freNettoSuma"] = num3;
-                            source.EndEdit();
+                            view.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
                             view["freProcVat"] = num;
                             view["freNazwaVat"] = num + "%";
                             view["freBrutoSuma"] = num7;
                             view["freNettoSuma"] = num4;
-                            source.EndEdit();
+                            view.EndEdit();
                         }
                         else
                         {

@@ -5,8 +5,9 @@ namespace IxvaTo
     /// </summary>
     public static class Constant
     {
-        // Kolumny listy dokumentów: BRUTTO to suma obu płatności, nabywca z kw_klienci.
-        private const string Lista = "SELECT d.*, d.dok_wbrutto1 + d.dok_wbrutto2 AS BRUTTO, k.nazwisko AS nazwa_firmy, k.nip AS nip FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id ";
+        // Kolumny listy dokumentów: BRUTTO to suma obu płatności (+ 0.0, by była liczbą dziesiętną także
+        // przy pełnych kwotach), nabywca z kw_klienci.
+        private const string Lista = "SELECT d.*, d.dok_wbrutto1 + d.dok_wbrutto2 + 0.0 AS BRUTTO, k.nazwisko AS nazwa_firmy, k.nip AS nip FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id ";
         private const string Pozycje = "SELECT p.*, p.dp_nazwa AS as_userdef, p.dp_uwagi AS uwagi, d.dok_klient_id, d.dok_typ, d.dok_nrpelny, d.dok_datawyst FROM DokumentyPozycje p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id ";
 
         public static string Dokument { get { return "SELECT * FROM Dokumenty WHERE dok_id = @dok_id"; } }

@@ -82,7 +82,7 @@ namespace IxvaTo.MelriNia
         {
             while (true)
             {
-                string sql = "SELECT Count(*) FROM dzm_zmiana WHERE dzm_dataE IS NULL";
+                string sql = "SELECT dzm_user_id, us.usr_nazwisko FROM dzm_zmiana LEFT JOIN usr_user us ON us.usr_id = dzm_user_id WHERE dzm_dataE IS NULL AND dzm_hotel_id = @hotel_id";
                 Command command = new Command(sql);
                 command.AddParameter("@user_id", SqlDbType.Int, dzm_user_id);
                 command.AddParameter("@hotel_id", SqlDbType.TinyInt, CDaneObiektu.HotelID);
@@ -91,7 +91,7 @@ namespace IxvaTo.MelriNia
                 {
                     if ((int)dr[0] != dzm_user_id)
                     {
-                        if (MessageBox.Show(string.Format(ShiftRecord.Translate("Wykryto pracującego w systemie użytkownika {0} ({1})!\n\nCzy chcesz zamknąć zmianę pracownika?"), dr[1].ToString()), "Zmiana zostanie zamknięta!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                        if (MessageBox.Show(string.Format(ShiftRecord.Translate("Wykryto pracującego w systemie użytkownika {0} ({1})!\n\nCzy chcesz zamknąć zmianę pracownika?"), dr[1].ToString(), dr[0].ToString()), "Zmiana zostanie zamknięta!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                         {
                             return false;
                         }
@@ -524,23 +524,23 @@ namespace IxvaTo.MelriNia
         }
 
         /// <summary>
-        /// Reports on the user's most recent open shift at this hotel. The bool only selects this
-        /// overload.
+        /// Reports on the user's most recent shift at this hotel, the one just closed included. The
+        /// bool only selects this overload.
         /// </summary>
         public static void RaportZmianowy(int user_id, bool b)
         {
             while (true)
             {
-                string sql = "SELECT TOP(1) COALESCE(dzm_id, 0) as dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_dataE IS NULL AND dzm_hotel_id = @hotel_id ORDER BY dzm_dataS DESC";
+                string sql = "SELECT TOP(1) COALESCE(dzm_id, 0) as dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_hotel_id = @hotel_id ORDER BY dzm_dataS DESC";
                 // For a local integrated-security connection string with no catalog, the query is
                 // sent without TOP/ORDER BY.
                 if(DataBase.Basic.ToString() == "User Id=;Password=;Data Source=(local);Initial Catalog=;Integrated Security=True;")
                 {
-                    sql = "SELECT dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_dataE IS NULL AND dzm_hotel_id = @hotel_id"; 
+                    sql = "SELECT dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_hotel_id = @hotel_id"; 
                 }
                 else
                 {
-                    sql = "SELECT TOP(1) COALESCE(dzm_id, 0) as dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_dataE IS NULL AND dzm_hotel_id = @hotel_id ORDER BY dzm_dataS DESC";
+                    sql = "SELECT TOP(1) COALESCE(dzm_id, 0) as dzm_id FROM dzm_zmiana WHERE dzm_user_id = @user_id AND dzm_hotel_id = @hotel_id ORDER BY dzm_dataS DESC";
                 }
                 Command command = new Command(sql);
                 command.AddParameter("@user_id", SqlDbType.Int, user_id);

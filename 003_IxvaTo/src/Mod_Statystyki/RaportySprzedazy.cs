@@ -83,6 +83,36 @@ namespace IxvaTo.mod_statystyki
             Raport("Nierozliczone.rdlc", "Dokumenty nierozliczone po terminie", Lista + Okres + " AND d.dok_typ IN (2, 3, 22, 23) AND d.dok_status = 0 AND d.dok_dataplat < @dzis ORDER BY d.dok_dataplat");
         }
 
+        /// <summary>
+        /// Sprzedaż według kraju nabywcy.
+        /// </summary>
+        public static void CountryStatsReport()
+        {
+            Raport("Kraje.rdlc", "Sprzedaż według kraju nabywcy",
+                "SELECT COALESCE(k.country, '') AS kraj, COUNT(*) AS ilosc, SUM(d.dok_wbrutto1 + d.dok_wbrutto2) AS brutto FROM Dokumenty d " +
+                "LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id WHERE" + Sprzedaz + " GROUP BY COALESCE(k.country, '') ORDER BY 1");
+        }
+
+        /// <summary>
+        /// Sprzedaż według źródła rezerwacji (dok_rsk_id, słownik recepcja_rezerwacje_skad).
+        /// </summary>
+        public static void Skad()
+        {
+            Raport("Skad.rdlc", "Sprzedaż według źródła rezerwacji",
+                "SELECT d.dok_rsk_id, s.rsk_nazwa AS skad, COUNT(*) AS ilosc, SUM(d.dok_wbrutto1 + d.dok_wbrutto2) AS brutto FROM Dokumenty d " +
+                "LEFT JOIN recepcja_rezerwacje_skad s ON s.rsk_id = d.dok_rsk_id WHERE" + Sprzedaz + " GROUP BY d.dok_rsk_id, s.rsk_nazwa ORDER BY d.dok_rsk_id");
+        }
+
+        /// <summary>
+        /// Opłata klimatyczna: pozycje "Klimat..." (osobodni i kwota) według nazwy.
+        /// </summary>
+        public static void CampingKLimat()
+        {
+            Raport("Klimat.rdlc", "Opłata klimatyczna",
+                "SELECT p.dp_nazwa AS nazwa, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wbrutto) AS brutto FROM DokumentyPozycje p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id " +
+                "WHERE p.dp_nazwa LIKE '%Klimat%' AND" + Sprzedaz + " GROUP BY p.dp_nazwa ORDER BY p.dp_nazwa");
+        }
+
         public static void DokAsortyment()
         {
             new UstawieniaAsortForm(true, true).ShowDialog();

@@ -1,6 +1,5 @@
-// Stands in for the strongly typed wrapper of the program's Strings.resx, which is not in the tree:
-// every text is read from the "IxvaTo.Strings" resources, so a missing resource throws
-// MissingManifestResourceException where the text is needed.
+// The strongly typed wrapper of the program's Strings.resx (IxvaTo.Strings), which the tree lacks:
+// every text is read from those resources by its own name; a text they do not hold comes back null.
 using System.Resources;
 using System.Runtime.CompilerServices;
 

@@ -16,6 +16,8 @@ namespace IxvaTo.mod_api
     /// </summary>
     public class CSetAllotment : CHttpWeb
     {
+        // ratecode dla SQLSetAllotment bez wyboru jednego planu cenowego (jak "set" w ApiOnLineForm).
+        public const string greater_req = "set";
         public delegate void EventHandler2();
         public EventHandler2 NextStep;
         IPlugin plugin;

@@ -51,19 +51,21 @@ namespace IxvaTo.mod_pokoje
             add = drv.IsNew;
             textBox_opiskd.Visible = naOsobe;
             textBox_opiskrt.Visible = !naOsobe;
-            monthCalendar_od.SelectionStart = Convert.ToDateTime(drv["od"]);
-            monthCalendar_do.SelectionStart = Convert.ToDateTime(drv["do"]);
-            textBox_normalny.Text = Convert.ToDecimal(drv["c_normalna"]).ToString("0.00");
-            textBox_nd.Text = Convert.ToDecimal(drv["c_weekend"]).ToString("0.00");
-            textBox_sobota.Text = Convert.ToDecimal(drv["c_sobota"]).ToString("0.00");
-            textBox_weekendowy.Text = Convert.ToDecimal(drv["c_niedziela"]).ToString("0.00");
-            numericUpDown_min.Value = Convert.ToDecimal(drv["terminnaDni"]);
+            // Columns the caller left unset (DBNull) show as today, 0 or unticked.
+            Func<string, decimal> liczba = c => drv[c] is DBNull ? 0m : Convert.ToDecimal(drv[c]);
+            monthCalendar_od.SelectionStart = drv["od"] is DBNull ? DateTime.Today : Convert.ToDateTime(drv["od"]);
+            monthCalendar_do.SelectionStart = drv["do"] is DBNull ? DateTime.Today : Convert.ToDateTime(drv["do"]);
+            textBox_normalny.Text = liczba("c_normalna").ToString("0.00");
+            textBox_nd.Text = liczba("c_weekend").ToString("0.00");
+            textBox_sobota.Text = liczba("c_sobota").ToString("0.00");
+            textBox_weekendowy.Text = liczba("c_niedziela").ToString("0.00");
+            numericUpDown_min.Value = liczba("terminnaDni");
             // The same bit order ButtonOK_Click writes: p, w, s, o, c, n, d from the lowest bit.
-            int dni = Convert.ToInt32(drv["dni_tygodnia"]);
+            int dni = (int)liczba("dni_tygodnia");
             CheckBox[] dniTygodnia = { checkBox_p, checkBox_w, checkBox_s, checkBox_o, checkBox_c, checkBox_n, checkBox_d };
             for (int i = 0; i < dniTygodnia.Length; i++)
                 dniTygodnia[i].Checked = (dni & (1 << i)) != 0;
-            checkBox_hurtowa.Checked = Convert.ToBoolean(drv["hurtowa"]);
+            checkBox_hurtowa.Checked = Equals(drv["hurtowa"], true);
         }
 
         private void textBox_Enter(object sender, EventArgs e)

@@ -162,6 +162,17 @@ namespace IxvaTo.mod_rezerwacje
         /// <summary>
         /// Pusty konstruktor, inicjuj domyślnymi wartościami pól klasy. 
         /// </summary>
+        /// <summary>Status rezerwacji (status_id), w kolejności CRezHistoria.RaportUsunietych.</summary>
+        public enum RodzajRezerwacji : byte
+        {
+            Wstepna = 0,
+            Potwierdzona = 1,
+            Pobyt = 2,
+            Praca = 3,
+            Anulacja = 4,
+            Wymeldowana = 5
+        }
+
         public CGrupowa()
         {
             _Uwagi = "";

@@ -346,7 +346,8 @@ namespace IxvaTo.mod_rezerwacje
             
             com.AddParameter("@rin_rez_id", SqlDbType.Int, rin_rez_id);
             object test=DataBase.Basic.ExecuteScalar(com);
-            if (test != DBNull.Value)
+            // Bez wiersza ExecuteScalar zwraca null, nie DBNull.
+            if (test != null && test != DBNull.Value)
             {
                 rezInne.DetailId= (int)test;                
             }

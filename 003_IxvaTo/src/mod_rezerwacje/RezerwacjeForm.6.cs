@@ -1,4 +1,5 @@
 using System;
+using IxvaTo.UI;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

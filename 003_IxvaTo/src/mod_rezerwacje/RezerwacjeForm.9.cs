@@ -1,4 +1,5 @@
 using System;
+using IxvaTo.UI;
 
 namespace IxvaTo.mod_rezerwacje
 {

@@ -307,7 +307,9 @@ namespace IxvaTo.mod_start
 						if (LoginFrm.ShowDialog() == DialogResult.Cancel)
 						{
 							this.DialogResult = DialogResult.Abort;
-							this.Dispose();
+							// Close, not Dispose (here and below): this runs from Shown, and Mono
+							// cannot go on showing a modal form disposed there.
+							this.Close();
 							return false;
 						}
 					}
@@ -328,7 +330,7 @@ namespace IxvaTo.mod_start
 					// OK tells the caller that startup finished. Cancel comes from the end button,
 					// and Abort from a cancelled login.
 					this.DialogResult = DialogResult.OK;
-					this.Dispose();
+					this.Close();
 
 					return true;
 				}

@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using ChannelManagerServer;
+using IxvaTo.mod_api;
+using KwSql;
+using VelveNia.IxvaTo.PluginApiInterface;
+using Xunit;
+
+namespace IxvaTo.Tests
+{
+    /// <summary>mod_api's price push and read-back through a plug-in against the stand-in server, on a temporary IxvaTo.sdf.</summary>
+    [Collection("DataBase.Basic")]
+    public class ChannelApiTests : IDisposable
+    {
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "kanaly-" + Guid.NewGuid().ToString("N"));
+        private readonly Serwer serwer;
+        private readonly string url;
+        private readonly DateTime od = new DateTime(2030, 3, 1);
+
+        public ChannelApiTests()
+        {
+            Directory.CreateDirectory(katalog);
+            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
+            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
+            DataBase.Basic = new CMsCeSQL();
+            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
+            url = ChannelTests.Uruchom(out serwer);
+        }
+
+        public void Dispose()
+        {
+            CApiStatic.ipis = null;
+            serwer.Stop();
+            DataBase.Basic.Disconnect();
+            Directory.Delete(katalog, true);
+        }
+
+        private IPlugin Wtyczka(string dll, string sciezka, int id)
+        {
+            IPlugin p = ChannelTests.Zaladuj(dll);
+            p.URL = url + sciezka;
+            p.User = p.Password = "demo";
+            p.ID = id;
+            p.PomBool = true;
+            return p;
+        }
+
+        private static string Czekaj(VelveNia.IxvaTo.CHttpWeb praca, Action start)
+        {
+            string wynik = null;
+            ManualResetEvent koniec = new ManualResetEvent(false);
+            praca.DataReceived += s => { wynik = "OK"; koniec.Set(); };
+            praca.StatusError += s => { wynik = s; koniec.Set(); };
+            start();
+            Assert.True(koniec.WaitOne(20000));
+            return wynik;
+        }
+
+        private static string[] Dni(DataTable t)
+        {
+            return t.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Price"]).ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "/" + r["Allotment"]).ToArray();
+        }
+
+        [Fact]
+        public void GetPriceAndAllotment_TakesTheRoomsChannelAndReadsItDayByDay()
+        {
+            // Tables mod_api reads that the shipped schema may not hold yet.
+            DataBase.Basic.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS pokoje (ID INTEGER PRIMARY KEY, nrpokoju nvarchar(20), pietro int, id_grupy int);" +
+                "CREATE TABLE IF NOT EXISTS pokoje_api (api_id int, pokojid int, roomcode nvarchar(50));" +
+                "CREATE TABLE IF NOT EXISTS api_rate_plan (arp_id INTEGER PRIMARY KEY, arp_api_id int, arp_nr nvarchar(12), arp_name nvarchar(64), arp_minstay tinyint, arp_week tinyint, arp_default bit, arp_active bit);" +
+                "CREATE TABLE IF NOT EXISTS api_rate_plan_date (arpd_id INTEGER PRIMARY KEY, arpd_arp_id int, arpd_arpd_id int, arpd_since datetime, arpd_till datetime, arpd_min tinyint, arpd_max tinyint)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje (ID, nrpokoju, id_grupy) VALUES (5, '101', 2)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '3')");
+            CApiStatic.WczytajStale(0, false);
+            IPlugin p = Wtyczka("PluginPririLio.dll", "pririlio", 7);
+            Assert.True(p.SetPriceAndAllotment("3", "1", od, od.AddDays(2), 120m, 2), p.Error);
+            CApiStatic.ipis = new[] { p };
+
+            GetPriceAndAllotment zapytanie = new GetPriceAndAllotment(5);
+            Assert.Same(p, zapytanie.IsIPlugin());
+            Assert.Equal("OK", Czekaj(zapytanie, () => zapytanie.Start(5, 1, od, od.AddDays(2))));
+            Assert.Equal(new[] { "120.00/2", "120.00/2", "120.00/2" }, Dni(zapytanie.tab));
+        }
+
+        [Fact]
+        public void CSetPrice_StopsAtTheFirstRowTheChannelRefuses()
+        {
+            IPlugin p = Wtyczka("PluginYieldPlanet.dll", "xmlServices/ChannelManager.asmx", 7);
+            DataTable ceny = new DataTable();
+            ceny.Columns.Add("RoomID", typeof(string));
+            ceny.Columns.Add("DateFrom", typeof(DateTime));
+            ceny.Columns.Add("DateTill", typeof(DateTime));
+            ceny.Columns.Add("Kwota", typeof(decimal));
+            ceny.Rows.Add("1", od, od.AddDays(1), 150m);
+            ceny.Rows.Add("9", od, od, 10m);
+            ceny.Rows.Add("2", od, od, 99m);
+            CSetPrice wysylka = new CSetPrice(p, ceny);
+            int kroki = 0;
+            wysylka.NextStep += () => kroki++;
+
+            Assert.NotEqual("OK", Czekaj(wysylka, wysylka.Start));
+            Assert.Equal(1, kroki);
+            Assert.Equal(new[] { "150.00/0", "150.00/0" }, Dni(p.GetPriceAndAllotment("1", "1", od, od.AddDays(1))));
+            Assert.Equal(new[] { "0.00/0" }, Dni(p.GetPriceAndAllotment("2", "1", od, od)));
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using IxvaTo.MelriNia;
+using KwSql;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace IxvaTo.Tests
+{
+    /// <summary>Finance rules (documents, VAT, cash, notes, shifts) on a temporary IxvaTo.sdf made from the shipped schema.</summary>
+    [Collection("DataBase.Basic")]
+    public class FinanseTests : IDisposable
+    {
+        private readonly string katalog = Path.Combine(Path.GetTempPath(), "finanse-" + Guid.NewGuid().ToString("N"));
+
+        public FinanseTests()
+        {
+            Directory.CreateDirectory(katalog);
+            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
+            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
+            DataBase.Basic = new CMsCeSQL();
+            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
+        }
+
+        public void Dispose()
+        {
+            DataBase.Basic.Disconnect();
+            Directory.Delete(katalog, true);
+        }
+
+        private static DataRow Stawka(DataTable suma, decimal vat)
+        {
+            return suma.Rows.Cast<DataRow>().Single(r => (decimal)r["freProcVat"] == vat);
+        }
+
+        [Fact]
+        public void SumaVat_totals_net_vat_and_gross_per_rate()
+        {
+            DataTable poz = new DataTable();
+            poz.Columns.Add("dp_wnetto", typeof(decimal));
+            poz.Columns.Add("dp_wbrutto", typeof(decimal));
+            poz.Columns.Add("dp_vat", typeof(decimal));
+            poz.Rows.Add(100m, 123m, 23m);
+            poz.Rows.Add(50m, 61.5m, 23m);
+            poz.Rows.Add(10m, 10.8m, 8m);
+            foreach (bool wiodaceNetto in new[] { true, false })
+            {
+                DataTable suma = CDokument.SumaVat(poz, false, wiodaceNetto);
+                Assert.Equal(2, suma.Rows.Count);
+                DataRow r23 = Stawka(suma, 23m), r8 = Stawka(suma, 8m);
+                Assert.Equal(new[] { 150m, 34.5m, 184.5m }, new[] { (decimal)r23["freNettoSuma_old"], (decimal)r23["freVATSuma_old"], (decimal)r23["freBrutoSuma_old"] });
+                Assert.Equal(new[] { 10m, 0.8m, 10.8m }, new[] { (decimal)r8["freNettoSuma_old"], (decimal)r8["freVATSuma_old"], (decimal)r8["freBrutoSuma_old"] });
+            }
+        }
+
+        [Fact]
+        public void Full_number_is_built_and_read_back_as_prefix_number_and_year()
+        {
+            CDokument dok = new CDokument(CDokument.DokumentTyp.Faktura);
+            dok.dok_rok = "/2024";
+            dok.Dok_nr = 12;
+            Assert.Equal("F 12/2024", dok.dok_nrpelny);
+            Command cmd = new Command("INSERT INTO Dokumenty (dok_typ, dok_nr, dok_nrroz, dok_nrmie, dok_nrpelny, dok_datasprz, dok_datawyst, dok_dataplat, dok_user_id, dok_platnosc1, dok_waluta, dok_walutakurs, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_uwagi, dok_status, dok_fiskalny, dok_wydruk, dok_hotel_id) "
+                + "VALUES (2, 12, 'A0', 0, @nr, @d, @d, @d, 1, 1, 'PLN', 1, 100, 123, 0, '', 1, 0, 0, 1); SELECT @@IDENTITY");
+            cmd.AddParameter("@nr", SqlDbType.NVarChar, dok.dok_nrpelny);
+            cmd.AddParameter("@d", SqlDbType.DateTime, new DateTime(2024, 5, 6));
+            CDokument odczytany = new CDokument((int)DataBase.Basic.ExecuteScalar(cmd));
+            Assert.Equal(new object[] { CDokument.DokumentTyp.Faktura, "F", "/2024", 12, 123m }, new object[] { odczytany.dok_typ, odczytany.dok_przedr, odczytany.dok_rok, odczytany.Dok_nr, odczytany.dok_wbrutto1 });
+            odczytany.Dok_nr = 13;
+            Assert.Equal("F 13/2024", odczytany.dok_nrpelny);
+        }
+
+        [Fact]
+        public void Year_list_of_invoices_takes_advances_and_sums_gross_but_leaves_other_types_and_years_out()
+        {
+            foreach (object[] d in new[] { new object[] { 2, 2024, 123m }, new object[] { 22, 2024, 50m }, new object[] { 1, 2024, 10m }, new object[] { 102, 2024, 7m }, new object[] { 2, 2023, 99m } })
+            {
+                Command cmd = new Command("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_datautw, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_fiskalny, dok_hotel_id) VALUES (@t, 'X', @d, @d, 0, @b, 0, 1, 0, 1)");
+                cmd.AddParameter("@t", SqlDbType.SmallInt, d[0]);
+                cmd.AddParameter("@d", SqlDbType.DateTime, new DateTime((int)d[1], 3, 1));
+                cmd.AddParameter("@b", SqlDbType.Decimal, d[2]);
+                DataBase.Basic.ExecuteNonQuery(cmd);
+            }
+            decimal brutto = 0m;
+            DataTable faktury = CDokument.GetTable(CDokument.DokumentTyp.Faktura, 2024, ref brutto, false);
+            Assert.Equal(2, faktury.Rows.Count);
+            Assert.Equal(173m, brutto);
+            DataTable usuniete = CDokument.GetTable(CDokument.DokumentTyp.Usuniete, 2024, ref brutto, false);
+            Assert.Equal(7m, brutto);
+            Assert.Single(usuniete.Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void CVAT_Popraw_takes_the_rate_from_the_edited_name_and_zw_as_101()
+        {
+            Assert.True(CVAT.Odczyt());
+            DataTable vat = CVAT.TabVat;
+            vat.Rows[0]["vat_nazwa"] = "7 %";
+            vat.Rows[1]["vat_nazwa"] = "zw";
+            CVAT.Popraw(vat);
+            Assert.True(CVAT.Odczyt());
+            Assert.Equal(7m, (decimal)CVAT.TabVat.Rows[0]["vat_wartosc"]);
+            Assert.Equal(101m, (decimal)CVAT.TabVat.Rows[1]["vat_wartosc"]);
+            Assert.Equal("7 %", CVAT.Odczyt((int)CVAT.TabVat.Rows[0]["vat_id"]));
+        }
+
+        [Fact]
+        public void KwotaSlownie_writes_zloty_in_words_and_grosze_as_digits()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Assert.Equal("tysiąc dwieście trzydzieści cztery złotych i 56/100 gr.", VelveNia.KwotaSlownie.LSlownie(1234.56m));
+                Assert.Equal("dwanaście tysięcy piętnaście złotych i 5/100 gr.", VelveNia.KwotaSlownie.LSlownie(12015.05m));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultura; }
+        }
+
+        private static CDokNoty Nota(DateTime data)
+        {
+            CDokNoty nota = new CDokNoty(0);
+            nota.dno_dok_id = 5;
+            nota.dno_data = data;
+            nota.dno_rok = "/" + data.Year;
+            nota.dno_koryg = "Jan Kowalsky";
+            nota.dno_prawi = "Jan Kowalski";
+            Assert.True(nota.Zapis());
+            return nota;
+        }
+
+        [Fact]
+        public void Notes_are_numbered_per_year_and_a_deleted_note_frees_its_number()
+        {
+            CDokNoty n1 = Nota(new DateTime(2024, 2, 1)), n2 = Nota(new DateTime(2024, 3, 1)), n3 = Nota(new DateTime(2025, 1, 10));
+            Assert.Equal(new[] { "1/2024", "2/2024", "1/2025" }, new[] { n1.dno_nrpelny, n2.dno_nrpelny, n3.dno_nrpelny });
+            Assert.Equal(new[] { 1, 2, 3 }, new[] { n1.dno_id, n2.dno_id, n3.dno_id });
+            DataBase.Basic.ExecuteNonQuery("UPDATE kw_doknoty SET dno_active = 0 WHERE dno_id = " + n2.dno_id);
+            CDokNoty n4 = Nota(new DateTime(2024, 4, 1));
+            Assert.Equal(2, n4.dno_nr);
+            Assert.False(new CDokNoty(0).SprawdzNumer(1, new DateTime(2024, 6, 1)));
+            Assert.True(new CDokNoty(0).SprawdzNumer(3, new DateTime(2024, 6, 1)));
+            Assert.Equal("Jan Kowalski", new CDokNoty(n4.dno_id).dno_prawi);
+        }
+
+        [Fact]
+        public void Cash_documents_keep_a_running_balance_of_the_cash_register()
+        {
+            Assert.True(CDokKasowe.Zapisz(100m));
+            Assert.True(CDokKasowe.Zapisz(-30m));
+            DataTable kasa = CDokKasowe.GetTable(DateTime.Today.Year, CDokKasowe.DokKasTyp.KP);
+            Assert.Equal(new[] { 100m, 70m }, kasa.Rows.Cast<DataRow>().Select(r => (decimal)r["dks_saldo"]).ToArray());
+            Assert.Equal(string.Format("KP 000001 /{0:MM}/{0:yyyy}", DateTime.Today), kasa.Rows[0]["dks_nrpelny"]);
+            Assert.StartsWith("KW 000001 ", (string)kasa.Rows[1]["dks_nrpelny"]);
+            Assert.Equal(70m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.KW));
+            Assert.Equal(0m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.BP));
+            // Only the last document of the register may change; its balance moves by the difference.
+            CDokKasowe kw = new CDokKasowe((int)kasa.Rows[1]["dks_id"]);
+            kw.dks_kwota = -50m;
+            Assert.True(kw.Zapisz());
+            Assert.Equal(50m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.KP));
+        }
+
+        [Fact]
+        public void Shift_report_shows_the_counted_opening_amount_and_the_till_balance_at_closing()
+        {
+            Assert.True(CDokKasowe.Zapisz(40m));
+            Assert.True(ShiftRecord.ZapisNew(1, 500m));
+            Assert.False(ShiftRecord.CzyNowa(1));
+            Assert.True(CDokKasowe.Zapisz(100m));
+            Assert.True(ShiftRecord.ZapiszZamkniecie(1));
+            Assert.True(ShiftRecord.CzyNowa(1));
+            // The report window (and any message before it) is read and closed by a timer inside its modal loop.
+            System.Collections.Generic.Dictionary<string, string> parametry = null;
+            System.Windows.Forms.Timer zamykaj = new System.Windows.Forms.Timer { Interval = 300 };
+            zamykaj.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
+                    if (rv != null) parametry = rv.LocalReport.Parameters;
+                    f.Close();
+                }
+            };
+            zamykaj.Start();
+            try { ShiftRecord.RaportZmianowy(1, true); }
+            finally { zamykaj.Dispose(); }
+            Assert.NotNull(parametry);
+            Assert.Equal(500m, decimal.Parse(parametry["kwotaS"]));
+            Assert.Equal(140m, decimal.Parse(parametry["kwotaE"]));
+        }
+    }
+}
