@@ -1,6 +1,9 @@
 using VelveNia.IxvaTo;
 using Xunit;
 
+// The program's database handle (DataBase.Basic) and DataDirectory are static: test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IxvaTo.Tests
 {
     public class HttpWebTests

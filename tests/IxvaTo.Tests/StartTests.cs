@@ -11,6 +11,7 @@ using Xunit;
 namespace IxvaTo.Tests
 {
     /// <summary>The start's rules on a temporary IxvaTo.sdf made from the shipped schema.</summary>
+    [Collection("DataBase.Basic")]
     public class StartTests : IDisposable
     {
         private readonly string katalog = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));

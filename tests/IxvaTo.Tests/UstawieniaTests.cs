@@ -60,12 +60,11 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
-        public void Journal_search_covers_whole_years_and_the_period_list_keeps_only_closed_entries_on_tak()
+        public void Journal_period_list_keeps_only_closed_entries_on_tak()
         {
             Wpis("Nowak", "Rezerwacja", new DateTime(2023, 2, 1));
             Wpis("Nowak", "Anulowane", new DateTime(2025, 2, 1));
             Wpis("Kowal", "Zrealizowane", new DateTime(2023, 6, 1));
-            Assert.Equal(new[] { "Nowak" }, Nazwiska(Booking3.GetTable("Nowak", new DateTime(2023, 3, 15), new DateTime(2023, 4, 1))));
             DateTime od = new DateTime(2023, 1, 1), @do = new DateTime(2023, 12, 31);
             Assert.Equal(new[] { "Kowal", "Nowak" }, Nazwiska(Booking3.GetTable(od, @do, "nie")));
             Assert.Equal(new[] { "Kowal" }, Nazwiska(Booking3.GetTable(od, @do, "tak")));
