@@ -63,7 +63,14 @@ CREATE TABLE rezerwacje (rezerwID INTEGER PRIMARY KEY, rezerwacjaID int, accessI
 CREATE TABLE CIxvaToAccess (accessID INTEGER PRIMARY KEY, accessNazwaObiektu nvarchar(255), accessAdresSerwera nvarchar(255),
   accessNazwaBazy nvarchar(100), accessUzytkownik nvarchar(100), accessHaslo nvarchar(100));
 CREATE TABLE Profiles (KP_ID INTEGER PRIMARY KEY, KP_Name nvarchar(100) COLLATE NOCASE);
+INSERT INTO Profiles VALUES (1, 'Administrator');
 CREATE TABLE PC_Types (PCT_ID INTEGER PRIMARY KEY, PCT_Name nvarchar(100) COLLATE NOCASE);
+-- A profile's rights (AdminAcessForm's list): each right is a module and object on one computer type (UPM_Module, a PCT_Name).
+CREATE TABLE Profiles_Uprawnienia (KPP_ID INTEGER PRIMARY KEY, KP_ID int, UPM_ID int);
+CREATE TABLE Uprawnienia_Moduly (UPM_ID INTEGER PRIMARY KEY, UPM_Module nvarchar(100) COLLATE NOCASE, UPM_Modul nvarchar(100),
+  UPM_Obiekt nvarchar(100), UPM_Name nvarchar(255));
+CREATE VIEW v_ProfileList AS SELECT pu.KPP_ID, pu.KP_ID, p.KP_ID AS Profiles_ID, m.UPM_ID, m.UPM_Module, m.UPM_Obiekt, m.UPM_Modul, m.UPM_Name
+  FROM Profiles_Uprawnienia pu INNER JOIN Profiles p ON p.KP_ID = pu.KP_ID INNER JOIN Uprawnienia_Moduly m ON m.UPM_ID = pu.UPM_ID;
 
 -- Finance: sales documents and their lines (CDokument, Constant), cash and bank documents (CDokKasowe), credit notes and
 -- their buyers (CDokNoty), payment forms (FormyPlatnosciForm, reports), assortment and its groups, the cash shifts
@@ -94,12 +101,13 @@ INSERT INTO FormaPlatnosci VALUES (4, 'Zapłacono kartą');
 CREATE TABLE Asortyment (asort_id INTEGER PRIMARY KEY, nazwa nvarchar(255) COLLATE NOCASE, pkwiu nvarchar(50), netto decimal(18,4),
   jednostka nvarchar(20), asort_aktywny bit, asort_grupa_id int);
 CREATE TABLE AsortymentGrupy (asort_grupy_agid INTEGER PRIMARY KEY, agr_grupy_grupa nvarchar(100) COLLATE NOCASE, agr_grupy_aktywny bit);
+CREATE TABLE IF NOT EXISTS recepcja_rezerwacje_skad (rsk_id INTEGER PRIMARY KEY, rsk_nazwa nvarchar(100) COLLATE NOCASE);
 CREATE TABLE usr_user (usr_id INTEGER PRIMARY KEY, usr_imie nvarchar(50), usr_nazwisko nvarchar(50), usr_level tinyint);
 INSERT INTO usr_user VALUES (1, 'Administrator', '', 0);
 CREATE TABLE dzm_zmiana (dzm_id INTEGER PRIMARY KEY, dzm_user_id int, dzm_hotel_id tinyint, dzm_dataS datetime, dzm_dataE datetime,
   dzm_kwotaS decimal(18,2), dzm_kwotaE decimal(18,2), dzm_kwotaZ decimal(18,2) DEFAULT 0, dzm_dks_id0 int, dzm_dks_idE int DEFAULT 0);
 CREATE TABLE zmb_faktura (zmb_id INTEGER PRIMARY KEY, zmb_numer int, zmb_miesiacNr int, zmb_rokNr int, zmb_data datetime,
-  zmb_kwota decimal(18,2), zmb_opis nvarchar(255), zmb_user_id int);
+  zmb_kwota decimal(18,2), zmb_opis nvarchar(255), zmb_user_id int, zmb_platnosc int, zmb_typ int);
 CREATE TABLE dks_kasa (dks_id INTEGER PRIMARY KEY, dks_typNr int, dks_miesiacNr int, dks_rokNr int, dks_data datetime, dks_numer int,
   dks_przychod decimal(18,2), dks_rozchod decimal(18,2), dks_korekta decimal(18,2), dks_opis nvarchar(255), dks_user_id int, dks_ignoruj bit);
 CREATE TABLE zpl_platnosci (zpl_id INTEGER PRIMARY KEY, zpl_dks_id int);
@@ -110,8 +118,9 @@ CREATE TABLE mgk_magazynK (mgk_id INTEGER PRIMARY KEY, mgk_sop_Id int, mgk_sklad
 CREATE TABLE zut_wypltyut (zut_id INTEGER PRIMARY KEY, zut_data datetime, zut_kwota decimal(18,2), zut_opis nvarchar(255));
 CREATE TABLE zwb_wydatkibut (zwb_id INTEGER PRIMARY KEY, zwb_data datetime, zwb_kwota decimal(18,2), zwb_opis nvarchar(255));
 
--- Rooms and prices, camping dictionaries and fees (issue 8), as their visible SQL uses them. Rezerwacja and Grafik are
--- only the package references CPakietyCenowe.Usun counts. A sector that still has plots cannot be deleted.
+-- Rooms and prices, camping dictionaries and fees (issue 8), as their visible SQL uses them. Grafik is only the package
+-- reference CPakietyCenowe.Usun counts; Rezerwacja is that reference and the admin module's reservation search
+-- (MDISpisRezerw). A sector that still has plots cannot be deleted.
 CREATE TABLE pok_grupy (IdGrupa INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, IdHotel int DEFAULT 1, koment nvarchar(255),
   liczbaLozekSD tinyint, liczbaLozekDB tinyint, liczbaLozekEB tinyint, stalaLiczbaLozek bit, cenaPodst decimal(18,2), cena1Lozko decimal(18,2),
   cena2Lozka decimal(18,2), cena3Lozka decimal(18,2), sposobRozliczania bit, apartament bit, widoczny bit, czyDostepna bit,
@@ -120,7 +129,11 @@ CREATE TABLE pakiet_cenowy (pakiet_id INTEGER PRIMARY KEY, nazwa nvarchar(100) C
   cena decimal(18,2), kolor int, data_str datetime, data_end datetime, potwierdzenie_path nvarchar(255), active bit, vat tinyint,
   blok_dni bit, blok_mindni bit, obowiazkowy bit, posilek1 bit, posilek2 bit, posilek3 bit, posilek4 bit, nazwagrupy nvarchar(100),
   HotelID tinyint DEFAULT 1);
-CREATE TABLE IF NOT EXISTS Rezerwacja (ID INTEGER PRIMARY KEY, pakiet_id int);
+CREATE TABLE IF NOT EXISTS Rezerwacja (ID INTEGER PRIMARY KEY, pakiet_id int, numerek int, rrowno int, samkiedy datetime,
+  samgodz nvarchar(8), nazwisko nvarchar(100) COLLATE NOCASE, imie nvarchar(100) COLLATE NOCASE, telefon nvarchar(50) COLLATE NOCASE,
+  status tinyint, oplata decimal(18,2), zaplata decimal(18,2), wymeldownia bit, wjazd datetime, wyjazd datetime, zdosies int,
+  rodzaj nvarchar(50), numeru nvarchar(20), uwagi nvarchar(1000), typ tinyint, createdon datetime, createdby nvarchar(50),
+  vcurrencykey nvarchar(10));
 CREATE TABLE IF NOT EXISTS Grafik (ID INTEGER PRIMARY KEY, pakiet_id int);
 CREATE TABLE Pokoj (PokojId INTEGER PRIMARY KEY, PokojNazwa nvarchar(50) COLLATE NOCASE, PokojNazwa2 nvarchar(50), TypId int, Kategoria int,
   Zajety bit, OstatniaCena decimal(18,2), Standard int, Status int, CenaBezSniadania decimal(18,2), CenaZeSniadaniem decimal(18,2),
@@ -145,3 +158,39 @@ CREATE TABLE PLANER_TYPE_USLUGA (PlanerTypeUslugaID INTEGER PRIMARY KEY, Opis nv
 CREATE TRIGGER PLANER_SEKTOR_D BEFORE DELETE ON PLANER_SEKTOR
   WHEN EXISTS (SELECT 1 FROM PLANER_DZIALKA WHERE PlanerSektorID = OLD.PlanerSektorID)
 BEGIN SELECT RAISE(ABORT, 'PLANER_DZIALKA'); END;
+
+-- Channel module (mod_api): channel connections (api_OnLine), their rate plans and plan periods, bookings per plan (api_book),
+-- room groups mapped to the channels' room codes (pokoje_api), rooms (pokoje), prices sent to channels (Cennik, the margin
+-- per channel, the last change per channel), the daily-check queue (kwh_apiwait) and reservations from channels (ApiRez, api_rez_rate).
+CREATE TABLE api_OnLine (api_id INTEGER PRIMARY KEY, api_dll nvarchar(64), api_name nvarchar(24) COLLATE NOCASE, api_note nvarchar(127),
+  api_version nvarchar(7), api_url nvarchar(127), api_user nvarchar(64), api_pass nvarchar(64), api_hotel nvarchar(64), api_int int,
+  api_str nvarchar(64), api_enable bit, api_bool bit, api_getorder bit, api_hotelID int, api_rate nvarchar(64), api_rateID int,
+  sync_userid int, sync_status int, sync_id int);
+CREATE TABLE api_rate_plan (arp_id INTEGER PRIMARY KEY, arp_api_id int, arp_nr nvarchar(12) COLLATE NOCASE, arp_name nvarchar(64),
+  arp_minstay tinyint, arp_week tinyint, arp_default bit, arp_active bit);
+CREATE TABLE api_rate_plan_date (arpd_id INTEGER PRIMARY KEY, arpd_arp_id int, arpd_arpd_id int, arpd_since datetime, arpd_till datetime,
+  arpd_min tinyint, arpd_max tinyint);
+CREATE TABLE api_book (ab_id INTEGER PRIMARY KEY, ab_arp_id int, ab_arpd_arpd_id int);
+CREATE TABLE pokoje_api (api_id int, pokojid int, roomcode nvarchar(50) COLLATE NOCASE);
+CREATE TABLE pokoje (ID INTEGER PRIMARY KEY, nrpokoju nvarchar(20) COLLATE NOCASE, pietro int, id_grupy int);
+CREATE TABLE Cennik (ID INTEGER PRIMARY KEY, PokojID int, api_id int, Data datetime, DataTill datetime, Kwota decimal(18,2),
+  Cena_Netto decimal(18,2), IDVAT int);
+CREATE TABLE Cennik_margin (api_id int, Sposob tinyint, procent decimal(18,2));
+CREATE TABLE Cennik_Zmiana (API_ID int, Data datetime);
+CREATE TABLE kwh_apiwait (apw_api_id int, apw_roomcode nvarchar(50), apw_date datetime, apw_status tinyint, apw_book datetime, apw_night int);
+CREATE TABLE ApiRez (apr_id INTEGER PRIMARY KEY, apr_api_id int, apr_order datetime, apr_book datetime, apr_night int, apr_paid decimal(18,2),
+  apr_cost decimal(18,2), apr_currency nvarchar(10), apr_cust_id int, apr_notefrom nvarchar(255), apr_other nvarchar(1000),
+  apr_note nvarchar(1000), apr_orderid nvarchar(64) COLLATE NOCASE, apr_enable bit, apr_update bit);
+CREATE TABLE api_rez_rate (aprr_id INTEGER PRIMARY KEY, aprr_apr_id int, aprr_arp_id int, aprr_book datetime, aprr_night int,
+  aprr_goods nvarchar(255), aprr_count int, aprr_adults tinyint, aprr_cost decimal(18,2));
+
+-- Reservations (CRezerwacja). A new reservation is written with rezerwacja_id 0 and its id read back through @@IDENTITY:
+-- the row's own rowid becomes its id.
+CREATE TABLE rsv_rezerwacja (rezerwacja_id int, pokoj_id int, data_od datetime, data_do datetime, cena decimal(18,2), wplata decimal(18,2),
+  wplata_zal decimal(18,2), uwagi nvarchar(1000), oplata_klimat decimal(18,2), Dorosli tinyint, cena_dzieci decimal(18,2), dzieci1 tinyint,
+  dzieci2 tinyint, dzieci3 tinyint, data_utworzenia datetime, user_id int, klient_id int, status_id tinyint, pakiet_id int,
+  sposob_rozlicz bit, cena_tow_grupy decimal(18,2), wplata_dof decimal(18,2), send_mail bit, termin_zal datetime, wykrzyknik bit,
+  OplGwarant bit, rez_rsk_id int, OplMiejscowa bit, NrOnLine nvarchar(16), currency nvarchar(16), marked_del bit DEFAULT 0,
+  portal_rozlicz bit DEFAULT 0, UserName nvarchar(50), UserType nvarchar(50));
+CREATE TRIGGER rsv_rezerwacja_id AFTER INSERT ON rsv_rezerwacja WHEN IFNULL(NEW.rezerwacja_id, 0) = 0
+BEGIN UPDATE rsv_rezerwacja SET rezerwacja_id = NEW.rowid WHERE rowid = NEW.rowid; END;

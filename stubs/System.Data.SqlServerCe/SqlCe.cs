@@ -23,6 +23,7 @@ namespace System.Data.SqlServerCe
         private string connStr = "";
         internal SqliteConnection Inner;
 
+        static SqlCeConnection() { SqlCeTlumacz.Rejestruj(); }
         public SqlCeConnection() { }
         public SqlCeConnection(string connectionString) { ConnectionString = connectionString; }
 
@@ -92,8 +93,9 @@ namespace System.Data.SqlServerCe
         /// <summary>The SQLite parameter; for "?" placeholders it goes unnamed, bound by position.</summary>
         internal SqliteParameter DoSqlite(bool pozycyjny)
         {
-            var p = new SqliteParameter(pozycyjny ? null : nazwa.Length > 0 && nazwa[0] != '@' && nazwa[0] != ':' && nazwa[0] != '$' ? "@" + nazwa : nazwa);
+            var p = new SqliteParameter(pozycyjny ? null : nazwa.Length == 0 || "@:$".IndexOf(nazwa[0]) >= 0 ? nazwa : "@" + nazwa.TrimStart('?'));
             object v = Value ?? DBNull.Value;
+            if (v is System.Data.SqlTypes.INullable && ((System.Data.SqlTypes.INullable)v).IsNull) v = DBNull.Value;
             if (typUstawiony && v != DBNull.Value) p.DbType = DbType;
             p.Value = v;
             return p;
@@ -214,28 +216,46 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    /// <summary>Reader over SQLite's: integers come back as int (bigint stays long), computed reals as decimal, as SQL Server types them.</summary>
+    /// <summary>Reader over SQLite's: integers come back as int (bigint stays long), computed reals as decimal, as SQL Server types them;
+    /// a computed column whose first value is date text (GETDATE(), DATEADD, CAST AS date) comes back as DateTime.</summary>
     public sealed class SqlCeDataReader : DbDataReader
     {
+        private static readonly Text.RegularExpressions.Regex DataTekst = new Text.RegularExpressions.Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d(\.\d+)?$");
         private readonly SqliteDataReader r;
         private readonly SqliteCommand k;
-        internal SqlCeDataReader(SqliteDataReader r, SqliteCommand k) { this.r = r; this.k = k; }
+        private bool? zapas;
+        private bool wiersz;
+        private Type[] typy;
+
+        internal SqlCeDataReader(SqliteDataReader r, SqliteCommand k) { this.r = r; this.k = k; Czytaj(); }
+
+        // The first row is read ahead, so that the column types can be taken from its values.
+        private void Czytaj()
+        {
+            typy = new Type[r.FieldCount];
+            wiersz = typy.Length > 0 && r.Read();
+            zapas = typy.Length > 0 ? wiersz : (bool?)null;
+        }
 
         public override Type GetFieldType(int i)
         {
+            if (typy[i] != null) return typy[i];
             Type t = r.GetFieldType(i);
             string decl = r.GetDataTypeName(i) ?? "";
-            if (t == typeof(long) && !decl.StartsWith("BIGINT", StringComparison.OrdinalIgnoreCase)) return typeof(int);
-            if (t == typeof(double) && decl.Length == 0) return typeof(decimal);
-            return t;
+            if (t == typeof(long) && !decl.StartsWith("BIGINT", StringComparison.OrdinalIgnoreCase)) t = typeof(int);
+            else if (t == typeof(double) && decl.Length == 0) t = typeof(decimal);
+            else if (t == typeof(string) && decl.Length == 0 && wiersz && DataTekst.IsMatch(r.GetValue(i) as string ?? "")) t = typeof(DateTime);
+            return typy[i] = t;
         }
 
         public override object GetValue(int i)
         {
             object v = r.GetValue(i);
             Type t = GetFieldType(i);
+            DateTime d;
             if (v is long && t == typeof(int) && (long)v >= int.MinValue && (long)v <= int.MaxValue) return (int)(long)v;
             if (v is double && t == typeof(decimal)) return (decimal)(double)v;
+            if (v is string && t == typeof(DateTime) && DateTime.TryParse((string)v, Globalization.CultureInfo.InvariantCulture, Globalization.DateTimeStyles.None, out d)) return d;
             return v;
         }
 
@@ -282,8 +302,19 @@ namespace System.Data.SqlServerCe
         public override int GetOrdinal(string name) { return r.GetOrdinal(name); }
         public override string GetString(int i) { return r.GetString(i); }
         public override bool IsDBNull(int i) { return r.IsDBNull(i); }
-        public override bool NextResult() { return r.NextResult(); }
-        public override bool Read() { return r.Read(); }
+        public override bool NextResult()
+        {
+            if (!r.NextResult()) return false;
+            Czytaj();
+            return true;
+        }
+
+        public override bool Read()
+        {
+            bool b = zapas ?? r.Read();
+            zapas = null;
+            return wiersz = b;
+        }
     }
 
     public sealed class SqlCeDataAdapter : DbDataAdapter

@@ -1,8 +1,12 @@
 // Stand-in for SQL Server Compact's SQL dialect: rewrites the T-SQL the program sends into SQLite's (TOP n, dbo. and database
-// prefixes, GETDATE() and MySQL's NOW(), ISNULL, @@IDENTITY/SCOPE_IDENTITY(), N'' literals, WITH (NOLOCK), DELETE without FROM); reports "?" placeholders.
+// prefixes, GETDATE() and MySQL's NOW(), ISNULL, @@IDENTITY/SCOPE_IDENTITY(), N'' literals, WITH (NOLOCK), DELETE without FROM,
+// CONVERT/CAST, "+" joining text, MySQL's ?name parameters); reports "?" placeholders. CONCAT, DATEADD, DATEDIFF and DATEPART
+// are SQLite functions written here.
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
@@ -39,11 +43,15 @@ namespace System.Data.SqlServerCe
             }
             string s = sb.ToString();
             pozycyjne = Regex.IsMatch(s, @"\?(?![\w?])");
+            s = Regex.Replace(s, @"\?(?=[A-Za-z_])", "@");
             s = Regex.Replace(s, @"\bWITH\s*\(\s*NOLOCK\s*\)", "", I);
             s = Regex.Replace(s, @"\b(FROM|JOIN|INTO|UPDATE|TABLE)(\s+)(?:\[?\w+\]?\s*\.\s*)+(\[?\w+\]?)", "$1$2$3", I);
             s = Regex.Replace(s, @"(?:\[\w+\]|\b\w+)\s*\.\s*(?:\[dbo\]|dbo)\s*\.", "", I);
             s = Regex.Replace(s, @"(?<![\w\].])(?:\[dbo\]|\bdbo)\s*\.", "", I);
             s = Regex.Replace(s, @"(?<![\w\].])\[?\w+\]?\.(\[?\w+\]?\.\[?\w+\]?)", "$1");
+            s = Plusy(s, literaly);
+            s = Wywolania(s, "CONVERT|CAST", Rzutuj);
+            s = Regex.Replace(s, @"\b(DATEADD|DATEDIFF|DATEPART)\s*\(\s*(\w+)\s*,", "$1('$2',", I);
             s = Regex.Replace(s, @"\b(?:GETDATE|NOW)\s*\(\s*\)", "datetime('now','localtime')", I);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
             s = Regex.Replace(s, @"@@IDENTITY\b|\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
@@ -63,6 +71,225 @@ namespace System.Data.SqlServerCe
                 s = s.Substring(0, m.Index) + "SELECT" + m.Groups[1].Value + s.Substring(m.Index + m.Length);
             }
             return Regex.Replace(s, "\u0001(\\d+)\u0002", m => literaly[int.Parse(m.Groups[1].Value)]);
+        }
+
+        private static readonly Regex Napisowa = new Regex(@"^(?:(?:upper|lower|ltrim|rtrim|substring|replace|left|right|reverse|concat)\s*\(|cast\s*\(.*\bAS\s+n?(?:var)?char\b|convert\s*\(\s*\[?n?(?:var)?char\b)", I | RegexOptions.Singleline);
+
+        /// <summary>T-SQL joins text with "+": every "+" of a chain (a + b + c) in which a string literal or a text function's
+        /// result takes part becomes "||".</summary>
+        private static string Plusy(string s, List<string> literaly)
+        {
+            var lancuchy = new Dictionary<int, int>();
+            var plusy = new List<List<int>>();
+            var napisowe = new List<bool>();
+            for (int i = 0; i < s.Length; i++)
+            {
+                if (s[i] != '+') continue;
+                int lewy = Lewy(s, i), prawyOd, prawyDo = Prawy(s, i, out prawyOd), n;
+                if (!lancuchy.TryGetValue(lewy, out n))
+                {
+                    n = plusy.Count;
+                    plusy.Add(new List<int>());
+                    napisowe.Add(Napis(s.Substring(lewy, i - lewy).Trim(), literaly));
+                }
+                plusy[n].Add(i);
+                napisowe[n] |= Napis(s.Substring(prawyOd, prawyDo - prawyOd), literaly);
+                lancuchy[prawyOd] = n;
+            }
+            var zamien = new HashSet<int>();
+            for (int n = 0; n < plusy.Count; n++) if (napisowe[n]) zamien.UnionWith(plusy[n]);
+            var sb = new StringBuilder();
+            for (int i = 0; i < s.Length; i++) sb.Append(zamien.Contains(i) ? "||" : s[i].ToString());
+            return sb.ToString();
+        }
+
+        private static bool Napis(string o, List<string> literaly)
+        {
+            if (o.Length > 2 && o[0] == '\u0001') return literaly[int.Parse(o.Substring(1, o.IndexOf('\u0002') - 1))].StartsWith("'");
+            return Napisowa.IsMatch(o);
+        }
+
+        /// <summary>Start of the operand left of s[i]: a literal, a name, or a (call) in parentheses.</summary>
+        private static int Lewy(string s, int i)
+        {
+            int j = i - 1;
+            while (j >= 0 && char.IsWhiteSpace(s[j])) j--;
+            if (j >= 0 && s[j] == '\u0002') return s.LastIndexOf('\u0001', j);
+            if (j >= 0 && s[j] == ')')
+            {
+                for (int g = 0; j >= 0; j--) if (s[j] == ')') g++; else if (s[j] == '(' && --g == 0) break;
+                if (j-- < 0) return i;
+            }
+            for (; j >= 0 && (char.IsLetterOrDigit(s[j]) || "_@.#$]".IndexOf(s[j]) >= 0); j--)
+                if (s[j] == ']' && (j = s.LastIndexOf('[', j)) < 0) return i;
+            return j + 1;
+        }
+
+        /// <summary>End of the operand right of s[i]; od is its start.</summary>
+        private static int Prawy(string s, int i, out int od)
+        {
+            int j = i + 1;
+            while (j < s.Length && char.IsWhiteSpace(s[j])) j++;
+            od = j;
+            if (j < s.Length && s[j] == '\u0001') return s.IndexOf('\u0002', j) + 1;
+            for (; j < s.Length && (char.IsLetterOrDigit(s[j]) || "_@.#$[".IndexOf(s[j]) >= 0); j++)
+                if (s[j] == '[' && (j = s.IndexOf(']', j)) < 0) return s.Length;
+            if (j < s.Length && s[j] == '(')
+                for (int g = 0; j < s.Length; j++) if (s[j] == '(') g++; else if (s[j] == ')' && --g == 0) { j++; break; }
+            return Math.Min(j, s.Length);
+        }
+
+        /// <summary>Rewrites each call of the named functions (innermost first) with zamien(name, arguments).</summary>
+        private static string Wywolania(string s, string nazwy, Func<string, List<string>, string> zamien)
+        {
+            var r = new Regex(@"\b(" + nazwy + @")\s*\(", I | RegexOptions.RightToLeft);
+            for (Match m = r.Match(s); m.Success; m = r.Match(s, m.Index))
+            {
+                var argumenty = new List<string>();
+                int i = m.Index + m.Length, od = i, glebokosc = 0;
+                for (; i < s.Length; i++)
+                {
+                    if (s[i] == '(') glebokosc++;
+                    else if (s[i] == ')' && glebokosc-- == 0) break;
+                    else if (s[i] == ',' && glebokosc == 0) { argumenty.Add(s.Substring(od, i - od).Trim()); od = i + 1; }
+                }
+                if (i >= s.Length) break;
+                argumenty.Add(s.Substring(od, i - od).Trim());
+                s = s.Substring(0, m.Index) + zamien(m.Groups[1].Value, argumenty) + s.Substring(i + 1);
+            }
+            return s;
+        }
+
+        private static readonly Dictionary<string, string> Style = new Dictionary<string, string> { { "104", "%d.%m.%Y" }, { "112", "%Y%m%d" } };
+
+        /// <summary>CONVERT(type, x[, style]) and CAST(x AS type). Dates are text in SQLite: date and datetime give the text the
+        /// provider binds DateTime parameters as (datetime()), a style code gives strftime().</summary>
+        private static string Rzutuj(string nazwa, List<string> a)
+        {
+            string typ, x, styl = a.Count > 2 ? a[2] : null, format;
+            if (nazwa.Equals("CAST", StringComparison.OrdinalIgnoreCase))
+            {
+                Match m = Regex.Match(string.Join(",", a), @"^(.*)\s+AS\s+(.+)$", I | RegexOptions.Singleline);
+                x = m.Groups[1].Value;
+                typ = m.Groups[2].Value;
+            }
+            else
+            {
+                typ = a[0];
+                x = a.Count > 1 ? a[1] : "";
+            }
+            typ = typ.Replace("[", "").Replace("]", "").Trim();
+            if (typ.Equals("date", StringComparison.OrdinalIgnoreCase)) return "datetime(date(" + x + "))";
+            if (Regex.IsMatch(typ, @"^(small)?datetime2?$", I)) return "datetime(" + x + ")";
+            if (styl != null && Regex.IsMatch(typ, "char", I) && Style.TryGetValue(styl, out format)) return "strftime('" + format + "', " + x + ")";
+            return "CAST(" + x + " AS " + typ + ")";
+        }
+
+        internal static void Rejestruj()
+        {
+            foreach (Type t in new[] { typeof(Concat), typeof(DateAdd), typeof(DateDiff), typeof(DatePart) }) SqliteFunction.RegisterFunction(t);
+        }
+
+        /// <summary>A T-SQL date argument: text, or a number of days since 1900-01-01; null when it is neither.</summary>
+        private static DateTime? Data(object v)
+        {
+            DateTime d;
+            if (v is long || v is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v));
+            return v is string && DateTime.TryParse((string)v, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : (DateTime?)null;
+        }
+
+        /// <summary>The datepart name as one letter (y M d h m s w), '?' for names the program doesn't use.</summary>
+        private static char Czesc(object p)
+        {
+            switch (Convert.ToString(p).ToLowerInvariant())
+            {
+                case "year": case "yy": case "yyyy": return 'y';
+                case "month": case "mm": case "m": return 'M';
+                case "day": case "dd": case "d": return 'd';
+                case "hour": case "hh": return 'h';
+                case "minute": case "mi": case "n": return 'm';
+                case "second": case "ss": case "s": return 's';
+                case "weekday": case "dw": return 'w';
+                default: return '?';
+            }
+        }
+
+        [SqliteFunction(Name = "CONCAT", Arguments = -1, FuncType = FunctionType.Scalar)]
+        private sealed class Concat : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                var sb = new StringBuilder();
+                foreach (object v in a) sb.Append(Convert.ToString(v, CultureInfo.InvariantCulture));
+                return sb.ToString();
+            }
+        }
+
+        [SqliteFunction(Name = "DATEADD", Arguments = 3, FuncType = FunctionType.Scalar)]
+        private sealed class DateAdd : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                DateTime? d = Data(a[2]);
+                if (d == null || a[1] is DBNull) return null;
+                int n = Convert.ToInt32(a[1], CultureInfo.InvariantCulture);
+                switch (Czesc(a[0]))
+                {
+                    case 'y': d = d.Value.AddYears(n); break;
+                    case 'M': d = d.Value.AddMonths(n); break;
+                    case 'd': d = d.Value.AddDays(n); break;
+                    case 'h': d = d.Value.AddHours(n); break;
+                    case 'm': d = d.Value.AddMinutes(n); break;
+                    case 's': d = d.Value.AddSeconds(n); break;
+                    default: return null;
+                }
+                return d.Value.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>Boundaries of the datepart crossed between the two dates, as T-SQL counts them.</summary>
+        [SqliteFunction(Name = "DATEDIFF", Arguments = 3, FuncType = FunctionType.Scalar)]
+        private sealed class DateDiff : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                DateTime? x = Data(a[1]), y = Data(a[2]);
+                if (x == null || y == null) return null;
+                long t;
+                switch (Czesc(a[0]))
+                {
+                    case 'y': return (long)(y.Value.Year - x.Value.Year);
+                    case 'M': return (long)((y.Value.Year - x.Value.Year) * 12 + y.Value.Month - x.Value.Month);
+                    case 'd': t = TimeSpan.TicksPerDay; break;
+                    case 'h': t = TimeSpan.TicksPerHour; break;
+                    case 'm': t = TimeSpan.TicksPerMinute; break;
+                    case 's': t = TimeSpan.TicksPerSecond; break;
+                    default: return null;
+                }
+                return y.Value.Ticks / t - x.Value.Ticks / t;
+            }
+        }
+
+        /// <summary>weekday counts from Sunday = 1 (SET DATEFIRST 7, the default).</summary>
+        [SqliteFunction(Name = "DATEPART", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private sealed class DatePart : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                DateTime? d = Data(a[1]);
+                if (d == null) return null;
+                switch (Czesc(a[0]))
+                {
+                    case 'y': return (long)d.Value.Year;
+                    case 'M': return (long)d.Value.Month;
+                    case 'd': return (long)d.Value.Day;
+                    case 'h': return (long)d.Value.Hour;
+                    case 'm': return (long)d.Value.Minute;
+                    case 's': return (long)d.Value.Second;
+                    case 'w': return (long)d.Value.DayOfWeek + 1;
+                    default: return null;
+                }
+            }
         }
     }
 }

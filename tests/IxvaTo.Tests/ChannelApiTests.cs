@@ -70,11 +70,6 @@ namespace IxvaTo.Tests
         [Fact]
         public void GetPriceAndAllotment_TakesTheRoomsChannelAndReadsItDayByDay()
         {
-            // Tables mod_api reads that the shipped schema may not hold yet.
-            DataBase.Basic.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS pokoje (ID INTEGER PRIMARY KEY, nrpokoju nvarchar(20), pietro int, id_grupy int);" +
-                "CREATE TABLE IF NOT EXISTS pokoje_api (api_id int, pokojid int, roomcode nvarchar(50));" +
-                "CREATE TABLE IF NOT EXISTS api_rate_plan (arp_id INTEGER PRIMARY KEY, arp_api_id int, arp_nr nvarchar(12), arp_name nvarchar(64), arp_minstay tinyint, arp_week tinyint, arp_default bit, arp_active bit);" +
-                "CREATE TABLE IF NOT EXISTS api_rate_plan_date (arpd_id INTEGER PRIMARY KEY, arpd_arp_id int, arpd_arpd_id int, arpd_since datetime, arpd_till datetime, arpd_min tinyint, arpd_max tinyint)");
             DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje (ID, nrpokoju, id_grupy) VALUES (5, '101', 2)");
             DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '3')");
             CApiStatic.WczytajStale(0, false);

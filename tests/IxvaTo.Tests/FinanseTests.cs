@@ -83,7 +83,8 @@ namespace IxvaTo.Tests
         {
             foreach (object[] d in new[] { new object[] { 2, 2024, 123m }, new object[] { 22, 2024, 50m }, new object[] { 1, 2024, 10m }, new object[] { 102, 2024, 7m }, new object[] { 2, 2023, 99m } })
             {
-                Command cmd = new Command("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_datautw, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_fiskalny, dok_hotel_id) VALUES (@t, 'X', @d, @d, 0, @b, 0, 1, 0, 1)");
+                Command cmd = new Command("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_datautw, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_fiskalny, dok_hotel_id) VALUES (@t, 'X', @d, @d, 0, @b, 0, 1, 0, @h)");
+                cmd.AddParameter("@h", SqlDbType.TinyInt, CDaneObiektu.HotelID);
                 cmd.AddParameter("@t", SqlDbType.SmallInt, d[0]);
                 cmd.AddParameter("@d", SqlDbType.DateTime, new DateTime((int)d[1], 3, 1));
                 cmd.AddParameter("@b", SqlDbType.Decimal, d[2]);

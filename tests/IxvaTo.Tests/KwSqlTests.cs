@@ -1,12 +1,16 @@
 using System;
 using System.Data;
+using System.Data.SqlTypes;
 using System.IO;
+using System.Linq;
+using IxvaTo.mod_admin;
 using KwSql;
 using Xunit;
 
 namespace IxvaTo.Tests
 {
     /// <summary>KwSql over the SQL Server Compact stand-in, on a temporary IxvaTo.sdf made from the shipped schema.</summary>
+    [Collection("DataBase.Basic")]
     public class KwSqlTests : IDisposable
     {
         private readonly string katalog = Path.Combine(Path.GetTempPath(), "kwsql-" + Guid.NewGuid().ToString("N"));
@@ -92,6 +96,32 @@ namespace IxvaTo.Tests
             Assert.False(db.Import(Path.Combine(katalog, "brak.kwhl")));
             Assert.True(db.Import(kopia));
             Assert.Equal(1, (int)db.ExecuteScalar("SELECT COUNT(*) FROM dziennik"));
+        }
+
+        [Fact]
+        public void Journal_search_joins_name_and_e_mail_with_plus()
+        {
+            DataBase.Basic = db;
+            foreach (string[] w in new[] { new[] { "Kowalski", "jan@example.com" }, new[] { "Nowak", "ewa@poczta.pl" } })
+            {
+                var cmd = new Command("INSERT INTO dziennik (dzi_nazwisko, dzi_email, dzi_od, dzi_do, dzi_osob) VALUES (@n, @e, @d, @d, 2)");
+                cmd.AddParameter("n", SqlDbType.NVarChar, w[0]);
+                cmd.AddParameter("e", SqlDbType.NVarChar, w[1]);
+                cmd.AddParameter("d", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+                db.ExecuteNonQuery(cmd);
+            }
+            DataTable dt = Booking3.GetTable("example", new DateTime(2024, 1, 1), new DateTime(2024, 1, 1));
+            Assert.Equal(new[] { "Kowalski" }, dt.Rows.Cast<DataRow>().Select(r => r["dzi_nazwisko"].ToString()));
+        }
+
+        [Fact]
+        public void Convert_concat_date_functions_and_sql_nulls_of_the_shipped_sql_run()
+        {
+            var cmd = new Command("SELECT CONVERT(int, '7') + 1 AS n, CONCAT('No: ', 12, NULL, '/', 2024) AS nr, convert(varchar, @d, 104) AS dzien, "
+                + "DATEADD(DAY, -1, @d) AS wczoraj, DATEDIFF(MI, DATEADD(DAY, DATEDIFF(DAY, 0, @d) - 1, 0), @d) AS minut, @brak AS brak");
+            cmd.AddParameter("@d", SqlDbType.DateTime, new DateTime(2024, 3, 1, 0, 5, 0));
+            cmd.AddParameter("brak", SqlDbType.Int, SqlInt32.Null);
+            Assert.Equal(new object[] { 8, "No: 12/2024", "01.03.2024", new DateTime(2024, 2, 29, 0, 5, 0), 1445, DBNull.Value }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
         }
     }
 }

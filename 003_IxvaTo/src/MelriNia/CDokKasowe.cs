@@ -403,16 +403,7 @@ namespace IxvaTo.MelriNia
                 // amount. Example: returned 1000, amount -200 gives a stored saldo of 800. A null
                 // or zero result leaves the starting balance at 0.
                 this.dks_saldo += this.dks_kwota;
-                // The date of a new document picks the procedure: one for a payment dated today
-                // and another for any other date.
-                if (this.dataPlatnosci.Date == System.DateTime.Today)
-                {
-                    cmdText = Wstaw;
-                }
-                else
-                {
-                    cmdText = Wstaw;
-                }
+                cmdText = Wstaw;
             }
             else
             {
@@ -443,9 +434,9 @@ namespace IxvaTo.MelriNia
                 {
                     ostatniId = Convert.ToInt32(wynik);
                 }
-                // An existing document is written back only if the procedure reports this
-                // document's id as its result. Any other id, or none at all (read as 0), stops the
-                // usual update path.
+                // An existing document is written back only if it is still the newest one of its
+                // register, since later balances build on it. Any other id, or none at all (read
+                // as 0), stops the usual update path.
                 if (ostatniId != this.dks_id)
                 {
                     MessageBox.Show(Translate("NIE MOGĘ ZAPISAĆ TEGO DOKUMENTU - ZMIANY W INNYM MIEJSCU"));

@@ -10,7 +10,7 @@ namespace IxvaTo.MelriNia
     /// </summary>
     public class OdnalezionoForm : Form
     {
-        public int DocumentId;
+        public int DocumentId { get; private set; }
         private DataGridView lista;
         private Button okButton;
         private Button cancelButton;

@@ -292,8 +292,9 @@ namespace IxvaTo.MelriNia
                         pracownik = obj.ToString();
 
                     // Upper bound is exclusive, so a document stamped exactly at shift end falls
-                    // outside this shift.
-                    sql = "SELECT Concat('  No: ', zmb_numer, '/', zmb_miesiacNr,'/',zmb_rokNr) as zmb_NrPelny, zmb_data, zmb_kwota, zmb_opis FROM zmb_faktura WHERE zmb_user_id = @usr AND (zmb_data >= @dataS AND zmb_data < @dataE) ORDER BY zmb_data ASC;";
+                    // outside this shift. NrDokumentu is the payment (1 cash, 3 card) and
+                    // TypDokumentu the kind (1 room card, 5 event) that the loop below reads.
+                    sql = "SELECT Concat('  No: ', zmb_numer, '/', zmb_miesiacNr,'/',zmb_rokNr) as zmb_NrPelny, zmb_data, zmb_kwota, zmb_opis, zmb_kwota AS Kwota, COALESCE(zmb_platnosc, 0) AS NrDokumentu, COALESCE(zmb_typ, 0) AS TypDokumentu FROM zmb_faktura WHERE zmb_user_id = @usr AND (zmb_data >= @dataS AND zmb_data < @dataE) ORDER BY zmb_data ASC;";
                     command = new Command(sql);
                     command.AddParameter("@usr", SqlDbType.Int, zmiana.dzm_user_id);
                     command.AddParameter("@dataS", SqlDbType.DateTime, zmiana.dzm_dataS);

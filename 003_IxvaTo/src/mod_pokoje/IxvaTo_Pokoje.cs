@@ -257,7 +257,7 @@ namespace IxvaTo.mod_pokoje
             // Rows matching the room's price type and either range end are appended back into the
             // same table they were selected from, so a fetched table ends up holding those rows
             // twice. Dates are formatted into the filter with the current culture.
-            DataRow[] dataRows = tabelaCen.Select(String.Format("TypCenyId = {0} AND (('{1}' BETWEEN DataCenyOd AND DataCenyDo) OR ('{2}' BETWEEN DataCenyOd AND DataCenyDo))", pokojID, dtS, dtE));
+            DataRow[] dataRows = tabelaCen.Select(String.Format("TypCenyId = {0} AND ((DataCenyOd <= '{1}' AND DataCenyDo >= '{1}') OR (DataCenyOd <= '{2}' AND DataCenyDo >= '{2}'))", pokojID, dtS, dtE));
             foreach (DataRow dr in dataRows)
             {
                 dtLic.Rows.Add(dr.ItemArray);
