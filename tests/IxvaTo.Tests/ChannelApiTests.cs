@@ -13,32 +13,22 @@ namespace IxvaTo.Tests
 {
     /// <summary>mod_api's price push and read-back through a plug-in against the stand-in server, on a temporary IxvaTo.sdf.</summary>
     [Collection("DataBase.Basic")]
-    public class ChannelApiTests : IDisposable
+    public class ChannelApiTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "kanaly-" + Guid.NewGuid().ToString("N"));
         private readonly Serwer serwer;
         private readonly string url;
         private readonly DateTime od = new DateTime(2030, 3, 1);
 
         public ChannelApiTests()
         {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
             url = ChannelTests.Uruchom(out serwer);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CApiStatic.ipis = null;
             serwer.Stop();
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
+            base.Dispose();
         }
 
         private IPlugin Wtyczka(string dll, string sciezka, int id)

@@ -14,28 +14,8 @@ namespace IxvaTo.Tests
 {
     /// <summary>Finance rules (documents, VAT, cash, notes, shifts) on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class FinanseTests : IDisposable
+    public class FinanseTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "finanse-" + Guid.NewGuid().ToString("N"));
-
-        public FinanseTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
-        }
-
         private static DataRow Stawka(DataTable suma, decimal vat)
         {
             return suma.Rows.Cast<DataRow>().Single(r => (decimal)r["freProcVat"] == vat);

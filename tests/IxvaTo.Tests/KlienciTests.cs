@@ -11,28 +11,8 @@ namespace IxvaTo.Tests
 {
     /// <summary>Rooms, price packages, seasonal prices and camping rules on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class KlienciTests : IDisposable
+    public class KlienciTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "klienci-" + Guid.NewGuid().ToString("N"));
-
-        public KlienciTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
-        }
-
         private static void Wykonaj(string sql)
         {
             DataBase.Basic.ExecuteNonQuery(sql);

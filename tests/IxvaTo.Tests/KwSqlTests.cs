@@ -11,27 +11,9 @@ namespace IxvaTo.Tests
 {
     /// <summary>KwSql over the SQL Server Compact stand-in, on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class KwSqlTests : IDisposable
+    public class KwSqlTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "kwsql-" + Guid.NewGuid().ToString("N"));
-        private readonly CMsCeSQL db = new CMsCeSQL();
-
-        public KwSqlTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            Assert.True(db.Connect("master", "", "", ""), db.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            db.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            db.Disconnect();
-            Directory.Delete(katalog, true);
-        }
+        private CAbstractDataBase db => DataBase.Basic;
 
         private int Dopisz(string nazwisko)
         {

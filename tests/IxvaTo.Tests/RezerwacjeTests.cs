@@ -8,28 +8,8 @@ namespace IxvaTo.Tests
 {
     /// <summary>Reservation rules that need no hidden text, on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class RezerwacjeTests : IDisposable
+    public class RezerwacjeTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "rezerwacje-" + Guid.NewGuid().ToString("N"));
-
-        public RezerwacjeTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
-        }
-
         [Fact]
         public void CzyIstnieje_is_null_without_extra_data_and_finds_the_row_of_a_group()
         {

@@ -12,28 +12,8 @@ namespace IxvaTo.Tests
 {
     /// <summary>The start's rules on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class StartTests : IDisposable
+    public class StartTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-
-        public StartTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
-        }
-
         private static int SprawdzWersje(string wersja)
         {
             Command cmd = new Command("UPDATE kwset SET value = @v WHERE name = 'VERSION'");

@@ -10,28 +10,8 @@ namespace IxvaTo.Tests
 {
     /// <summary>Service and admin rules (journal, external reservation list) on a temporary IxvaTo.sdf made from the shipped schema.</summary>
     [Collection("DataBase.Basic")]
-    public class UstawieniaTests : IDisposable
+    public class UstawieniaTests : TymczasowaBaza
     {
-        private readonly string katalog = Path.Combine(Path.GetTempPath(), "ustawienia-" + Guid.NewGuid().ToString("N"));
-
-        public UstawieniaTests()
-        {
-            Directory.CreateDirectory(katalog);
-            File.WriteAllBytes(Path.Combine(katalog, "IxvaTo.sdf"), new byte[0]);
-            AppDomain.CurrentDomain.SetData("DataDirectory", katalog);
-            DataBase.Basic = new CMsCeSQL();
-            Assert.True(DataBase.Basic.Connect("master", "", "", ""), DataBase.Basic.GetError);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
-        }
-
-        public void Dispose()
-        {
-            DataBase.Basic.Disconnect();
-            Directory.Delete(katalog, true);
-        }
-
         private static int Wpis(string nazwisko, string status, DateTime od)
         {
             var cmd = new Command("INSERT INTO dziennik (dzi_status, user_id, dzi_data, dzi_kto, dzi_od, dzi_do, dzi_osob, dzi_nota, dzi_nazwisko, dzi_tel, dzi_email, dzi_uwagi) " +
