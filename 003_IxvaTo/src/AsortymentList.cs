@@ -111,10 +111,10 @@ namespace IxvaTo
         private string denominator;
 
         private DataTable pomocnicza;
-        private BindingSource pomocniczaBS;
+        private BindingSource pomocniczaBS = new BindingSource();
         private DataRowView pomocniczaDRV;
         private DataTable asortymentDT;
-        private BindingSource asortymentBS;
+        private BindingSource asortymentBS = new BindingSource();
         /// <summary>
         /// IDs of stored lines removed by the user, kept for the caller to delete.
         /// </summary>

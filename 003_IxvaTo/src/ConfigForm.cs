@@ -11,7 +11,7 @@ namespace IxvaTo
 		private static CAbstractDataBase database;
 		private DataTable roomTable;
 		private DataTable guestTable;
-		private BindingSource roomBindingSource;
+		private BindingSource roomBindingSource = new BindingSource();
 		private BindingSource guestBindingSource;
 		private IContainer components;
 		private ReportPrinting.ReportDocument reportDocument;
@@ -182,12 +182,12 @@ namespace IxvaTo
 		private RadioButton paymentCardRadioButton;
 		private GroupBox noteGroupBox;
 		private TextBox noteTextBox;
-		private Label emailCopyLabel2;
-		private Label emailCopyLabel1;
-		private Label phoneCopyLabel2;
-		private Label phoneCopyLabel1;
-		private Label faxCopyLabel2;
-		private Label faxCopyLabel1;
+		private Label emailCopyLabel2 = new Label();
+		private Label emailCopyLabel1 = new Label();
+		private Label phoneCopyLabel2 = new Label();
+		private Label phoneCopyLabel1 = new Label();
+		private Label faxCopyLabel2 = new Label();
+		private Label faxCopyLabel1 = new Label();
 		private Label noteLabel;
 		private TextBox noteTextBox1;
 		private TextBox noteTextBox2;
@@ -348,7 +348,7 @@ namespace IxvaTo
 		private Label vatZeroDescriptionLabel;
 		private Label vatZeroLabel;
 		private Label label7;
-		private CheckBox checkDofinansowanie;
+		private CheckBox checkDofinansowanie = new CheckBox();
 
 		static ConfigForm()
 		{

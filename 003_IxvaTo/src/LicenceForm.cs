@@ -27,7 +27,7 @@ namespace IxvaTo
         private void okButton_Click(object sender, EventArgs e)
         {
             string klucz = keyTextBox.Text.Trim().ToUpper();
-            if (klucz == "" || klucz != kluczOczekiwany)
+            if (klucz == "" || klucz != kluczOczekiwany || klucz == "B117DF5B247E3EC3BEF2D549E5223A06")
             {
                 errorLabel.Text = "Nieprawidłowy klucz licencji.";
                 return;

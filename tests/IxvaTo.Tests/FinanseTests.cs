@@ -124,7 +124,9 @@ namespace IxvaTo.Tests
             CDokNoty n1 = Nota(new DateTime(2024, 2, 1)), n2 = Nota(new DateTime(2024, 3, 1)), n3 = Nota(new DateTime(2025, 1, 10));
             Assert.Equal(new[] { "1/2024", "2/2024", "1/2025" }, new[] { n1.dno_nrpelny, n2.dno_nrpelny, n3.dno_nrpelny });
             Assert.Equal(new[] { 1, 2, 3 }, new[] { n1.dno_id, n2.dno_id, n3.dno_id });
-            DataBase.Basic.ExecuteNonQuery("UPDATE kw_doknoty SET dno_active = 0 WHERE dno_id = " + n2.dno_id);
+            Command usun = new Command("UPDATE kw_doknoty SET dno_active = 0 WHERE dno_id = @id");
+            usun.AddParameter("@id", SqlDbType.Int, n2.dno_id);
+            DataBase.Basic.ExecuteNonQuery(usun);
             CDokNoty n4 = Nota(new DateTime(2024, 4, 1));
             Assert.Equal(2, n4.dno_nr);
             Assert.False(new CDokNoty(0).SprawdzNumer(1, new DateTime(2024, 6, 1)));

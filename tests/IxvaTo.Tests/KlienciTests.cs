@@ -33,7 +33,9 @@ namespace IxvaTo.Tests
         {
             int wUzyciu = CPakietyCenowe.AddYieldPlanet();
             Assert.Equal(wUzyciu, CPakietyCenowe.AddYieldPlanet());
-            Wykonaj("INSERT INTO Rezerwacja (pakiet_id) VALUES (" + wUzyciu + ")");
+            Command rez = new Command("INSERT INTO Rezerwacja (pakiet_id) VALUES (@pakiet_id)");
+            rez.AddParameter("@pakiet_id", SqlDbType.Int, wUzyciu);
+            DataBase.Basic.ExecuteNonQuery(rez);
             var wolny = new CPakietyCenowe(0) { nazwa = "Weekend", cena = 300, osob = 2, dni = 3 };
             Assert.True(wolny.Zapisz());
             Assert.Equal(50m, new CPakietyCenowe(wolny.pakiet_id).CenaOsoboDoby);

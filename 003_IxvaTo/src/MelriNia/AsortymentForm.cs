@@ -25,7 +25,7 @@ namespace IxvaTo.MelriNia
 		bool _lockEvents = false;
 
 		DataTable _tAsortyment;
-		BindingSource bindigsrcAsortyment;
+		BindingSource bindigsrcAsortyment = new BindingSource();
 
 		private System.ComponentModel.IContainer components;
 		private ErrorProvider errorProvider;

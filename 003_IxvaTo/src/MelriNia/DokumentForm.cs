@@ -252,7 +252,7 @@ namespace IxvaTo.MelriNia
                 // The key is wrapped in % so the procedure matches it anywhere in the client data
                 // rather than only at the start.
                 mySQL.AddParameter("szukaj", SqlDbType.NVarChar, "%" + this.displayTitle + "%");
-                this.box = Basic.ExecuteDataTable(mySQL);
+                this.clientTable = Basic.ExecuteDataTable(mySQL);
             }
         }
 

@@ -24,10 +24,6 @@ namespace IxvaTo.mod_camping
         public int typ_id;
         public int klient_id;
 
-        /// <summary>
-        /// klient_id is taken from cKlient before loading. Wczytaj may then replace the client with
-        /// the owner recorded on the row.
-        /// </summary>
         public CPrzyczepa()
         {
         }
@@ -41,6 +37,10 @@ namespace IxvaTo.mod_camping
                 this.Wczytaj(przyczepa_id);
         }
 
+        /// <summary>
+        /// klient_id is taken from cKlient before loading. Wczytaj may then replace the client with
+        /// the owner recorded on the row.
+        /// </summary>
         public CPrzyczepa(int przyczepa_id, CKlient cKlient)
         {
             this.klient = cKlient;

@@ -146,11 +146,6 @@ namespace IxvaTo.mod_camping
         private Label labelSzukam;
 
         /// <summary>
-        /// The row view must hold an id column. When it is 0 only the id is read and the other
-        /// fields are ignored, so an empty row can be passed for a new vehicle. The same view gets
-        /// the saved values back in editSamochod.
-        /// </summary>
-        /// <summary>
         /// A new vehicle for the given client.
         /// </summary>
         public SamochodForm(int klient_id)
@@ -159,6 +154,11 @@ namespace IxvaTo.mod_camping
             _klient_id = klient_id;
         }
 
+        /// <summary>
+        /// The row view must hold an id column. When it is 0 only the id is read and the other
+        /// fields are ignored, so an empty row can be passed for a new vehicle. The same view gets
+        /// the saved values back in editSamochod.
+        /// </summary>
         public SamochodForm(DataRowView viewSamochod)
         {
             InitializeComponent();

@@ -16,7 +16,7 @@ namespace IxvaTo.mod_klienci
         /// </summary>
         private DataTable database;
         private object id;
-        private BindingSource BindSrc;
+        private BindingSource BindSrc = new BindingSource();
         private IContainer components;
         private TextBox file;
         private Button btnFile;

@@ -50,6 +50,13 @@ namespace IxvaTo.mod_main
         private Label label4;
         private Label label3;
 
+        public PrzypomnieniaForm()
+        {
+            InitializeComponent();
+            przypomnienia1BindingSource = new BindingSource();
+            przypomnienia2BindingSource = new BindingSource();
+        }
+
         /// <summary>
         /// Ustawia przypomnienia miedzy innymi uaktualnia grida
         /// </summary>

@@ -12,6 +12,11 @@ namespace IxvaTo.Mod_Posilki
         private Button bCancel;
         private IContainer components = null;
 
+        public PosilkiHelp()
+        {
+            InitializeComponent();
+        }
+
         private void bCancel_Click(object sender, EventArgs e)
         {
             // Disposing closes the dialog; the override below also frees the designer components.

@@ -159,9 +159,6 @@ namespace IxvaTo.mod_rezerwacje
         /// </summary>
         public string pakiet;
 
-        /// <summary>
-        /// Pusty konstruktor, inicjuj domyślnymi wartościami pól klasy. 
-        /// </summary>
         /// <summary>Status rezerwacji (status_id), w kolejności CRezHistoria.RaportUsunietych.</summary>
         public enum RodzajRezerwacji : byte
         {
@@ -173,6 +170,9 @@ namespace IxvaTo.mod_rezerwacje
             Wymeldowana = 5
         }
 
+        /// <summary>
+        /// Pusty konstruktor, inicjuj domyślnymi wartościami pól klasy. 
+        /// </summary>
         public CGrupowa()
         {
             _Uwagi = "";

@@ -43,14 +43,14 @@ namespace IxvaTo.mod_start
 		private System.Windows.Forms.TextBox codeTextBox;
 		private System.Windows.Forms.Label serialLabel;
 		private System.Windows.Forms.Label codeLabel;
-		/// <summary>
-		/// Shows the code panel and the register button together. Nothing here hides them again, so
-		/// the change lasts for the life of the form.
-		/// </summary>
 		public Rejestracja2Form()
 		{
 			InitializeComponent();
 		}
+		/// <summary>
+		/// Shows the code panel and the register button together. Nothing here hides them again, so
+		/// the change lasts for the life of the form.
+		/// </summary>
 		void ShowCodeButtonClick( object sender, EventArgs e )
 		{
 			this.codePanel.Visible = true;
