@@ -194,3 +194,6 @@ CREATE TABLE rsv_rezerwacja (rezerwacja_id int, pokoj_id int, data_od datetime, 
   portal_rozlicz bit DEFAULT 0, UserName nvarchar(50), UserType nvarchar(50));
 CREATE TRIGGER rsv_rezerwacja_id AFTER INSERT ON rsv_rezerwacja WHEN IFNULL(NEW.rezerwacja_id, 0) = 0
 BEGIN UPDATE rsv_rezerwacja SET rezerwacja_id = NEW.rowid WHERE rowid = NEW.rowid; END;
+-- Statistics (MDIStatystyki's occupancy): rooms per hotel and their units.
+CREATE TABLE PokojeHotele (Pokojid INTEGER PRIMARY KEY, Jednostkiid int, Aktywny bit, HotelID tinyint DEFAULT 1);
+CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
