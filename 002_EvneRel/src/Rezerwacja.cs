@@ -70,11 +70,3 @@ namespace EvneRel
         event EventHandler Complete;
     }
 }
-
-namespace EvneRel.EvneRel2
-{
-    // The namespace MDIFaktury.2.cs names in a using directive; none of its types are used.
-    internal static class EvneRel2
-    {
-    }
-}

@@ -347,7 +347,7 @@ namespace IxvaTo
 		private PictureBox usersPictureBox;
 		private Label vatZeroDescriptionLabel;
 		private Label vatZeroLabel;
-		private Label label7;
+		private Label label7 = new Label();
 		private CheckBox checkDofinansowanie = new CheckBox();
 
 		static ConfigForm()

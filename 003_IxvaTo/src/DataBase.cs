@@ -59,9 +59,6 @@ namespace IxvaTo {
             get {
                 return Galica;
             }
-            set {
-                Galica = value;
-            }
         }
     }
 }

@@ -1520,7 +1520,7 @@ namespace IxvaTo
         /// </summary>
         private void tsm_statystyki_Click(object sender, EventArgs e)
         {
-            IxvaTo.mod_statystyki.MDIStatystyki stat = IxvaTo.mod_statystyki.MDIStatystyki.Instance();
+            IxvaTo.Mod_Statystyki.MDIStatystyki stat = IxvaTo.Mod_Statystyki.MDIStatystyki.Instance();
             if (stat != null)
             {
                 stat.MdiParent = this;

@@ -12,9 +12,7 @@ namespace CodeProject.SystemHotkey
         private const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
         private Shortcut shortcut = Shortcut.None;
 
-        public SystemHotkey() { }
-
-        public SystemHotkey(IContainer container) : this() { container.Add(this); }
+        public SystemHotkey(IContainer container) { container.Add(this); }
 
         public event EventHandler Pressed;
 

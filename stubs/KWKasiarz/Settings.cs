@@ -21,7 +21,7 @@ namespace KWKasiarz
             public static bool DrukPlatnosc;
         }
 
-        public static string Plik { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KWKasiarz.ini"); } }
+        private static string Plik { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KWKasiarz.ini"); } }
 
         private static FieldInfo[] Pola { get { return typeof(Option).GetFields(BindingFlags.Public | BindingFlags.Static); } }
 

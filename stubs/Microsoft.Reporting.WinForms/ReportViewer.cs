@@ -56,7 +56,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>Raport jako zwykły tekst: ścieżka, parametry i wiersze źródeł danych.</summary>
-        public string Listing()
+        internal string Listing()
         {
             StringBuilder sb = new StringBuilder("Report: " + ReportPath + Environment.NewLine);
             foreach (KeyValuePair<string, string> p in Parameters)

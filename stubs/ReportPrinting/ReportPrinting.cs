@@ -23,7 +23,6 @@ namespace ReportPrinting
     {
         public float MarginTop { get; set; }
         public float MarginBottom { get; set; }
-        public bool Bold { get; set; }
 
         public static TextStyle TableRow { get; private set; }
         public static TextStyle TableHeader { get; private set; }
@@ -33,7 +32,7 @@ namespace ReportPrinting
         public static void ResetStyles()
         {
             TableRow = new TextStyle();
-            TableHeader = new TextStyle { Bold = true };
+            TableHeader = new TextStyle();
         }
     }
 
@@ -142,7 +141,7 @@ namespace ReportPrinting
         public ReportSection PageFooter { get; set; }
         public Pen NormalPen { get; set; } = new Pen(Color.Black, 1f);
         public Pen ThinPen { get; set; } = new Pen(Color.Black, 0.5f);
-        public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 9f);
+        private readonly Font Font = new Font(FontFamily.GenericSansSerif, 9f);
 
         protected override void OnBeginPrint(PrintEventArgs e)
         {
@@ -255,8 +254,18 @@ namespace ReportPrinting
             FlowLayoutPanel pasek = new FlowLayoutPanel { Dock = DockStyle.Fill };
             Button podglad = new Button { Text = "Podgląd", AutoSize = true };
             Button drukuj = new Button { Text = "Drukuj", AutoSize = true };
-            podglad.Click += delegate { Podglad(); };
-            drukuj.Click += delegate { Drukuj(); };
+            podglad.Click += delegate
+            {
+                if (Printing != null) Printing(this, EventArgs.Empty);
+                using (PrintPreviewDialog d = new PrintPreviewDialog { Document = Document })
+                    d.ShowDialog(this);
+            };
+            drukuj.Click += delegate
+            {
+                if (Printing != null) Printing(this, EventArgs.Empty);
+                using (PrintDialog d = new PrintDialog { Document = Document, UseEXDialog = true })
+                    if (d.ShowDialog(this) == DialogResult.OK) Document.Print();
+            };
             pasek.Controls.AddRange(new Control[] { podglad, drukuj });
             Controls.Add(pasek);
             Size = new Size(200, 32);
@@ -264,19 +273,5 @@ namespace ReportPrinting
 
         public ReportDocument Document { get; set; }
         public event EventHandler Printing;
-
-        public void Podglad()
-        {
-            if (Printing != null) Printing(this, EventArgs.Empty);
-            using (PrintPreviewDialog d = new PrintPreviewDialog { Document = Document })
-                d.ShowDialog(this);
-        }
-
-        public void Drukuj()
-        {
-            if (Printing != null) Printing(this, EventArgs.Empty);
-            using (PrintDialog d = new PrintDialog { Document = Document, UseEXDialog = true })
-                if (d.ShowDialog(this) == DialogResult.OK) Document.Print();
-        }
     }
 }

@@ -11,7 +11,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-    public enum RepairOption { DeleteCorruptedRows, RecoverCorruptedRows, RecoverAllPossibleRows, RecoverAllOrFail }
+    public enum RepairOption { DeleteCorruptedRows }
 
     public class SqlCeException : DbException
     {
@@ -24,7 +24,6 @@ namespace System.Data.SqlServerCe
         internal SqliteConnection Inner;
 
         static SqlCeConnection() { SqlCeTlumacz.Rejestruj(); }
-        public SqlCeConnection() { }
         public SqlCeConnection(string connectionString) { ConnectionString = connectionString; }
 
         /// <summary>Path of the database file: Data Source with |DataDirectory| (AppDomain data, else the program folder).</summary>
@@ -64,7 +63,6 @@ namespace System.Data.SqlServerCe
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(); }
         protected override DbCommand CreateDbCommand() { return new SqlCeCommand("", this); }
-        public new SqlCeCommand CreateCommand() { return new SqlCeCommand("", this); }
         protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
     }
 
@@ -75,7 +73,6 @@ namespace System.Data.SqlServerCe
         private string nazwa = "";
 
         public SqlCeParameter() { }
-        public SqlCeParameter(string name, SqlDbType type) { ParameterName = name; SqlDbType = type; }
         public SqlCeParameter(string name, object value) { ParameterName = name; Value = value; }
 
         public SqlDbType SqlDbType { get { return sqlType; } set { sqlType = value; typUstawiony = true; } }
@@ -132,9 +129,6 @@ namespace System.Data.SqlServerCe
     {
         private readonly List<SqlCeParameter> lista = new List<SqlCeParameter>();
 
-        public SqlCeParameter Add(SqlCeParameter p) { lista.Add(p); return p; }
-        public SqlCeParameter Add(string name, SqlDbType type) { return Add(new SqlCeParameter(name, type)); }
-        public SqlCeParameter AddWithValue(string name, object value) { return Add(new SqlCeParameter(name, value)); }
         public override int Add(object value) { lista.Add((SqlCeParameter)value); return lista.Count - 1; }
         public override void AddRange(Array values) { foreach (object o in values) Add(o); }
         public override void Clear() { lista.Clear(); }
@@ -163,8 +157,6 @@ namespace System.Data.SqlServerCe
     {
         private readonly SqlCeParameterCollection parametry = new SqlCeParameterCollection();
 
-        public SqlCeCommand() { }
-        public SqlCeCommand(string commandText) { CommandText = commandText; }
         public SqlCeCommand(string commandText, SqlCeConnection connection) { CommandText = commandText; Connection = connection; }
 
         public override string CommandText { get; set; } = "";
@@ -172,7 +164,6 @@ namespace System.Data.SqlServerCe
         public override CommandType CommandType { get; set; } = CommandType.Text;
         public new SqlCeConnection Connection { get; set; }
         protected override DbConnection DbConnection { get { return Connection; } set { Connection = (SqlCeConnection)value; } }
-        public new SqlCeParameterCollection Parameters { get { return parametry; } }
         protected override DbParameterCollection DbParameterCollection { get { return parametry; } }
         protected override DbTransaction DbTransaction { get; set; }
         public override bool DesignTimeVisible { get; set; }
@@ -180,7 +171,6 @@ namespace System.Data.SqlServerCe
         public override void Cancel() { }
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return new SqlCeParameter(); }
-        public new SqlCeParameter CreateParameter() { return new SqlCeParameter(); }
 
         private SqliteCommand Sqlite()
         {
@@ -206,8 +196,6 @@ namespace System.Data.SqlServerCe
             using (var r = ExecuteReader())
                 return r.Read() && r.FieldCount > 0 ? r.GetValue(0) : null;
         }
-
-        public new SqlCeDataReader ExecuteReader() { return (SqlCeDataReader)ExecuteDbDataReader(CommandBehavior.Default); }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
@@ -319,11 +307,7 @@ namespace System.Data.SqlServerCe
 
     public sealed class SqlCeDataAdapter : DbDataAdapter
     {
-        public SqlCeDataAdapter() { }
         public SqlCeDataAdapter(SqlCeCommand selectCommand) { SelectCommand = selectCommand; }
-        public SqlCeDataAdapter(string selectCommandText, SqlCeConnection connection) { SelectCommand = new SqlCeCommand(selectCommandText, connection); }
-
-        public new SqlCeCommand SelectCommand { get { return (SqlCeCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
         public event EventHandler<RowUpdatingEventArgs> RowUpdating;
         protected override void OnRowUpdating(RowUpdatingEventArgs value) { RowUpdating?.Invoke(this, value); base.OnRowUpdating(value); }
     }
@@ -347,23 +331,19 @@ namespace System.Data.SqlServerCe
         private void Obsluz(object sender, RowUpdatingEventArgs e) { RowUpdatingHandler(e); }
     }
 
-    /// <summary>Maintenance on the database file. Repair rebuilds the SQLite file (VACUUM after an integrity check).</summary>
-    public sealed class SqlCeEngine : IDisposable
+    /// <summary>Maintenance on the database file. Repair rebuilds the SQLite file (VACUUM).</summary>
+    public sealed class SqlCeEngine
     {
-        public SqlCeEngine() { }
-        public SqlCeEngine(string connectionString) { LocalConnectionString = connectionString; }
-        public string LocalConnectionString { get; set; }
+        private readonly string polaczenie;
+        public SqlCeEngine(string connectionString) { polaczenie = connectionString; }
 
         public void Repair(string connectionString, RepairOption options)
         {
-            using (var c = new SqlCeConnection(connectionString ?? LocalConnectionString))
+            using (var c = new SqlCeConnection(connectionString ?? polaczenie))
             {
                 c.Open();
                 using (var k = c.Inner.CreateCommand())
                 {
-                    k.CommandText = "PRAGMA integrity_check";
-                    string wynik = Convert.ToString(k.ExecuteScalar());
-                    if (wynik != "ok" && options == RepairOption.RecoverAllOrFail) throw new SqlCeException(wynik);
                     k.CommandText = "VACUUM";
                     k.ExecuteNonQuery();
                 }
@@ -375,7 +355,7 @@ namespace System.Data.SqlServerCe
         {
             try
             {
-                using (var c = new SqlCeConnection(LocalConnectionString))
+                using (var c = new SqlCeConnection(polaczenie))
                 {
                     c.Open();
                     using (var k = c.Inner.CreateCommand())
@@ -387,7 +367,5 @@ namespace System.Data.SqlServerCe
             }
             catch (Exception) { return false; }
         }
-
-        public void Dispose() { }
     }
 }

@@ -198,18 +198,17 @@ namespace System.Data.SqlServerCe
             return v is string && DateTime.TryParse((string)v, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : (DateTime?)null;
         }
 
-        /// <summary>The datepart name as one letter (y M d h m s w), '?' for names the program doesn't use.</summary>
+        /// <summary>The datepart name as one letter (y M d h m w), '?' for names the program doesn't use.</summary>
         private static char Czesc(object p)
         {
             switch (Convert.ToString(p).ToLowerInvariant())
             {
-                case "year": case "yy": case "yyyy": return 'y';
-                case "month": case "mm": case "m": return 'M';
+                case "year": return 'y';
+                case "month": return 'M';
                 case "day": case "dd": case "d": return 'd';
-                case "hour": case "hh": return 'h';
-                case "minute": case "mi": case "n": return 'm';
-                case "second": case "ss": case "s": return 's';
-                case "weekday": case "dw": return 'w';
+                case "hour": return 'h';
+                case "minute": case "mi": return 'm';
+                case "weekday": return 'w';
                 default: return '?';
             }
         }
@@ -231,18 +230,8 @@ namespace System.Data.SqlServerCe
             public override object Invoke(object[] a)
             {
                 DateTime? d = Data(a[2]);
-                if (d == null || a[1] is DBNull) return null;
-                int n = Convert.ToInt32(a[1], CultureInfo.InvariantCulture);
-                switch (Czesc(a[0]))
-                {
-                    case 'y': d = d.Value.AddYears(n); break;
-                    case 'M': d = d.Value.AddMonths(n); break;
-                    case 'd': d = d.Value.AddDays(n); break;
-                    case 'h': d = d.Value.AddHours(n); break;
-                    case 'm': d = d.Value.AddMinutes(n); break;
-                    case 's': d = d.Value.AddSeconds(n); break;
-                    default: return null;
-                }
+                if (d == null || a[1] is DBNull || Czesc(a[0]) != 'd') return null;
+                d = d.Value.AddDays(Convert.ToInt32(a[1], CultureInfo.InvariantCulture));
                 return d.Value.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
             }
         }
@@ -258,12 +247,8 @@ namespace System.Data.SqlServerCe
                 long t;
                 switch (Czesc(a[0]))
                 {
-                    case 'y': return (long)(y.Value.Year - x.Value.Year);
-                    case 'M': return (long)((y.Value.Year - x.Value.Year) * 12 + y.Value.Month - x.Value.Month);
                     case 'd': t = TimeSpan.TicksPerDay; break;
-                    case 'h': t = TimeSpan.TicksPerHour; break;
                     case 'm': t = TimeSpan.TicksPerMinute; break;
-                    case 's': t = TimeSpan.TicksPerSecond; break;
                     default: return null;
                 }
                 return y.Value.Ticks / t - x.Value.Ticks / t;
@@ -285,7 +270,6 @@ namespace System.Data.SqlServerCe
                     case 'd': return (long)d.Value.Day;
                     case 'h': return (long)d.Value.Hour;
                     case 'm': return (long)d.Value.Minute;
-                    case 's': return (long)d.Value.Second;
                     case 'w': return (long)d.Value.DayOfWeek + 1;
                     default: return null;
                 }

@@ -16,11 +16,7 @@ namespace WizardBase
     }
 
     [Serializable]
-    public class ColorPair
-    {
-        public Color BackColor1 { get; set; } = Color.White;
-        public Color BackColor2 { get; set; } = Color.White;
-    }
+    public class ColorPair { }
 
     public class WizardStep : UserControl
     {

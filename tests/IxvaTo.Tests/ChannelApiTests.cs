@@ -1,11 +1,9 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using ChannelManagerServer;
 using IxvaTo.mod_api;
-using KwSql;
 using VelveNia.IxvaTo.PluginApiInterface;
 using Xunit;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;

@@ -1,7 +1,4 @@
-using System;
-using System.IO;
 using IxvaTo.mod_rezerwacje;
-using KwSql;
 using Xunit;
 
 namespace IxvaTo.Tests

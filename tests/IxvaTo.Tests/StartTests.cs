@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IxvaTo.mod_start;

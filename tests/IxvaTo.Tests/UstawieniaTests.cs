@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using IxvaTo.mod_admin;
 using KwSql;

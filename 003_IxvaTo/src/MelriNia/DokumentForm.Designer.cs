@@ -105,8 +105,6 @@ namespace IxvaTo.MelriNia
         private LinkLabel helpLink;
         private Button detachClientButton;
 
-        private DataTable box;
-
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

@@ -58,21 +58,15 @@ namespace IxvaTo.MelriNia
             ResumeLayout(false);
         }
 
+        /// <summary>
+        /// Nowa grupa (id 0) jest dopisywana i dostaje id odczytane po nazwie; istniejąca jest poprawiana.
+        /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
             if (nazwaBox.Text.Trim() == "")
                 return;
             groupName = nazwaBox.Text.Trim();
             m_Active = aktywnaCheck.Checked;
-            if (Zapisz())
-                DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// Nowa grupa (id 0) jest dopisywana i dostaje id odczytane po nazwie; istniejąca jest poprawiana.
-        /// </summary>
-        public bool Zapisz()
-        {
             Command cmd = new Command(m_GrupaID == 0
                 ? "INSERT INTO AsortymentGrupy (agr_grupy_grupa, agr_grupy_aktywny) VALUES (@grupa, @aktywny)"
                 : "UPDATE AsortymentGrupy SET agr_grupy_grupa = @grupa, agr_grupy_aktywny = @aktywny WHERE asort_grupy_agid = @agid");
@@ -80,14 +74,14 @@ namespace IxvaTo.MelriNia
             cmd.AddParameter("@aktywny", SqlDbType.Bit, m_Active);
             cmd.AddParameter("@agid", SqlDbType.Int, m_GrupaID);
             if (DataBase.Basic.ExecuteNonQuery(cmd) != 1)
-                return false;
+                return;
             if (m_GrupaID == 0)
             {
                 cmd = new Command("SELECT MAX(asort_grupy_agid) FROM AsortymentGrupy WHERE agr_grupy_grupa = @grupa");
                 cmd.AddParameter("@grupa", SqlDbType.NVarChar, groupName);
                 m_GrupaID = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd));
             }
-            return true;
+            DialogResult = DialogResult.OK;
         }
     }
 }

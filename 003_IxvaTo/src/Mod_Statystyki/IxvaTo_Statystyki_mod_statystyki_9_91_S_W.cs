@@ -1,4 +1,4 @@
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// Maps a key, a start and a length to a text stored in this assembly's embedded resource, and
@@ -99,7 +99,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This class uses the same scheme as ResourceTextDecoderAlpha but with its own resource name
@@ -174,7 +174,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder has the same layout, but SyncRoot is created by a field initializer instead of
@@ -241,7 +241,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme. Its constants and resource name must stay together,
@@ -315,7 +315,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme and creates its lock object through a field
@@ -383,7 +383,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme, with its own resource name and constants.
@@ -452,7 +452,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme, with its own resource name and constants.
@@ -523,7 +523,7 @@ namespace IxvaTo.mod_statystyki {
 
 }
 
-namespace IxvaTo.mod_statystyki {
+namespace IxvaTo.Mod_Statystyki {
 
     /// <summary>
     /// This decoder follows the same scheme, with its own resource name and constants.

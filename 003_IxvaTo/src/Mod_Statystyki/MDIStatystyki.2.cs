@@ -14,7 +14,7 @@ using System.Web.Configuration;
 using System.Globalization;
 using System.IO.Ports;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
     public partial class MDIStatystyki : Form, IOdswiezMDI
     {

@@ -4,7 +4,7 @@ using System.Data;
 using KwSql;
 using static IxvaTo.DataBase;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
     public partial class MDIStatystyki : System.Windows.Forms.Form
     {

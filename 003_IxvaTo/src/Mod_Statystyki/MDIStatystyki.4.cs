@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using LorvoTor = KwSql;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
     public partial class MDIStatystyki :  Form, IOdswiezMDI
     {

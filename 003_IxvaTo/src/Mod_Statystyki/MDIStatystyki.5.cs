@@ -6,7 +6,7 @@ using KwSql;
 using static IxvaTo.DataBase;
 using IxvaTo.mod_rezerwacje;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
 	public partial class MDIStatystyki : Form, IOdswiezMDI
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
 	public partial class MDIStatystyki : Form
 	{

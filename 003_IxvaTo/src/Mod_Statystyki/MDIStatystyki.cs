@@ -9,7 +9,7 @@ using ZedGraph;
 using System.ComponentModel;
 
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
 	public partial class MDIStatystyki : Form, IOdswiezMDI
 	{

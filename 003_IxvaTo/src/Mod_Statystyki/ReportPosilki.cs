@@ -4,7 +4,7 @@ using ReportPrinting;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace IxvaTo.mod_statystyki
+namespace IxvaTo.Mod_Statystyki
 {
     /// <summary>
     /// Builds the meal-usage report: one row per room from the supplied table, one column per table

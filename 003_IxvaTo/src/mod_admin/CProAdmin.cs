@@ -4,22 +4,24 @@ using IxvaTo;
 
 namespace IxvaTo.mod_admin
 {
+    using Settings = IxvaTo.Properties.Settings;
+
     /// <summary>
     /// Default guest details for the reception forms, shared program-wide as static fields.
     /// </summary>
     public class CProAdmin
     {
         /// <summary>
-        /// Every text field starts from the same Properties.Settings.Default.jestem value, read once when the
+        /// Every text field starts from the same Settings.Default.jestem value, read once when the
         /// class is first used.
         /// </summary>
-        public static string Surname = Properties.Settings.Default.jestem;
-        public static string adres = Properties.Settings.Default.jestem;
-        public static string telefon = Properties.Settings.Default.jestem;
-        public static string email = Properties.Settings.Default.jestem;
-        public static string Remarks = Properties.Settings.Default.jestem;
-        public static string firma = Properties.Settings.Default.jestem;
-        public static string TaxId = Properties.Settings.Default.jestem;
+        public static string Surname = Settings.Default.jestem;
+        public static string adres = Settings.Default.jestem;
+        public static string telefon = Settings.Default.jestem;
+        public static string email = Settings.Default.jestem;
+        public static string Remarks = Settings.Default.jestem;
+        public static string firma = Settings.Default.jestem;
+        public static string TaxId = Settings.Default.jestem;
         public static bool dziecko = false;
         public static int osob = 0;
         /// <summary>
@@ -27,6 +29,6 @@ namespace IxvaTo.mod_admin
         /// </summary>
         public static DateTime DateFrom = DateTime.Today;
         public static DateTime DateTo = DateTime.Today.AddDays(1);
-        public static string Notes = Properties.Settings.Default.jestem;
+        public static string Notes = Settings.Default.jestem;
     }
 }

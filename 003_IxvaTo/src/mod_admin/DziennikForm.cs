@@ -27,7 +27,7 @@ namespace IxvaTo.mod_admin
                 dateOd.Value = czynn.From;
                 dateDo.Value = czynn.To;
             }
-            numOsob.Value = Math.Max(0, czynn.dzi_osob);
+            numOsob.Value = czynn.dzi_osob;
             textKto.Text = czynn.ResponsiblePerson;
             textNazwisko.Text = czynn.Surname;
             textTel.Text = czynn.Phone;

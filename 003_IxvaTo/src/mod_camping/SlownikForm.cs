@@ -104,24 +104,13 @@ namespace IxvaTo.mod_camping
             }
             KwSql.Command command = new KwSql.Command(sql);
             for (int i = 0; i < parametry.Count; i++)
-                command.AddParameter("@p" + i, Typ(parametry[i].DataType), wiersz[parametry[i].ColumnName]);
+                command.AddParameter("@p" + i, 0, wiersz[parametry[i].ColumnName]);
             if (!nowy)
                 command.AddParameter("@klucz", SqlDbType.Int, wiersz[klucz]);
             DataBase.Basic.ExecuteNonQuery(command);
             if (nowy)
                 wiersz[klucz] = Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT MAX([" + klucz + "]) FROM " + tabela));
             DialogResult = DialogResult.OK;
-        }
-
-        private static SqlDbType Typ(Type t)
-        {
-            if (t == typeof(int)) return SqlDbType.Int;
-            if (t == typeof(decimal)) return SqlDbType.Decimal;
-            if (t == typeof(bool)) return SqlDbType.Bit;
-            if (t == typeof(DateTime)) return SqlDbType.DateTime;
-            if (t == typeof(byte)) return SqlDbType.TinyInt;
-            if (t == typeof(short)) return SqlDbType.SmallInt;
-            return SqlDbType.NVarChar;
         }
     }
 

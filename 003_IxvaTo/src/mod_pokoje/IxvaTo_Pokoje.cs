@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 using KwSql;
 
-// The room classes are internal; the tests of this module use them directly.
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("IxvaTo.Tests")]
-
 namespace IxvaTo.mod_pokoje
 {
     class CPokoje

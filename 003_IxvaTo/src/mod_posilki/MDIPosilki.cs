@@ -82,7 +82,7 @@ namespace IxvaTo.Mod_Posilki
         private void lnkDrukuj_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ReportDocument dokument = new ReportDocument();
-            dokument.ReportMaker = new IxvaTo.mod_statystyki.ReportPosilki(dni, dtpDzien.Value.Date);
+            dokument.ReportMaker = new IxvaTo.Mod_Statystyki.ReportPosilki(dni, dtpDzien.Value.Date);
             using (PrintPreviewDialog podglad = new PrintPreviewDialog())
             {
                 podglad.Document = dokument;

@@ -34,19 +34,10 @@ namespace IxvaTo.mod_start
             // setting.
             if (kultura != "pl-PL" && Settings.Pozostale.country == "Poland")
             {
-                SeedDatabase();
+                SeedDatabase2();
                 Settings.Pozostale.language = kultura;
                 Settings.Write();
             }
-        }
-
-        /// <summary>
-        /// Writes the translated default texts again: the statements of the 0.22 upgrade step,
-        /// built from GetResourceString in the current UI culture.
-        /// </summary>
-        private bool SeedDatabase()
-        {
-            return SeedDatabase2();
         }
 
         public bool Polacz()

@@ -23,23 +23,15 @@ namespace IxvaTo.mod_user
             InitializeComponent();
         }
 
-        /// <summary>
-        /// False when the old password is wrong for the user, so nothing is changed.
-        /// </summary>
-        public static bool ZmienHaslo(int userID, string stare, string nowe)
-        {
-            KwSql.Command cmd = new KwSql.Command("UPDATE uzytkownik SET haslo = @nowe WHERE id = @ID AND haslo = @stare");
-            cmd.AddParameter("@nowe", SqlDbType.NVarChar, IxvaTo.mod_start.LicenceKey.Hash(nowe));
-            cmd.AddParameter("@ID", SqlDbType.Int, userID);
-            cmd.AddParameter("@stare", SqlDbType.NVarChar, IxvaTo.mod_start.LicenceKey.Hash(stare));
-            return DataBase.Basic.ExecuteNonQuery(cmd) == 1;
-        }
-
         private void okButton_Click(object sender, EventArgs e)
         {
+            KwSql.Command cmd = new KwSql.Command("UPDATE uzytkownik SET haslo = @nowe WHERE id = @ID AND haslo = @stare");
+            cmd.AddParameter("@nowe", SqlDbType.NVarChar, IxvaTo.mod_start.LicenceKey.Hash(newTextBox.Text));
+            cmd.AddParameter("@ID", SqlDbType.Int, UserLoginForm.UserID);
+            cmd.AddParameter("@stare", SqlDbType.NVarChar, IxvaTo.mod_start.LicenceKey.Hash(oldTextBox.Text));
             if (newTextBox.Text != repeatTextBox.Text)
                 errorLabel.Text = "Nowe hasła nie są zgodne.";
-            else if (!ZmienHaslo(UserLoginForm.UserID, oldTextBox.Text, newTextBox.Text))
+            else if (DataBase.Basic.ExecuteNonQuery(cmd) != 1)
                 errorLabel.Text = "Nieprawidłowe hasło.";
             else
             {

@@ -1,7 +1,6 @@
 // Stand-in for a door-lock card encoder driver (an IKWZamki DLL on a serial-port encoder). No encoder here: each card
-// it is asked to write is kept in Karty and appended to <driver>.karty.txt, where a test or a person can read it.
+// it is asked to write is appended to <driver>.karty.txt, where a person can read it.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -9,9 +8,6 @@ namespace LockDriver
 {
     public class LockDriver : IKWZamki.IKWZamki
     {
-        /// <summary>Karty zapisane przez wszystkie egzemplarze, po jednym wierszu na kartę.</summary>
-        public static readonly List<string> Karty = new List<string>();
-
         public string Name { get { return "LockDriver (stand-in)"; } }
         public string Path { get; set; }
         public string SystemID { get; set; }
@@ -29,13 +25,12 @@ namespace LockDriver
         public bool WriteGuestCard(string room, byte number, string guest, DateTime validFrom, DateTime validTo, bool newCardId)
         {
             string karta = string.Join("\t", SystemID, room, number, guest, validFrom.ToString("s"), validTo.ToString("s"), newCardId, Permsion);
-            lock (Karty) Karty.Add(karta);
             File.AppendAllText(PlikKart, karta + Environment.NewLine);
             return true;
         }
 
         /// <summary>Plik z zapisanymi kartami, obok DLL sterownika.</summary>
-        public string PlikKart
+        private string PlikKart
         {
             get { return System.IO.Path.ChangeExtension(string.IsNullOrEmpty(Path) ? typeof(LockDriver).Assembly.Location : Path, ".karty.txt"); }
         }

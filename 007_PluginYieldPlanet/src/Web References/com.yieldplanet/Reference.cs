@@ -1,5 +1,5 @@
 // Klient usługi sieciowej YieldPlanet (SOAP 1.1, document/literal) z członkami, których używa PlugIn.
-// Adres usługi: ustawienie WebServiceUrl (Settings.PluginYieldPlanet_com_yieldplanet_ChannelManager) lub Url.
+// Adres usługi: Url, który PlugIn ustawia na swój URL przed każdym wywołaniem.
 using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
@@ -11,11 +11,6 @@ namespace PluginYieldPlanet.com.yieldplanet
     public class ChannelManager : SoapHttpClientProtocol
     {
         public const string Ns = "http://yieldplanet.com/xmlServices/";
-
-        public ChannelManager()
-        {
-            this.Url = global::PluginYieldPlanet.Properties.Settings.Default.PluginYieldPlanet_com_yieldplanet_ChannelManager;
-        }
 
         [SoapDocumentMethod(Ns + "GetProperties", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public GetPropertiesResponse GetProperties(GetPropertiesRequest request)
