@@ -197,3 +197,43 @@ BEGIN UPDATE rsv_rezerwacja SET rezerwacja_id = NEW.rowid WHERE rowid = NEW.rowi
 -- Statistics (MDIStatystyki's occupancy): rooms per hotel and their units.
 CREATE TABLE PokojeHotele (Pokojid INTEGER PRIMARY KEY, Jednostkiid int, Aktywny bit, HotelID tinyint DEFAULT 1);
 CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
+
+-- ==== Tables and views the plain SQL of each job names (issue 14), one section per area ====
+
+-- Finance: documents and their lines, invoices, cash, notes, payment forms, assortment, the GSM and Optima exports, statistics.
+
+-- (end of finance)
+
+-- Reservations: the planner (Grafik), reservations and groups, clients, rooms' dictionaries, reminders, the admin list.
+
+-- (end of reservations)
+
+-- Camping: plots, sectors, cars, caravans, entries, camping reservations and prices.
+
+-- (end of camping)
+
+-- Channels, registration, settings and the error report.
+
+-- (end of channels)
+
+-- ==== Stored procedures (issue 13) ====
+-- SQL Server keeps procedures in the database; here each is a row: its name as called (no dbo., no brackets), its
+-- parameters in declared order (@name, "@name = default", "@name OUTPUT"), and its body: statements separated by ";"
+-- in the T-SQL the engine translates. The result is the last SELECT's rows.
+CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, parametry nvarchar(1000), tresc ntext);
+
+-- Cash documents (CDokKasowe) and invoices (DokumentForm).
+
+-- (end of finance procedures)
+
+-- Reservation list (MDISpisRezerw), users (UserEditForm) and the journal (Booking3).
+
+-- (end of reservations procedures)
+
+-- Camping dictionaries (MDICampingStale), vehicles (CSamochod, VehicleTypeComboBox).
+
+-- (end of camping procedures)
+
+-- Channel reservations (CApiRezRate).
+
+-- (end of channels procedures)
