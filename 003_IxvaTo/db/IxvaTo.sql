@@ -147,8 +147,11 @@ CREATE TABLE PokojTypCeny (ID INTEGER PRIMARY KEY, TypCenyId int, DataCenyOd dat
   CenaZaPokoj decimal(18,2), CenaBezSniadania decimal(18,2), CenaZeSniadaniem decimal(18,2), CenaZObiadem decimal(18,2), CenaZKolacja decimal(18,2));
 CREATE TABLE basic_oplata (oplata_id INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, stawka decimal(18,2), procent_stawki decimal(5,2),
   id_procent_stawki tinyint, ilosc_naliczen int, oplata_podstawowa bit);
-CREATE TABLE przyczepa (przyczepa_id INTEGER PRIMARY KEY, typ_id int, klient_id int, nr_nadwozia nvarchar(50),
-  rejestracja nvarchar(20) COLLATE NOCASE, dlugosc int, szerokosc int);
+-- A new caravan is written with przyczepa_id 0 (CPrzyczepa.Zapisz): the row's own rowid becomes its id.
+CREATE TABLE przyczepa (przyczepa_id int, typ_id int, klient_id int, nr_nadwozia nvarchar(50),
+  rejestracja nvarchar(20) COLLATE NOCASE, dlugosc int, szerokosc int, rezerwacja_c_id int);
+CREATE TRIGGER przyczepa_id AFTER INSERT ON przyczepa WHEN IFNULL(NEW.przyczepa_id, 0) = 0
+BEGIN UPDATE przyczepa SET przyczepa_id = NEW.rowid WHERE rowid = NEW.rowid; END;
 CREATE TABLE PLANER_SEKTOR (PlanerSektorID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, CID int, konto nvarchar(50),
   nazwa nvarchar(100) COLLATE NOCASE, alias decimal(18,0), nrKonta decimal(18,0), domyslny int);
 CREATE TABLE PLANER_DZIALKA (PlanerDzialkaID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, Konto nvarchar(50), CID int,
@@ -209,6 +212,51 @@ CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 -- (end of reservations)
 
 -- Camping: plots, sectors, cars, caravans, entries, camping reservations and prices.
+-- The dictionaries' other lists (MDICampingStale): localizations, planner colours per service type, parking places (keyed
+-- by the LocalizationID their delete passes) and the camping sectors' view.
+CREATE TABLE LOCALIZATION (LocalizationID INTEGER PRIMARY KEY, Nazwa nvarchar(100) COLLATE NOCASE, tabOrder int, [Default] int);
+CREATE TABLE KOLOR_PLANNER (DKP INTEGER PRIMARY KEY, Opis nvarchar(255), tabOrder int, PlanerTypeUslugaID int);
+CREATE TABLE MIEJSCE_POSTOJOWE (LocalizationID INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, NRsector int, tabOrder int);
+CREATE VIEW PLANER_VIEW_CAMPING_SEKTOR AS SELECT PlanerSektorID, nazwa AS Sektor, alias AS Skrot FROM PLANER_SEKTOR;
+-- Cars (CSamochod, RezerwForm's cars of a booking: rezerwacja_c_id), read as samochod too; vehicle types (1: the car
+-- RezerwForm writes).
+CREATE TABLE Samochody (samochod_id INTEGER PRIMARY KEY, typ_id int, klient_id int, marka nvarchar(50),
+  rejestracja nvarchar(20) COLLATE NOCASE, rezerwacja_c_id int);
+CREATE VIEW samochod AS SELECT samochod_id, typ_id, klient_id, marka, rejestracja FROM Samochody;
+CREATE TABLE typ_pojazdu (typ_id INTEGER PRIMARY KEY, typ nvarchar(50) COLLATE NOCASE);
+INSERT INTO typ_pojazdu VALUES (1, 'samochód');
+-- Pitch bookings (CPoleRez) with their sector, plot and car read through views over the dictionaries and cars; caravans of a
+-- booking (CPrzyczepa.WczytajPrzyczepy); the entry history (CPoleHisWjazd) and its list.
+CREATE TABLE pole_rez (rez_id INTEGER PRIMARY KEY, sektor_id int, dzialka_id int, klient_id int, user_id int, status tinyint,
+  pobyt_id int, umowa_id int, data datetime, data_od datetime, data_do datetime, oblozenie tinyint, ryczalt bit,
+  cena_brutto decimal(18,2), cena_rabat smallint, wplata decimal(18,2), zaliczka decimal(18,2), data_wplaty datetime,
+  uwagi nvarchar(1000), miejscowa decimal(18,2), pole_rez_id int, pole_sam_id int, tabliczka nvarchar(20) COLLATE NOCASE,
+  liczba1 int, liczba2 int, liczba3 int, liczba4 int, liczba5 int);
+CREATE VIEW pole_sektor AS SELECT PlanerSektorID AS sektor_id, nazwa FROM PLANER_SEKTOR;
+CREATE VIEW pole_dzialka AS SELECT PlanerDzialkaID AS dzialka_id, Nazwa AS nazwa FROM PLANER_DZIALKA;
+CREATE VIEW pole_samochody AS SELECT samochod_id AS pole_sam_id, rejestracja AS tabliczka FROM Samochody;
+CREATE TABLE printers (printer_id INTEGER PRIMARY KEY);
+CREATE TABLE pole_przyczepa (rez_id int, przyczepa_id int);
+CREATE TABLE pole_historia_wjazdu (pole_his_id INTEGER PRIMARY KEY, pole_rez_id int, pole_sam_id int, pole_wjaz_nr int,
+  pole_his_Data1 datetime, pole_his_Data2 datetime, pole_his_uwagi nvarchar(255));
+CREATE VIEW V_pole_historia_wjazdu_cennik AS SELECT h.pole_his_id, h.pole_rez_id, h.pole_wjaz_nr, h.pole_sam_id,
+  strftime('%d.%m.%Y', r.data_od) || ' - ' || strftime('%d.%m.%Y', r.data_do) AS pole_sam_okres_ddmmyyyy,
+  s.rejestracja AS sam_kod, s.marka AS sam_nazwa, h.pole_his_Data1, h.pole_his_Data2, h.pole_his_uwagi
+  FROM pole_historia_wjazdu h LEFT JOIN pole_rez r ON r.rez_id = h.pole_rez_id LEFT JOIN Samochody s ON s.samochod_id = h.pole_sam_id;
+-- Camping bookings' prices and services, removed with the booking (RezerwForm.UsunRezerwacje).
+CREATE TABLE camping_rezerw (rez_id INTEGER PRIMARY KEY);
+CREATE TABLE camping_rezerw_history (rez_id int);
+CREATE TABLE camping_cennik_rezerw (rez_id int);
+CREATE TABLE camping_cennik_rezerw_history (rez_id int);
+CREATE TABLE camping_cennik_uslugi (rez_id int);
+-- RezerwForm's lists: stay types, discounts, and plots per season (plots, their rooms, seasons as yyyymmdd, pictures).
+CREATE TABLE kw_Typy_Pobytow (Akm_TYP_ID INTEGER PRIMARY KEY, Akm_TYP_NAZWA nvarchar(100) COLLATE NOCASE, Akm_TYP_KOLOR int);
+CREATE TABLE kw_Rabaty (Akr_RAB_ID INTEGER PRIMARY KEY, Akr_RAB_NAZWA nvarchar(100) COLLATE NOCASE, Akr_RAB_PROCENT decimal(5,2));
+CREATE TABLE kw_SAP_dzialki (ass_id INTEGER PRIMARY KEY, ass_nazwa nvarchar(100) COLLATE NOCASE, ass_cena_tydz decimal(18,2), ass_kol int);
+CREATE TABLE kw_SAP_pokoje (asp_r_id INTEGER PRIMARY KEY, asp_id int, asp_se_id int, asp_v0 int, asp_vf int, objekt_id int);
+CREATE TABLE kw_sezon (ase_id INTEGER PRIMARY KEY, ase_datao char(8), ase_dataoo char(8));
+CREATE TABLE it_images (si_id INTEGER PRIMARY KEY, si_name nvarchar(255));
+CREATE TABLE it_images_connections (sic_si_id int, sic_lokalizacja nvarchar(50) COLLATE NOCASE, sic_param int);
 
 -- (end of camping)
 
@@ -231,6 +279,24 @@ CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, para
 -- (end of reservations procedures)
 
 -- Camping dictionaries (MDICampingStale), vehicles (CSamochod, VehicleTypeComboBox).
+INSERT INTO sys_procedury VALUES ('tp_PLANER_SektorD', '@PlanerSektorID', 'DELETE FROM PLANER_SEKTOR WHERE PlanerSektorID = @PlanerSektorID');
+INSERT INTO sys_procedury VALUES ('tp_PLANER_DzialkaD', '@PlanerDzialkaID', 'DELETE FROM PLANER_DZIALKA WHERE PlanerDzialkaID = @PlanerDzialkaID');
+INSERT INTO sys_procedury VALUES ('tp_PLANER_TypeUslugaD', '@PlanerTypeUslugaID',
+  'DELETE FROM KOLOR_PLANNER WHERE PlanerTypeUslugaID = @PlanerTypeUslugaID; DELETE FROM PLANER_TYPE_USLUGA WHERE PlanerTypeUslugaID = @PlanerTypeUslugaID');
+INSERT INTO sys_procedury VALUES ('tp_PLANER_MiejscePostD', '@MiejsceID', 'DELETE FROM MIEJSCE_POSTOJOWE WHERE LocalizationID = @MiejsceID');
+INSERT INTO sys_procedury VALUES ('pSelectTypPojazdu', '', 'SELECT typ_id, typ FROM typ_pojazdu ORDER BY typ_id');
+INSERT INTO sys_procedury VALUES ('pSelectSamochod', '@samochod_id',
+  'SELECT samochod_id, typ_id, klient_id, marka, rejestracja FROM Samochody WHERE samochod_id = @samochod_id');
+INSERT INTO sys_procedury VALUES ('pSelectSamochodByRejestracja', '@rejestracja',
+  'SELECT samochod_id, typ_id, klient_id, marka, rejestracja FROM Samochody WHERE rejestracja = @rejestracja');
+INSERT INTO sys_procedury VALUES ('pSelectSamochodForRezById', '@rez_id', 'SELECT s.samochod_id, s.typ_id, s.klient_id, s.marka, s.rejestracja, t.typ
+  FROM Samochody s LEFT JOIN typ_pojazdu t ON t.typ_id = s.typ_id WHERE s.rezerwacja_c_id = @rez_id');
+INSERT INTO sys_procedury VALUES ('pSelectAllSamochodForRez', '@rez_id', 'SELECT samochod_id, marka, rejestracja FROM Samochody WHERE rezerwacja_c_id = @rez_id');
+INSERT INTO sys_procedury VALUES ('pInsertSamochod', '@samochod_id,@typ_id,@klient_id,@marka,@rejestracja',
+  'INSERT INTO Samochody (typ_id, klient_id, marka, rejestracja) VALUES (@typ_id, @klient_id, @marka, @rejestracja)');
+INSERT INTO sys_procedury VALUES ('pUpdateSamochod', '@samochod_id,@typ_id,@klient_id,@marka,@rejestracja',
+  'UPDATE Samochody SET typ_id = @typ_id, klient_id = @klient_id, marka = @marka, rejestracja = @rejestracja WHERE samochod_id = @samochod_id');
+INSERT INTO sys_procedury VALUES ('pSelectNewSamochodId', '@rejestracja', 'SELECT MAX(samochod_id) AS samochod_id FROM Samochody WHERE rejestracja = @rejestracja');
 
 -- (end of camping procedures)
 

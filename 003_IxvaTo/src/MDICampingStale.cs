@@ -588,7 +588,7 @@ namespace IxvaTo
                 {
                     // A false result from ExecuteNonQueryTry is treated as the sector still being
                     // used by the price list.
-                    KwSql.Command command = new KwSql.Command(mod_camping.Procedury.tp_PLANER_SektorD);
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_SektorD");
                     command.AddParameter("@PlanerSektorID", SqlDbType.Int, dataRowView["PlanerSektorID"]);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
@@ -685,7 +685,7 @@ namespace IxvaTo
                 }
                 else
                 {
-                    KwSql.Command command = new KwSql.Command(mod_camping.Procedury.tp_PLANER_DzialkaD);
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_DzialkaD");
                     command.AddParameter("@PlanerDzialkaID", SqlDbType.Int, dataRowView["PlanerDzialkaID"]);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
@@ -925,7 +925,7 @@ namespace IxvaTo
                         return;
                     }
 
-                    KwSql.Command command = new KwSql.Command(mod_camping.Procedury.tp_PLANER_SektorD);
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_SektorD");
                     command.AddParameter("@PlanerSektorID", SqlDbType.Int, dataRowView["PlanerSektorID"]);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
@@ -943,8 +943,8 @@ namespace IxvaTo
                         return;
                     }
 
-                    KwSql.Command command2 = new KwSql.Command(mod_camping.Procedury.tp_PLANER_DzialkaD);
-                    command2.AddParameter("@PlanerDzialkaID", SqlDbType.Int, dataRowView["PlanerDzialkaID"]);
+                    KwSql.Command command2 = new KwSql.Command("tp_PLANER_DzialkaD");
+                    command2.AddParameter("@PlanerDzialkaID", SqlDbType.Int, num);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command2))
                     {
                         flag = false;

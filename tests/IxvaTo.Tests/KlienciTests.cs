@@ -84,5 +84,63 @@ namespace IxvaTo.Tests
             Assert.True(pierwsza.Zapisz());
             Assert.Equal(2, Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT COUNT(*) FROM przyczepa")));
         }
+
+        private static bool Procedura(string nazwa, string parametr, int wartosc)
+        {
+            // As MDICampingStale's deletes call them.
+            Command command = new Command(nazwa);
+            command.AddParameter(parametr, SqlDbType.Int, wartosc);
+            return DataBase.Basic.ExecuteNonQueryTry(command);
+        }
+
+        [Fact]
+        public void Camping_dictionary_deletes_refuse_a_sector_that_still_has_plots()
+        {
+            Wykonaj("INSERT INTO PLANER_SEKTOR (PlanerSektorID, nazwa, alias, nrKonta, domyslny) VALUES (5, 'A', 1, 1, 0)");
+            Wykonaj("INSERT INTO PLANER_DZIALKA (PlanerDzialkaID, PlanerSektorID, Nazwa, Alias, NrKonta, [Default]) VALUES (9, 5, 'A1', 1, 1, 0)");
+            Wykonaj("INSERT INTO PLANER_TYPE_USLUGA (PlanerTypeUslugaID, Nazwa, Kolor) VALUES (3, 'Prąd', 255)");
+            Wykonaj("INSERT INTO KOLOR_PLANNER (DKP, Opis, PlanerTypeUslugaID) VALUES (4, 'Prąd', 3)");
+            Wykonaj("INSERT INTO MIEJSCE_POSTOJOWE (LocalizationID, nazwa) VALUES (7, 'P1')");
+            Assert.False(Procedura("tp_PLANER_SektorD", "@PlanerSektorID", 5));
+            Assert.True(Procedura("tp_PLANER_DzialkaD", "@PlanerDzialkaID", 9));
+            Assert.True(Procedura("tp_PLANER_SektorD", "@PlanerSektorID", 5));
+            Assert.True(Procedura("tp_PLANER_TypeUslugaD", "@PlanerTypeUslugaID", 3));
+            Assert.True(Procedura("tp_PLANER_MiejscePostD", "@MiejsceID", 7));
+            Assert.Equal(0, Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT (SELECT COUNT(*) FROM PLANER_SEKTOR) + (SELECT COUNT(*) FROM PLANER_DZIALKA)"
+                + " + (SELECT COUNT(*) FROM PLANER_TYPE_USLUGA) + (SELECT COUNT(*) FROM KOLOR_PLANNER) + (SELECT COUNT(*) FROM MIEJSCE_POSTOJOWE)")));
+        }
+
+        [Fact]
+        public void A_car_is_kept_once_per_plate_and_listed_with_its_booking()
+        {
+            var typy = new System.Windows.Forms.ComboBox();
+            VehicleTypeComboBox.FillComboBox(typy);
+            Assert.Equal("samochód", ((DataTable)typy.DataSource).Rows[0]["typ"]);
+            int id = CSamochod.Zapis(1, 0, "Fiat", "PO 1");
+            Assert.Equal(id, CSamochod.Zapis(1, 0, "Opel", "po 1"));
+            Assert.Equal("Opel", new CSamochod(id).marka);
+            // RezerwForm.SyncCars links a car to its booking.
+            Command link = new Command("UPDATE Samochody SET rezerwacja_c_id = @rez WHERE samochod_id = @id");
+            link.AddParameter("@rez", SqlDbType.Int, 7);
+            link.AddParameter("@id", SqlDbType.Int, id);
+            DataBase.Basic.ExecuteNonQuery(link);
+            Assert.Equal("samochód", CSamochod.WczytajSamochody(7).Rows.Cast<DataRow>().Single()["typ"]);
+            Assert.Equal(id, CSamochod.GetSamochodList(7).Rows.Cast<DataRow>().Single()["samochod_id"]);
+        }
+
+        [Fact]
+        public void A_pitch_booking_is_read_back_with_its_entries()
+        {
+            var rez = new CPoleRez(0) { data = DateTime.Today, data_od = new DateTime(2030, 7, 1), data_do = new DateTime(2030, 7, 5),
+                cena_brutto = 61.5m, ryczalt = true, uwagi = "", pole_sam_id = 2 };
+            Assert.True(rez.Zapis());
+            CPoleRez wczytana = new CPoleRez(rez.rez_id);
+            Assert.Equal(new object[] { 61.5m, true, new DateTime(2030, 7, 5) }, new object[] { wczytana.cena_brutto, wczytana.ryczalt, wczytana.data_do });
+            Wykonaj("INSERT INTO Samochody (samochod_id, marka, rejestracja) VALUES (2, 'Fiat', 'PO 1')");
+            Wykonaj("INSERT INTO pole_historia_wjazdu (pole_rez_id, pole_sam_id, pole_his_Data1) VALUES (" + rez.rez_id + ", 2, '2030-07-01 10:00:00')");
+            DataRow wjazd = CPoleHisWjazd.GetTable(rez.rez_id).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "PO 1", "Fiat", "01.07.2030 - 05.07.2030" }, new[] { wjazd["sam_kod"], wjazd["sam_nazwa"], wjazd["pole_sam_okres_ddmmyyyy"] });
+            Assert.True(CPoleHisWjazd.Usun(Convert.ToInt32(wjazd["pole_his_id"])));
+        }
     }
 }

@@ -142,7 +142,8 @@ namespace IxvaTo.mod_camping
             }
             if (this.przyczepa_id == 0)
             {
-                commandText = "INSERT INTO przyczepa (typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
+                // przyczepa_id is inserted explicitly with the value 0.
+                commandText = "INSERT INTO przyczepa (przyczepa_id,typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@przyczepa_id,@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
             }
             else
             {

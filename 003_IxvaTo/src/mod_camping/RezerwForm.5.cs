@@ -246,7 +246,7 @@ namespace IxvaTo.mod_camping
             TrailersBinding.EndEdit();
 
             string s = "SELECT przyczepa_id "+
-                       "FROM Przyczeppa "+
+                       "FROM Przyczepa "+
                        "WHERE (rezerwacja_c_id=@NUM1)";
             Command cmd = new Command(s);
 
@@ -254,7 +254,7 @@ namespace IxvaTo.mod_camping
             DataTable dt = DataBase.Basic.ExecuteDataTable(cmd);
 
             // Trailers stored for this booking that are missing from the grid, or only present as
-            // deleted rows, are deleted from Przyczeppa.
+            // deleted rows, are deleted from Przyczepa.
             foreach (DataRow r in dt.Rows)
             {
                 bool istnieje = false;
@@ -269,7 +269,7 @@ namespace IxvaTo.mod_camping
 
                 if (istnieje == false)
                 {
-                    Command cmd1 = new Command("DELETE FROM Przyczeppa WHERE (przyczepa_id=@NUM10)");
+                    Command cmd1 = new Command("DELETE FROM Przyczepa WHERE (przyczepa_id=@NUM10)");
                     cmd1.AddParameter("@NUM10", SqlDbType.Int, (Int32)r["przyczepa_id"]);
                     DataBase.Basic.ExecuteNonQuery(cmd1);
                 }
@@ -326,7 +326,7 @@ namespace IxvaTo.mod_camping
 
                 if (addNew == true)
                 {
-                    string sql = "UPDATE Przyczeppa "+
+                    string sql = "UPDATE Przyczepa "+
                                  "SET    rezerwacja_c_id=@NUM1 "+
                                  "WHERE  (przyczepa_id=@NUM10)";
 
