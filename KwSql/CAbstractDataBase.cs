@@ -152,6 +152,7 @@ namespace KwSql
                 if (!Connect()) throw new InvalidOperationException(blad);
                 DbCommand c = polaczenie.CreateCommand();
                 c.CommandText = Tekst(command.Text);
+                if (Procedura.IsMatch(c.CommandText)) c.CommandType = CommandType.StoredProcedure;
                 foreach (Command.Parametr p in command.Parametry) c.Parameters.Add(NowyParametr(p));
                 T wynik = akcja(c);
                 ostatnieBledne = false;
@@ -169,6 +170,9 @@ namespace KwSql
             blad = e.Message;
             ostatnieBledne = true;
         }
+
+        /// <summary>Tekst będący samą nazwą procedury (z "dbo." lub "Baza.dbo.", w nawiasach [] lub bez) wywołuje ją jako procedurę składowaną.</summary>
+        private static readonly Regex Procedura = new Regex(@"^\s*(?:(?:\[\w+\]|\w+)\s*\.\s*){0,2}(?:\[@?\w+\]|@?\w+)\s*$");
 
         private static readonly Regex Etykieta = new Regex(@"^\s*(?:\w+\.){2,}(SELECT|INSERT|UPDATE|DELETE|GET)\s+");
 

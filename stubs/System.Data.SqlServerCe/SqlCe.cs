@@ -172,13 +172,17 @@ namespace System.Data.SqlServerCe
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return new SqlCeParameter(); }
 
+        // Rows affected by a called procedure's statements before its last SELECT.
+        private int przed;
+
         private SqliteCommand Sqlite()
         {
             if (Connection == null || Connection.Inner == null) throw new InvalidOperationException("The connection is not open.");
             var k = Connection.Inner.CreateCommand();
+            k.Transaction = DbTransaction as SqliteTransaction;
+            if (SqlCeProcedura.Przygotuj(this, k, out przed)) return k;
             bool pozycyjne;
             k.CommandText = SqlCeTlumacz.Tlumacz(CommandText, out pozycyjne);
-            k.Transaction = DbTransaction as SqliteTransaction;
             foreach (SqlCeParameter p in parametry) k.Parameters.Add(p.DoSqlite(pozycyjne));
             return k;
         }
@@ -187,8 +191,11 @@ namespace System.Data.SqlServerCe
 
         public override int ExecuteNonQuery()
         {
-            using (var k = Sqlite())
-                try { return k.ExecuteNonQuery(); } catch (SqliteException e) { throw Blad(e); }
+            try
+            {
+                using (var k = Sqlite()) return przed + k.ExecuteNonQuery();
+            }
+            catch (SqliteException e) { throw Blad(e); }
         }
 
         public override object ExecuteScalar()
@@ -199,8 +206,13 @@ namespace System.Data.SqlServerCe
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            var k = Sqlite();
-            try { return new SqlCeDataReader(k.ExecuteReader(behavior), k); } catch (SqliteException e) { k.Dispose(); throw Blad(e); }
+            SqliteCommand k = null;
+            try
+            {
+                k = Sqlite();
+                return new SqlCeDataReader(k.ExecuteReader(behavior), k);
+            }
+            catch (SqliteException e) { k?.Dispose(); throw Blad(e); }
         }
     }
 

@@ -105,5 +105,41 @@ namespace IxvaTo.Tests
             cmd.AddParameter("brak", SqlDbType.Int, SqlInt32.Null);
             Assert.Equal(new object[] { 8, "No: 12/2024", "01.03.2024", new DateTime(2024, 2, 29, 0, 5, 0), 1445, DBNull.Value }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
         }
+
+        private void Procedura(string nazwa, string parametry, string tresc)
+        {
+            var cmd = new Command("INSERT INTO sys_procedury (nazwa, parametry, tresc) VALUES (@n, @p, @t)");
+            cmd.AddParameter("n", SqlDbType.NVarChar, nazwa);
+            cmd.AddParameter("p", SqlDbType.NVarChar, parametry);
+            cmd.AddParameter("t", SqlDbType.NVarChar, tresc);
+            db.ExecuteNonQuery(cmd);
+        }
+
+        [Fact]
+        public void A_procedure_name_alone_runs_the_stored_body_with_the_parameters_by_name()
+        {
+            Procedura("@DopiszGoscia", "@nazwisko,@od", "INSERT INTO dziennik (dzi_nazwisko, dzi_od, dzi_osob) VALUES (@nazwisko, @od, 2); "
+                + "SELECT COUNT(*) AS ile, MAX(dzi_od) AS od FROM dziennik WHERE dzi_nazwisko = @nazwisko");
+            var cmd = new Command("Baza.dbo.[@DopiszGoscia]");
+            cmd.AddParameter("od", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+            cmd.AddParameter("@nazwisko", SqlDbType.NVarChar, "Kowalski");
+            Assert.Equal(1, db.ExecuteNonQuery(cmd));
+            Assert.Equal(new object[] { 2, new DateTime(2024, 5, 1) }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
+            Assert.Equal(3, db.ExecuteScalar(cmd));
+            Assert.ThrowsAny<Exception>(() => db.ExecuteScalar("dbo.[@BrakProcedury]"));
+        }
+
+        [Fact]
+        public void Exec_binds_positional_and_named_arguments_and_defaults()
+        {
+            Procedura("Licz", "@a,@b = 10,@c", "SELECT @a + @b AS suma, ISNULL(@c, 'brak') AS c");
+            var cmd = new Command("EXEC dbo.Licz @x, 5");
+            cmd.AddParameter("x", SqlDbType.Int, 1);
+            Assert.Equal(new object[] { 6, "brak" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
+            cmd.Text = "exec Licz @x, @c = 'jest'";
+            Assert.Equal(new object[] { 11, "jest" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
+            cmd.Text = "EXEC [dbo].[Licz] @b = @x, @a = @x";
+            Assert.Equal(new object[] { 2, "brak" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
+        }
     }
 }
