@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -217,15 +218,25 @@ namespace System.Data.SqlServerCe
     }
 
     /// <summary>Reader over SQLite's: integers come back as int (bigint stays long), computed reals as decimal, as SQL Server types them;
+    /// a computed column comes back as decimal when its select item takes a decimal column, type or literal (see Dziesietna);
     /// a computed column whose first value is date text (GETDATE(), DATEADD, CAST AS date) comes back as DateTime.</summary>
     public sealed class SqlCeDataReader : DbDataReader
     {
-        private static readonly Text.RegularExpressions.Regex DataTekst = new Text.RegularExpressions.Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d(\.\d+)?$");
+        private const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        private static readonly Regex DataTekst = new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d(\.\d+)?$");
+        private static readonly Regex Pomijane = new Regex(
+            @"'(?:[^']|'')*'|\bWHEN\b.*?\bTHEN\b|\bAS\s+\[?\w+\]?\s*$|\b(?:COUNT\s*\(|(?:WHERE|ON|HAVING|GROUP|ORDER)\b)(?:[^()]|\((?<g>)|\)(?<-g>))*", I);
+        private static readonly Regex Slowo = new Regex(@"(?<![\w@])(?:[A-Za-z_]\w*\b|\d+\.\d)");
+        private static readonly Regex Dziesietny = new Regex(@"^(?:decimal|numeric|money|smallmoney|float|real|double|\d)", I);
+        private static readonly Regex Tabela = new Regex(@"\b(?:FROM|JOIN)\s+\[?(\w+)", I);
         private readonly SqliteDataReader r;
         private readonly SqliteCommand k;
         private bool? zapas;
         private bool wiersz;
         private Type[] typy;
+        private int wynik = -1;
+        private List<string> zdania;
+        private HashSet<string> dziesietne;
 
         internal SqlCeDataReader(SqliteDataReader r, SqliteCommand k) { this.r = r; this.k = k; Czytaj(); }
 
@@ -235,6 +246,32 @@ namespace System.Data.SqlServerCe
             typy = new Type[r.FieldCount];
             wiersz = typy.Length > 0 && r.Read();
             zapas = typy.Length > 0 ? wiersz : (bool?)null;
+            wynik++;
+            dziesietne = null;
+        }
+
+        /// <summary>SQL Server types a computed column from its operands, not from a value: the column is decimal when its select item
+        /// (conditions, COUNT and the alias left out) names a column declared decimal, money... in the statement's tables, such a
+        /// type (CAST) or a decimal literal.</summary>
+        private bool Dziesietna(int i)
+        {
+            if (zdania == null) zdania = SqlCeTlumacz.Podziel(k.CommandText, ';').FindAll(z => z.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase));
+            List<string> pozycje = wynik < zdania.Count ? SqlCeTlumacz.Pozycje(zdania[wynik]) : null;
+            if (pozycje == null || pozycje.Count != r.FieldCount) return false;
+            if (dziesietne == null)
+            {
+                dziesietne = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (Match t in Tabela.Matches(zdania[wynik]))
+                    using (var c = k.Connection.CreateCommand())
+                    {
+                        c.CommandText = "PRAGMA table_info([" + t.Groups[1].Value + "])";
+                        using (var w = c.ExecuteReader())
+                            while (w.Read()) if (Dziesietny.IsMatch(w["type"].ToString())) dziesietne.Add(w["name"].ToString());
+                    }
+            }
+            foreach (Match s in Slowo.Matches(Pomijane.Replace(pozycje[i], " ")))
+                if (dziesietne.Contains(s.Value) || Dziesietny.IsMatch(s.Value)) return true;
+            return false;
         }
 
         public override Type GetFieldType(int i)
@@ -242,7 +279,8 @@ namespace System.Data.SqlServerCe
             if (typy[i] != null) return typy[i];
             Type t = r.GetFieldType(i);
             string decl = r.GetDataTypeName(i) ?? "";
-            if (t == typeof(long) && !decl.StartsWith("BIGINT", StringComparison.OrdinalIgnoreCase)) t = typeof(int);
+            if (decl.Length == 0 && (t == typeof(long) || t == typeof(object)) && Dziesietna(i)) t = typeof(decimal);
+            else if (t == typeof(long) && !decl.StartsWith("BIGINT", StringComparison.OrdinalIgnoreCase)) t = typeof(int);
             else if (t == typeof(double) && decl.Length == 0) t = typeof(decimal);
             else if (t == typeof(string) && decl.Length == 0 && wiersz && DataTekst.IsMatch(r.GetValue(i) as string ?? "")) t = typeof(DateTime);
             return typy[i] = t;
@@ -254,7 +292,7 @@ namespace System.Data.SqlServerCe
             Type t = GetFieldType(i);
             DateTime d;
             if (v is long && t == typeof(int) && (long)v >= int.MinValue && (long)v <= int.MaxValue) return (int)(long)v;
-            if (v is double && t == typeof(decimal)) return (decimal)(double)v;
+            if ((v is double || v is long) && t == typeof(decimal)) return Convert.ToDecimal(v);
             if (v is string && t == typeof(DateTime) && DateTime.TryParse((string)v, Globalization.CultureInfo.InvariantCulture, Globalization.DateTimeStyles.None, out d)) return d;
             return v;
         }

@@ -3,7 +3,6 @@
 // positional arguments in the declared order and "@p = value" by name; a parameter not given takes its default, else NULL.
 // The body's statements are translated like any command; the result is the last SELECT's rows.
 using System.Collections.Generic;
-using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -44,14 +43,14 @@ namespace System.Data.SqlServerCe
             if (c.CommandType == CommandType.StoredProcedure)
                 foreach (SqlCeParameter p in c.Parameters) dane["@" + p.ParameterName.TrimStart('@')] = "@" + p.ParameterName.TrimStart('@');
             else if (m.Groups["a"].Success)
-                foreach (string a in Podziel(m.Groups["a"].Value, ','))
+                foreach (string a in SqlCeTlumacz.Podziel(m.Groups["a"].Value, ','))
                 {
                     Match n = Nazwany.Match(a);
                     if (n.Success) dane[n.Groups[1].Value] = n.Groups[2].Value;
                     else pozycyjne.Add(a.Trim());
                 }
             int i = 0;
-            foreach (string d in Podziel(parametry, ','))
+            foreach (string d in SqlCeTlumacz.Podziel(parametry, ','))
             {
                 Match p = Deklaracja.Match(d);
                 if (!p.Success) continue;
@@ -62,7 +61,7 @@ namespace System.Data.SqlServerCe
                 k.Parameters.Add(Wartosc(nazwa, wyrazenie, c, k));
             }
             bool poz;
-            List<string> zdania = Podziel(SqlCeTlumacz.Tlumacz(tresc, out poz), ';');
+            List<string> zdania = SqlCeTlumacz.Podziel(SqlCeTlumacz.Tlumacz(tresc, out poz), ';');
             int ostatni = zdania.FindLastIndex(z => Regex.IsMatch(z, @"^\s*SELECT\b", I));
             for (int z = 0; z < ostatni; z++)
             {
@@ -92,25 +91,6 @@ namespace System.Data.SqlServerCe
                 foreach (SqlCeParameter p in c.Parameters) w.Parameters.Add(p.DoSqlite(false));
                 return new SqliteParameter(nazwa, w.ExecuteScalar());
             }
-        }
-
-        /// <summary>Splits s at each separator outside quotes and parentheses; empty pieces are left out.</summary>
-        internal static List<string> Podziel(string s, char separator)
-        {
-            var czesci = new List<string>();
-            var sb = new StringBuilder();
-            bool cytat = false;
-            int glebokosc = 0;
-            foreach (char c in s + separator)
-            {
-                if (c == '\'') cytat = !cytat;
-                else if (!cytat && c == '(') glebokosc++;
-                else if (!cytat && c == ')') glebokosc--;
-                if (c != separator || cytat || glebokosc > 0) { sb.Append(c); continue; }
-                if (sb.ToString().Trim().Length > 0) czesci.Add(sb.ToString());
-                sb.Clear();
-            }
-            return czesci;
         }
     }
 }

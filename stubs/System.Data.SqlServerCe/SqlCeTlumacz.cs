@@ -1,7 +1,7 @@
 // Stand-in for SQL Server Compact's SQL dialect: rewrites the T-SQL the program sends into SQLite's (TOP n, dbo. and database
 // prefixes, GETDATE() and MySQL's NOW(), ISNULL, @@IDENTITY/SCOPE_IDENTITY(), N'' literals, WITH (NOLOCK), DELETE without FROM,
-// CONVERT/CAST, "+" joining text, MySQL's ?name parameters); reports "?" placeholders. CONCAT, DATEADD, DATEDIFF and DATEPART
-// are SQLite functions written here.
+// CONVERT/CAST, "+" joining text, select items written "alias = expression", MySQL's ?name parameters and INSERT ... SET);
+// reports "?" placeholders. CONCAT, DATEADD, DATEDIFF, DATEPART and LEN are SQLite functions written here.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -70,7 +70,89 @@ namespace System.Data.SqlServerCe
                 s = s.Substring(0, koniec).TrimEnd() + " LIMIT " + limit + " " + s.Substring(koniec);
                 s = s.Substring(0, m.Index) + "SELECT" + m.Groups[1].Value + s.Substring(m.Index + m.Length);
             }
+            s = Aliasy(s);
+            for (Match m = WstawSet.Match(s); m.Success; m = WstawSet.Match(s))
+            {
+                int koniec;
+                var kolumny = new List<string>();
+                var wartosci = new List<string>();
+                foreach (string p in Lista(s, m.Index + m.Length, null, out koniec))
+                {
+                    kolumny.Add(p.Substring(0, p.IndexOf('=')).Trim());
+                    wartosci.Add(p.Substring(p.IndexOf('=') + 1).Trim());
+                }
+                s = s.Substring(0, m.Index) + "INSERT INTO " + m.Groups[1].Value + " (" + string.Join(", ", kolumny) + ") VALUES ("
+                    + string.Join(", ", wartosci) + ")" + s.Substring(koniec);
+            }
             return Regex.Replace(s, "\u0001(\\d+)\u0002", m => literaly[int.Parse(m.Groups[1].Value)]);
+        }
+
+        private static readonly Regex WstawSet = new Regex(@"\bINSERT\s+INTO\s+(\[?\w+\]?)\s+SET\b", I);
+        private static readonly Regex Select = new Regex(@"\bSELECT\b(?:\s+DISTINCT\b)?", I);
+        private static readonly Regex KoniecListy = new Regex(@"\G(?<![\w@])(?:FROM|UNION|WHERE|GROUP|ORDER|INTO|LIMIT)\b", I);
+        private static readonly Regex Alias = new Regex(@"^(\s*)(\[?[A-Za-z_]\w*\]?)\s*=(?!=)\s*(.*?)(\s*)$", I | RegexOptions.Singleline);
+
+        /// <summary>T-SQL select items written "alias = expression" become "expression AS alias"; inner SELECTs first.</summary>
+        private static string Aliasy(string s)
+        {
+            MatchCollection selecty = Select.Matches(s);
+            for (int n = selecty.Count - 1; n >= 0; n--)
+            {
+                int od = selecty[n].Index + selecty[n].Length, koniec;
+                List<string> pozycje = Lista(s, od, KoniecListy, out koniec);
+                s = s.Substring(0, od) + string.Join(",", pozycje.ConvertAll(p => Alias.Replace(p, "$1$3 AS $2$4"))) + s.Substring(koniec);
+            }
+            return s;
+        }
+
+        /// <summary>The select items of a SELECT statement; null for another statement or one with "*" among its items.</summary>
+        internal static List<string> Pozycje(string zdanie)
+        {
+            Match m = Select.Match(zdanie);
+            int koniec;
+            if (!m.Success || zdanie.Substring(0, m.Index).Trim().Length > 0) return null;
+            List<string> pozycje = Lista(zdanie, m.Index + m.Length, KoniecListy, out koniec);
+            return pozycje.Exists(p => p.Trim().EndsWith("*")) ? null : pozycje;
+        }
+
+        /// <summary>The comma-separated items from s[od] up to the ")" or ";" that ends the list or a word that koniec finds,
+        /// outside quotes and parentheses; koniecListy is where the list ends.</summary>
+        private static List<string> Lista(string s, int od, Regex koniec, out int koniecListy)
+        {
+            var lista = new List<string>();
+            int i = od, glebokosc = 0;
+            for (bool cytat = false; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'') cytat = !cytat;
+                if (cytat) continue;
+                if (c == '(') glebokosc++;
+                else if (c == ')' && glebokosc-- == 0) break;
+                else if (glebokosc == 0 && (c == ';' || koniec != null && koniec.Match(s, i).Success)) break;
+                else if (c == ',' && glebokosc == 0) { lista.Add(s.Substring(od, i - od)); od = i + 1; }
+            }
+            lista.Add(s.Substring(od, i - od));
+            koniecListy = i;
+            return lista;
+        }
+
+        /// <summary>Splits s at each separator outside quotes and parentheses; empty pieces are left out.</summary>
+        internal static List<string> Podziel(string s, char separator)
+        {
+            var czesci = new List<string>();
+            var sb = new StringBuilder();
+            bool cytat = false;
+            int glebokosc = 0;
+            foreach (char c in s + separator)
+            {
+                if (c == '\'') cytat = !cytat;
+                else if (!cytat && c == '(') glebokosc++;
+                else if (!cytat && c == ')') glebokosc--;
+                if (c != separator || cytat || glebokosc > 0) { sb.Append(c); continue; }
+                if (sb.ToString().Trim().Length > 0) czesci.Add(sb.ToString());
+                sb.Clear();
+            }
+            return czesci;
         }
 
         private static readonly Regex Napisowa = new Regex(@"^(?:(?:upper|lower|ltrim|rtrim|substring|replace|left|right|reverse|concat)\s*\(|cast\s*\(.*\bAS\s+n?(?:var)?char\b|convert\s*\(\s*\[?n?(?:var)?char\b)", I | RegexOptions.Singleline);
@@ -187,7 +269,7 @@ namespace System.Data.SqlServerCe
 
         internal static void Rejestruj()
         {
-            foreach (Type t in new[] { typeof(Concat), typeof(DateAdd), typeof(DateDiff), typeof(DatePart) }) SqliteFunction.RegisterFunction(t);
+            foreach (Type t in new[] { typeof(Concat), typeof(DateAdd), typeof(DateDiff), typeof(DatePart), typeof(Len) }) SqliteFunction.RegisterFunction(t);
         }
 
         /// <summary>A T-SQL date argument: text, or a number of days since 1900-01-01; null when it is neither.</summary>
@@ -221,6 +303,16 @@ namespace System.Data.SqlServerCe
                 var sb = new StringBuilder();
                 foreach (object v in a) sb.Append(Convert.ToString(v, CultureInfo.InvariantCulture));
                 return sb.ToString();
+            }
+        }
+
+        /// <summary>The length of the text without its trailing blanks.</summary>
+        [SqliteFunction(Name = "LEN", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private sealed class Len : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                return a[0] is DBNull ? null : (object)(long)Convert.ToString(a[0], CultureInfo.InvariantCulture).TrimEnd(' ').Length;
             }
         }
 

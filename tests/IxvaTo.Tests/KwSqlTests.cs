@@ -141,5 +141,34 @@ namespace IxvaTo.Tests
             cmd.Text = "EXEC [dbo].[Licz] @b = @x, @a = @x";
             Assert.Equal(new object[] { 2, "brak" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
         }
+
+        [Fact]
+        public void Insert_set_select_aliases_written_with_equals_and_len_are_translated()
+        {
+            var cmd = new Command("insert into dziennik set dzi_nazwisko = @n, dzi_od = @d, dzi_osob = 2");
+            cmd.AddParameter("n", SqlDbType.NVarChar, "Nowak  ");
+            cmd.AddParameter("d", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+            Assert.Equal(1, db.ExecuteNonQuery(cmd));
+            DataTable dt = db.ExecuteDataTable("SELECT TOP 1 dzi_id=isnull(dzi_id,0), [dlugosc] = LEN(dzi_nazwisko) FROM dziennik "
+                + "WHERE dzi_osob = 2 AND dzi_nazwisko = (SELECT n = MAX(dzi_nazwisko) FROM dziennik)");
+            Assert.Equal(new[] { "dzi_id", "dlugosc" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(5, dt.Rows[0]["dlugosc"]);
+        }
+
+        [Fact]
+        public void A_computed_money_column_is_decimal_whatever_its_first_value()
+        {
+            foreach (object[] w in new[] { new object[] { "a", 60m }, new object[] { "b", 61.5m }, new object[] { "b", 0m } })
+            {
+                var cmd = new Command("INSERT INTO zut_wypltyut (zut_opis, zut_kwota) VALUES (@o, @k)");
+                cmd.AddParameter("o", SqlDbType.NVarChar, w[0]);
+                cmd.AddParameter("k", SqlDbType.Decimal, w[1]);
+                db.ExecuteNonQuery(cmd);
+            }
+            DataTable dt = db.ExecuteDataTable("SELECT zut_opis, SUM(zut_kwota) AS suma, SUM(CASE WHEN zut_opis = 'b' THEN zut_kwota END) AS b, "
+                + "COUNT(CASE WHEN zut_kwota > 0.5 THEN 1 END) AS ile, ISNULL(MAX(zut_id), 0) AS id FROM zut_wypltyut GROUP BY zut_opis ORDER BY zut_opis");
+            Assert.Equal(new[] { typeof(string), typeof(decimal), typeof(decimal), typeof(int), typeof(int) }, dt.Columns.Cast<DataColumn>().Select(c => c.DataType));
+            Assert.Equal(new object[] { "b", 61.5m, 61.5m, 1, 3 }, dt.Rows[1].ItemArray);
+        }
     }
 }
