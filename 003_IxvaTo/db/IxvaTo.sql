@@ -101,7 +101,7 @@ INSERT INTO FormaPlatnosci VALUES (4, 'Zapłacono kartą');
 CREATE TABLE Asortyment (asort_id INTEGER PRIMARY KEY, nazwa nvarchar(255) COLLATE NOCASE, pkwiu nvarchar(50), netto decimal(18,4),
   jednostka nvarchar(20), asort_aktywny bit, asort_grupa_id int);
 CREATE TABLE AsortymentGrupy (asort_grupy_agid INTEGER PRIMARY KEY, agr_grupy_grupa nvarchar(100) COLLATE NOCASE, agr_grupy_aktywny bit);
-CREATE TABLE IF NOT EXISTS recepcja_rezerwacje_skad (rsk_id INTEGER PRIMARY KEY, rsk_nazwa nvarchar(100) COLLATE NOCASE);
+CREATE TABLE IF NOT EXISTS recepcja_rezerwacje_skad (rsk_id INTEGER PRIMARY KEY, rsk_nazwa nvarchar(100) COLLATE NOCASE, rsk_utworzony datetime);
 CREATE TABLE usr_user (usr_id INTEGER PRIMARY KEY, usr_imie nvarchar(50), usr_nazwisko nvarchar(50), usr_level tinyint);
 INSERT INTO usr_user VALUES (1, 'Administrator', '', 0);
 CREATE TABLE dzm_zmiana (dzm_id INTEGER PRIMARY KEY, dzm_user_id int, dzm_hotel_id tinyint, dzm_dataS datetime, dzm_dataE datetime,

@@ -3,7 +3,9 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using IxvaTo.mod_admin;
+using IxvaTo.mod_rezerwacje;
 using KwSql;
 using Xunit;
 
@@ -169,6 +171,21 @@ namespace IxvaTo.Tests
                 + "COUNT(CASE WHEN zut_kwota > 0.5 THEN 1 END) AS ile, ISNULL(MAX(zut_id), 0) AS id FROM zut_wypltyut GROUP BY zut_opis ORDER BY zut_opis");
             Assert.Equal(new[] { typeof(string), typeof(decimal), typeof(decimal), typeof(int), typeof(int) }, dt.Columns.Cast<DataColumn>().Select(c => c.DataType));
             Assert.Equal(new object[] { "b", 61.5m, 61.5m, 1, 3 }, dt.Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void Booking_sources_form_opens_on_a_new_database_adds_and_renames_a_source()
+        {
+            foreach (string nazwa in new[] { "Booking.com", "Telefon" })
+                using (var f = new RezSkadForm())
+                {
+                    f.Show();
+                    var dt = (DataTable)f.Controls.OfType<DataGridView>().First().DataSource;
+                    if (dt.Rows.Count == 0) dt.Rows.Add(DBNull.Value, nazwa); else dt.Rows[0]["rsk_nazwa"] = nazwa;
+                    ((Button)f.AcceptButton).PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+            Assert.Equal(new object[] { 1, "Telefon" }, CRezSkad.GetTable(true).Rows.Cast<DataRow>().Single().ItemArray);
         }
     }
 }
