@@ -1,6 +1,7 @@
 // Stand-in for SQL Server's stored procedures: a procedure is a row of the database's sys_procedury table (nazwa, parametry,
-// tresc; see 003_IxvaTo/db/IxvaTo.sql). A StoredProcedure command binds its parameters by name; "EXEC name args" binds
-// positional arguments in the declared order and "@p = value" by name; a parameter not given takes its default, else NULL.
+// tresc; see 003_IxvaTo/db/IxvaTo.sql). A StoredProcedure command, or "EXEC name" with no arguments written, binds the
+// command's parameters by name; "EXEC name args" binds positional arguments in the declared order and "@p = value" by
+// name; a parameter not given takes its default, else NULL.
 // The body's statements are translated like any command; the result is the last SELECT's rows.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -37,10 +38,10 @@ namespace System.Data.SqlServerCe
                     tresc = r.IsDBNull(1) ? "" : r.GetString(1);
                 }
             }
-            // Arguments: by name for a StoredProcedure command, else from the EXEC text.
+            // Arguments: by name for a StoredProcedure command and for "EXEC name" with none written, else from the EXEC text.
             var dane = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             var pozycyjne = new List<string>();
-            if (c.CommandType == CommandType.StoredProcedure)
+            if (c.CommandType == CommandType.StoredProcedure || !m.Groups["a"].Success)
                 foreach (SqlCeParameter p in c.Parameters) dane["@" + p.ParameterName.TrimStart('@')] = "@" + p.ParameterName.TrimStart('@');
             else if (m.Groups["a"].Success)
                 foreach (string a in SqlCeTlumacz.Podziel(m.Groups["a"].Value, ','))
