@@ -20,12 +20,11 @@ namespace IxvaTo.mod_start
         }
 
         /// <summary>
-        /// Used by Instance(); the page is given afterwards through Url.
+        /// Used by Instance(): the maker's status page in the program's language, the one Program.MainProcess gives
+        /// the updater.
         /// </summary>
-        public StartForm()
+        public StartForm() : this("http://cloudservice.example/cs/api_status_info/?guid=00" + System.Threading.Thread.CurrentThread.CurrentUICulture.Name)
         {
-            InitializeComponent();
-            cbShowStartScreen.Checked = Settings.Grafik.SzybkiStart;
         }
 
         /// <summary>
