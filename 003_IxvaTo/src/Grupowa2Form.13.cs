@@ -25,7 +25,7 @@ namespace IxvaTo
             suppressEvents = false;
         }
 
-        /// <summary>Nowa rezerwacja grupowa na pobyt od dataOd do dnia wyjazdu dataDo.</summary>
+        /// <summary>Nowa rezerwacja grupowa na noce od dataOd do dataDo włącznie (zaznaczenie grafiku); wyjazd dzień po dataDo.</summary>
         public Grupowa2Form(DateTime dataOd, DateTime dataDo)
         {
             InitializeComponent();
@@ -33,8 +33,8 @@ namespace IxvaTo
             client = new mod_klienci.CKlient(0);
             suppressEvents = true;
             startDatePicker.Value = checkInDate = previousCheckIn = dataOd.Date;
-            endDatePicker.Value = checkOutDate = endDate = dataDo.Date;
-            durationUpDown.Text = (dataDo.Date - dataOd.Date).Days.ToString();
+            endDatePicker.Value = checkOutDate = endDate = dataDo.Date.AddDays(1);
+            durationUpDown.Text = (endDate - dataOd.Date).Days.ToString();
             Przygotuj();
             BuildStatusList();
             suppressEvents = false;
