@@ -43,7 +43,7 @@ namespace IxvaTo.mod_rezerwacje
 		public static Grafik aForm;
 
         int rezID = 0;
-        // Etykiety z tekstami opisów rezerwacji (teksty z zasobów formatki).
+        // Etykiety z tekstami tytułu i opisu rezerwacji; teksty z zasobów formatki pod ich nazwami, jak label11-label15 (konstruktor).
         private Label textKlientRG = new Label(), textZawierajacaRG = new Label(), textDzialchlebowyRG = new Label(), textDzialchlebowy2 = new Label(),
             textAdresRG = new Label(), textUwagiRG = new Label(), labelRY = new Label(), labelOD = new Label(), labelDO = new Label(), labelDNI = new Label(), labelWiadomośćRG = new Label();
 
@@ -1014,6 +1014,18 @@ namespace IxvaTo.mod_rezerwacje
         public Grafik()
         {
             InitializeComponent();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Grafik));
+            resources.ApplyResources(textKlientRG, "textKlientRG");
+            resources.ApplyResources(textZawierajacaRG, "textZawierajacaRG");
+            resources.ApplyResources(textDzialchlebowyRG, "textDzialchlebowyRG");
+            resources.ApplyResources(textDzialchlebowy2, "textDzialchlebowy2");
+            resources.ApplyResources(textAdresRG, "textAdresRG");
+            resources.ApplyResources(textUwagiRG, "textUwagiRG");
+            resources.ApplyResources(labelRY, "labelRY");
+            resources.ApplyResources(labelOD, "labelOD");
+            resources.ApplyResources(labelDO, "labelDO");
+            resources.ApplyResources(labelDNI, "labelDNI");
+            resources.ApplyResources(labelWiadomośćRG, "labelWiadomośćRG");
             lokalizacjeBindingSource = new BindingSource(components);
             rezerwacjeCache = new List<global::EvneRel.Rezerwacja>();
         }
