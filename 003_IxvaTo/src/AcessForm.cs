@@ -6,7 +6,7 @@ namespace IxvaTo
 {
 	/// <summary>
 	/// Okno jednego uprawnienia z listy v_ProfileList (AdminAcessForm): profil, typ komputera, moduł,
-	/// obiekt i nazwa. OK wpisuje je do wiersza listy; Anuluj wycofuje wiersz (nowy znika z listy).
+	/// obiekt i nazwa. OK wpisuje je do wiersza listy i do bazy; Anuluj wycofuje wiersz (nowy znika z listy).
 	/// </summary>
 	public class AcessForm : Form
 	{
@@ -69,8 +69,35 @@ namespace IxvaTo
 			drv["UPM_Modul"] = t_Modul.Text;
 			drv["UPM_Obiekt"] = t_Obiekt.Text;
 			drv["UPM_Name"] = t_Nazwa.Text;
+			Zapisz();
 			drv.EndEdit();
 			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Zapis do bazy: moduł i obiekt w Uprawnienia_Moduly, przypisanie do profilu w Profiles_Uprawnienia.
+		/// Nowy wiersz (KPP_ID 0) dostaje oba rekordy i ich numery.
+		/// </summary>
+		private void Zapisz()
+		{
+			bool nowy = drv["KPP_ID"] == DBNull.Value || Convert.ToInt32(drv["KPP_ID"]) == 0;
+			KwSql.Command modul = new KwSql.Command(nowy
+				? "INSERT INTO Uprawnienia_Moduly (UPM_Module, UPM_Modul, UPM_Obiekt, UPM_Name) VALUES (@module, @modul, @obiekt, @nazwa); SELECT @@IDENTITY"
+				: "UPDATE Uprawnienia_Moduly SET UPM_Module = @module, UPM_Modul = @modul, UPM_Obiekt = @obiekt, UPM_Name = @nazwa WHERE UPM_ID = @upm; SELECT @upm");
+			modul.AddParameter("@module", SqlDbType.NVarChar, drv["UPM_Module"]);
+			modul.AddParameter("@modul", SqlDbType.NVarChar, drv["UPM_Modul"]);
+			modul.AddParameter("@obiekt", SqlDbType.NVarChar, drv["UPM_Obiekt"]);
+			modul.AddParameter("@nazwa", SqlDbType.NVarChar, drv["UPM_Name"]);
+			modul.AddParameter("@upm", SqlDbType.Int, drv["UPM_ID"]);
+			drv["UPM_ID"] = Convert.ToInt32(DataBase.Galica.ExecuteScalar(modul));
+			KwSql.Command profil = new KwSql.Command(nowy
+				? "INSERT INTO Profiles_Uprawnienia (KP_ID, UPM_ID) VALUES (@kp, @upm); SELECT @@IDENTITY"
+				: "UPDATE Profiles_Uprawnienia SET KP_ID = @kp WHERE KPP_ID = @kpp; SELECT @kpp");
+			profil.AddParameter("@kp", SqlDbType.Int, drv["KP_ID"]);
+			profil.AddParameter("@upm", SqlDbType.Int, drv["UPM_ID"]);
+			profil.AddParameter("@kpp", SqlDbType.Int, drv["KPP_ID"]);
+			drv["KPP_ID"] = Convert.ToInt32(DataBase.Galica.ExecuteScalar(profil));
+			drv["Profiles_ID"] = drv["KP_ID"];
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace IxvaTo
 {
     /// <summary>
     /// Password-based AES for short texts kept in files and settings: the key and IV come from
-    /// the password (PBKDF2), the result is Base64. Decrypting with a wrong password throws.
+    /// the password (PBKDF2), the result is Base64. Decrypting Base64 with a wrong password throws.
     /// </summary>
     public static class EncDec
     {
@@ -16,8 +16,11 @@ namespace IxvaTo
             return Aes(tekst, haslo, "EncDec", true);
         }
 
+        /// <summary>A text that is not Base64 was stored in plain (the locks' default SystemID "1" in Settings) and comes back as it is.</summary>
         public static string Decrypt(string tekst, string haslo)
         {
+            try { Convert.FromBase64String(tekst ?? ""); }
+            catch (FormatException) { return tekst; }
             return Aes(tekst, haslo, "EncDec", false);
         }
 
