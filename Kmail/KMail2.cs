@@ -31,7 +31,7 @@ namespace KMail2
         private void Wyslij(string to, string from, string fromName, string cc, string subject, string body, bool isHtml,
             AttachmentCollection attachments, string host, string login, string pass, int port, bool ssl)
         {
-            MailMessage m = Poczta.Wiadomosc(to, from, fromName, subject, body, isHtml);
+            MailMessage m = Poczta.Wiadomosc(to, from, fromName, subject, body, isHtml, login);
             if (!string.IsNullOrEmpty(cc))
                 m.CC.Add(cc);
             if (attachments != null)

@@ -40,7 +40,7 @@ namespace Kmail.SMTP
             Err = null;
             try
             {
-                using (MailMessage m = Poczta.Wiadomosc(to, from, null, subject, body, format == MailFormat.Html))
+                using (MailMessage m = Poczta.Wiadomosc(to, from, null, subject, body, format == MailFormat.Html, user))
                 using (SmtpClient c = Poczta.Klient(host, user, password, port, false))
                 {
                     foreach (SmtpAttachment a in Attachments)

@@ -7,10 +7,12 @@ namespace Kmail
 {
     internal static class Poczta
     {
-        internal static MailMessage Wiadomosc(string to, string from, string fromName, string subject, string body, bool html)
+        /// <summary>Nadawca bez adresu (raport błędu: "raport", "_") jest nazwą; adresem jest wtedy login SMTP.</summary>
+        internal static MailMessage Wiadomosc(string to, string from, string fromName, string subject, string body, bool html, string login)
         {
             MailMessage m = new MailMessage();
-            m.From = new MailAddress(from, fromName ?? "", Encoding.UTF8);
+            bool nazwa = from.IndexOf('@') < 0;
+            m.From = new MailAddress(nazwa ? login : from, fromName ?? (nazwa ? from : ""), Encoding.UTF8);
             m.To.Add(to);
             m.Subject = subject;
             m.Body = body;

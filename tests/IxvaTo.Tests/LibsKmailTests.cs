@@ -65,6 +65,26 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public async Task Mailer_ErrorReportFromRaport_IsSentFromTheLogin()
+        {
+            // Helper.PrzeslijBlad's arguments, the report's host pointed at a local SMTP listener.
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            try
+            {
+                Task<string> serwer = Serwer(l);
+                Kmail.SMTP.Mailer m = new Kmail.SMTP.Mailer();
+                bool ok = m.SendMail("office@vendor.example", "raport", "IxvaToBled: test", "blad programu", Kmail.SMTP.Mailer.MailFormat.Html,
+                    "127.0.0.1", "office@vendor.example", "SMTP_PASSWORD_PLACEHOLDER", ((IPEndPoint)l.LocalEndpoint).Port);
+                Assert.True(ok, m.Err?.ToString());
+                string dane = await serwer;
+                Assert.Contains("From: \"raport\" <office@vendor.example>", dane);
+                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("blad programu")), dane);
+            }
+            finally { l.Stop(); }
+        }
+
+        [Fact]
         public void Mailer_NoServer_ReturnsFalseWithErr()
         {
             Kmail.SMTP.Mailer m = new Kmail.SMTP.Mailer();
