@@ -358,6 +358,13 @@ namespace IxvaTo
 		public ConfigForm()
 		{
 			InitializeComponent();
+			// Each stands under its partner: label7 (the text the online-backup box must hold, OnSaveClick) under
+			// printerTextBox2, checkDofinansowanie under the other basic options of SaveBasicOptions.
+			label7.Location = new System.Drawing.Point(printerTextBox2.Left, printerTextBox2.Bottom + 3);
+			checkDofinansowanie.Location = new System.Drawing.Point(deviceCheckBox2.Left, deviceCheckBox2.Bottom + 3);
+			checkDofinansowanie.AutoSize = label7.AutoSize = true;
+			actionsGroupBox.Controls.Add(label7);
+			backupGroupBox.Controls.Add(checkDofinansowanie);
 		}
 
 		/// <summary>

@@ -45,11 +45,14 @@ namespace IxvaTo.mod_main
 
 
         /// <summary>
-        /// An empty message; the user fills in everything.
+        /// The toolbar's message to the maker (MDIParent): sent in Kmail2 mode to lblBugEmail's address,
+        /// through the SMTP server that ConfigForm saves in Settings.SMTPEmail, from its sender address.
         /// </summary>
         public SendEMailForm()
-            : this("", "", "", "")
+            : this("", "", "", "", true, Settings.SMTPEmail.SMTPServer, Settings.SMTPEmail.SMTPServer, Settings.SMTPEmail.SMTPLogin,
+                  Settings.SMTPEmail.SMTPPaswd, Settings.SMTPEmail.SMTPPort.ToString(), Settings.SMTPEmail.SMTPssl)
         {
+            txtFrom.Text = Settings.SMTPEmail.SMTPfromEmail;
         }
 
         public SendEMailForm(string toEmail, string subject, string body, string attachments)
