@@ -80,7 +80,7 @@ namespace IxvaTo
 		/// </summary>
 		private void Zapisz()
 		{
-			bool nowy = drv["KPP_ID"] == DBNull.Value || Convert.ToInt32(drv["KPP_ID"]) == 0;
+			bool nowy = Convert.ToInt32(drv["KPP_ID"]) == 0;
 			KwSql.Command modul = new KwSql.Command(nowy
 				? "INSERT INTO Uprawnienia_Moduly (UPM_Module, UPM_Modul, UPM_Obiekt, UPM_Name) VALUES (@module, @modul, @obiekt, @nazwa); SELECT @@IDENTITY"
 				: "UPDATE Uprawnienia_Moduly SET UPM_Module = @module, UPM_Modul = @modul, UPM_Obiekt = @obiekt, UPM_Name = @nazwa WHERE UPM_ID = @upm; SELECT @upm");
