@@ -80,17 +80,15 @@ CREATE TABLE Dokumenty (dok_id INTEGER PRIMARY KEY, dok_typ smallint, dok_nr int
   dok_datautw datetime, dok_user_id int, dok_klient_id int, dok_platnosc1 int, dok_platnosc2 int, dok_waluta nvarchar(10),
   dok_walutakurs decimal(18,4), dok_wnetto decimal(18,2), dok_wbrutto1 decimal(18,2), dok_wbrutto2 decimal(18,2), dok_rez_id int,
   dok_rezgrup_id int, dok_pole_rez_id int, dok_uwagi nvarchar(1000), dok_status bit, dok_fiskalny bit, dok_wydruk bit, dok_rsk_id int,
-  dok_hotel_id tinyint, dok_usunal_id int);
-CREATE TABLE DokumentyPozycje (dp_id INTEGER PRIMARY KEY, dp_dok_id int, dp_asort_id int, dp_lp int, dp_nazwa nvarchar(255) COLLATE NOCASE,
-  dp_pkwiu nvarchar(50), dp_ilosc decimal(18,3), dp_jm nvarchar(20), dp_cenanetto decimal(18,4), dp_cenabrutto decimal(18,4),
-  dp_rabat decimal(18,2), dp_vat decimal(5,2), dp_wnetto decimal(18,2), dp_wbrutto decimal(18,2), dp_typ tinyint, dp_uwagi nvarchar(255));
+  dok_hotel_id tinyint, dok_usunal_id int, dok_numer nvarchar(50) AS (dok_nrpelny), dok_data datetime AS (dok_datawyst),
+  dok_zaplacono bit AS (dok_status));
 CREATE TABLE DOKKAS (dks_id INTEGER PRIMARY KEY, dks_typ smallint, dks_nr int, dks_nrpelny nvarchar(50) COLLATE NOCASE, dks_dodok_id int,
   dks_dataplat datetime, dks_user_id int, dks_klient_id int, dks_platnosc1_id int, dks_waluta nvarchar(10), dks_walutakurs decimal(18,4),
   dks_kwota decimal(18,2), dks_saldo decimal(18,2), dks_rez_id int, dks_rezgrup_id int, dks_pole_rez_id int, dks_tytul nvarchar(255),
   dks_hotel_id tinyint);
 CREATE TABLE kw_doknoty (dno_id INTEGER PRIMARY KEY, dno_dok_id int, dno_klient_id int, dno_user_id int, dno_data datetime, dno_nr int,
   dno_nrroz nvarchar(3), dno_nrmie bit, dno_nrpelny nvarchar(30) COLLATE NOCASE, dno_koryg nvarchar(255), dno_prawi nvarchar(255) COLLATE NOCASE,
-  dno_active bit, dno_hotelid tinyint);
+  dno_active bit, dno_hotelid tinyint, dno_numer nvarchar(30) AS (dno_nrpelny));
 CREATE TABLE kw_klienci (klient_id INTEGER PRIMARY KEY, nazwisko nvarchar(255) COLLATE NOCASE, adres nvarchar(255), nip nvarchar(20),
   country nvarchar(50) COLLATE NOCASE);
 CREATE TABLE FormaPlatnosci (Symbol INTEGER PRIMARY KEY, Opis nvarchar(100) COLLATE NOCASE);
@@ -99,7 +97,8 @@ INSERT INTO FormaPlatnosci VALUES (2, 'Karta płatnicza');
 INSERT INTO FormaPlatnosci VALUES (3, 'Przelew');
 INSERT INTO FormaPlatnosci VALUES (4, 'Zapłacono kartą');
 CREATE TABLE Asortyment (asort_id INTEGER PRIMARY KEY, nazwa nvarchar(255) COLLATE NOCASE, pkwiu nvarchar(50), netto decimal(18,4),
-  jednostka nvarchar(20), asort_aktywny bit, asort_grupa_id int);
+  jednostka nvarchar(20), asort_aktywny bit DEFAULT 1, asort_grupa_id int, typ int, cena decimal(18,2), celnoBrutto decimal(18,2),
+  celnoNetto decimal(18,2), celnaWlaczona bit, stawkaVixAT nvarchar(20), typObliczen int, id int AS (asort_id));
 CREATE TABLE AsortymentGrupy (asort_grupy_agid INTEGER PRIMARY KEY, agr_grupy_grupa nvarchar(100) COLLATE NOCASE, agr_grupy_aktywny bit);
 CREATE TABLE IF NOT EXISTS recepcja_rezerwacje_skad (rsk_id INTEGER PRIMARY KEY, rsk_nazwa nvarchar(100) COLLATE NOCASE);
 CREATE TABLE usr_user (usr_id INTEGER PRIMARY KEY, usr_imie nvarchar(50), usr_nazwisko nvarchar(50), usr_level tinyint);
@@ -201,6 +200,111 @@ CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 -- ==== Tables and views the plain SQL of each job names (issue 14), one section per area ====
 
 -- Finance: documents and their lines, invoices, cash, notes, payment forms, assortment, the GSM and Optima exports, statistics.
+-- Document lines: DocumentPosition writes KWMGD_pozycja (a new line, sent with poz_id 0, takes its row's own id, as
+-- rsv_rezerwacja does); CDokument and the document form read the same lines under their dp_* and as_id names, the reports
+-- under dp_*. KWMGD is the document header that DocumentPosition.GetTable joins: the documents themselves.
+CREATE TABLE KWMGD_pozycja (poz_id int, dok_id int, poz_do_poz_id int, magazyn int, dok_poz_nr int, nazwa nvarchar(255) COLLATE NOCASE,
+  nazwa_2 nvarchar(255), ilosc decimal(18,3), jm nvarchar(20), kurs decimal(18,4), kurs_ile decimal(18,4), podatek decimal(5,2),
+  podatek_kwota decimal(18,2), podatek_rodzaj tinyint, czy_kurs_schowany decimal(1,0), netto decimal(18,2), vat_kwota decimal(18,2),
+  razem_brutto decimal(18,2), wartosc decimal(18,2), dp_cenanetto decimal(18,4), dp_cenabrutto decimal(18,4), dp_rabat decimal(18,2),
+  dp_typ tinyint, dp_id int AS (poz_id), dp_dok_id int AS (dok_id), dp_asort_id int AS (dok_poz_nr), as_id int AS (dok_poz_nr),
+  dp_nazwa nvarchar(255) AS (nazwa), dp_uwagi nvarchar(255) AS (nazwa), dp_ilosc decimal(18,3) AS (ilosc), dp_jm nvarchar(20) AS (jm),
+  dp_vat decimal(5,2) AS (podatek), dp_wnetto decimal(18,2) AS (netto), dp_wbrutto decimal(18,2) AS (razem_brutto));
+CREATE TRIGGER KWMGD_pozycja_id AFTER INSERT ON KWMGD_pozycja WHEN IFNULL(NEW.poz_id, 0) = 0
+BEGIN UPDATE KWMGD_pozycja SET poz_id = NEW.rowid WHERE rowid = NEW.rowid; END;
+CREATE VIEW KWMGD AS SELECT dok_id, dok_typ, dok_nr AS dok_lp, dok_dodok_id AS dok_do_dok_id, dok_datawyst AS wystawiony FROM Dokumenty;
+-- Corrections' lines (CDokPozKorea).
+CREATE TABLE KAJ_DOKUMENT_KOREKTA_POZ (dpk_id INTEGER PRIMARY KEY, dpk_dok_id int, dpk_poz_id int, dpk_ksw_id int, dpk_prc_id int,
+  dpk_nazwa nvarchar(255), dpk_symbol nvarchar(50), dpk_jm nvarchar(20), dpk_wymiar decimal(18,3), dpk_cena_netto decimal(18,4),
+  dpk_vat_proc decimal(5,2), dpk_rodzaj_poz tinyint, dpk_sygn_hotel nvarchar(50), dpk_sygn_towar nvarchar(50));
+-- Payment forms: CFormyPlatnosci reads the settings' FormaPlatnosci under its own names; the document form's two payment
+-- lists (rodzajdokumentu: ID for the first payment, Rodzaj for the second) are the same forms.
+CREATE VIEW FormyPlatnosci AS SELECT Symbol AS FormyPlatnosciID, Opis AS Nazwa FROM FormaPlatnosci;
+CREATE VIEW rodzajdokumentu AS SELECT Symbol AS ID, Opis AS Typ, Symbol AS Rodzaj, 1 AS MenuVisible FROM FormaPlatnosci;
+-- A reservation's invoices (DokumentForm, B_FakturaGrup).
+CREATE TABLE RezFaktura (RezID int, FakturaID int);
+-- The seller's data printed on receipts (PodgladForm): row 0 the firm, row 1 (if any) the footer.
+CREATE TABLE xxx_ustawienia (xx_id INTEGER PRIMARY KEY, xx_RachunekTytul nvarchar(255), xx_RachunekFirma nvarchar(255),
+  xx_RachunekAdres nvarchar(255), xx_RachunekMiejsc nvarchar(100), xx_RachunekNip nvarchar(20), xx_RachunekNumerVAT nvarchar(50),
+  xx_RachunekTelefon nvarchar(50), xx_RachunekKonto nvarchar(50), xx_RachunekBank nvarchar(100));
+-- Assortment assigned to a group's guests (RezerwAsortForm).
+CREATE TABLE Asortyment_Grupy (ID INTEGER PRIMARY KEY, grupaID int, osoba_id int, AsortymentID int, nazwa nvarchar(255), ilosc decimal(18,3),
+  cena decimal(18,2), jednostkaMiary nvarchar(20), vat tinyint, rodzajID tinyint, dni int, odwolane bit);
+-- The document browser's other lists (MDIFaktury.3-5) over the documents, their buyers and the VAT rates.
+CREATE VIEW DokumentInfo AS SELECT d.dok_nrpelny AS NumerDokumentu, d.dok_typ AS Typ, d.dok_wbrutto1 + d.dok_wbrutto2 AS Suma,
+  d.dok_datawyst AS DataDokumentu, CASE WHEN d.dok_typ >= 100 THEN 1 ELSE 0 END AS Umorzony, d.dok_nr AS naczastke,
+  d.dok_platnosc1 AS IdPlatnosc, k.nazwisko AS Nazwa, k.nazwisko AS NazwaObiektu FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id;
+CREATE VIEW FBELEMENTY AS SELECT d.dok_id AS id, d.dok_datawyst AS D01, d.dok_datawyst AS D02, d.dok_nr AS D03, k.nazwisko AS D04,
+  d.dok_wbrutto1 + d.dok_wbrutto2 AS D05, d.dok_uwagi AS OPIS, k.nip AS D07, d.dok_wbrutto2 AS przeplata, d.dok_nrpelny AS wasnumer,
+  d.dok_wydruk AS kopia, '' AS pliki, d.dok_klient_id AS kontr, k.nazwisko, '' AS miasto, k.nazwisko AS nazwa, k.adres, '' AS kod,
+  d.dok_fiskalny AS downloaded, CASE WHEN d.dok_typ >= 20 AND d.dok_typ < 40 THEN 1 ELSE 0 END AS Zaliczka
+  FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id WHERE d.dok_typ < 100;
+CREATE VIEW Faktura AS SELECT d.dok_id AS id, d.dok_nrpelny AS Nr_faktury, d.dok_nr AS Numer_indeksu, d.dok_datawyst AS Wystawiono_dnia,
+  k.nazwisko AS Dla_Pana, k.nazwisko AS Dla_Firmy, d.dok_datasprz AS Data_s FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id
+  WHERE d.dok_typ IN (2, 22, 62, 82);
+CREATE TABLE RegistrationDetails (id INTEGER PRIMARY KEY, IDKwitu int, TypDokumentu int, Number nvarchar(50), Data datetime, CreateTimeStamp datetime);
+CREATE VIEW Procent_VAT AS SELECT vat_id AS ID, vat_wartosc AS Stawka FROM KOS_VAT;
+-- Invoice headers (current and deleted) by client, for the client dictionary (MDIKlienci).
+CREATE TABLE SlownikKlient (KlientID INTEGER PRIMARY KEY, OsobaFizyczna bit, Nazwa nvarchar(255) COLLATE NOCASE, ImieNazwisko nvarchar(255),
+  ImieNazwiskoPelne nvarchar(255), Adres nvarchar(255), Pesel nvarchar(11), KlientTelefon nvarchar(50), ImieOjca nvarchar(50),
+  KodNadania nvarchar(50), gmlCompanyID int, SerKarty nvarchar(50), RozliczacVAT bit, gminaID int, gminaPowiat nvarchar(100),
+  gminaWojewodztwo nvarchar(100), IdenyfikatorImport int, ImportujDoMaila bit);
+CREATE VIEW SlownikKlient_WieleKlientow AS SELECT * FROM SlownikKlient;
+CREATE VIEW FakturaNag AS SELECT dok_id AS FakturaID, dok_klient_id AS KlientID FROM Dokumenty WHERE dok_typ < 100;
+CREATE VIEW FakturaNag_Archiwum AS SELECT dok_id AS FakturaID, dok_klient_id AS KlientID FROM Dokumenty WHERE dok_typ >= 100;
+-- Reservation deletion (CDokument.UsunRezerwacje): groups, extra reservations and their details.
+CREATE TABLE grup (rezgrup_id int);
+CREATE TABLE grupSzczegoly (szcz_rez_grup_id int);
+CREATE TABLE Pokojedostepne (pd_grup_id int);
+CREATE TABLE Zakwaterowania (z_grup_id int);
+CREATE TABLE doRez (rezerwacja_id int);
+CREATE TABLE doRezSzczegoly (szcz_rez_do_rez_id int);
+CREATE TABLE rapWycZRezerwacjiSzczegoly (szcz_rez_rapwyczrezerwacji_id int);
+CREATE TABLE RezerwacjeAtrybuty (ra_rez_id int);
+-- The Optima exports: the point-of-sale invoices, goods and stock (OptimaManager); stays, departments and VAT codes and
+-- the accommodation lines of the documents (OptimaManagerMini).
+CREATE TABLE TAB_FAKTURA (ID_FAKTURA INTEGER PRIMARY KEY, SYMBOL nvarchar(50), TYP nvarchar(20), RODZAJ nvarchar(20), REJESTR nvarchar(20),
+  DATA_MAGAZYNOWA datetime, DATA_VAT datetime, TERMIN datetime, ZAPLACONO datetime, ID_PLATNIK int, WALUTA nvarchar(10), KASA int,
+  DEFINICJA_PRZELICZNIKA nvarchar(50), ZATWIERDZONY bit, RABAT decimal(18,2));
+CREATE TABLE TAB_FAKTURA_ELEMENT (ID_ELEMENT_FAK INTEGER PRIMARY KEY, KOD nvarchar(50), NAZWA nvarchar(255));
+CREATE TABLE TAB_FAKTURA_ELEMENT_DAJ_RAB (IDENT INTEGER PRIMARY KEY, ID_FAKTURA int, ID_ELEMENT_FAK int, NAZWA nvarchar(255),
+  PROCENT_RABATU decimal(5,2), ILOSC decimal(18,3), WARTOSC_NETTO decimal(18,2), WARTOSC_VAT decimal(18,2), PLATNOSC decimal(18,2));
+CREATE TABLE TAB_MAGAZYN (ID_MAGAZYN INTEGER PRIMARY KEY, KOD nvarchar(50), NAZWA nvarchar(255), OPIS nvarchar(255), PROC_VAT decimal(5,2),
+  CENA decimal(18,2), JEDNOSTKA nvarchar(20), CENA_WALUTA decimal(18,2), BLOKADA_SPRZEDAZY bit, MARZA_MOZ bit, GRUPOWANIE bit,
+  ID_GRUPA int, ID_GRUPA1 int);
+CREATE TABLE TAB_GRUPY_MAGAZYN (ID_GRUPA INTEGER PRIMARY KEY, SYMBOL nvarchar(50));
+CREATE TABLE TAB_GRUPY_MAGAZYN1 (ID_GRUPA INTEGER PRIMARY KEY, SYMBOL nvarchar(50));
+CREATE TABLE TAB_MAGAZYN_ELEMENT (ID_ELEMENT_MAG INTEGER PRIMARY KEY, ID_FAKTURA int, ID_ELEMENT_FAK int, ID_MAGAZYN int, ILOSC decimal(18,3),
+  WART_NETTO_POZ decimal(18,2), WART_BRUTTO_POZ decimal(18,2), WART_KUPNA_POZ decimal(18,2), DATA_PRZYJECIA datetime, DATA_WAZNOSCI datetime);
+CREATE TABLE TAB_MAGAZYN_ELEMENT_DOK_ROZ (ID_ELEMENT_MAG int, ID_ELEMENT_FAK int, ID_ROZCHOD int);
+CREATE TABLE TAB_DOK_ROZCHOD (ID_ROZCHOD INTEGER PRIMARY KEY);
+CREATE TABLE zakwaterowanie (KzId INTEGER PRIMARY KEY, KzDzialId int, KzDataOd datetime, KzDataDo datetime, KzNoc2 int, KzStatus tinyint);
+CREATE VIEW DzialView AS SELECT IdGrupa AS DeDzial, nazwa AS DeNazwa FROM pok_grupy;
+CREATE VIEW ste_Vat AS SELECT vat_nazwa AS VaCode, vat_wartosc AS VaRate, 1 AS VaType FROM KOS_VAT;
+CREATE VIEW KwaterowanieView AS SELECT d.dok_rez_id AS rezerwacja, d.dok_rez_id AS ovrNrRezerwacji, d.dok_datasprz AS dataMoja,
+  2 AS ovrGRupaRodzaj, d.dok_rezgrup_id AS ovrGRupaPozycja, d.dok_rezgrup_id AS ovrGRupaPodGrPozycja, p.razem_brutto AS ovrRodzajCenaBrutto,
+  p.razem_brutto AS ovrGrupaCenaBrutto, p.razem_brutto AS ovrDokCenaBrutto, p.netto AS ovrRodzajCenaNetto, p.vat_kwota AS ovrRodzajCenaVat,
+  p.podatek AS ovrRodzajVat, p.podatek AS procent, p.jm AS ovrRodzajKod FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dok_id
+  WHERE d.dok_rez_id IS NOT NULL AND d.dok_typ < 100;
+-- Statistics (MDIStatystyki): actual reservations and their details, rooms with their settlement, residents' stays and
+-- companies, and the daily sales journal.
+CREATE TABLE Rezerwacja_Rzeczywista (IDRezerwacji INTEGER PRIMARY KEY, IDObiektu tinyint, Data datetime, DataS datetime, IloscOsob tinyint,
+  Dorosle tinyint, Dzieci tinyint, KategoriaGrupySymbol nvarchar(20), CzyZablokowany bit);
+CREATE TABLE Rezerwacja_Szczegoly (ID INTEGER PRIMARY KEY, IDRezerwacji int, IDObiektu tinyint, Aktywny bit, DataOd datetime, DataDo datetime,
+  IloscDoroslych tinyint, IloscDzieci tinyint);
+CREATE TABLE KL_POKOJE (id INTEGER PRIMARY KEY, HotelId tinyint, status int, ROZR_MIEJSC decimal(18,2), UPAWNIENIA bit, D1 datetime, D2 datetime,
+  kolor int, KOLORS int, ileoso int);
+CREATE TABLE rezerwacje_pokoje (ID_RPOK INTEGER PRIMARY KEY, pokojid int, HotelID tinyint, status int, data1 datetime, data2 datetime,
+  CENA decimal(18,2), CENAZ decimal(18,2), CENAX decimal(18,2), PLAC decimal(18,2), ODPISY decimal(18,2));
+CREATE TABLE rezerwacje_eksport1 (ID_RPOK int, rozliczenie int);
+CREATE TABLE firma (firma_id INTEGER PRIMARY KEY, nazwa nvarchar(255));
+CREATE TABLE mieszkanie (mieszkaniec_ID INTEGER PRIMARY KEY, id_klienta int, hotel_ID tinyint, firma_id int, data_od datetime, status int,
+  klasa int, liczba_dob int, liczba_gosci_klas int, ilosc_osob int, zrodlo_rezerwacji nvarchar(100), kraj_zameldowania nvarchar(10),
+  cn_czynsz decimal(18,2), cn_gosci_klasa decimal(18,2), cn_koszt_uslug decimal(18,2));
+CREATE VIEW mieszkaniecvw AS SELECT * FROM mieszkanie;
+CREATE TABLE dziennik_sprzedazy (id INTEGER PRIMARY KEY, data datetime, hotel_id tinyint, kolumna int, rozliczony bit, ilosc int, ilosc_rez int,
+  cenabrutto decimal(18,2));
+CREATE VIEW dzienniksprzedazyvw AS SELECT * FROM dziennik_sprzedazy;
 
 -- (end of finance)
 
@@ -223,6 +327,30 @@ CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, parametry nvarchar(1000), tresc ntext);
 
 -- Cash documents (CDokKasowe) and invoices (DokumentForm).
+-- The highest number of a type in the month or year (window [@_wyszuk_od, @_wyszuk_do)) of one hotel.
+INSERT INTO sys_procedury VALUES ('@OnDokKasaNowyNrLicz', '@_typ,@_wyszuk_od,@_wyszuk_do,@_hotel_id', 'SELECT TOP 1 dks_nr FROM DOKKAS WHERE dks_typ = @_typ AND dks_dataplat >= @_wyszuk_od AND dks_dataplat < @_wyszuk_do AND dks_hotel_id = @_hotel_id ORDER BY dks_nr DESC');
+-- The register of a type pair (cash KP/KW, bank BP/BW): the newest document's balance (a new document builds on it)
+-- and its id (only the newest document may change, since later balances build on it).
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_saldo FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz2', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_id FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz5', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_id FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+-- A new document: one paid today is stamped with the time of saving, any other with its own date.
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz3', '@_dks_id,@_dks_typ,@_dks_nr,@_dks_nrpelny,@_dks_dodok_id,@_dks_dataplat,@_dks_user_id,@_dks_klient_id,@_dks_platnosc1_id,@_dks_waluta,@_dks_walutakurs,@_dks_kwota,@_dks_saldo,@_dks_rez_id,@_dks_rezgrup_id,@_dks_pole_rez_id,@_dks_tytul,@_hotel_id', 'INSERT INTO DOKKAS (dks_typ, dks_nr, dks_nrpelny, dks_dodok_id, dks_dataplat, dks_user_id, dks_klient_id, dks_platnosc1_id, dks_waluta, dks_walutakurs, dks_kwota, dks_saldo, dks_rez_id, dks_rezgrup_id, dks_pole_rez_id, dks_tytul, dks_hotel_id) VALUES (@_dks_typ, @_dks_nr, @_dks_nrpelny, @_dks_dodok_id, GETDATE(), @_dks_user_id, @_dks_klient_id, @_dks_platnosc1_id, @_dks_waluta, @_dks_walutakurs, @_dks_kwota, @_dks_saldo, @_dks_rez_id, @_dks_rezgrup_id, @_dks_pole_rez_id, @_dks_tytul, @_hotel_id)');
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz4', '@_dks_id,@_dks_typ,@_dks_nr,@_dks_nrpelny,@_dks_dodok_id,@_dks_dataplat,@_dks_user_id,@_dks_klient_id,@_dks_platnosc1_id,@_dks_waluta,@_dks_walutakurs,@_dks_kwota,@_dks_saldo,@_dks_rez_id,@_dks_rezgrup_id,@_dks_pole_rez_id,@_dks_tytul,@_hotel_id', 'INSERT INTO DOKKAS (dks_typ, dks_nr, dks_nrpelny, dks_dodok_id, dks_dataplat, dks_user_id, dks_klient_id, dks_platnosc1_id, dks_waluta, dks_walutakurs, dks_kwota, dks_saldo, dks_rez_id, dks_rezgrup_id, dks_pole_rez_id, dks_tytul, dks_hotel_id) VALUES (@_dks_typ, @_dks_nr, @_dks_nrpelny, @_dks_dodok_id, @_dks_dataplat, @_dks_user_id, @_dks_klient_id, @_dks_platnosc1_id, @_dks_waluta, @_dks_walutakurs, @_dks_kwota, @_dks_saldo, @_dks_rez_id, @_dks_rezgrup_id, @_dks_pole_rez_id, @_dks_tytul, @_hotel_id)');
+INSERT INTO sys_procedury VALUES ('@OnDokKasaZapisz6', '@_dks_id,@_dks_typ,@_dks_nr,@_dks_nrpelny,@_dks_dodok_id,@_dks_dataplat,@_dks_user_id,@_dks_klient_id,@_dks_platnosc1_id,@_dks_waluta,@_dks_walutakurs,@_dks_kwota,@_dks_saldo,@_dks_rez_id,@_dks_rezgrup_id,@_dks_pole_rez_id,@_dks_tytul,@_hotel_id', 'UPDATE DOKKAS SET dks_typ = @_dks_typ, dks_nr = @_dks_nr, dks_nrpelny = @_dks_nrpelny, dks_dodok_id = @_dks_dodok_id, dks_dataplat = @_dks_dataplat, dks_user_id = @_dks_user_id, dks_klient_id = @_dks_klient_id, dks_platnosc1_id = @_dks_platnosc1_id, dks_waluta = @_dks_waluta, dks_walutakurs = @_dks_walutakurs, dks_kwota = @_dks_kwota, dks_saldo = @_dks_saldo, dks_rez_id = @_dks_rez_id, dks_rezgrup_id = @_dks_rezgrup_id, dks_pole_rez_id = @_dks_pole_rez_id, dks_tytul = @_dks_tytul WHERE dks_id = @_dks_id');
+-- A year of a type pair (@_typ2 = @_typ + 1), with the id, number and date under the names the document browser reads.
+INSERT INTO sys_procedury VALUES ('@OnKwdokGetTableKas1', '@_typ,@_typ2,@_data_od,@_data_do,@_hotel_id', 'SELECT *, dks_id AS dok_id, dks_nrpelny AS dok_numer, dks_dataplat AS dok_data FROM DOKKAS WHERE dks_typ IN (@_typ, @_typ2) AND dks_dataplat >= @_data_od AND dks_dataplat < @_data_do AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id');
+INSERT INTO sys_procedury VALUES ('@OnKwdokGetTableKas2', '@_typ,@_typ2,@_data_od,@_data_do,@_hotel_id', 'SELECT *, dks_id AS dok_id, dks_nrpelny AS dok_numer, dks_dataplat AS dok_data FROM DOKKAS WHERE dks_typ IN (@_typ, @_typ2) AND dks_dataplat >= @_data_od AND dks_dataplat < @_data_do AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id');
+-- The cash report: a period of a type pair, of one user or (0) of all.
+INSERT INTO sys_procedury VALUES ('@OnKwdokKasaRap2', '@_data_od,@_data_do,@_user_id = 0,@_dks_typ,@_hotel_id', 'SELECT * FROM DOKKAS WHERE dks_dataplat >= @_data_od AND dks_dataplat < @_data_do AND (ISNULL(@_user_id, 0) = 0 OR dks_user_id = @_user_id) AND dks_typ IN (@_dks_typ, @_dks_typ + 1) AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id');
+INSERT INTO sys_procedury VALUES ('@OnKwdokGetAktualneSaldoKas1', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_saldo FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+INSERT INTO sys_procedury VALUES ('@OnKwdokGetAktualneSaldoKas2', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_saldo FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+INSERT INTO sys_procedury VALUES ('@OnKwdokKasaGetStanKasy1', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_id, dks_saldo FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+INSERT INTO sys_procedury VALUES ('@OnKwdokKasaGetStanKasy2', '@_saldo_od_typ_1,@_saldo_od_typ_2,@_hotel_id', 'SELECT TOP 1 dks_id, dks_saldo FROM DOKKAS WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC');
+-- A group's invoice is linked to each reservation of the group, as a single reservation's is (RezFaktura).
+INSERT INTO sys_procedury VALUES ('B_FakturaGrup', '@GrupaID,@FakturaID', 'INSERT INTO RezFaktura (RezID, FakturaID) SELECT RezerwacjaID, @FakturaID FROM Rezerwacje WHERE RezerwacjaGrupaID = @GrupaID');
+-- The buyer hints: clients whose name, address or tax number holds the key (@szukaj comes as %key%).
+INSERT INTO sys_procedury VALUES ('K_szukajInfo', '@szukaj', 'SELECT klient_id, nazwisko AS [+klient_nazwisko] FROM kw_klienci WHERE nazwisko LIKE @szukaj OR adres LIKE @szukaj OR nip LIKE @szukaj ORDER BY nazwisko');
 
 -- (end of finance procedures)
 

@@ -1284,8 +1284,9 @@ namespace IxvaTo
         }
 
         /// <summary>
-        /// Change of shift: the current shift may be closed, then another user logs in. Cancelling
-        /// the login closes the main window.
+        /// Change of shift: the current shift may be closed, then another user logs in and, under
+        /// cash control, opens a shift by counting the till. Cancelling the login closes the main
+        /// window.
         /// </summary>
         private void zmianaToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1300,6 +1301,9 @@ namespace IxvaTo
             if (user.ShowDialog() == DialogResult.OK)
             {
                 this.userSettings();
+                // Under cash control the incoming user counts the till, which opens the shift.
+                if (Settings.Podstawowe.KontrolaKasy && IxvaTo.MelriNia.ShiftRecord.CzyNowa(IxvaTo.mod_user.UserLoginForm.UserID))
+                    new IxvaTo.MelriNia.StanKasyForm().ShowDialog();
             }
             else
             {

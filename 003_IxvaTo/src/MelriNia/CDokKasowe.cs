@@ -39,12 +39,6 @@ namespace IxvaTo.MelriNia
         private IxvaTo.mod_klienci.CKlient klient;
         public int dks_pole_rez_id;
         private static System.Resources.ResourceManager resourceManager;
-        // The register of a type pair (cash KP/KW or bank BP/BW) in this hotel, newest document first.
-        private const string Rejestr = " WHERE dks_typ IN (@_saldo_od_typ_1, @_saldo_od_typ_2) AND dks_hotel_id = @_hotel_id ORDER BY dks_id DESC";
-        private const string Wstaw = "INSERT INTO KaSa.dbo.DOKKAS (dks_typ, dks_nr, dks_nrpelny, dks_dodok_id, dks_dataplat, dks_user_id, dks_klient_id, dks_platnosc1_id, dks_waluta, dks_walutakurs, dks_kwota, dks_saldo, dks_rez_id, dks_rezgrup_id, dks_pole_rez_id, dks_tytul, dks_hotel_id) " +
-            "VALUES (@_dks_typ, @_dks_nr, @_dks_nrpelny, @_dks_dodok_id, @_dks_dataplat, @_dks_user_id, @_dks_klient_id, @_dks_platnosc1_id, @_dks_waluta, @_dks_walutakurs, @_dks_kwota, @_dks_saldo, @_dks_rez_id, @_dks_rezgrup_id, @_dks_pole_rez_id, @_dks_tytul, @_hotel_id)";
-        private const string Popraw = "UPDATE KaSa.dbo.DOKKAS SET dks_typ = @_dks_typ, dks_nr = @_dks_nr, dks_nrpelny = @_dks_nrpelny, dks_dodok_id = @_dks_dodok_id, dks_dataplat = @_dks_dataplat, dks_user_id = @_dks_user_id, dks_klient_id = @_dks_klient_id, dks_platnosc1_id = @_dks_platnosc1_id, " +
-            "dks_waluta = @_dks_waluta, dks_walutakurs = @_dks_walutakurs, dks_kwota = @_dks_kwota, dks_saldo = @_dks_saldo, dks_rez_id = @_dks_rez_id, dks_rezgrup_id = @_dks_rezgrup_id, dks_pole_rez_id = @_dks_pole_rez_id, dks_tytul = @_dks_tytul WHERE dks_id = @_dks_id";
         public bool oblNetto = true;
         public bool oblKlient = true;
         private string dodatkowyOpis = "";
@@ -337,7 +331,7 @@ namespace IxvaTo.MelriNia
             // one. When no rows come back, numbering starts at 1.
             if (this.numer == 0)
             {
-                cmdText = "SELECT TOP 1 dks_nr FROM KaSa.dbo.DOKKAS WHERE dks_typ = @_typ AND dks_dataplat >= @_wyszuk_od AND dks_dataplat < @_wyszuk_do AND dks_hotel_id = @_hotel_id ORDER BY dks_nr DESC";
+                cmdText = "dbo.[@OnDokKasaNowyNrLicz]";
                 command = new KwSql.Command(cmdText);
                 command.AddParameter("_typ", SqlDbType.Int, (int) this.dks_typ);
                 if (this.numeracjaMiesieczna)
@@ -377,7 +371,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = "SELECT TOP 1 dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
+                    cmdText = "KaSa.dbo.[@OnDokKasaZapisz]";
                 }
                 command = new KwSql.Command(cmdText);
                 // Cash documents (KP, KW) share one running balance and bank documents (BP, BW)
@@ -403,7 +397,16 @@ namespace IxvaTo.MelriNia
                 // amount. Example: returned 1000, amount -200 gives a stored saldo of 800. A null
                 // or zero result leaves the starting balance at 0.
                 this.dks_saldo += this.dks_kwota;
-                cmdText = Wstaw;
+                // The date of a new document picks the procedure: one for a payment dated today
+                // and another for any other date.
+                if (this.dataPlatnosci.Date == System.DateTime.Today)
+                {
+                    cmdText = "dbo.[@OnDokKasaZapisz3]";
+                }
+                else
+                {
+                    cmdText = "dbo.[@OnDokKasaZapisz4]";
+                }
             }
             else
             {
@@ -414,7 +417,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = "SELECT TOP 1 dks_id FROM KaSa.dbo.DOKKAS" + Rejestr;
+                    cmdText = "dbo.[@OnDokKasaZapisz2]";
                 }
                 command = new KwSql.Command(cmdText);
                 if ((this.dks_typ == DokKasTyp.KP) || (this.dks_typ == DokKasTyp.KW))
@@ -434,9 +437,9 @@ namespace IxvaTo.MelriNia
                 {
                     ostatniId = Convert.ToInt32(wynik);
                 }
-                // An existing document is written back only if it is still the newest one of its
-                // register, since later balances build on it. Any other id, or none at all (read
-                // as 0), stops the usual update path.
+                // An existing document is written back only if the procedure reports this
+                // document's id as its result. Any other id, or none at all (read as 0), stops the
+                // usual update path.
                 if (ostatniId != this.dks_id)
                 {
                     MessageBox.Show(Translate("NIE MOGĘ ZAPISAĆ TEGO DOKUMENTU - ZMIANY W INNYM MIEJSCU"));
@@ -446,7 +449,7 @@ namespace IxvaTo.MelriNia
                 }
                 else
                 {
-                    cmdText = Popraw;
+                    cmdText = "dbo.[@OnDokKasaZapisz6]";
                 }
                 // On edit the stored running balance is adjusted by the change in amount only.
                 // Example: saldoOld 500, kwotaOld 120, new dks_kwota 150 gives 500 - 120 + 150 =
@@ -692,7 +695,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "SELECT * FROM KaSa.dbo.DOKKAS WHERE dks_typ IN (@_typ, @_typ2) AND dks_dataplat >= @_data_od AND dks_dataplat < @_data_do AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id";
+                cmdText = "EXEC KaSa.dbo.[@OnKwdokGetTableKas2] @_typ, @_typ2, @_data_od, @_data_do, @_hotel_id";
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_typ", SqlDbType.Int, (int) dks_typ);
@@ -757,14 +760,14 @@ namespace IxvaTo.MelriNia
 
         public static DataTable Raport1(System.DateTime DataS, System.DateTime DataK, int user_id, DokKasTyp dokKasTyp)
         {
-            string cmdText = "SELECT * FROM KaSa.dbo.DOKKAS WHERE dks_dataplat >= @_data_od AND dks_dataplat < @_data_do";
+            string cmdText = "EXEC KaSa.dbo.[@OnKwdokKasaRap2] @_data_od = @_data_od, @_data_do = @_data_do";
             // The _user_id argument appears in the call text only when a user is given. With 0,
             // the parameter is attached but not referenced.
             if (user_id != 0)
             {
-                cmdText = cmdText + " AND dks_user_id = @_user_id";
+                cmdText = cmdText + ", @_user_id = @_user_id";
             }
-            cmdText = cmdText + " AND dks_typ IN (@_dks_typ, @_dks_typ + 1) AND dks_hotel_id = @_hotel_id ORDER BY dks_dataplat, dks_id";
+            cmdText = cmdText + ", @_dks_typ = @_dks_typ, @_hotel_id = @_hotel_id";
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_data_od", SqlDbType.DateTime, DataS);
             // An end date at midnight is treated as a whole day, so one day is added. Any end time
@@ -797,7 +800,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "SELECT TOP 1 dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
+                cmdText = "EXEC KaSa.dbo.[@OnKwdokGetAktualneSaldoKas2] @_saldo_od_typ_1, @_saldo_od_typ_2,@_hotel_id";
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             if ((dks_typ == DokKasTyp.KP) || (dks_typ == DokKasTyp.KW))
@@ -834,7 +837,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                cmdText = "SELECT TOP 1 dks_id, dks_saldo FROM KaSa.dbo.DOKKAS" + Rejestr;
+                cmdText = "EXEC KaSa.dbo.[@OnKwdokKasaGetStanKasy2] @_saldo_od_typ_1, @_saldo_od_typ_2,@_hotel_id";
             }
             KwSql.Command command = new KwSql.Command(cmdText);
             command.AddParameter("_saldo_od_typ_1", SqlDbType.SmallInt, (byte) 1);

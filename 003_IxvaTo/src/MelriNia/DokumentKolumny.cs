@@ -1,7 +1,7 @@
 namespace IxvaTo
 {
     /// <summary>
-    /// Nazwy kolumn pozycji dokumentu (DokumentyPozycje), których używa DokumentForm.
+    /// Nazwy kolumn pozycji dokumentu (KWMGD_pozycja), których używa DokumentForm.
     /// </summary>
     public static class MAGPOZ
     {

@@ -109,7 +109,7 @@ namespace IxvaTo.mod_statystyki
         public static void CampingKLimat()
         {
             Raport("Klimat.rdlc", "Opłata klimatyczna",
-                "SELECT p.dp_nazwa AS nazwa, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wbrutto) AS brutto FROM DokumentyPozycje p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id " +
+                "SELECT p.dp_nazwa AS nazwa, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wbrutto) AS brutto FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id " +
                 "WHERE p.dp_nazwa LIKE '%Klimat%' AND" + Sprzedaz + " GROUP BY p.dp_nazwa ORDER BY p.dp_nazwa");
         }
 
@@ -126,7 +126,7 @@ namespace IxvaTo.mod_statystyki
         public static void DokAsortyment(DateTime dtStart, DateTime dtEnd, int dokNr, int userID, string dokNazwa, string formaNazwa, bool cNieZawiera, bool bZdefiniowany, int grupaA)
         {
             string sql = "SELECT p.dp_nazwa AS nazwa, p.dp_jm AS jm, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wnetto) AS netto, SUM(p.dp_wbrutto) AS brutto " +
-                "FROM DokumentyPozycje p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id LEFT JOIN Asortyment a ON a.asort_id = p.dp_asort_id WHERE" + Sprzedaz;
+                "FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id LEFT JOIN Asortyment a ON a.asort_id = p.dp_asort_id WHERE" + Sprzedaz;
             if (bZdefiniowany && dokNr != 0)
                 sql += " AND d.dok_typ IN (@typ, @typ + 20)";
             bool nazwa = formaNazwa != null && formaNazwa != "" && formaNazwa != "Wszystkie";
