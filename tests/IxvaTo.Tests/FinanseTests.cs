@@ -15,6 +15,36 @@ namespace IxvaTo.Tests
     [Collection("DataBase.Basic")]
     public class FinanseTests : TymczasowaBaza
     {
+        /// <summary>Runs SQL with the values given as @p0, @p1...; returns the first column of the last SELECT.</summary>
+        private static object Sql(string sql, params object[] wartosci)
+        {
+            Command cmd = new Command(sql);
+            for (int i = 0; i < wartosci.Length; i++)
+                cmd.AddParameter("@p" + i, wartosci[i] is DateTime ? SqlDbType.DateTime : wartosci[i] is string ? SqlDbType.NVarChar : SqlDbType.Decimal, wartosci[i]);
+            return DataBase.Basic.ExecuteScalar(cmd);
+        }
+
+        /// <summary>Runs a report job; a timer inside its modal loop reads the report window and closes it (and any message).</summary>
+        private static LocalReport Raport(Action job)
+        {
+            LocalReport raport = null;
+            System.Windows.Forms.Timer zamykaj = new System.Windows.Forms.Timer { Interval = 300 };
+            zamykaj.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
+                    if (rv != null) raport = rv.LocalReport;
+                    f.Close();
+                }
+            };
+            zamykaj.Start();
+            try { job(); }
+            finally { zamykaj.Dispose(); }
+            Assert.NotNull(raport);
+            return raport;
+        }
+
         private static DataRow Stawka(DataTable suma, decimal vat)
         {
             return suma.Rows.Cast<DataRow>().Single(r => (decimal)r["freProcVat"] == vat);
@@ -142,6 +172,8 @@ namespace IxvaTo.Tests
             Assert.Equal(new[] { 100m, 70m }, kasa.Rows.Cast<DataRow>().Select(r => (decimal)r["dks_saldo"]).ToArray());
             Assert.Equal(string.Format("KP 000001 /{0:MM}/{0:yyyy}", DateTime.Today), kasa.Rows[0]["dks_nrpelny"]);
             Assert.StartsWith("KW 000001 ", (string)kasa.Rows[1]["dks_nrpelny"]);
+            // The document browser edits and deletes by dok_id, dok_numer and dok_data.
+            Assert.Equal(new object[] { kasa.Rows[1]["dks_id"], kasa.Rows[1]["dks_nrpelny"] }, new[] { kasa.Rows[1]["dok_id"], kasa.Rows[1]["dok_numer"] });
             Assert.Equal(70m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.KW));
             Assert.Equal(0m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.BP));
             // Only the last document of the register may change; its balance moves by the difference.
@@ -160,24 +192,37 @@ namespace IxvaTo.Tests
             Assert.True(CDokKasowe.Zapisz(100m));
             Assert.True(ShiftRecord.ZapiszZamkniecie(1));
             Assert.True(ShiftRecord.CzyNowa(1));
-            // The report window (and any message before it) is read and closed by a timer inside its modal loop.
-            System.Collections.Generic.Dictionary<string, string> parametry = null;
-            System.Windows.Forms.Timer zamykaj = new System.Windows.Forms.Timer { Interval = 300 };
-            zamykaj.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
-                    if (rv != null) parametry = rv.LocalReport.Parameters;
-                    f.Close();
-                }
-            };
-            zamykaj.Start();
-            try { ShiftRecord.RaportZmianowy(1, true); }
-            finally { zamykaj.Dispose(); }
-            Assert.NotNull(parametry);
+            System.Collections.Generic.Dictionary<string, string> parametry = Raport(() => ShiftRecord.RaportZmianowy(1, true)).Parameters;
             Assert.Equal(500m, decimal.Parse(parametry["kwotaS"]));
             Assert.Equal(140m, decimal.Parse(parametry["kwotaE"]));
+        }
+
+        [Fact]
+        public void Lines_saved_under_the_warehouse_names_are_read_as_invoice_lines_and_summed_by_item_and_group()
+        {
+            int dok = Convert.ToInt32(Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_user_id, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_hotel_id) VALUES (2, 'F 1/2024', @p0, 1, 200, 216, 0, 1, 1); SELECT @@IDENTITY", DateTime.Today));
+            int nocleg = Convert.ToInt32(Sql("INSERT INTO Asortyment (nazwa, asort_grupa_id) VALUES ('Nocleg', 3); SELECT @@IDENTITY"));
+            // DocumentPosition.Save's columns: dok_poz_nr carries the item, nazwa the line's text; poz_id 0 takes a new id.
+            foreach (int asort in new[] { nocleg, 99 })
+                Sql("INSERT INTO KWMGD_pozycja (poz_id, dok_id, dok_poz_nr, nazwa, ilosc, jm, podatek, netto, razem_brutto) VALUES (0, @p0, @p1, 'Nocleg', 2, 'doba', 8, 200, 216)", dok, asort);
+            DataRow linia = DocumentPosition.LoadTable(dok).Rows[0];
+            Assert.Equal(new object[] { nocleg, nocleg, "Nocleg", 216m }, new[] { linia["dp_asort_id"], linia["as_id"], linia["dp_uwagi"], linia["dp_wbrutto"] });
+            Assert.NotEqual(0, (int)linia["dp_id"]);
+            DataTable dane = (DataTable)Raport(() => IxvaTo.mod_statystyki.RaportySprzedazy.DokAsortyment(DateTime.Today, DateTime.Today, 0, 0, "", "Wszystkie", false, false, 3)).DataSources[0].Value;
+            Assert.Equal(new object[] { "Nocleg", 2m, 216m }, new[] { dane.Rows[0]["nazwa"], dane.Rows[0]["ilosc"], dane.Rows[0]["brutto"] });
+        }
+
+        [Fact]
+        public void Gsm_export_rows_give_the_stay_of_the_documents_reservation_or_else_the_sale_date()
+        {
+            DateTime dzis = DateTime.Today;
+            int rez = Convert.ToInt32(Sql("INSERT INTO rsv_rezerwacja (pokoj_id, data_od, data_do) VALUES (1, @p0, @p1); SELECT rezerwacja_id FROM rsv_rezerwacja", dzis.AddDays(-3), dzis));
+            foreach (object r in new object[] { rez, DBNull.Value })
+                Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datasprz, dok_datawyst, dok_datautw, dok_platnosc1, dok_rez_id, dok_hotel_id) VALUES (2, 'F', @p0, @p0, @p0, 3, @p1, 1)", dzis, r);
+            DataTable eksport = CDokument.GetTable(CDokument.DokumentTyp.Faktura, dzis, dzis);
+            DataRow zRez = eksport.Select("NR_REZERWACJI IS NOT NULL")[0], bezRez = eksport.Select("NR_REZERWACJI IS NULL")[0];
+            Assert.Equal(new object[] { dzis.AddDays(-3), dzis, 2, 3 }, new[] { zRez["DAT_POBYTU_OD"], zRez["DAT_POBYTU_DO"], Convert.ToInt32(zRez["DOCELOWA"]), zRez["FORM_PLAT_ID"] });
+            Assert.Equal(dzis, bezRez["DAT_POBYTU_OD"]);
         }
     }
 }

@@ -109,8 +109,8 @@ namespace IxvaTo.mod_statystyki
         public static void CampingKLimat()
         {
             Raport("Klimat.rdlc", "Opłata klimatyczna",
-                "SELECT p.dp_nazwa AS nazwa, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wbrutto) AS brutto FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id " +
-                "WHERE p.dp_nazwa LIKE '%Klimat%' AND" + Sprzedaz + " GROUP BY p.dp_nazwa ORDER BY p.dp_nazwa");
+                "SELECT p.nazwa AS nazwa, SUM(p.ilosc) AS ilosc, SUM(p.razem_brutto) AS brutto FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dok_id " +
+                "WHERE p.nazwa LIKE '%Klimat%' AND" + Sprzedaz + " GROUP BY p.nazwa ORDER BY p.nazwa");
         }
 
         public static void DokAsortyment()
@@ -125,16 +125,16 @@ namespace IxvaTo.mod_statystyki
         /// </summary>
         public static void DokAsortyment(DateTime dtStart, DateTime dtEnd, int dokNr, int userID, string dokNazwa, string formaNazwa, bool cNieZawiera, bool bZdefiniowany, int grupaA)
         {
-            string sql = "SELECT p.dp_nazwa AS nazwa, p.dp_jm AS jm, SUM(p.dp_ilosc) AS ilosc, SUM(p.dp_wnetto) AS netto, SUM(p.dp_wbrutto) AS brutto " +
-                "FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dp_dok_id LEFT JOIN Asortyment a ON a.asort_id = p.dp_asort_id WHERE" + Sprzedaz;
+            string sql = "SELECT p.nazwa AS nazwa, p.jm AS jm, SUM(p.ilosc) AS ilosc, SUM(p.netto) AS netto, SUM(p.razem_brutto) AS brutto " +
+                "FROM KWMGD_pozycja p INNER JOIN Dokumenty d ON d.dok_id = p.dok_id LEFT JOIN Asortyment a ON a.asort_id = p.dok_poz_nr WHERE" + Sprzedaz;
             if (bZdefiniowany && dokNr != 0)
                 sql += " AND d.dok_typ IN (@typ, @typ + 20)";
             bool nazwa = formaNazwa != null && formaNazwa != "" && formaNazwa != "Wszystkie";
             if (nazwa)
-                sql += cNieZawiera ? " AND p.dp_nazwa NOT LIKE @nazwa" : " AND p.dp_nazwa LIKE @nazwa";
+                sql += cNieZawiera ? " AND p.nazwa NOT LIKE @nazwa" : " AND p.nazwa LIKE @nazwa";
             if (grupaA != 0)
                 sql += " AND a.asort_grupa_id = @grupa";
-            sql += " GROUP BY p.dp_nazwa, p.dp_jm ORDER BY p.dp_nazwa";
+            sql += " GROUP BY p.nazwa, p.jm ORDER BY p.nazwa";
             Command cmd = Polecenie(sql, dtStart, dtEnd, userID);
             cmd.AddParameter("@typ", SqlDbType.Int, dokNr);
             cmd.AddParameter("@nazwa", SqlDbType.NVarChar, "%" + formaNazwa + "%");
