@@ -24,16 +24,15 @@ INSERT INTO KOS_VAT VALUES (5, 'zw', 101, 'zwolniony', 0);
 
 CREATE TABLE OBIEKT (ObiektID INTEGER PRIMARY KEY, IxvaToID int, Nazwa nvarchar(255) COLLATE NOCASE, OB_WERSJA tinyint,
   OB_CPUID nvarchar(100), OB_MONITOR nvarchar(100), OB_CZAS_GMT nvarchar(50), OB_DELTA_GMT nvarchar(100),
-  OB_STREFA_CZASU_ID nvarchar(50), Stale bit, objectID int, Id_Hotelu int, moduly nvarchar(255), phash_kod nvarchar(100));
+  OB_STREFA_CZASU_ID nvarchar(50), Stale bit, objectID int, Id_Hotelu int, moduly nvarchar(255), phash_kod nvarchar(100),
+  wersja_programu nvarchar(50), nazwa_placowki nvarchar(255), adres_placowki nvarchar(255), poczta_placowki nvarchar(100),
+  telefon_placowki nvarchar(50), email nvarchar(100), email2 nvarchar(100), iks_email nvarchar(100), iks_glowna bit, iks_nazwa_firmy nvarchar(255));
 CREATE TABLE STANKONFIGURACJI (SN_ID INTEGER PRIMARY KEY, SN_OPIS nvarchar(50) COLLATE NOCASE, SN_WARTOSC nvarchar(255));
 CREATE TABLE korekta_rej_server (RS_ID INTEGER PRIMARY KEY, RS_CD nvarchar(100), RS_OBIEKT nvarchar(255), RS_CODE nvarchar(100),
   rs_key_lic nvarchar(100));
-CREATE TABLE kontrol_dostepu (Id_Hotelu INTEGER PRIMARY KEY, sn nvarchar(100), dostep nvarchar(100), moduly nvarchar(255),
-  phash_kod nvarchar(100), wersja_programu nvarchar(50), nazwa_placowki nvarchar(255), adres_placowki nvarchar(255),
-  poczta_placowki nvarchar(100), telefon_placowki nvarchar(50), email nvarchar(100), email2 nvarchar(100), iks_email nvarchar(100),
-  iks_glowna bit, iks_nazwa_firmy nvarchar(255));
+CREATE TABLE kontrol_dostepu (sn nvarchar(100), dostep nvarchar(100));
 CREATE TABLE SYS_QUERY (ID INTEGER PRIMARY KEY, EMAIL_TO_ERROR nvarchar(255));
-CREATE TABLE API_WAIT (apw_id INTEGER PRIMARY KEY, apw_api_id int, apw_status tinyint, apw_date datetime, apw_book int,
+CREATE TABLE API_WAIT (apw_id INTEGER PRIMARY KEY, apw_api_id int, apw_status tinyint, apw_date datetime, apw_book datetime,
   apw_night int, apw_roomcode nvarchar(50), apw_int int, apw_dec decimal(18,2), apw_str nvarchar(4000));
 
 -- Users: USERS (the start's probe and the reports), kw_Users/kw_UserType (the settings' user list and the role names) and
@@ -165,7 +164,7 @@ BEGIN SELECT RAISE(ABORT, 'PLANER_DZIALKA'); END;
 CREATE TABLE api_OnLine (api_id INTEGER PRIMARY KEY, api_dll nvarchar(64), api_name nvarchar(24) COLLATE NOCASE, api_note nvarchar(127),
   api_version nvarchar(7), api_url nvarchar(127), api_user nvarchar(64), api_pass nvarchar(64), api_hotel nvarchar(64), api_int int,
   api_str nvarchar(64), api_enable bit, api_bool bit, api_getorder bit, api_hotelID int, api_rate nvarchar(64), api_rateID int,
-  sync_userid int, sync_status int, sync_id int);
+  sync_userid int, sync_status int, sync_id int, ShopID int);
 CREATE TABLE api_rate_plan (arp_id INTEGER PRIMARY KEY, arp_api_id int, arp_nr nvarchar(12) COLLATE NOCASE, arp_name nvarchar(64),
   arp_minstay tinyint, arp_week tinyint, arp_default bit, arp_active bit);
 CREATE TABLE api_rate_plan_date (arpd_id INTEGER PRIMARY KEY, arpd_arp_id int, arpd_arpd_id int, arpd_since datetime, arpd_till datetime,
@@ -213,6 +212,32 @@ CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 -- (end of camping)
 
 -- Channels, registration, settings and the error report.
+-- Orders from channels as the orders form lists them (CApiRezRate.GetTable): api_rez is ApiRez with the stay's first and
+-- departure day, tar_rate a channel rate plan (k_kod = arp_id) with the span of its periods. The form's rooms per agent type
+-- (INT_AG_BOKING) and the group of a cancelled order (P_rezerwacja_grupa); the rooms of imported orders (CGetOrders); the last
+-- order read and written by CApiFinish (a row added with its id alone gets the time and day).
+CREATE VIEW api_rez AS SELECT apr_id, apr_book AS apr_date_from, datetime(apr_book, '+' || apr_night || ' days') AS apr_date_to,
+  CAST(NULL AS nvarchar(255)) AS apr_guest_name FROM ApiRez;
+CREATE VIEW tar_rate AS SELECT arp_id AS k_kod, MIN(arpd_since) AS tr_d_od, MAX(arpd_till) AS tr_d_do FROM api_rate_plan
+  LEFT JOIN api_rate_plan_date ON arpd_arp_id = arp_id GROUP BY arp_id;
+CREATE TABLE INT_AG_BOKING (INT_AG_ID int, P_ID int);
+CREATE TABLE P_rezerwacja_grupa (rezg_id INTEGER PRIMARY KEY);
+CREATE TABLE reservations_sent_to_api (No int, ArpId int, DataLastEdit datetime, HotelID int, IsPrimary bit, IsPrimary2 bit,
+  RoomMapID int, IsUpdateDay bit, IsInsertDay bit, IsUpdateEmptyDay bit, IsUpdateDayPrice bit, CodeModule bit, NotUpdateParm3 bit,
+  DateCheck bit, QuantityRecord int, PricePerUnit decimal(18,2));
+CREATE TABLE ORD (ORDERID nvarchar(64), ORDERDATE datetime, DAY_DATE datetime);
+CREATE TABLE ORDERS_SAX (ORDERID nvarchar(64), ORDERDATE datetime DEFAULT (datetime('now', 'localtime')),
+  DAY_DATE datetime DEFAULT (date('now', 'localtime')));
+-- The company data of an activation (Rejestracja3Form), one row per version; the address an error report goes to
+-- (RaportowanieBledow); the constants of the billing migration (Settings.OldStaleBazy).
+CREATE TABLE kwuktype (id INTEGER PRIMARY KEY, UKSymbol nvarchar(100), UKName nvarchar(255), UKKodPocztowy nvarchar(20),
+  UKMiasto nvarchar(100), UKAdres nvarchar(255), UKKraj nvarchar(100), UKNIP nvarchar(20), UKTel nvarchar(50), UKLogo nvarchar(255),
+  UKEmail nvarchar(100), UKFax bit, UKSetNumber tinyint);
+CREATE TABLE general (administrator nvarchar(100));
+CREATE TABLE Const_Opis (nazwa nvarchar(100) COLLATE NOCASE PRIMARY KEY, opis nvarchar(4000));
+CREATE TABLE Const_Bool (nazwa nvarchar(100) COLLATE NOCASE PRIMARY KEY, bit bit);
+CREATE TABLE Const_Grafik (nazwa nvarchar(100) COLLATE NOCASE PRIMARY KEY, wartosc nvarchar(255));
+CREATE TABLE Const_decimal (nazwa nvarchar(100) COLLATE NOCASE PRIMARY KEY, cena decimal(18,4));
 
 -- (end of channels)
 
@@ -235,5 +260,18 @@ CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, para
 -- (end of camping procedures)
 
 -- Channel reservations (CApiRezRate).
+-- A channel order's rate line saved and updated (Zapis); the channels' rooms with their room codes (the free-room lists'
+-- rows, CApiStatic.tabPokojeRoomcode); the rooms taken from the first to the last night, of one room code (leaving out the
+-- reservation or group being placed) or of a whole channel.
+INSERT INTO sys_procedury VALUES ('API_AddRezRate', '@aprr_id,@aprr_apr_id,@aprr_arp_id,@aprr_book,@aprr_goods,@aprr_count,@aprr_adults,@aprr_cost',
+  'INSERT INTO api_rez_rate (aprr_apr_id, aprr_arp_id, aprr_book, aprr_goods, aprr_count, aprr_adults, aprr_cost) VALUES (@aprr_apr_id, @aprr_arp_id, @aprr_book, @aprr_goods, @aprr_count, @aprr_adults, @aprr_cost)');
+INSERT INTO sys_procedury VALUES ('API_UpdateRezRate', '@aprr_id,@aprr_apr_id,@aprr_arp_id,@aprr_book,@aprr_goods,@aprr_count,@aprr_adults,@aprr_cost',
+  'UPDATE api_rez_rate SET aprr_apr_id = @aprr_apr_id, aprr_arp_id = @aprr_arp_id, aprr_book = @aprr_book, aprr_goods = @aprr_goods, aprr_count = @aprr_count, aprr_adults = @aprr_adults, aprr_cost = @aprr_cost WHERE aprr_id = @aprr_id');
+INSERT INTO sys_procedury VALUES ('API_GetRoomRoomcode', '',
+  'SELECT p.ID AS k_id, pa.api_id AS ch_id, p.id_grupy AS kj_id, p.nrpokoju AS nazwa, pa.roomcode, g.nazwa AS name, ISNULL(g.liczbaLozekSD, 0) + 2 * ISNULL(g.liczbaLozekDB, 0) + ISNULL(g.liczbaLozekEB, 0) AS maxoccupancy, 0 AS selected, p.ID AS mg_id, pa.api_id, pa.roomcode AS poi_roomcode, p.ID AS Pokoj_ID FROM pokoje_api pa INNER JOIN pokoje p ON p.id_grupy = pa.pokojid LEFT JOIN pok_grupy g ON g.IdGrupa = pa.pokojid ORDER BY pa.api_id, pa.roomcode, p.nrpokoju');
+INSERT INTO sys_procedury VALUES ('API_GetFreeRoomRoomcode', '@api_id,@roomcode,@dt_od,@dt_do,@rez_id = 0,@gd_id = 0',
+  'SELECT DISTINCT r.pokoj_id AS k_id FROM rsv_rezerwacja r INNER JOIN pokoje p ON p.ID = r.pokoj_id INNER JOIN pokoje_api pa ON pa.pokojid = p.id_grupy WHERE pa.api_id = @api_id AND pa.roomcode = @roomcode AND r.data_od <= @dt_do AND r.data_do >= @dt_od AND ISNULL(r.marked_del, 0) = 0 AND r.rezerwacja_id <> ISNULL(@rez_id, 0)');
+INSERT INTO sys_procedury VALUES ('API_GetFreeRoomRoomcodeFin', '@api_id,@dt_od,@dt_do',
+  'SELECT DISTINCT r.pokoj_id AS kj_k_id FROM rsv_rezerwacja r INNER JOIN pokoje p ON p.ID = r.pokoj_id INNER JOIN pokoje_api pa ON pa.pokojid = p.id_grupy WHERE pa.api_id = @api_id AND r.data_od <= @dt_do AND r.data_do >= @dt_od AND ISNULL(r.marked_del, 0) = 0');
 
 -- (end of channels procedures)

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using ChannelManagerServer;
 using IxvaTo.mod_api;
@@ -69,6 +70,28 @@ namespace IxvaTo.Tests
             Assert.Same(p, zapytanie.IsIPlugin());
             Assert.Equal("OK", Czekaj(zapytanie, () => zapytanie.Start(5, 1, od, od.AddDays(2))));
             Assert.Equal(new[] { "120.00/2", "120.00/2", "120.00/2" }, Dni(zapytanie.tab));
+        }
+
+        [Fact]
+        public void CGetOrders_TakesTheOrderListOfAnOrderAddedOnTheServer()
+        {
+            IPlugin p = Wtyczka("PluginPririLio.dll", "pririlio", 7);
+            p.GetOrders = true;
+            Func<string> import = () => { CGetOrders g = new CGetOrders(p); return Regex.Match(Czekaj(g, g.Start), @"EncodedStringLookup[^$]*?GetOrder \(\) \[0x\w+\]").Value; };
+            string bezZamowien = import();
+            VelveNia.IxvaTo.CHttpWeb.PostXml(url + "admin/addorder", "<Order><Channel>pririlio</Channel><OrderID>Z7</OrderID><RoomTypeID>1</RoomTypeID>"
+                + "<DateFrom>2030-07-01</DateFrom><DateTill>2030-07-04</DateTill><Price>450.00</Price><Name>Jan Nowak</Name></Order>");
+
+            // Both runs stop at hidden text: without orders at the message for an empty list (CGetOrders.cs:96), with the order
+            // past it, at the name of the rate-plan table (:100). The list carries the order as the import casts it.
+            Assert.NotEqual(bezZamowien, import());
+            Assert.NotEqual("", bezZamowien);
+            DataSet ds = p.GetOrder();
+            DataRow r = ds.Tables["reservations_list"].Rows[0];
+            Assert.Equal(new object[] { "Z7", 1, 450m, new DateTime(2030, 7, 4) }, new[] { r["reservations_list_id"], (int)r["reservations_list_rez_id"],
+                (decimal)r["reservations_list_reservation_price"], (DateTime)r["reservations_list_datetoday"] });
+            int kontener = (int)ds.Tables["reservations_reservations"].Select("api_reservations_id=1")[0][0];
+            Assert.Equal("150.00", ds.Tables["reservations_service"].Select("internal_reservations_rooms_container_id=" + kontener)[0]["price_one"]);
         }
 
         [Fact]

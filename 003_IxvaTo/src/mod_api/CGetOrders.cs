@@ -86,7 +86,7 @@ namespace IxvaTo.mod_api
             {
                 try
                 {
-                    orderData.WriteXml("d:\\xml.xml");
+                    orderData.WriteXml(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xml.xml"));
                     var culture = new System.Globalization.CultureInfo("en-US");
                     // When there is no list table or it has no rows, only a message is sent and
                     // nothing is written to the database.

@@ -1,8 +1,10 @@
 // Stand-in channel-manager server: answers the AgroBooking and PririLio XML dialects and the YieldPlanet SOAP service
 // as the plug-ins 005-007 speak them, from state kept from the requests (price and allotment per channel, room type,
-// rate plan and day; orders added through /admin/addorder and confirmed by SetOrders).
+// rate plan and day; orders added through /admin/addorder and confirmed by SetOrders). AgroBooking and PririLio pass the
+// orders reply to the program as DataSet.ReadXml reads it, so it also carries the tables the program's import reads.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -22,7 +24,7 @@ namespace ChannelManagerServer
         const string HotelNazwa = "Hotel Demo";
 
         class Dzien { public decimal Cena; public int Miejsca; }
-        class Zamowienie { public string Kanal, Id, Pokoj, Plan, Nazwisko, Email; public DateTime Od, Do, Zmiana; public decimal Cena; public bool Potwierdzone; }
+        class Zamowienie { public int Nr; public string Kanal, Id, Pokoj, Plan, Nazwisko, Email; public DateTime Od, Do, Zmiana; public decimal Cena; public bool Potwierdzone; }
 
         readonly HttpListener listener = new HttpListener();
         readonly string user, haslo;
@@ -78,7 +80,7 @@ namespace ChannelManagerServer
                     else if (sciezka.EndsWith("/pririlio")) odp = PririLio(XElement.Parse(body));
                     else if (soap) odp = YieldPlanet(XElement.Parse(body));
                     else if (sciezka == "/admin/addorder") odp = DodajZamowienie(XElement.Parse(body));
-                    else if (sciezka == "/admin/orders") odp = new XElement("Orders", zamowienia.Select(z => ZamowienieXml(z, true)));
+                    else if (sciezka == "/admin/orders") odp = new XElement("Orders", zamowienia.Select(ZamowienieXml));
                     else if (sciezka == "/admin/rates")
                     {
                         var q = ctx.Request.QueryString;
@@ -165,13 +167,42 @@ namespace ChannelManagerServer
             return zamowienia.Where(z => z.Kanal == kanal && !z.Potwierdzone && z.Zmiana >= od).ToList();
         }
 
-        XElement ZamowienieXml(Zamowienie z, bool admin)
+        static XElement ZamowienieXml(Zamowienie z)
         {
-            XElement x = new XElement("Order", new XElement("OrderID", z.Id), new XElement("RoomTypeID", z.Pokoj), new XElement("RatePlanID", z.Plan),
+            return new XElement("Order", new XElement("OrderID", z.Id), new XElement("RoomTypeID", z.Pokoj), new XElement("RatePlanID", z.Plan),
                 new XElement("DateFrom", z.Od.ToString("yyyy-MM-dd")), new XElement("DateTill", z.Do.ToString("yyyy-MM-dd")),
-                new XElement("Price", Tekst(z.Cena)), new XElement("Name", z.Nazwisko), new XElement("Email", z.Email));
-            if (admin) x.Add(new XElement("Channel", z.Kanal), new XElement("Confirmed", z.Potwierdzone));
-            return x;
+                new XElement("Price", Tekst(z.Cena)), new XElement("Name", z.Nazwisko), new XElement("Email", z.Email),
+                new XElement("Channel", z.Kanal), new XElement("Confirmed", z.Potwierdzone));
+        }
+
+        // Odpowiedź GetOrders: wiersze Order (czytane przez wtyczki) oraz reservations_list, reservations_reservations (kolumna 0:
+        // id kontenera pokoi) i reservations_service, które czyta import programu (CGetOrders); typy kolumn niesie schemat (WriteSchema).
+        static XElement Zamowienia(IEnumerable<Zamowienie> lista)
+        {
+            DataSet ds = new DataSet("Orders");
+            DataTable o = ds.Tables.Add("Order"), l = ds.Tables.Add("reservations_list"), k = ds.Tables.Add("reservations_reservations"),
+                u = ds.Tables.Add("reservations_service");
+            foreach (string n in new[] { "OrderID", "RoomTypeID", "RatePlanID", "DateFrom", "DateTill", "Price", "Name", "Email" }) o.Columns.Add(n);
+            foreach (string n in new[] { "id", "identification_number", "reservation_status", "api_rateplan_id", "last_name", "first_name", "email",
+                "address", "city", "phone", "countrie_id", "apartment_out_id" }) l.Columns.Add("reservations_list_" + n);
+            foreach (string n in new[] { "rez_id", "arrival", "datetoday", "modified", "reservation_price" })
+                l.Columns.Add("reservations_list_" + n, n == "rez_id" ? typeof(int) : n == "reservation_price" ? typeof(decimal) : typeof(DateTime));
+            k.Columns.Add("internal_reservations_rooms_container_id", typeof(int));
+            k.Columns.Add("api_reservations_id", typeof(int));
+            foreach (string n in new[] { "RoomTypeId", "room_type_id", "price_one", "module_code" }) u.Columns.Add(n);
+            foreach (string n in new[] { "internal_reservations_rooms_container_id", "total_price", "room_id", "rooms_quantity" }) u.Columns.Add(n, typeof(int));
+            u.Columns.Add("isPrimary", typeof(bool));
+            foreach (Zamowienie z in lista)
+            {
+                int noce = Math.Max(1, (z.Do - z.Od).Days);
+                o.Rows.Add(z.Id, z.Pokoj, z.Plan, z.Od.ToString("yyyy-MM-dd"), z.Do.ToString("yyyy-MM-dd"), Tekst(z.Cena), z.Nazwisko, z.Email);
+                l.Rows.Add(z.Id, z.Id, "definite", z.Plan, z.Nazwisko, "", z.Email, "", "", "", "", z.Pokoj, z.Nr, z.Od, z.Do, z.Zmiana, z.Cena);
+                k.Rows.Add(z.Nr, z.Nr);
+                u.Rows.Add(z.Pokoj, z.Pokoj, Tekst(Math.Round(z.Cena / noce, 2)), "Hotel", z.Nr, noce, int.Parse(z.Pokoj), 1, true);
+            }
+            StringWriter w = new StringWriter();
+            ds.WriteXml(w, XmlWriteMode.WriteSchema);
+            return XElement.Parse(w.ToString());
         }
 
         XElement DodajZamowienie(XElement z)
@@ -179,6 +210,7 @@ namespace ChannelManagerServer
             if (!pokoje.ContainsKey(V(z, "RoomTypeID"))) throw new ArgumentException("Nieznany typ pokoju " + V(z, "RoomTypeID"));
             zamowienia.Add(new Zamowienie
             {
+                Nr = zamowienia.Count + 1,
                 Kanal = V(z, "Channel"), Id = V(z, "OrderID"), Pokoj = V(z, "RoomTypeID"), Plan = V(z, "RatePlanID") ?? "1",
                 Od = Data(V(z, "DateFrom")), Do = Data(V(z, "DateTill")), Cena = Kwota(V(z, "Price")),
                 Nazwisko = V(z, "Name") ?? "", Email = V(z, "Email") ?? "", Zmiana = DateTime.Now
@@ -190,7 +222,7 @@ namespace ChannelManagerServer
         {
             string op = z.Name.LocalName;
             bool ok = Zalogowany(z);
-            if (op == "GetOrders") return ok ? new XElement("Orders", Oczekujace("agrobooking", DateTime.MinValue).Select(o => ZamowienieXml(o, false))) : Blad(BladLogowania);
+            if (op == "GetOrders") return ok ? Zamowienia(Oczekujace("agrobooking", DateTime.MinValue)) : Blad(BladLogowania);
             if (ok && op == "SetAllotment") Ustaw("agrobooking", V(z, "roomTypeID"), "", Data(V(z, "dateFrom")), Data(V(z, "dateTill")), null, int.Parse(V(z, "availableAllotment")));
             else if (ok && op == "SetPrice") Ustaw("agrobooking", V(z, "roomTypeID"), "", Data(V(z, "dateFrom")), Data(V(z, "dateTill")), Kwota(V(z, "Price")), null);
             else if (op != "userToken" && ok) throw new ArgumentException("Nieznana operacja " + op);
@@ -215,7 +247,7 @@ namespace ChannelManagerServer
                 case "GetRateAndAllotmentInfo": return Stany("pririlio", V(z, "RoomTypeID"), V(z, "RatePlanID"), Data(V(z, "DateFrom")), Data(V(z, "DateTill")));
                 case "GetOrders":
                     List<Zamowienie> lista = Oczekujace("pririlio", Data(V(z, "Since"))).ToList();
-                    return lista.Count == 0 ? new XElement("Return", "EMPTY") : new XElement("Orders", lista.Select(o => ZamowienieXml(o, false)));
+                    return lista.Count == 0 ? new XElement("Return", "EMPTY") : Zamowienia(lista);
                 case "SetOrders":
                     foreach (XElement id in z.Descendants("OrderID"))
                     {
