@@ -73,6 +73,38 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void CApiRezRate_SavesItsLineAndMarksFreeRoomsThroughTheProcedures()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje (ID, nrpokoju, id_grupy) VALUES (5, '101', 2), (6, '102', 2)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '1')");
+            KwSql.Command rez = new KwSql.Command("INSERT INTO rsv_rezerwacja (rezerwacja_id, pokoj_id, data_od, data_do) VALUES (0, 5, @od, @do)");
+            rez.AddParameter("@od", SqlDbType.DateTime, od.AddDays(2));
+            rez.AddParameter("@do", SqlDbType.DateTime, od.AddDays(4));
+            DataBase.Basic.ExecuteNonQuery(rez);
+            CApiStatic.WczytajStale(0, false);
+            CApiRezRate linia = new CApiRezRate { aprr_apr_id = 3, aprr_arp_id = 2, aprr_book = od, aprr_goods = "DBL", aprr_count = 1, aprr_adults = 2, aprr_cost = 150.5m };
+
+            Assert.True(linia.Zapis());
+            linia.aprr_goods = "APT";
+            Assert.True(linia.Zapis());
+            Assert.Equal("1 APT 150.5", string.Join(" ", DataBase.Basic.ExecuteDataTable("SELECT aprr_id, aprr_goods, aprr_cost FROM api_rez_rate").Rows[0].ItemArray));
+            // selected marks the rooms that the reservation on nights 3-5 leaves free; the reservation being placed leaves all free.
+            Func<DataTable, string> wolne = t => string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r["k_id"] + ":" + Convert.ToBoolean(r["selected"])));
+            Assert.Equal("5:False 6:True", wolne(CApiRezRate.FreeRoom(7, "1", od, od.AddDays(2), 0, 0)));
+            Assert.Equal("5:True 6:True", wolne(CApiRezRate.FreeRoom(7, "1", od, od.AddDays(2), 1, 0)));
+            Assert.Equal("5:False 6:True", wolne(CApiRezRate.FreeRoom(7, od.AddDays(4), od.AddDays(5))));
+        }
+
+        [Fact]
+        public void CApiWait_KeepsTheFirstDayOfAQueuedTask()
+        {
+            CApiWait zadanie = new CApiWait(0) { apw_api_id = 7, apw_roomcode = "1", apw_date = DateTime.Now, apw_status = CApiWait.Status.SetAllotment,
+                apw_book = od, apw_night = 3, ExtraCount = 1, apw_dec = 1m, apw_str = "-" };
+            Assert.True(zadanie.Zapis());
+            Assert.Equal(od, new CApiWait(zadanie.Id).apw_book);
+        }
+
+        [Fact]
         public void CGetOrders_TakesTheOrderListOfAnOrderAddedOnTheServer()
         {
             IPlugin p = Wtyczka("PluginPririLio.dll", "pririlio", 7);

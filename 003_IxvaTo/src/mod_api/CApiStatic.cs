@@ -10,7 +10,8 @@ namespace IxvaTo.mod_api
 {
     /// <summary>
     /// Połączenia z kanałami: wtyczki z mod\api dla włączonych wierszy api_OnLine (host, u którego się rejestrują)
-    /// oraz stałe wysyłek: pokoje przypisane do kodów pokoi kanałów (pokoje_api) i okresy planów cenowych.
+    /// oraz stałe wysyłek: pokoje przypisane do kodów pokoi kanałów (pokoje_api, wiersze API_GetRoomRoomcode, na których
+    /// CApiRezRate.FreeRoom zaznacza wolne) i okresy planów cenowych.
     /// </summary>
     public class CApiStatic : IPluginHost
     {
@@ -87,9 +88,7 @@ namespace IxvaTo.mod_api
                 "INNER JOIN Pokoje p ON p.id_grupy = pa.pokojid GROUP BY pa.api_id, pa.roomcode, pa.pokojid"));
             tabPokoi2 = DataBase.Basic.ExecuteDataTable(new KwSql.Command(
                 "SELECT api_id, pokojid AS pg_id, roomcode AS poi_roomcode FROM pokoje_api"));
-            tabPokojeRoomcode = DataBase.Basic.ExecuteDataTable(new KwSql.Command(
-                "SELECT p.id AS mg_id, pa.api_id, pa.roomcode AS poi_roomcode, p.id AS Pokoj_ID, pa.roomcode FROM pokoje_api pa " +
-                "INNER JOIN Pokoje p ON p.id_grupy = pa.pokojid"));
+            tabPokojeRoomcode = DataBase.Basic.ExecuteDataTable(new KwSql.Command("EXEC API_GetRoomRoomcode"));
             KwSql.Command cmd = new KwSql.Command(
                 "SELECT arp_api_id AS api_id, arp_nr AS pg_id, arpd_since AS rp_od, arpd_till AS rp_do, arp_id, arp_week, arp_minstay, arpd_min, arpd_max " +
                 "FROM api_rate_plan INNER JOIN api_rate_plan_date ON arpd_arp_id = arp_id WHERE arp_active = 1 OR arp_id = @arp_id ORDER BY arp_api_id, arpd_since");
