@@ -262,7 +262,7 @@ CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, para
 -- Channel reservations (CApiRezRate).
 -- A channel order's rate line saved and updated (Zapis); the channels' rooms with their room codes (the free-room lists'
 -- rows, CApiStatic.tabPokojeRoomcode); the rooms taken from the first to the last night, of one room code (leaving out the
--- reservation or group being placed) or of a whole channel.
+-- reservation being placed) or of a whole channel.
 INSERT INTO sys_procedury VALUES ('API_AddRezRate', '@aprr_id,@aprr_apr_id,@aprr_arp_id,@aprr_book,@aprr_goods,@aprr_count,@aprr_adults,@aprr_cost',
   'INSERT INTO api_rez_rate (aprr_apr_id, aprr_arp_id, aprr_book, aprr_goods, aprr_count, aprr_adults, aprr_cost) VALUES (@aprr_apr_id, @aprr_arp_id, @aprr_book, @aprr_goods, @aprr_count, @aprr_adults, @aprr_cost)');
 INSERT INTO sys_procedury VALUES ('API_UpdateRezRate', '@aprr_id,@aprr_apr_id,@aprr_arp_id,@aprr_book,@aprr_goods,@aprr_count,@aprr_adults,@aprr_cost',

@@ -109,15 +109,17 @@ namespace IxvaTo.Tests
         {
             IPlugin p = Wtyczka("PluginPririLio.dll", "pririlio", 7);
             p.GetOrders = true;
-            Func<string> import = () => { CGetOrders g = new CGetOrders(p); return Regex.Match(Czekaj(g, g.Start), @"EncodedStringLookup[^$]*?GetOrder \(\) \[0x\w+\]").Value; };
+            Func<string> import = () => { CGetOrders g = new CGetOrders(p); return Regex.Match(Czekaj(g, g.Start), @"(?s)EncodedStringLookup.*?GetOrder \(\) \[0x\w+\]").Value; };
             string bezZamowien = import();
             VelveNia.IxvaTo.CHttpWeb.PostXml(url + "admin/addorder", "<Order><Channel>pririlio</Channel><OrderID>Z7</OrderID><RoomTypeID>1</RoomTypeID>"
                 + "<DateFrom>2030-07-01</DateFrom><DateTill>2030-07-04</DateTill><Price>450.00</Price><Name>Jan Nowak</Name></Order>");
 
+            string zZamowieniem = import();
+
             // Both runs stop at hidden text: without orders at the message for an empty list (CGetOrders.cs:96), with the order
             // past it, at the name of the rate-plan table (:100). The list carries the order as the import casts it.
-            Assert.NotEqual(bezZamowien, import());
-            Assert.NotEqual("", bezZamowien);
+            Assert.All(new[] { bezZamowien, zZamowieniem }, w => Assert.NotEqual("", w));
+            Assert.NotEqual(bezZamowien, zZamowieniem);
             DataSet ds = p.GetOrder();
             DataRow r = ds.Tables["reservations_list"].Rows[0];
             Assert.Equal(new object[] { "Z7", 1, 450m, new DateTime(2030, 7, 4) }, new[] { r["reservations_list_id"], (int)r["reservations_list_rez_id"],
