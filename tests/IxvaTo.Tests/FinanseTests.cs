@@ -200,7 +200,7 @@ namespace IxvaTo.Tests
         [Fact]
         public void Lines_saved_under_the_warehouse_names_are_read_as_invoice_lines_and_summed_by_item_and_group()
         {
-            int dok = Convert.ToInt32(Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_user_id, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_hotel_id) VALUES (2, 'F 1/2024', @p0, 1, 200, 216, 0, 1, 1); SELECT @@IDENTITY", DateTime.Today));
+            int dok = Convert.ToInt32(Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_user_id, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_hotel_id) VALUES (2, 'F 1/2024', @p0, 1, 200, 216, 0, 1, @p1); SELECT @@IDENTITY", DateTime.Today, CDaneObiektu.HotelID));
             int nocleg = Convert.ToInt32(Sql("INSERT INTO Asortyment (nazwa, asort_grupa_id) VALUES ('Nocleg', 3); SELECT @@IDENTITY"));
             // DocumentPosition.Save's columns: dok_poz_nr carries the item, nazwa the line's text; poz_id 0 takes a new id.
             foreach (int asort in new[] { nocleg, 99 })
@@ -218,7 +218,7 @@ namespace IxvaTo.Tests
             DateTime dzis = DateTime.Today;
             int rez = Convert.ToInt32(Sql("INSERT INTO rsv_rezerwacja (pokoj_id, data_od, data_do) VALUES (1, @p0, @p1); SELECT rezerwacja_id FROM rsv_rezerwacja", dzis.AddDays(-3), dzis));
             foreach (object r in new object[] { rez, DBNull.Value })
-                Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datasprz, dok_datawyst, dok_datautw, dok_platnosc1, dok_rez_id, dok_hotel_id) VALUES (2, 'F', @p0, @p0, @p0, 3, @p1, 1)", dzis, r);
+                Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datasprz, dok_datawyst, dok_datautw, dok_platnosc1, dok_rez_id, dok_hotel_id) VALUES (2, 'F', @p0, @p0, @p0, 3, @p1, @p2)", dzis, r, CDaneObiektu.HotelID);
             DataTable eksport = CDokument.GetTable(CDokument.DokumentTyp.Faktura, dzis, dzis);
             DataRow zRez = eksport.Select("NR_REZERWACJI IS NOT NULL")[0], bezRez = eksport.Select("NR_REZERWACJI IS NULL")[0];
             Assert.Equal(new object[] { dzis.AddDays(-3), dzis, 2, 3 }, new[] { zRez["DAT_POBYTU_OD"], zRez["DAT_POBYTU_DO"], Convert.ToInt32(zRez["DOCELOWA"]), zRez["FORM_PLAT_ID"] });
