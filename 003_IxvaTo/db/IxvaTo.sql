@@ -42,7 +42,7 @@ CREATE TABLE USERS (ID INTEGER PRIMARY KEY, user_id int, usr_id int, usr_name nv
   imie nvarchar(50) COLLATE NOCASE, nazwisko nvarchar(50) COLLATE NOCASE, printer_id int);
 INSERT INTO USERS VALUES (1, 1, 1, 'admin', 'Administrator', '', NULL);
 CREATE TABLE kw_UserType (U_Id INTEGER PRIMARY KEY, U_Name nvarchar(50) COLLATE NOCASE);
-INSERT INTO kw_UserType VALUES (1, 'admin');
+INSERT INTO kw_UserType VALUES (1, 'Admin');
 CREATE TABLE kw_Users (K_Id INTEGER PRIMARY KEY, K_Login nvarchar(50) COLLATE NOCASE, K_Opis nvarchar(255), K_UserType int,
   K_Status tinyint, K_KodCard nvarchar(50));
 INSERT INTO kw_Users VALUES (1, 'admin', 'Administrator', 1, 0, NULL);
@@ -59,7 +59,17 @@ CREATE TABLE spisRezerwacji (spisRezerwID INTEGER PRIMARY KEY, rezerwID int, acc
   email nvarchar(100), dataOd datetime, dataDo datetime, dataOperacji datetime, noce tinyint, doroslych tinyint, mlodziez tinyint,
   dzieci tinyint, seniorzy tinyint, rodzaj tinyint, status tinyint, rozlicz tinyint, cena decimal(18,2), wplacono decimal(18,2),
   gotowka bit, zaplacono bit, rezerwacja bit, meldOK bit, uzytkownik nvarchar(100), userUserName nvarchar(50));
-CREATE TABLE rezerwacje (rezerwID INTEGER PRIMARY KEY, rezerwacjaID int, accessID int);
+-- rezerwacje: the admin list's link (rezerwID, accessID) and the group form's room bookings (Grupowa2Form, read by the search,
+-- the reservation form and the reminders) in one table; id_rez is the booking's id.
+CREATE TABLE rezerwacje (RezerwacjaID INTEGER PRIMARY KEY, rezerwID int, accessID int, id_rez int GENERATED ALWAYS AS (RezerwacjaID),
+  new_id_rez int, RezerwacjaGrupaID int, PokojID int, DataOd datetime, DataDo datetime, CenaOd decimal(18,2), CenaDo decimal(18,2),
+  Wplata decimal(18,2), Platnik nvarchar(1000), WplataKlienta decimal(18,2), StatusRezerwacjiId tinyint, SposobPlatnosciId tinyint,
+  TypKalkulacjiId tinyint, LiczbaOsob tinyint, LiczbaDzieci tinyint, DataDodania datetime, OperatorId int, ZgodaNaPrzetwarzanieDanych bit,
+  RazemCena decimal(18,2), KlientId int, BiuroOrganizacjaId int, StanowiskoPokojuId int, BonZaliczka decimal(18,2),
+  KosztyAnulacji decimal(18,2), DataZwolnienia datetime, AnulacjaPowiadom bit, Powiad bit, PowiadAnul bit, Kontener int,
+  IsCzlonekwspolny bit, Czlonek2 nvarchar(255), Muzyka bit, QR bit, ANULOWANY bit DEFAULT 0, NOSHOW bit DEFAULT 0,
+  Nazwisko nvarchar(100) COLLATE NOCASE, Imie nvarchar(100) COLLATE NOCASE, DataPrzyjazdu datetime GENERATED ALWAYS AS (DataOd),
+  DataWyjazdu datetime GENERATED ALWAYS AS (DataDo), DataWymeldowania datetime);
 CREATE TABLE CIxvaToAccess (accessID INTEGER PRIMARY KEY, accessNazwaObiektu nvarchar(255), accessAdresSerwera nvarchar(255),
   accessNazwaBazy nvarchar(100), accessUzytkownik nvarchar(100), accessHaslo nvarchar(100));
 CREATE TABLE Profiles (KP_ID INTEGER PRIMARY KEY, KP_Name nvarchar(100) COLLATE NOCASE);
@@ -205,6 +215,137 @@ CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 -- (end of finance)
 
 -- Reservations: the planner (Grafik), reservations and groups, clients, rooms' dictionaries, reminders, the admin list.
+-- Clients (KlienciForm, CKlient's fields, the demo data's "ID", the history's kli_* names): one row per client, the other
+-- spellings computed from it.
+CREATE TABLE Klienci (KlientID INTEGER PRIMARY KEY, ID int GENERATED ALWAYS AS (KlientID), kli_id int GENERATED ALWAYS AS (KlientID),
+  nazwisko nvarchar(255) COLLATE NOCASE, imie nvarchar(100) COLLATE NOCASE, kli_nazwisko nvarchar(255) GENERATED ALWAYS AS (nazwisko),
+  kli_imie nvarchar(100) GENERATED ALWAYS AS (imie), adres nvarchar(255) COLLATE NOCASE, telefon nvarchar(50), email nvarchar(100),
+  nrDowodu nvarchar(50), uwagi nvarchar(1000), dziecko bit DEFAULT 0, active bit DEFAULT 1, firma nvarchar(255) COLLATE NOCASE,
+  nip nvarchar(20) COLLATE NOCASE, dataUr datetime, miejsceUr nvarchar(100), klientBialy bit DEFAULT 0, klientCzarny bit DEFAULT 0,
+  rabat tinyint DEFAULT 0, www nvarchar(100), country nvarchar(50), IsFirma bit DEFAULT 0, KlientNewID int, KlientIDFirma int, UserID int,
+  Mailing bit DEFAULT 0);
+CREATE TABLE klient (klient_id INTEGER PRIMARY KEY, lp int, nazwisko nvarchar(255) COLLATE NOCASE, imie nvarchar(100) COLLATE NOCASE);
+CREATE TABLE kli_klienci (kli_id INTEGER PRIMARY KEY, kli_skad int);
+-- Companies for the group form's lookup (Grupowa2Form): the clients marked as companies; flag 1 = black list.
+CREATE VIEW qFirmy AS SELECT KlientID AS kli_Firma_ID, firma AS kli_fir_nazwa, firma AS kli_fir_nazwa1, nazwisko AS kli_fir_nazwiskoS1,
+  imie AS kli_fir_imie1, telefon AS kli_fir_komorka2, IsFirma AS kli_fir_firma, active AS kli_fir_wypelnienie, active AS kli_fir_wypelnieni,
+  klientCzarny AS kli_fir_flagi FROM Klienci;
+-- Rooms: the demo data's and the channels' pokoje under the names the history (pok_id, pok_symbol) and the reservation search
+-- (PokojID, EtażID) read; floors and buildings; the planner's locations, rooms and room quality; the room types of the reservation form.
+ALTER TABLE pokoje ADD COLUMN PokojID int GENERATED ALWAYS AS (ID);
+ALTER TABLE pokoje ADD COLUMN pok_id int GENERATED ALWAYS AS (ID);
+ALTER TABLE pokoje ADD COLUMN pok_symbol nvarchar(20) GENERATED ALWAYS AS (nrpokoju);
+ALTER TABLE pokoje ADD COLUMN EtażID int;
+CREATE TABLE Etaże (EtażID INTEGER PRIMARY KEY, BudynekID int);
+CREATE TABLE Budynki (BudynekID INTEGER PRIMARY KEY, Nazwa nvarchar(100));
+CREATE TABLE kw_lokalizacje (ID INTEGER PRIMARY KEY, Nazwa nvarchar(100) COLLATE NOCASE);
+CREATE TABLE kw_pokoje (ID INTEGER PRIMARY KEY, LocId int, Dlel char(1) DEFAULT 'N');
+CREATE TABLE Rooms (id INTEGER PRIMARY KEY, roomid int GENERATED ALWAYS AS (id), roomNumber nvarchar(20) COLLATE NOCASE, roomTypeID int,
+  isHide bit DEFAULT 0, ljakosc tinyint DEFAULT 0);
+CREATE TABLE AS_Rooms (name nvarchar(50), typeId int);
+CREATE TABLE TypesOfRoom (toid INTEGER PRIMARY KEY, ToDescription nvarchar(100), ToPrior int, ToNumric int, hotelID int DEFAULT 1,
+  isVisible bit DEFAULT 1, isDefault bit DEFAULT 0);
+CREATE TABLE R_Ilosci (qid INTEGER PRIMARY KEY, reid int, toid int);
+CREATE TABLE Slownik (Numer_Slownika int, Wartosc int, NazwaSlownika nvarchar(100));
+-- Price packages under the history's names.
+CREATE VIEW PakietyCeny AS SELECT pakiet_id AS pakc_id, nazwa AS pakc_nazwa FROM pakiet_cenowy;
+-- Single reservations (CRezerwacja, rsv_rezerwacja above): group and client links, portal reservations and their chat, the
+-- portal's mail, extra data (CRezInne), documents (DokumentRtfForm), services (RezerwAsortForm), history (CRezHistoria),
+-- booking sources' creation date (CRezSkad).
+CREATE TABLE rsv_relacje (grupa_id int, rezerwacja_id int);
+CREATE TABLE grp_relacje (rezerwacja_id int, klient_id int);
+CREATE TABLE rsk_rezerwacja (rsk_id INTEGER PRIMARY KEY, marked_del bit DEFAULT 0);
+CREATE TABLE rsv_portal_chatroom (rez_rsk_id int, marked_del bit DEFAULT 0);
+CREATE TABLE kmk_klient (klient_id INTEGER PRIMARY KEY);
+CREATE TABLE kmail_mail (mail_id INTEGER PRIMARY KEY, send_status tinyint, date_send datetime);
+CREATE TABLE kmail_mail_klient (mail_id int, klient_id int, del bit DEFAULT 0, del_stale bit DEFAULT 0);
+CREATE TABLE kmail_dashboard (id_k int);
+CREATE TABLE recepcja_rezerwacje_inne (rin_id INTEGER PRIMARY KEY, rin_rez_id int, rin_gru_id int, rin_kli_id int, rin_pole1 ntext,
+  rin_pole2 ntext, rin_pole3 ntext, rin_data datetime);
+CREATE TABLE recepcja_rezerwacje_grupowe (gru_id INTEGER PRIMARY KEY, gru_skad int);
+ALTER TABLE recepcja_rezerwacje_skad ADD COLUMN rsk_utworzony datetime;
+CREATE TABLE K_REZ_RTF (ID INTEGER PRIMARY KEY, REZ_ID int, RTF ntext);
+CREATE TABLE K_REZ_RTF_GRUPA (ID INTEGER PRIMARY KEY, REZ_ID int, RTF ntext);
+CREATE TABLE Rezerwacja_Asortyment (ID INTEGER PRIMARY KEY, RezerwacjaID int, GrupaID int, AsortymentID int, Nazwa nvarchar(255),
+  Ilosc decimal(18,3), Cena decimal(18,2), JednostkaMiary nvarchar(20), Vat tinyint, RodzajID tinyint, Dni int, Operator nvarchar(100),
+  DataOprt datetime, Odwolane bit DEFAULT 0);
+CREATE TABLE Asortyment_Grupy (ID INTEGER PRIMARY KEY, osoba_id int, grupaID int, AsortymentID int, nazwa nvarchar(255), ilosc decimal(18,3),
+  cena decimal(18,2), jednostkaMiary nvarchar(20), vat tinyint, rodzajID tinyint, dni int);
+CREATE TABLE RezHistoria (rhi_id INTEGER PRIMARY KEY, rhi_rez_id int, rhi_reg_id int, rhi_pok_id int, rhi_kli_id int, rhi_pak_id int,
+  rhi_usr_id int, rhi_sta_id smallint, rhi_sposob smallint, rhi_dataF datetime, rhi_dataT datetime, rhi_cena decimal(18,2),
+  rhi_wplata decimal(18,2), rhi_osob0 smallint, rhi_osob1 smallint, rhi_osob2 smallint, rhi_osob3 smallint, rhi_uwagi nvarchar(128),
+  rhi_del bit DEFAULT 0, rhi_mod datetime, symbol nvarchar(20), userName nvarchar(50), pakiet nvarchar(100), klient nvarchar(255));
+-- The planner (Grafik, ExportRezerwacjiForm): the single reservations with their client, package colour (border), group and
+-- deposit deadline; data_do is the last night, as RezerwacjeForm stores it.
+CREATE VIEW vKW_RezerwacjeStand AS SELECT r.rezerwacja_id AS RezerwacjaID, r.data_od AS DataRozpoczecia, r.data_do AS DataZakonczenia,
+  k.nazwisko AS Nazwisko, k.firma AS Firma, IFNULL(r.Dorosli, 0) + IFNULL(r.dzieci1, 0) + IFNULL(r.dzieci2, 0) + IFNULL(r.dzieci3, 0) AS IloscOsob,
+  IFNULL(r.NrOnLine, '') <> '' AS Dzial, k.adres AS AdresRez, r.uwagi AS UwagiRez, IFNULL(r.cena, 0) AS RRez,
+  IFNULL(r.wplata, 0) + IFNULL(r.wplata_zal, 0) AS REin, IFNULL(r.status_id, 0) AS PayStatus, r.pokoj_id AS DocelowyPokojID,
+  r.data_od AS RGTerminRealizacji, r.data_do AS RGPlanPobytDo, r.NrOnLine AS NrRozliczeniowy,
+  (SELECT MIN(grupa_id) FROM rsv_relacje WHERE rezerwacja_id = r.rezerwacja_id) AS GrupaHotelowaID, NULL AS NazwaGrupy,
+  NULL AS AdresUrlOnline, NULL AS [MsgĄga], IFNULL(p.kolor, 0) AS BordColor, IFNULL(r.wykrzyknik, 0) AS rgtyp, r.status_id AS rStatus,
+  r.termin_zal AS RgZrOczi
+  FROM rsv_rezerwacja r LEFT JOIN Klienci k ON k.KlientID = r.klient_id LEFT JOIN pakiet_cenowy p ON p.pakiet_id = r.pakiet_id
+  WHERE IFNULL(r.marked_del, 0) = 0;
+CREATE VIEW rezerw AS SELECT rezerwacja_id AS ID, data_do AS rgplanpobytdo FROM rsv_rezerwacja;
+-- Group reservations (CGrupowaNew): the group and its bookings (RezerwacjaView is written row by row and counted, so it is a
+-- table; the group link of GrupaRez is copied into it), their essentials, client source and on-line records.
+CREATE TABLE RezGrupowa (gre_grupowa INTEGER PRIMARY KEY, gre_klientID int, gre_wplatyZal decimal(18,2), gre_sposRozlicz bit,
+  gre_uwagi nvarchar(1000), gre_userID int, gre_dataUtworzenia datetime, gre_pakiet_id int, gre_portal_rozlicz bit, gre_send_mail bit,
+  gre_termin_zal datetime, gre_wykrzyknik bit, gre_nrOnLine nvarchar(16), gre_rabat tinyint DEFAULT 0, gre_oplLokalna bit, gre_oplGwarant bit,
+  gre_potwierdzony bit DEFAULT 0);
+CREATE TABLE GrupaRez (gre_grupowa int, rez_id int);
+CREATE TABLE RezerwacjaView (rez_id INTEGER PRIMARY KEY, grupa_id int, rez_pokJest int, rez_pokKlimId int, rez_pokPakID int, dat_zad datetime,
+  dat_max datetime, rez_osob decimal(18,2), rez_dziec1 tinyint, rez_dziec2 decimal(18,2), rez_dziec3 decimal(18,2), rez_cena decimal(18,2),
+  rez_wplaty decimal(18,2), rez_wplata decimal(18,2) GENERATED ALWAYS AS (rez_wplaty), rez_uwagi nvarchar(1000), rez_czOdwCeny decimal(18,2),
+  rez_czOdwCenyAuto tinyint, rez_czOdwZakAuto decimal(18,2), rez_czOdwWplAuto tinyint, rez_zapadl tinyint, rez_zadatek tinyint,
+  rez_sposRozlicz bit, rez_klientID int, rez_pakiet_id int, rez_cenaPodst decimal(18,2), rez_cenaNocleg decimal(18,2),
+  rez_cenaPoSni decimal(18,2), rez_cenaTowar decimal(18,2), rez_cenaKlima decimal(18,2), rez_cenaZaOsobe decimal(18,2), rez_rabat tinyint,
+  rez_rsk_id int, rez_dok_szczeg bit, rez_oplLokalna bit, rez_v2 bit, rez_spos_roz_id int, rez_termin_zal datetime, rez_userID int,
+  rez_wykrzyknik bit, rez_dataUtworzenia datetime, rez_skad_id int, rez_nrOnLine nvarchar(16), rez_hotelID int DEFAULT 1);
+CREATE TRIGGER GrupaRez_I AFTER INSERT ON GrupaRez BEGIN UPDATE RezerwacjaView SET grupa_id = NEW.gre_grupowa WHERE rez_id = NEW.rez_id; END;
+CREATE TRIGGER GrupaRez_D AFTER DELETE ON GrupaRez BEGIN UPDATE RezerwacjaView SET grupa_id = NULL WHERE rez_id = OLD.rez_id; END;
+CREATE TABLE RezerwacjaIstotne (rez_id int);
+CREATE TABLE RezerwacjaZrodlo (rez_id int, rez_klientID int, res_zrd_klientID int);
+CREATE TABLE eRezerwacjaOnLine (eRez_REZID int);
+CREATE TABLE eRezerwacjaDokOnLine (rez_id int);
+-- Group form (Grupowa2Form): rooms per booking, the booking's reminder, group notes, package calendar, and the stays, seasons
+-- and prices of its reservation header (t_*).
+CREATE TABLE rezerwPokoj (id INTEGER PRIMARY KEY, rezerwacjaID int, pokojId int, dataOd datetime, dataDo datetime, active bit DEFAULT 1);
+CREATE TABLE rezerwacjaPokoj (id INTEGER PRIMARY KEY, rezerwacjaID int, active bit DEFAULT 1);
+CREATE TABLE rezerwacjaPrzyp (rezerwacjaID int, active bit, dataDo datetime, zadatek decimal(18,2), wplyw decimal(18,2), infoID int);
+CREATE TABLE RezerwacjeGrupowe (GrupaId INTEGER PRIMARY KEY, Uwagi nvarchar(1000), UwagiGrupy nvarchar(1000));
+CREATE TABLE pkoferta (pkoID INTEGER PRIMARY KEY, packID int);
+CREATE TABLE pkalendarzcenFieldTable (daID INTEGER PRIMARY KEY, pkoID int, packID int, kid int, wzID int, promID int, roomPlanID int,
+  dtOd datetime, dtDo datetime, koszt decimal(18,2), rabat decimal(18,2), rabatWartosc decimal(18,2));
+CREATE TABLE t_rezerwacje (rez_id INTEGER PRIMARY KEY, rez_data_od datetime, rez_data_do datetime, rez_id_klienta int, rez_id_firmy int,
+  rez_dopa nvarchar(50), rez_email nvarchar(100), rez_waluta int, rez_faktura nvarchar(255), rez_uwagi nvarchar(1000), rez_paket int,
+  rez_nr_prev nvarchar(100), rez_grupa_platna bit, rez_anulowana bit, rez_grupa_platna_ostrzezenie bit, rez_grupa_ostrzezenie bit,
+  rez_mobil1 nvarchar(10), rez_id_pokoju int, rez_typ int, rez_data datetime, rez_data_wyjazdu datetime, rez_cecha nvarchar(50), rez_user int,
+  rez_expense decimal(18,2), rez_gotowka bit, rez_oplata decimal(18,2), rez_rabat decimal(18,2), rez_waluta_ceny nvarchar(10),
+  rez_kurs decimal(18,4), rez_pickup nvarchar(100), rez_dropoff nvarchar(100), rez_warunki nvarchar(255), rez_vat decimal(18,2),
+  rez_vat_60 decimal(18,2), rez_typ_pokoju int, rez_sezon int, rez_cennik int, rez_wyzywienie decimal(18,2), rez_status tinyint);
+CREATE TABLE t_pokoje (pok_id INTEGER PRIMARY KEY, pok_nr nvarchar(20));
+CREATE TABLE t_sezony (sez_id INTEGER PRIMARY KEY, sez_cennik int, sez_nazwa nvarchar(50));
+CREATE TABLE t_ceny (cen_cennik int, cen_sezon int, cen_pok_rodzaj int, cen_poz_czas int, cen_czyZmienna bit, cen_cena decimal(18,2));
+CREATE TABLE t_czasokres (cc_ID INTEGER PRIMARY KEY, cc_Lp int, cc_Nazwa nvarchar(50));
+CREATE TABLE t_kraje (kw_id INTEGER PRIMARY KEY, kw_shortcut nvarchar(10));
+CREATE TABLE t_platnosc (pl_lp INTEGER PRIMARY KEY, pl_rez_id int);
+CREATE TABLE t_rez_pozycje (poz_pozid INTEGER PRIMARY KEY, poz_nrrez int, tow_id int, poz_ilosc decimal(18,3), poz_status tinyint);
+-- Reservation search (SzukajRezIDForm) and the client's reservations (KlienciForm): payments, invoices and nights.
+CREATE TABLE Wplaty (RezerwacjaID int, DataWplaty datetime, Kwota decimal(18,2), Zaplacono decimal(18,2));
+CREATE TABLE Faktury (RezerwacjaID int, FakturaGrupaID int, DataFaktury datetime, Kwota decimal(18,2), Zaplacono decimal(18,2));
+CREATE TABLE InformacjeDoby (rezerwacjaID int, doba datetime);
+CREATE TABLE WplatyRezerwacje (rezerwacjaID int, wplata decimal(18,2));
+-- Reminders (PrzypomnieniaForm, PrzypomnienieForm): times of day in minutes; a reminder is open until it is closed.
+CREATE TABLE przypomnienia (przypomnienie_id INTEGER PRIMARY KEY, id_prz int GENERATED ALWAYS AS (przypomnienie_id),
+  przypomnienie_nazwa nvarchar(100), przypomnienie_info nvarchar(1000), przypomnienie_od bigint, przypomnienie_do bigint,
+  przypomnienie_am_od tinyint, przypomnienie_month_od tinyint, przypomnienie_year_od smallint, przypomnienie_dzien tinyint,
+  przypomnienie_cyklicznie bit DEFAULT 0, przypomnienie_closed_at datetime, przypomnienie_closed_user_id int,
+  corvax_b bit GENERATED ALWAYS AS (przypomnienie_closed_at IS NOT NULL), data_start datetime, data_end datetime, data datetime,
+  co nvarchar(1000), status int, statusname nvarchar(50), blokuj bit DEFAULT 0, done bit DEFAULT 0, id_user int);
+-- The admin list's hotel database (SpisRezerwacjiForm): its reservations' "in IxvaTo" mark.
+CREATE TABLE hotel_reservations (ID INTEGER PRIMARY KEY, jest_ixvato bit);
 
 -- (end of reservations)
 
@@ -227,6 +368,18 @@ CREATE TABLE sys_procedury (nazwa nvarchar(128) COLLATE NOCASE PRIMARY KEY, para
 -- (end of finance procedures)
 
 -- Reservation list (MDISpisRezerw), users (UserEditForm) and the journal (Booking3).
+-- The admin list: stays overlapping [From, To) with their lodgers' state (0 before arrival, 1 staying, 2 checked out) for
+-- its filter; a named hotel lists the reservations of this database's object, "All" every one.
+INSERT INTO sys_procedury VALUES ('SelectReservation', '@From,@To,@Hotel', 'SELECT wjazd, wyjazd, zdosies, rodzaj, numeru, numerek, samkiedy, samgodz, nazwisko, imie, telefon, status, ISNULL(oplata, 0) AS oplata, zaplata, wymeldownia, uwagi, typ, createdon, createdby, vcurrencykey, CASE WHEN wymeldownia = 1 THEN 2 WHEN wjazd <= GETDATE() THEN 1 ELSE 0 END AS lokatorzy FROM Rezerwacja WHERE wjazd < @To AND wyjazd >= @From AND @Hotel IN (SELECT Nazwa FROM OBIEKT) ORDER BY samkiedy DESC, samgodz DESC');
+INSERT INTO sys_procedury VALUES ('SelectAllReservation', '@From,@To,@Hotel', 'SELECT wjazd, wyjazd, zdosies, rodzaj, numeru, numerek, samkiedy, samgodz, nazwisko, imie, telefon, status, ISNULL(oplata, 0) AS oplata, zaplata, wymeldownia, uwagi, typ, createdon, createdby, vcurrencykey, CASE WHEN wymeldownia = 1 THEN 2 WHEN wjazd <= GETDATE() THEN 1 ELSE 0 END AS lokatorzy FROM Rezerwacja WHERE wjazd < @To AND wyjazd >= @From ORDER BY samkiedy DESC, samgodz DESC');
+-- Users: a new user gets the date of adding and the same id in USERS (the reports' and the history's users); the literal
+-- Null_Haslo stands for no password. UserEdit keeps the password (the form sends the stored hash hashed again), UserEditG sets it.
+INSERT INTO sys_procedury VALUES ('UserAdd', '@id,@nazwa,@imieNazwisko,@opis,@kasa,@haslo,@modul,@active', 'INSERT INTO uzytkownik (nazwa, imieNazwisko, modul, haslo, data, kasa, opis, active) VALUES (@nazwa, @imieNazwisko, @modul, NULLIF(@haslo, ''Null_Haslo''), GETDATE(), @kasa, @opis, @active); INSERT INTO USERS (ID, user_id, usr_id, usr_name, imie, nazwisko) SELECT id, id, id, nazwa, imieNazwisko, '''' FROM uzytkownik WHERE id = (SELECT MAX(id) FROM uzytkownik)');
+INSERT INTO sys_procedury VALUES ('UserEdit', '@id,@nazwa,@imieNazwisko,@opis,@kasa,@haslo,@modul,@active', 'UPDATE uzytkownik SET nazwa = @nazwa, imieNazwisko = @imieNazwisko, opis = @opis, kasa = @kasa, modul = @modul, active = @active WHERE id = @id');
+INSERT INTO sys_procedury VALUES ('UserEditG', '@id,@nazwa,@imieNazwisko,@opis,@kasa,@haslo,@modul,@active', 'UPDATE uzytkownik SET nazwa = @nazwa, imieNazwisko = @imieNazwisko, opis = @opis, kasa = @kasa, haslo = NULLIF(@haslo, ''Null_Haslo''), modul = @modul, active = @active WHERE id = @id');
+-- The journal: a new entry (its id is found again by surname) and the change of an entry.
+INSERT INTO sys_procedury VALUES ('dodaj_do_dziennika', '@dzi_id,@dzi_status,@user_id,@dzi_data,@dzi_kto,@dzi_od,@dzi_do,@dzi_osob,@dzi_nota,@dzi_nazwisko,@dzi_tel,@dzi_email,@dzi_uwagi', 'INSERT INTO dziennik (dzi_status, user_id, dzi_data, dzi_kto, dzi_od, dzi_do, dzi_osob, dzi_nota, dzi_nazwisko, dzi_tel, dzi_email, dzi_uwagi) VALUES (@dzi_status, @user_id, @dzi_data, @dzi_kto, @dzi_od, @dzi_do, @dzi_osob, @dzi_nota, @dzi_nazwisko, @dzi_tel, @dzi_email, @dzi_uwagi)');
+INSERT INTO sys_procedury VALUES ('zapisz_dziennik', '@dzi_id,@dzi_status,@user_id,@dzi_data,@dzi_kto,@dzi_od,@dzi_do,@dzi_osob,@dzi_nota,@dzi_nazwisko,@dzi_tel,@dzi_email,@dzi_uwagi', 'UPDATE dziennik SET dzi_status = @dzi_status, user_id = @user_id, dzi_data = @dzi_data, dzi_kto = @dzi_kto, dzi_od = @dzi_od, dzi_do = @dzi_do, dzi_osob = @dzi_osob, dzi_nota = @dzi_nota, dzi_nazwisko = @dzi_nazwisko, dzi_tel = @dzi_tel, dzi_email = @dzi_email, dzi_uwagi = @dzi_uwagi WHERE dzi_id = @dzi_id');
 
 -- (end of reservations procedures)
 
