@@ -251,7 +251,7 @@ CREATE TABLE Slownik (Numer_Slownika int, Wartosc int, NazwaSlownika nvarchar(10
 CREATE VIEW PakietyCeny AS SELECT pakiet_id AS pakc_id, nazwa AS pakc_nazwa FROM pakiet_cenowy;
 -- Single reservations (CRezerwacja, rsv_rezerwacja above): group and client links, portal reservations and their chat, the
 -- portal's mail, extra data (CRezInne), documents (DokumentRtfForm), services (RezerwAsortForm), history (CRezHistoria),
--- booking sources' creation date (CRezSkad).
+-- booking sources' merge (CRezSkad).
 CREATE TABLE rsv_relacje (grupa_id int, rezerwacja_id int);
 CREATE TABLE grp_relacje (rezerwacja_id int, klient_id int);
 CREATE TABLE rsk_rezerwacja (rsk_id INTEGER PRIMARY KEY, marked_del bit DEFAULT 0);
@@ -263,7 +263,6 @@ CREATE TABLE kmail_dashboard (id_k int);
 CREATE TABLE recepcja_rezerwacje_inne (rin_id INTEGER PRIMARY KEY, rin_rez_id int, rin_gru_id int, rin_kli_id int, rin_pole1 ntext,
   rin_pole2 ntext, rin_pole3 ntext, rin_data datetime);
 CREATE TABLE recepcja_rezerwacje_grupowe (gru_id INTEGER PRIMARY KEY, gru_skad int);
-ALTER TABLE recepcja_rezerwacje_skad ADD COLUMN rsk_utworzony datetime;
 CREATE TABLE K_REZ_RTF (ID INTEGER PRIMARY KEY, REZ_ID int, RTF ntext);
 CREATE TABLE K_REZ_RTF_GRUPA (ID INTEGER PRIMARY KEY, REZ_ID int, RTF ntext);
 CREATE TABLE Rezerwacja_Asortyment (ID INTEGER PRIMARY KEY, RezerwacjaID int, GrupaID int, AsortymentID int, Nazwa nvarchar(255),

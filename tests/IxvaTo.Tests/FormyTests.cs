@@ -14,7 +14,7 @@ namespace IxvaTo.Tests
         /// <param name="stopWLoad">where Load stops (a table the schema lacks, a file that is not shipped); null: it runs through</param>
         [Theory]
         [InlineData("LicencjaForm", "LICENSE_FILE_PLACEHOLDER")]
-        [InlineData("DokumentRtfForm", "K_REZ_RTF")]
+        [InlineData("DokumentRtfForm", null)]
         [InlineData("DrukujGrafikBox", null)]
         [InlineData("SzukajRezIDForm", null)]
         [InlineData("SprawdzForm", null)]

@@ -1,5 +1,10 @@
+using System;
+using System.Data;
+using System.Linq;
 using IxvaTo.mod_rezerwacje;
+using KwSql;
 using Xunit;
+using E = IxvaTo.mod_rezerwacje.RezerwacjaOgolnie.E;
 
 namespace IxvaTo.Tests
 {
@@ -10,7 +15,6 @@ namespace IxvaTo.Tests
         [Fact]
         public void CzyIstnieje_is_null_without_extra_data_and_finds_the_row_of_a_group()
         {
-            DataBase.Basic.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS recepcja_rezerwacje_inne (rin_id INTEGER PRIMARY KEY, rin_rez_id int, rin_gru_id int, rin_kli_id int, rin_pole1 nvarchar(255), rin_pole2 nvarchar(255), rin_pole3 nvarchar(255))");
             Assert.Null(CRezInne.CzyIstnieje(7, true));
             DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_gru_id) VALUES (3, 7)");
             Assert.Equal(3, CRezInne.CzyIstnieje(7, true).DetailId);
@@ -29,6 +33,30 @@ namespace IxvaTo.Tests
             nowa._Wplata = 100;
             nowa.PokojID = 6;
             Assert.False(CRezHistoria.Comapre(nowa, stara));
+        }
+
+        [Fact]
+        public void A_saved_reservation_is_on_the_planner_with_its_client_and_last_night()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Klienci (KlientID, nazwisko, firma) VALUES (4, 'Nowak', 'Kwadrat')");
+            CRezerwacja rez = new CRezerwacja(0) { KlientID = 4, PokojID = 2, _Cena = 300, _Wplata = 100 };
+            rez.DataOd = new DateTime(2024, 5, 3);
+            rez.DataDo = new DateTime(2024, 5, 5);
+            Assert.True(rez.Zapis(null));
+            // Grafik.Odswiez's query and the casts it reads the row with.
+            Command c = new Command("SELECT * FROM vKW_RezerwacjeStand WHERE DataRozpoczecia <= @RangeEnd AND DataZakonczenia >= @RangeStart ");
+            c.AddParameter("@RangeStart", SqlDbType.DateTime, new DateTime(2024, 4, 1));
+            c.AddParameter("@RangeEnd", SqlDbType.DateTime, new DateTime(2024, 6, 30));
+            DataRow r = DataBase.Basic.ExecuteDataTable2(c).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { rez.RezerwacjaID, 2, 0 }, new[] { (int)r[E.RezerwacjaID], (int)r[E.DocelowyPokojID], Convert.ToInt32(r["BordColor"]) });
+            Assert.Equal(new DateTime(2024, 5, 5), (DateTime)r[E.RGPlanPobytDo]);
+            Assert.Equal(new[] { 300m, 100m }, new[] { Convert.ToDecimal(r[E.RRez]), Convert.ToDecimal(r[E.REin]) });
+            Assert.Equal("Nowak Kwadrat", r[E.Nazwisko] + " " + r[E.Firma]);
+            Assert.False(Convert.ToBoolean(r[E.Dzial]) || Convert.ToBoolean(r["rgtyp"]));
+            // Grafik.OpenRezerwacje's look-up of the last night.
+            c = new Command("SELECT rgplanpobytdo FROM rezerw WHERE ID = @rezID");
+            c.AddParameter("@rezID", SqlDbType.Int, rez.RezerwacjaID);
+            Assert.Equal(new DateTime(2024, 5, 5), (DateTime)DataBase.Basic.ExecuteDataTable(c).Rows[0]["rgplanpobytdo"]);
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using IxvaTo.mod_admin;
+using IxvaTo.mod_start;
+using IxvaTo.mod_user;
 using KwSql;
 using Xunit;
 
@@ -58,6 +60,76 @@ namespace IxvaTo.Tests
             SpisRezerwacjiForm.Popraw(70);
             DataTable t = DataBase.Basic.ExecuteDataTable("SELECT spisRezerwID, status FROM spisRezerwacji ORDER BY spisRezerwID");
             Assert.Equal(new[] { 5, 5, 1, 1, 1 }, t.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["status"])).ToArray());
+        }
+
+        [Fact]
+        public void Journal_entry_is_added_and_changed_through_its_procedures()
+        {
+            Booking3 b = new Booking3(0) { dzi_status = Booking3.status.Rezerwacja, user_id = 1, dzi_data = DateTime.Today, ResponsiblePerson = "recepcja",
+                From = DateTime.Today.AddDays(10), To = DateTime.Today.AddDays(12), dzi_osob = 2, Surname = "Lis", Phone = "600", dzi_email = "l@example.com" };
+            Assert.True(b.Zapis());
+            Assert.NotEqual(0, b.BookingId);
+            b.dzi_status = Booking3.status.Zrealizowane;
+            b.dzi_osob = 3;
+            Assert.True(b.Zapis());
+            Booking3 z = new Booking3(b.BookingId);
+            Assert.Equal(new object[] { Booking3.status.Zrealizowane, 3, "Lis" }, new object[] { z.dzi_status, z.dzi_osob, z.Surname });
+        }
+
+        // UserEditForm.bOk_Click's call (the form stops in InitializeComponent).
+        private static bool Uzytkownik(string procedura, int id, string haslo)
+        {
+            var c = new Command(procedura);
+            c.AddParameter("@id", SqlDbType.Int, id);
+            c.AddParameter("@nazwa", SqlDbType.NVarChar, "ewa");
+            c.AddParameter("@imieNazwisko", SqlDbType.NVarChar, "Ewa Lis");
+            c.AddParameter("@opis", SqlDbType.NVarChar, "");
+            c.AddParameter("@kasa", SqlDbType.TinyInt, null);
+            c.AddParameter("@haslo", SqlDbType.NVarChar, LicenceKey.Hash(haslo));
+            c.AddParameter("@modul", SqlDbType.NVarChar, "R");
+            c.AddParameter("@active", SqlDbType.Bit, true);
+            return id == 0 ? DataBase.Basic.ExecuteNonQueryTry(c) : DataBase.Basic.ExecuteNonQuery(c) == 1;
+        }
+
+        [Fact]
+        public void A_user_added_by_the_user_editor_logs_in_and_keeps_the_password_on_edit_while_the_administrator_is_Admin()
+        {
+            Assert.True(Uzytkownik("UserAdd", 0, "tajne"));
+            Assert.True(UserLoginForm.Zaloguj("ewa", "tajne"));
+            int id = UserLoginForm.UserID;
+            Assert.Equal("ewa", DataBase.Basic.ExecuteScalar(new Command("SELECT usr_name FROM USERS WHERE usr_id = " + id)));
+            Assert.True(Uzytkownik("UserEdit", id, LicenceKey.Hash("tajne")));
+            Assert.True(UserLoginForm.Zaloguj("ewa", "tajne"));
+            Assert.True(UserLoginForm.Zaloguj("admin", "admin"));
+            Assert.Equal("Admin", UserLoginForm.UserType);
+            UserLoginForm.StartUser();
+        }
+
+        // MDISpisRezerw.FillRows' call and its rounding and filter (the form stops in InitializeComponent).
+        private static DataTable Lista(string hotel)
+        {
+            var c = new Command(hotel == "All" ? "dbo.SelectAllReservation" : "dbo.SelectReservation");
+            c.AddParameter("From", SqlDbType.DateTime, new DateTime(2024, 5, 1));
+            c.AddParameter("To", SqlDbType.DateTime, new DateTime(2024, 6, 1));
+            c.AddParameter("Hotel", SqlDbType.NVarChar, hotel);
+            DataTable t = DataBase.Cyrerex.ExecuteDataTable(c);
+            foreach (DataRow row in t.Rows)
+                row["oplata"] = decimal.Parse(Convert.ToDecimal(row["oplata"]).ToString(@"####,0.00"));
+            t.DefaultView.RowFilter = "status = 0 and lokatorzy = 1 and typ = 0";
+            return t;
+        }
+
+        [Fact]
+        public void Reservation_list_gives_the_stays_of_the_period_for_this_hotel_or_all()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO OBIEKT (ObiektID, Nazwa) VALUES (1, 'Hotel Lis')");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Rezerwacja (numerek, rrowno, nazwisko, status, typ, oplata, wjazd, wyjazd, wymeldownia) VALUES " +
+                "(1, 1, 'Nowak', 0, 0, 12.5, '2024-05-03 00:00:00', '2024-05-06 00:00:00', 0), (2, 2, 'Kowal', 0, 0, NULL, '2024-07-01 00:00:00', '2024-07-03 00:00:00', 0)");
+            DataTable t = Lista("Hotel Lis");
+            Assert.Equal("Nowak", t.DefaultView.Cast<DataRowView>().Single()["nazwisko"]);
+            Assert.Equal(12.5m, t.Rows[0]["oplata"]);
+            Assert.Equal(0, Lista("Inny").Rows.Count);
+            Assert.Equal(1, Lista("All").Rows.Count);
         }
     }
 }

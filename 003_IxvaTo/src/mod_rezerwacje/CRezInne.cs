@@ -129,7 +129,7 @@ namespace IxvaTo.mod_rezerwacje
                         //odszyfrowanie całego bloku 2 :)
                         kl1 = EncDec.Decrypt(kl1, IxvaTo.MelriNia.CDokument.klientLabel);
 
-                        string[] rozdz = kl1.Split(new string[] { "H%p" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] rozdz = kl1.Split(new string[] { CRezerwacja.ipSeparator }, StringSplitOptions.RemoveEmptyEntries);
                         kl1 = rozdz[0];
                         kl1 = CryptographyString.Decrypt(kl1, CRezerwacja.KodUzytkownika, KwSql.CAbstractDataBase.IV);
                     }
@@ -282,7 +282,7 @@ namespace IxvaTo.mod_rezerwacje
                         //odszyfrowanie całego bloku 2 :)
                         odczytClucz1 = EncDec.Decrypt(odczytClucz1, IxvaTo.MelriNia.CDokument.klientLabel);
 
-                        string[] rozdz = odczytClucz1.Split(new string[] { "H%p" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] rozdz = odczytClucz1.Split(new string[] { CRezerwacja.ipSeparator }, StringSplitOptions.RemoveEmptyEntries);
                         odczytClucz1 = rozdz[0];
                         odczytClucz1 = CryptographyString.Decrypt(odczytClucz1, CRezerwacja.KodUzytkownika, KwSql.CAbstractDataBase.IV);
                         odczytKlucz2 = rozdz[1];
@@ -311,7 +311,7 @@ namespace IxvaTo.mod_rezerwacje
 
                     if (kl2 != "@=}k")
                     {
-                        if (odczytKlucz2 != IxvaTo.mod_start.LicenceKey.Hash(CryptographyString.Encrypt(kl2, kl2+IxvaTo.mod_start.CKonfiguracja.var_04_id.ToString(), kl1) + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString()))
+                        if (odczytKlucz2 != IxvaTo.mod_start.LicenceKey.Hash(CryptographyString.Encrypt(kl2, kl2+CRezerwacja.klRez, kl1) + CRezerwacja.ipSeparator))
                         {
                             if (MessageBox.Show(Tlumacz.T("Licencja do hasła i licencja do bazy danych niezgodne. Czy kontytunować"), "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             {                       

@@ -102,7 +102,8 @@ namespace IxvaTo.mod_rezerwacje
         private static string nazwaZwolnionaZaplacona;
         private static string nazwaZwolnionaNadplacona;
         public static string KodUzytkownika;
-        // Pliku kluczy rezerwacji: separator części (CRezInne.CheckKeys dzieli po nim) i dopisek do klucza 2.
+        // Plik kluczy rezerwacji (zapisuje go ConfigForm, czyta CRezInne): separator części, dopisywany też do skrótu
+        // klucza 2, i dopisek do klucza 2.
         public const string ipSeparator = "H%p";
         public static readonly string klRez = IxvaTo.mod_start.CKonfiguracja.var_04_id.ToString();
         private static ResourceManager resourceManager;
