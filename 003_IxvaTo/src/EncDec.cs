@@ -26,7 +26,7 @@ namespace IxvaTo
 
         internal static string Aes(string tekst, string haslo, string sol, bool szyfruj)
         {
-            using (Rfc2898DeriveBytes klucz = new Rfc2898DeriveBytes(haslo ?? "", Encoding.UTF8.GetBytes("IxvaTo." + sol), 1000))
+            using (Rfc2898DeriveBytes klucz = new Rfc2898DeriveBytes(haslo ?? "", Encoding.UTF8.GetBytes("IxvaTo.EncDec." + sol), 1000))
             using (RijndaelManaged aes = new RijndaelManaged())
             {
                 aes.Key = klucz.GetBytes(32);

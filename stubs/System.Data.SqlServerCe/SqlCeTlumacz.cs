@@ -1,7 +1,7 @@
 // Stand-in for SQL Server Compact's SQL dialect: rewrites the T-SQL the program sends into SQLite's (TOP n, dbo. and database
 // prefixes, GETDATE() and MySQL's NOW(), ISNULL, @@IDENTITY/SCOPE_IDENTITY(), N'' literals, WITH (NOLOCK), DELETE without FROM,
-// CONVERT/CAST, "+" joining text, select items written "alias = expression", MySQL's ?name parameters and INSERT ... SET);
-// reports "?" placeholders. CONCAT, DATEADD, DATEDIFF, DATEPART and LEN are SQLite functions written here.
+// IDENT_CURRENT('table') (its highest rowid), CONVERT/CAST, "+" joining text, select items written "alias = expression",
+// MySQL's ?name parameters and INSERT ... SET); reports "?" placeholders. CONCAT, DATEADD, DATEDIFF, DATEPART and LEN are SQLite functions written here.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -55,7 +55,8 @@ namespace System.Data.SqlServerCe
             s = Regex.Replace(s, @"\b(?:GETDATE|NOW)\s*\(\s*\)", "datetime('now','localtime')", I);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
             s = Regex.Replace(s, @"@@IDENTITY\b|\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
-            s = Regex.Replace(s, @"\bDELETE\s+(?!FROM\b)(\[?\w+\]?)\s+WHERE\b", "DELETE FROM $1 WHERE", I);
+            s = Regex.Replace(s, @"\bDELETE\s+(?!FROM\b)(\[?\w+\]?)(?=\s+WHERE\b|\s*;|\s*$)", "DELETE FROM $1", I);
+            s = Regex.Replace(s, "\\bIDENT_CURRENT\\s*\\(\\s*\u0001(\\d+)\u0002\\s*\\)", m => "(SELECT MAX(rowid) FROM " + literaly[int.Parse(m.Groups[1].Value)].Trim('\'') + ")", I);
             for (Match m = Top.Match(s); m.Success; m = Top.Match(s))
             {
                 int koniec = m.Index + m.Length, glebokosc = 0;

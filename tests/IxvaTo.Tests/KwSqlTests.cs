@@ -145,7 +145,7 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
-        public void Insert_set_select_aliases_written_with_equals_and_len_are_translated()
+        public void Insert_set_select_aliases_written_with_equals_len_ident_current_and_delete_without_from_are_translated()
         {
             var cmd = new Command("insert into dziennik set dzi_nazwisko = @n, dzi_od = @d, dzi_osob = 2");
             cmd.AddParameter("n", SqlDbType.NVarChar, "Nowak  ");
@@ -155,6 +155,8 @@ namespace IxvaTo.Tests
                 + "WHERE dzi_osob = 2 AND dzi_nazwisko = (SELECT n = MAX(dzi_nazwisko) FROM dziennik)");
             Assert.Equal(new[] { "dzi_id", "dlugosc" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(5, dt.Rows[0]["dlugosc"]);
+            Assert.Equal(dt.Rows[0]["dzi_id"], Convert.ToInt32(db.ExecuteScalar("SELECT IDENT_CURRENT('dziennik')")));
+            Assert.Equal(1, db.ExecuteNonQuery("DELETE dziennik"));
         }
 
         [Fact]
