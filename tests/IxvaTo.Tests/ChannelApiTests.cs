@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using ChannelManagerServer;
 using IxvaTo.mod_api;
@@ -69,6 +70,62 @@ namespace IxvaTo.Tests
             Assert.Same(p, zapytanie.IsIPlugin());
             Assert.Equal("OK", Czekaj(zapytanie, () => zapytanie.Start(5, 1, od, od.AddDays(2))));
             Assert.Equal(new[] { "120.00/2", "120.00/2", "120.00/2" }, Dni(zapytanie.tab));
+        }
+
+        [Fact]
+        public void CApiRezRate_SavesItsLineAndMarksFreeRoomsThroughTheProcedures()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje (ID, nrpokoju, id_grupy) VALUES (5, '101', 2), (6, '102', 2)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '1')");
+            KwSql.Command rez = new KwSql.Command("INSERT INTO rsv_rezerwacja (rezerwacja_id, pokoj_id, data_od, data_do) VALUES (0, 5, @od, @do)");
+            rez.AddParameter("@od", SqlDbType.DateTime, od.AddDays(2));
+            rez.AddParameter("@do", SqlDbType.DateTime, od.AddDays(4));
+            DataBase.Basic.ExecuteNonQuery(rez);
+            CApiStatic.WczytajStale(0, false);
+            CApiRezRate linia = new CApiRezRate { aprr_apr_id = 3, aprr_arp_id = 2, aprr_book = od, aprr_goods = "DBL", aprr_count = 1, aprr_adults = 2, aprr_cost = 150.5m };
+
+            Assert.True(linia.Zapis());
+            linia.aprr_goods = "APT";
+            Assert.True(linia.Zapis());
+            Assert.Equal("1 APT 150.5", string.Join(" ", DataBase.Basic.ExecuteDataTable("SELECT aprr_id, aprr_goods, aprr_cost FROM api_rez_rate").Rows[0].ItemArray));
+            // selected marks the rooms that the reservation on nights 3-5 leaves free; the reservation being placed leaves all free.
+            Func<DataTable, string> wolne = t => string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r["k_id"] + ":" + Convert.ToBoolean(r["selected"])));
+            Assert.Equal("5:False 6:True", wolne(CApiRezRate.FreeRoom(7, "1", od, od.AddDays(2), 0, 0)));
+            Assert.Equal("5:True 6:True", wolne(CApiRezRate.FreeRoom(7, "1", od, od.AddDays(2), 1, 0)));
+            Assert.Equal("5:False 6:True", wolne(CApiRezRate.FreeRoom(7, od.AddDays(4), od.AddDays(5))));
+        }
+
+        [Fact]
+        public void CApiWait_KeepsTheFirstDayOfAQueuedTask()
+        {
+            CApiWait zadanie = new CApiWait(0) { apw_api_id = 7, apw_roomcode = "1", apw_date = DateTime.Now, apw_status = CApiWait.Status.SetAllotment,
+                apw_book = od, apw_night = 3, ExtraCount = 1, apw_dec = 1m, apw_str = "-" };
+            Assert.True(zadanie.Zapis());
+            Assert.Equal(od, new CApiWait(zadanie.Id).apw_book);
+        }
+
+        [Fact]
+        public void CGetOrders_TakesTheOrderListOfAnOrderAddedOnTheServer()
+        {
+            IPlugin p = Wtyczka("PluginPririLio.dll", "pririlio", 7);
+            p.GetOrders = true;
+            Func<string> import = () => { CGetOrders g = new CGetOrders(p); return Regex.Match(Czekaj(g, g.Start), @"(?s)EncodedStringLookup.*?GetOrder \(\) \[0x\w+\]").Value; };
+            string bezZamowien = import();
+            VelveNia.IxvaTo.CHttpWeb.PostXml(url + "admin/addorder", "<Order><Channel>pririlio</Channel><OrderID>Z7</OrderID><RoomTypeID>1</RoomTypeID>"
+                + "<DateFrom>2030-07-01</DateFrom><DateTill>2030-07-04</DateTill><Price>450.00</Price><Name>Jan Nowak</Name></Order>");
+
+            string zZamowieniem = import();
+
+            // Both runs stop at hidden text: without orders at the message for an empty list (CGetOrders.cs:96), with the order
+            // past it, at the name of the rate-plan table (:100). The list carries the order as the import casts it.
+            Assert.All(new[] { bezZamowien, zZamowieniem }, w => Assert.NotEqual("", w));
+            Assert.NotEqual(bezZamowien, zZamowieniem);
+            DataSet ds = p.GetOrder();
+            DataRow r = ds.Tables["reservations_list"].Rows[0];
+            Assert.Equal(new object[] { "Z7", 1, 450m, new DateTime(2030, 7, 4) }, new[] { r["reservations_list_id"], (int)r["reservations_list_rez_id"],
+                (decimal)r["reservations_list_reservation_price"], (DateTime)r["reservations_list_datetoday"] });
+            int kontener = (int)ds.Tables["reservations_reservations"].Select("api_reservations_id=1")[0][0];
+            Assert.Equal("150.00", ds.Tables["reservations_service"].Select("internal_reservations_rooms_container_id=" + kontener)[0]["price_one"]);
         }
 
         [Fact]
