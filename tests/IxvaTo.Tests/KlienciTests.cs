@@ -118,7 +118,10 @@ namespace IxvaTo.Tests
             Assert.Equal("samochód", ((DataTable)typy.DataSource).Rows[0]["typ"]);
             int id = CSamochod.Zapis(1, 0, "Fiat", "PO 1");
             Assert.Equal(id, CSamochod.Zapis(1, 0, "Opel", "po 1"));
-            Assert.Equal("Opel", new CSamochod(id).marka);
+            // CSamochod(id) reads the car this way, then stops building its CKlient (hidden text).
+            Command wczytaj = new Command("pSelectSamochod");
+            wczytaj.AddParameter("@samochod_id", SqlDbType.Int, id);
+            Assert.Equal("Opel", DataBase.Basic.ExecuteDataTable(wczytaj).Rows[0]["marka"]);
             // RezerwForm.SyncCars links a car to its booking.
             Command link = new Command("UPDATE Samochody SET rezerwacja_c_id = @rez WHERE samochod_id = @id");
             link.AddParameter("@rez", SqlDbType.Int, 7);
@@ -129,15 +132,18 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
-        public void A_pitch_booking_is_read_back_with_its_entries()
+        public void A_pitch_booking_is_found_and_read_back_with_its_entries()
         {
-            var rez = new CPoleRez(0) { data = DateTime.Today, data_od = new DateTime(2030, 7, 1), data_do = new DateTime(2030, 7, 5),
-                cena_brutto = 61.5m, ryczalt = true, uwagi = "", pole_sam_id = 2 };
+            Wykonaj("INSERT INTO klient (klient_id, nazwisko, imie) VALUES (4, 'Kowalski', 'Jan')");
+            int samochod = CSamochod.Zapis(1, 4, "Fiat", "PO 1");
+            var rez = new CPoleRez(0) { klient_id = 4, user_id = 1, data = new DateTime(2030, 6, 1), data_od = new DateTime(2030, 7, 1),
+                data_do = new DateTime(2030, 7, 5), cena_brutto = 61.5m, ryczalt = true, uwagi = "", pole_sam_id = samochod };
             Assert.True(rez.Zapis());
             CPoleRez wczytana = new CPoleRez(rez.rez_id);
             Assert.Equal(new object[] { 61.5m, true, new DateTime(2030, 7, 5) }, new object[] { wczytana.cena_brutto, wczytana.ryczalt, wczytana.data_do });
-            Wykonaj("INSERT INTO Samochody (samochod_id, marka, rejestracja) VALUES (2, 'Fiat', 'PO 1')");
-            Wykonaj("INSERT INTO pole_historia_wjazdu (pole_rez_id, pole_sam_id, pole_his_Data1) VALUES (" + rez.rez_id + ", 2, '2030-07-01 10:00:00')");
+            DataRow znaleziona = CPoleRez.GetTable(0, "owal", "").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "Jan Kowalski", "PO 1", new DateTime(2030, 6, 2) }, new[] { znaleziona["klient"], znaleziona["tabliczka"], znaleziona["data"] });
+            Assert.True(CPoleHisWjazd.Zapis(rez.rez_id, samochod, null, ""));
             DataRow wjazd = CPoleHisWjazd.GetTable(rez.rez_id).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "PO 1", "Fiat", "01.07.2030 - 05.07.2030" }, new[] { wjazd["sam_kod"], wjazd["sam_nazwa"], wjazd["pole_sam_okres_ddmmyyyy"] });
             Assert.True(CPoleHisWjazd.Usun(Convert.ToInt32(wjazd["pole_his_id"])));
