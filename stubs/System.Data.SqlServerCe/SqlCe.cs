@@ -264,7 +264,7 @@ namespace System.Data.SqlServerCe
                 foreach (Match t in Tabela.Matches(zdania[wynik]))
                     using (var c = k.Connection.CreateCommand())
                     {
-                        c.CommandText = "PRAGMA table_info([" + t.Groups[1].Value + "])";
+                        c.CommandText = "PRAGMA table_xinfo([" + t.Groups[1].Value + "])";
                         using (var w = c.ExecuteReader())
                             while (w.Read()) if (Dziesietny.IsMatch(w["type"].ToString())) dziesietne.Add(w["name"].ToString());
                     }

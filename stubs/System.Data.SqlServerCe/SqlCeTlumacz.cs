@@ -1,7 +1,8 @@
 // Stand-in for SQL Server Compact's SQL dialect: rewrites the T-SQL the program sends into SQLite's (TOP n, dbo. and database
 // prefixes, GETDATE() and MySQL's NOW(), ISNULL, @@IDENTITY/SCOPE_IDENTITY(), N'' literals, WITH (NOLOCK), DELETE without FROM,
-// IDENT_CURRENT('table') (its highest rowid), CONVERT/CAST, "+" joining text, select items written "alias = expression",
-// MySQL's ?name parameters and INSERT ... SET); reports "?" placeholders. CONCAT, DATEADD, DATEDIFF, DATEPART and LEN are SQLite functions written here.
+// IDENT_CURRENT('table') (its highest rowid), DECLARE and SELECT @variable = ... (dropped), CONVERT/CAST, "+" joining text,
+// select items written "alias = expression", MySQL's ?name parameters and INSERT ... SET); reports "?" placeholders. CONCAT,
+// DATEADD, DATEDIFF, DATEPART and LEN are SQLite functions written here.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -54,6 +55,9 @@ namespace System.Data.SqlServerCe
             s = Regex.Replace(s, @"\b(DATEADD|DATEDIFF|DATEPART)\s*\(\s*(\w+)\s*,", "$1('$2',", I);
             s = Regex.Replace(s, @"\b(?:GETDATE|NOW)\s*\(\s*\)", "datetime('now','localtime')", I);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
+            // T-SQL variables: a DECLARE and a SELECT that only assigns one (select @id=@@IDENTITY) return nothing.
+            s = Regex.Replace(s, @"\bDECLARE\s+@\w+\s+\w+(?:\s*\([\d\s,]*\))?\s*;?", "", I);
+            s = Regex.Replace(s, @"\bSELECT\s+@\w+\s*=(?!=)[^;]*", "", I);
             s = Regex.Replace(s, @"@@IDENTITY\b|\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
             s = Regex.Replace(s, @"\bDELETE\s+(?!FROM\b)(\[?\w+\]?)(?=\s+WHERE\b|\s*;|\s*$)", "DELETE FROM $1", I);
             s = Regex.Replace(s, "\\bIDENT_CURRENT\\s*\\(\\s*\u0001(\\d+)\u0002\\s*\\)", m => "(SELECT MAX(rowid) FROM " + literaly[int.Parse(m.Groups[1].Value)].Trim('\'') + ")", I);

@@ -205,6 +205,13 @@ namespace IxvaTo.Tests
             // DocumentPosition.Save's columns: dok_poz_nr carries the item, nazwa the line's text; poz_id 0 takes a new id.
             foreach (int asort in new[] { nocleg, 99 })
                 Sql("INSERT INTO KWMGD_pozycja (poz_id, dok_id, dok_poz_nr, nazwa, ilosc, jm, podatek, netto, razem_brutto) VALUES (0, @p0, @p1, 'Nocleg', 2, 'doba', 8, 200, 216)", dok, asort);
+            // DocumentPosition.Save's own insert (declare, insert, select @poz_id=@@IDENTITY) writes one line (of another document).
+            DataRow nowa = DocumentPosition.LoadTable(dok + 1).NewRow();
+            foreach (string k in new[] { "ilosc", "podatek", "podatek_kwota", "czy_kurs_schowany", "kurs", "kurs_ile" }) nowa[k] = 1m;
+            nowa["poz_id"] = 0;
+            nowa["podatek_rodzaj"] = 1;
+            Assert.True(DocumentPosition.Save(nowa, dok + 1, nocleg, "Nocleg", true));
+            Assert.Equal(nocleg, DocumentPosition.LoadTable(dok + 1).Rows.Cast<DataRow>().Single()["dp_asort_id"]);
             DataRow linia = DocumentPosition.LoadTable(dok).Rows[0];
             Assert.Equal(new object[] { nocleg, nocleg, "Nocleg", 216m }, new[] { linia["dp_asort_id"], linia["as_id"], linia["dp_uwagi"], linia["dp_wbrutto"] });
             Assert.NotEqual(0, (int)linia["dp_id"]);
