@@ -561,6 +561,8 @@ INSERT INTO sys_procedury VALUES ('@OnKwdokKasaGetStanKasy2', '@_saldo_od_typ_1,
 INSERT INTO sys_procedury VALUES ('B_FakturaGrup', '@GrupaID,@FakturaID', 'INSERT INTO RezFaktura (RezID, FakturaID) SELECT RezerwacjaID, @FakturaID FROM Rezerwacje WHERE RezerwacjaGrupaID = @GrupaID');
 -- The buyer hints: clients whose name, address or tax number holds the key (@szukaj comes as %key%).
 INSERT INTO sys_procedury VALUES ('K_szukajInfo', '@szukaj', 'SELECT klient_id, nazwisko AS [+klient_nazwisko] FROM kw_klienci WHERE nazwisko LIKE @szukaj OR adres LIKE @szukaj OR nip LIKE @szukaj ORDER BY nazwisko');
+-- The daily occupancy chart's base (MDIStatystyki.drawDailyChart): the hotel's reservations with their adults and children.
+INSERT INTO sys_procedury VALUES ('IxvaTo_Statystyki_ZwrocRezerwacje2', '@IDObiektu', 'SELECT IDRezerwacji, ISNULL(Dorosle, 0) AS Dorosle, ISNULL(Dzieci, 0) AS Dzieci FROM Rezerwacja_Rzeczywista WHERE IDObiektu = @IDObiektu');
 
 -- (end of finance procedures)
 

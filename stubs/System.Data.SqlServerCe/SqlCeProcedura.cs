@@ -1,7 +1,7 @@
 // Stand-in for SQL Server's stored procedures: a procedure is a row of the database's sys_procedury table (nazwa, parametry,
 // tresc; see 003_IxvaTo/db/IxvaTo.sql). A StoredProcedure command, or "EXEC name" with no arguments written, binds the
-// command's parameters by name; "EXEC name args" binds positional arguments in the declared order and "@p = value" by
-// name; a parameter not given takes its default, else NULL.
+// command's parameters by name; "EXEC name args" (or "name args" opening the batch) binds positional arguments in the
+// declared order and "@p = value" by name; a parameter not given takes its default, else NULL.
 // The body's statements are translated like any command; the result is the last SELECT's rows.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -14,7 +14,8 @@ namespace System.Data.SqlServerCe
         private const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         private const string Nazwa = @"(?:(?:\[\w+\]|\w+)\s*\.\s*){0,2}(?:\[(?<n>@?\w+)\]|(?<n>@?\w+))";
         private static readonly Regex Sama = new Regex(@"^\s*" + Nazwa + @"\s*;?\s*$", I);
-        private static readonly Regex Exec = new Regex(@"^\s*EXEC(?:UTE)?\s+" + Nazwa + @"(?:\s+(?<a>.*?))?\s*;?\s*$", I);
+        // EXEC may be left out when the call opens the batch: a name that is no statement's keyword, then an argument.
+        private static readonly Regex Exec = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+|(?!(?:SELECT|INSERT|UPDATE|DELETE|VALUES|WITH|SET|DECLARE|PRINT|RETURN|IF|WHILE|CREATE|ALTER|DROP|TRUNCATE|BEGIN)\s)(?=\S+\s+(?:['@\d]|N')))" + Nazwa + @"(?:\s+(?<a>.*?))?\s*;?\s*$", I);
         private static readonly Regex Deklaracja = new Regex(@"^\s*(@\w+)\s*(?:=\s*(.*?))?(?:\s+OUT(?:PUT)?)?\s*$", I);
         private static readonly Regex Nazwany = new Regex(@"^\s*(@\w+)\s*=(?!=)\s*(.*?)\s*$", I);
 

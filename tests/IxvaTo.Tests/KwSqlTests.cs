@@ -132,7 +132,7 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
-        public void Exec_binds_positional_and_named_arguments_and_defaults()
+        public void Exec_or_a_name_opening_the_batch_binds_positional_and_named_arguments_and_defaults()
         {
             Procedura("Licz", "@a,@b = 10,@c", "SELECT @a + @b AS suma, ISNULL(@c, 'brak') AS c");
             var cmd = new Command("EXEC dbo.Licz @x, 5");
@@ -142,6 +142,7 @@ namespace IxvaTo.Tests
             Assert.Equal(new object[] { 11, "jest" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
             cmd.Text = "EXEC [dbo].[Licz] @b = @x, @a = @x";
             Assert.Equal(new object[] { 2, "brak" }, db.ExecuteDataTable(cmd).Rows[0].ItemArray);
+            Assert.Equal(new object[] { 12, "brak" }, db.ExecuteDataTable("Licz '2'").Rows[0].ItemArray);
         }
 
         [Fact]
