@@ -59,7 +59,8 @@ CREATE TABLE spisRezerwacji (spisRezerwID INTEGER PRIMARY KEY, rezerwID int, acc
   dzieci tinyint, seniorzy tinyint, rodzaj tinyint, status tinyint, rozlicz tinyint, cena decimal(18,2), wplacono decimal(18,2),
   gotowka bit, zaplacono bit, rezerwacja bit, meldOK bit, uzytkownik nvarchar(100), userUserName nvarchar(50));
 -- rezerwacje: the admin list's link (rezerwID, accessID) and the group form's room bookings (Grupowa2Form, read by the search,
--- the reservation form and the reminders) in one table; id_rez is the booking's id.
+-- the reservation form and the reminders) in one table; id_rez and rez_id are the booking's id; the rez_fktdla_*/rez_rfakt_*
+-- invoice data are what CDokument.GetTable reads for a reservation's or group's documents.
 CREATE TABLE rezerwacje (RezerwacjaID INTEGER PRIMARY KEY, rezerwID int, accessID int, id_rez int GENERATED ALWAYS AS (RezerwacjaID),
   new_id_rez int, RezerwacjaGrupaID int, PokojID int, DataOd datetime, DataDo datetime, CenaOd decimal(18,2), CenaDo decimal(18,2),
   Wplata decimal(18,2), Platnik nvarchar(1000), WplataKlienta decimal(18,2), StatusRezerwacjiId tinyint, SposobPlatnosciId tinyint,
@@ -68,7 +69,14 @@ CREATE TABLE rezerwacje (RezerwacjaID INTEGER PRIMARY KEY, rezerwID int, accessI
   KosztyAnulacji decimal(18,2), DataZwolnienia datetime, AnulacjaPowiadom bit, Powiad bit, PowiadAnul bit, Kontener int,
   IsCzlonekwspolny bit, Czlonek2 nvarchar(255), Muzyka bit, QR bit, ANULOWANY bit DEFAULT 0, NOSHOW bit DEFAULT 0,
   Nazwisko nvarchar(100) COLLATE NOCASE, Imie nvarchar(100) COLLATE NOCASE, DataPrzyjazdu datetime GENERATED ALWAYS AS (DataOd),
-  DataWyjazdu datetime GENERATED ALWAYS AS (DataDo), DataWymeldowania datetime);
+  DataWyjazdu datetime GENERATED ALWAYS AS (DataDo), DataWymeldowania datetime,
+  rez_id int GENERATED ALWAYS AS (RezerwacjaID), rezgrup_id int GENERATED ALWAYS AS (RezerwacjaGrupaID),
+  rez_fktdla_email nvarchar(100), rez_fktdla_adres nvarchar(255), rez_fktdla_miasto nvarchar(100), rez_fktdla_firma nvarchar(255),
+  rez_fktdla_panstwo nvarchar(100), rez_fktdla_nazwisko nvarchar(100), rez_fktdla_imie nvarchar(100), rez_fktdla_tel1 nvarchar(50),
+  rez_fktdla_tel2 nvarchar(50), rez_fktdla_del bit, rez_rezdod_rfakt bit, rez_rezdod_dod bit, rez_rez_panstwo_klient nvarchar(100),
+  rez_rfakt_adres nvarchar(255), rez_rfakt_miasto nvarchar(100), rez_rfakt_firma nvarchar(255), rez_rfakt_wojewodztwo nvarchar(100),
+  rez_rfakt_kod nvarchar(20), rez_rfakt_nip nvarchar(20), rez_rfakt_panstwo nvarchar(100), rez_rfakt_nazwisko nvarchar(100),
+  rez_rfakt_imie nvarchar(100), rez_rfakt_tel1 nvarchar(50), rez_rfakt_tel2 nvarchar(50), rez_rfakt_del bit, rez_rfakt_email nvarchar(100));
 CREATE TABLE CIxvaToAccess (accessID INTEGER PRIMARY KEY, accessNazwaObiektu nvarchar(255), accessAdresSerwera nvarchar(255),
   accessNazwaBazy nvarchar(100), accessUzytkownik nvarchar(100), accessHaslo nvarchar(100));
 CREATE TABLE Profiles (KP_ID INTEGER PRIMARY KEY, KP_Name nvarchar(100) COLLATE NOCASE);
