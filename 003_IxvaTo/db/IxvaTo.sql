@@ -269,13 +269,14 @@ CREATE TABLE SlownikKlient (KlientID INTEGER PRIMARY KEY, OsobaFizyczna bit, Naz
 CREATE VIEW SlownikKlient_WieleKlientow AS SELECT * FROM SlownikKlient;
 CREATE VIEW FakturaNag AS SELECT dok_id AS FakturaID, dok_klient_id AS KlientID FROM Dokumenty WHERE dok_typ < 100;
 CREATE VIEW FakturaNag_Archiwum AS SELECT dok_id AS FakturaID, dok_klient_id AS KlientID FROM Dokumenty WHERE dok_typ >= 100;
--- Reservation deletion (CDokument.UsunRezerwacje): groups, extra reservations and their details.
+-- Reservation deletion (CDokument.UsunRezerwacje): groups, extra reservations and their details (the details' link also
+-- under the name the prefixed delete builds, szcz_rez_doRez_id).
 CREATE TABLE grup (rezgrup_id int);
 CREATE TABLE grupSzczegoly (szcz_rez_grup_id int);
 CREATE TABLE Pokojedostepne (pd_grup_id int);
 CREATE TABLE Zakwaterowania (z_grup_id int);
 CREATE TABLE doRez (rezerwacja_id int);
-CREATE TABLE doRezSzczegoly (szcz_rez_do_rez_id int);
+CREATE TABLE doRezSzczegoly (szcz_rez_do_rez_id int, szcz_rez_doRez_id int GENERATED ALWAYS AS (szcz_rez_do_rez_id));
 CREATE TABLE rapWycZRezerwacjiSzczegoly (szcz_rez_rapwyczrezerwacji_id int);
 CREATE TABLE RezerwacjeAtrybuty (ra_rez_id int);
 -- The Optima exports: the point-of-sale invoices, goods and stock (OptimaManager); stays, departments and VAT codes and
