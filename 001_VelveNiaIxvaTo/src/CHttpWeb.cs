@@ -63,14 +63,15 @@ namespace VelveNia.IxvaTo
             // "ł" is 1 character but 2 bytes in UTF-8.
             byte[] dataBytes = Encoding.UTF8.GetBytes(xml);
 
-            HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
-
-            httpReq.Method = "POST";
-            httpReq.ContentLength = dataBytes.Length;
-            // The background path sends application/xml, while the static path sends text/xml.
-            httpReq.ContentType = "application/xml";
+            HttpWebRequest httpReq;
 
             try {
+                // An address that is not a URI is reported here too, instead of ending the program.
+                httpReq = (HttpWebRequest)WebRequest.Create(url);
+                httpReq.Method = "POST";
+                httpReq.ContentLength = dataBytes.Length;
+                // The background path sends application/xml, while the static path sends text/xml.
+                httpReq.ContentType = "application/xml";
                 using (System.IO.Stream stream = httpReq.GetRequestStream())
                 {
                     stream.Write(dataBytes, 0, dataBytes.Length);

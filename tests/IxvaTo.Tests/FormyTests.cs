@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using IxvaTo.mod_rezerwacje;
@@ -17,6 +20,7 @@ namespace IxvaTo.Tests
         [InlineData("DokumentRtfForm", null)]
         [InlineData("DrukujGrafikBox", null)]
         [InlineData("SzukajRezIDForm", null)]
+        [InlineData("SzukajRezIDForm2", "\".resources\"")] // CRezerwacja.Translate: its resource name is hidden ("")
         [InlineData("SprawdzForm", null)]
         [InlineData("StartForm", null)]
         public void Form_opens_and_loads(string nazwa, string stopWLoad)
@@ -32,6 +36,7 @@ namespace IxvaTo.Tests
                 "DrukujGrafikBox" => new DrukujGrafikBox(new PrintControl.ControlPrint(new Panel(), false, true)),
                 "SzukajRezIDForm" => new SzukajRezIDForm(ref rezID),
                 "SprawdzForm" => new SprawdzForm(),
+                "SzukajRezIDForm2" => new SzukajRezIDForm2(new System.Data.DataTable()),
                 _ => StartForm.Instance(),
             };
             Application.ThreadException += zlap;
@@ -48,6 +53,54 @@ namespace IxvaTo.Tests
                 Application.ThreadException -= zlap;
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void Registration_sends_the_serial_and_shows_the_servers_refusal()
+        {
+            // The licence endpoint is hidden ("*****"); a listener on this machine stands for it and refuses.
+            HttpListener serwer = new HttpListener();
+            int port = new Random().Next(20000, 40000);
+            serwer.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            serwer.Start();
+            string url = IxvaTo.mod_api.CIxvaTo.urlApi, zapytanie = null, wersja = null;
+            serwer.BeginGetContext(r =>
+            {
+                HttpListenerContext c = serwer.EndGetContext(r);
+                zapytanie = new StreamReader(c.Request.InputStream).ReadToEnd();
+                using (StreamWriter w = new StreamWriter(c.Response.OutputStream)) w.Write("<Error><Opis>1</Opis><Kod>Nieznany numer seryjny</Kod></Error>");
+            }, null);
+            Rejestracja3Form f = new Rejestracja3Form();
+            var komunikaty = new List<string>();
+            try
+            {
+                f.Show();
+                f.Controls.Find("SerialNumber", true)[0].Text = new string('A', 32) + "3";
+                f.Controls.Find("KeyTextBox", true)[0].Text = "recepcja@hotel.example";
+                // First to the shipped address, then to this machine.
+                foreach (string adres in new[] { url, "http://127.0.0.1:" + port + "/" })
+                {
+                    IxvaTo.mod_api.CIxvaTo.urlApi = adres;
+                    int bylo = komunikaty.Count;
+                    Odpowiadaj(o => { if (Komunikat(o) != null) { komunikaty.Add(Komunikat(o)); o.Close(); } }, () =>
+                    {
+                        ((Button)f.Controls.Find("ApplyButton", true)[0]).PerformClick();
+                        for (int i = 0; i < 250 && komunikaty.Count == bylo; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                    });
+                }
+                wersja = f.Controls.Find("hsNumeroWersji", true)[0].Text;
+            }
+            finally
+            {
+                IxvaTo.mod_api.CIxvaTo.urlApi = url;
+                serwer.Close();
+                f.Close();
+            }
+            // A 33rd character is the version: it goes to the version box and the serial is sent as 32.
+            Assert.Contains("<email>recepcja@hotel.example</email><licence>" + new string('A', 32) + "</licence>", zapytanie);
+            Assert.Equal("3", wersja);
+            Assert.StartsWith("|POST failed. Request HTTP", komunikaty[0]);
+            Assert.Equal("|Nieznany numer seryjny", komunikaty[1]);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using IxvaTo.mod_camping;
@@ -129,6 +130,26 @@ namespace IxvaTo.Tests
             DataBase.Basic.ExecuteNonQuery(link);
             Assert.Equal("samochód", CSamochod.WczytajSamochody(7).Rows.Cast<DataRow>().Single()["typ"]);
             Assert.Equal(id, CSamochod.GetSamochodList(7).Rows.Cast<DataRow>().Single()["samochod_id"]);
+        }
+
+        [Fact]
+        public void A_vehicle_whose_plate_is_stored_asks_before_another_is_added_and_a_missing_one_is_reported()
+        {
+            var komunikaty = new List<string>();
+            Odpowiadaj(f => { komunikaty.Add(Komunikat(f)); f.DialogResult = System.Windows.Forms.DialogResult.No; }, () =>
+            {
+                Assert.True(new CPrzyczepa { rejestracja = "PO 1", klient_id = 1 }.Zapisz());
+                Assert.True(new CPrzyczepa { rejestracja = "PO 1", klient_id = 1 }.Zapisz());
+                Assert.Equal(0, new CPrzyczepa(999).przyczepa_id);
+                Assert.True(new CSamochod { marka = "Fiat", rejestracja = "PO 1", klient_id = 1 }.Zapisz());
+                Assert.True(new CSamochod { marka = "Fiat", rejestracja = "PO 1", klient_id = 1 }.Zapisz());
+                Assert.Equal(0, new CSamochod(999).samochod_id);
+            });
+            // "No" goes on and adds the second one.
+            Assert.Equal(new[] { CPrzyczepa.Translate("PRZYCZEPA JEST JUŻ DODANA") + "|" + CPrzyczepa.Translate("CZY DODAC"), "|" + CPrzyczepa.Translate("NIE ZNALEZIONO"),
+                CSamochod.Translate("opis_dialog_title_samochod_istnieje") + "|" + CSamochod.Translate("jest_wpisany_samochod_czy_zmienic_dane"),
+                "|" + CSamochod.Translate("Nie znaleziono wybranego samochodu w bazie danych") }, komunikaty);
+            Assert.Equal(4, Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT (SELECT COUNT(*) FROM przyczepa) + (SELECT COUNT(*) FROM Samochody)")));
         }
 
         [Fact]

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using KwSql;
 using Xunit;
 
@@ -20,6 +23,23 @@ namespace IxvaTo.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             DataBase.Basic.ExecuteNonQuery(File.ReadAllText(Path.Combine(dir, "003_IxvaTo", "db", "IxvaTo.sql")));
+        }
+
+        /// <summary>Runs a job that opens modal windows; a timer inside their loop hands each open window to odpowiedz.</summary>
+        protected static void Odpowiadaj(Action<Form> odpowiedz, Action job)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) odpowiedz(f); };
+            timer.Start();
+            try { job(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>A message box's caption and text, or null for another window (Mono's MessageBox is a form).</summary>
+        protected static string Komunikat(Form f)
+        {
+            FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return tekst == null ? null : f.Text + "|" + tekst.GetValue(f);
         }
 
         public virtual void Dispose()
