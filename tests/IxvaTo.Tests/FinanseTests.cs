@@ -28,19 +28,12 @@ namespace IxvaTo.Tests
         private static LocalReport Raport(Action job)
         {
             LocalReport raport = null;
-            System.Windows.Forms.Timer zamykaj = new System.Windows.Forms.Timer { Interval = 300 };
-            zamykaj.Tick += (s, e) =>
+            Odpowiadaj(f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
-                    if (rv != null) raport = rv.LocalReport;
-                    f.Close();
-                }
-            };
-            zamykaj.Start();
-            try { job(); }
-            finally { zamykaj.Dispose(); }
+                ReportViewer rv = f.Controls.OfType<ReportViewer>().FirstOrDefault();
+                if (rv != null) raport = rv.LocalReport;
+                f.Close();
+            }, job);
             Assert.NotNull(raport);
             return raport;
         }

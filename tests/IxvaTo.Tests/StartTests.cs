@@ -1,6 +1,4 @@
 using System.Data;
-using System.Linq;
-using System.Windows.Forms;
 using IxvaTo.mod_start;
 using IxvaTo.mod_user;
 using KwSql;
@@ -32,11 +30,7 @@ namespace IxvaTo.Tests
         public void SprawdzWersje_is_3_when_the_version_cannot_be_read()
         {
             // The message it shows first is closed by a timer running inside the message box's loop.
-            Timer zamykaj = new Timer { Interval = 200 };
-            zamykaj.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
-            zamykaj.Start();
-            try { Assert.Equal(3, SprawdzWersje("brak")); }
-            finally { zamykaj.Dispose(); }
+            Odpowiadaj(f => f.Close(), () => Assert.Equal(3, SprawdzWersje("brak")));
         }
 
         [Fact]
