@@ -113,6 +113,7 @@ namespace EvneRel
             }
             if (OstreRezerw)
             {
+                if (rect.Width > 0)
                 using (LinearGradientBrush brush = new LinearGradientBrush(rect, c, c2, LinearGradientMode.Vertical))
                 {
                     g.FillRectangle(brush, rect);
