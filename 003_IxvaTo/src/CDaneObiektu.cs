@@ -185,10 +185,10 @@ namespace IxvaTo
                     }
                     else
                     {
-                        // For a property row the company is first set to the row before it, then
-                        // both selections are overwritten with the property row itself.
+                        // For a property row the company is set to the row before it, and the
+                        // property to the row itself.
                         rowFirma = tabObiekt.Rows[i - 1];
-                        rowObiekt = rowFirma = tabObiekt.Rows[i];
+                        rowObiekt = tabObiekt.Rows[i];
                     }
                     return;
                 }
@@ -203,7 +203,7 @@ namespace IxvaTo
         {
             foreach (DataRow dr in tabObiekt.Rows)
             {
-                if (Convert.ToInt32(dr["objectID"]) == FirmaID || Convert.ToInt32(dr["IxvaToID"]) == (FirmaID + 1))
+                if (Convert.ToInt32(dr["ObiektID"]) == FirmaID || Convert.ToInt32(dr["IxvaToID"]) == (FirmaID + 1))
                 {
                     dr["Widoczny"] = active;
                 }
