@@ -456,7 +456,7 @@ namespace IxvaTo
 			// The grid is filled only for admin users. For anyone else it stays unbound.
 			if (UserLoginForm.UserType=="admin")
 			{
-				string x1 = "select kw_UserType.U_Name, kw_Users.K_Opis" + 
+				string x1 = "select kw_Users.K_Id, kw_Users.K_Login, kw_UserType.U_Name, kw_Users.K_Opis, kw_Users.K_KodCard, kw_UserType.U_Id" + 
 					" from kw_UserType, kw_Users " +
 					" where kw_Users.K_UserType=kw_UserType.U_Id";
 				KwSql.Command IdCommand = new Command(x1);
