@@ -99,7 +99,7 @@ namespace IxvaTo
       Settings.StaleBazy.ConstCeny(
         "Cena_pokoj_czteroosobowy", this.copiesUpDown.Value);
       Settings.StaleBazy.ConstCeny(
-        "Cena_nocleg_ulg_dziecko", this.postCodeUpDown.Value);
+        "Cena_nocleg_ulg_dziecko", this.numberingUpDown.Value);
       Settings.StaleBazy.ConstCeny(
         "Cena_nocleg_ulg_student", this.addressNumberUpDown.Value);
       // The key ends with the hotel ID, so each hotel keeps its own value: for ID 3 the key is
