@@ -45,7 +45,7 @@ namespace IxvaTo {
                                 // Null cells become an empty quoted field, keeping the column
                                 // count per line fixed.
                                 if (dataGridView[j, i].Value != null) {
-                                    wiersz += dataGridView[j, i].Value.ToString();
+                                    wiersz += dataGridView[j, i].Value.ToString().Replace("\"", "\"\"");
                                 }
                                 wiersz += "\";";
                             }
