@@ -53,7 +53,7 @@ namespace IxvaTo
                         {
                             return;
                         }
-                        if ((int)row["PokojTyp"] == (int)yearrow["PokojTy"] && (int)row["PrzyszleWszystko"] != (int)yearrow["PrzyszloscZALL"])
+                        if ((int)row["PokojTyp"] == (int)yearrow["PokojTy"] && System.Convert.ToInt32(row["PrzyszleWszystko"]) != System.Convert.ToInt32(yearrow["PrzyszloscZALL"]))
                         {
                             row["OptymalizowanyWynik"] = false;
                         }
@@ -219,7 +219,7 @@ namespace IxvaTo
 				if (!notDaily && !optimized)
 				{
 					row["PrzyszlaCena"] = (pricePln / nights).ToString("F2");
-					row["PrzyszlaCenaOsobaDoba"] = personExtra;
+					row["PrzyszlaCenaOsobaDoba"] = personExtra / nights;
 					row["PrzyszlyOsobaDobaAgencja"] = (pricePln / nights).ToString("F2");
 					if (guests != 0m)
 					{
@@ -244,7 +244,7 @@ namespace IxvaTo
 						row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1821332279, 519997542, 1887299129)] = (factorPln * pricePln + factorEur * priceEur + factorPersonPln * personPln + factorPersonEur * personEur + personExtra).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1653592671, 519997546, 1887299115));
 						if (guests != 0m)
 						{
-							row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(825868319, 519997460, 1887299105)] = (pricePln * guests / nights).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1727130311, 519997464, 1887299115));
+							row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(825868319, 519997460, 1887299105)] = (pricePln / guests / nights).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1727130311, 519997464, 1887299115));
 						}
 						else
 						{
