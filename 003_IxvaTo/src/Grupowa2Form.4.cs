@@ -109,8 +109,8 @@ namespace IxvaTo
                                                  mod_pokoje.pkalendarzcenFieldTable.roomPlanID 
                                                  FROM mod_pokoje.pkalendarzcenFieldTable 
                                                  WHERE (mod_pokoje.pkalendarzcenFieldTable.packID = @pakietID) AND (mod_pokoje.pkalendarzcenFieldTable.daID = @daID)");
-                    // Only @daID is added here. @pakietID is already on this command because c was
-                    // rebuilt in the statement above and the text still uses @pakietID.
+                    // c was rebuilt in the statement above, so both @pakietID and @daID are added here.
+                    c.AddParameter("@pakietID", SqlDbType.Int, reservationId);
                     c.AddParameter("@daID", SqlDbType.Int, (int)rw["daID"]);
 
                     dtpokojeCenyAll = DataBase.Basic.ExecuteDataTable(c);
