@@ -22,10 +22,10 @@ namespace IxvaTo
 		private void SaveAndClose( object sender, EventArgs e )
 		{
 			// Status 5 skips the card-removal prompt. Otherwise, if the dates panel or the second
-			// warning is visible, pressing OK on the prompt leaves the method without saving.
+			// warning is visible, pressing Cancel on the prompt leaves the method without saving.
 			if( ( int ) statusList.SelectedValue != 5 )
 				if( datesPanel.Visible || warningLabel2.Visible )
-					if( MessageBox.Show( CRezerwacja.Translate( "Czy akceptujesz usunięcie informacji o karcie z formularza?" ), this.GetType().FullName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question ) == DialogResult.OK ){ return;}
+					if( MessageBox.Show( CRezerwacja.Translate( "Czy akceptujesz usunięcie informacji o karcie z formularza?" ), this.GetType().FullName, MessageBoxButtons.OKCancel, MessageBoxIcon.Question ) == DialogResult.Cancel ){ return;}
 
 			if( Settings.StaleBazy.ConstBoolean( "jestNumerSA" )){
 					if (( companyLookup.SelectedValue == null ) || ( ( int )companyLookup.SelectedValue == 0 )){
