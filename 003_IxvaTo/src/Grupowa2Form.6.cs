@@ -128,7 +128,7 @@ namespace IxvaTo
             }
             
             // Events stay suppressed while the room table is rewritten below; every later return
-            // except the validation failure leaves them suppressed.
+            // except the validation and availability failures leaves them suppressed.
             suppressEvents = true;
 
             // Number of charged rooms. It decides which room takes the rounding remainder and
@@ -269,7 +269,10 @@ namespace IxvaTo
                             ((System.DateTime)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(363564441, 520020296, 1887299107)]).AddDays(-1),
                             (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(997714500, 520020320, 1887299127)],
                             r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(512103696, 520020332, 1887299107)].ToString()))
+                        {
+                            suppressEvents = false;
                             return false;
+                        }
 
                         decimal cenaPok = 0;
                         decimal zaliczkaPok = 0;
