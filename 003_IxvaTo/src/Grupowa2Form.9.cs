@@ -19,8 +19,8 @@ namespace IxvaTo
         {
             foreach (DataRowView view in this.bindingSource)
             {
-                // Only rows that are already checked are written, so this sets no new selections.
-                if (Convert.ToBoolean(view["check"]))
+                // Only rows that are not yet checked are written.
+                if (!Convert.ToBoolean(view["check"]))
                 {
                     view["check"] = true;
                 }
@@ -47,14 +47,13 @@ namespace IxvaTo
                 // its ends falls inside the request, with the checkout day excluded on each side.
                 // For example, a stay from the 10th to the 12th does not clash with one starting
                 // on the 12th.
-                string str = "SELECT TOP 1 id, dataOd, dataDo, rezerwacjaID FROM rezerwPokoj WHERE active = 1 AND pokojId = @pokojId AND (@dataOd BETWEEN dataOd AND DATEADD(DAY, -1, dataDo) OR @dataDo BETWEEN DATEADD(DAY, 1, dataOd) AND dataDo OR ((dataOd BETWEEN @dataOd AND DATEADD(DAY, -1,  @dataDo)) OR (dataDo BETWEEN DATEADD(DAY, 1,@dataOd) AND  @dataDo)))";
+                string str = "SELECT id, dataOd, dataDo, rezerwacjaID FROM rezerwPokoj WHERE active = 1 AND pokojId = @pokojId AND (@dataOd BETWEEN dataOd AND DATEADD(DAY, -1, dataDo) OR @dataDo BETWEEN DATEADD(DAY, 1, dataOd) AND dataDo OR ((dataOd BETWEEN @dataOd AND DATEADD(DAY, -1,  @dataDo)) OR (dataDo BETWEEN DATEADD(DAY, 1,@dataOd) AND  @dataDo)))";
                 Command command = new Command(str);
                 command.AddParameter("pokojId", SqlDbType.Int, pokojID);
                 command.AddParameter("dataOd", SqlDbType.DateTime, dataOd);
                 command.AddParameter("dataDo", SqlDbType.DateTime, dataDo);
-                // Only the first clashing row is read. If that row belongs to this same
-                // reservation, the room counts as free even when a different reservation also
-                // overlaps.
+                // Every clashing row is read. Rows that belong to this same reservation are
+                // skipped, so only a different overlapping reservation counts as a clash.
                 foreach (DataRow row in Basic.ExecuteDataTable(command).Rows)
                 {
                     if (((int)row["rezerwacjaId"]) != rezerwacjaID)
@@ -92,9 +91,12 @@ namespace IxvaTo
                     // method still returns true.
                     if (obj2 != null)
                     {
-                        // The INSERT only runs when the first active room row has id 0. Any other
-                        // id leads to an UPDATE of rezerwacjaPrzyp.
-                        if (Convert.ToInt32(obj2) == 0)
+                        // The INSERT only runs when no active rezerwacjaPrzyp row exists yet.
+                        // Otherwise that row is updated.
+                        Command command4 = new Command("SELECT COUNT(*) FROM rezerwacjaPrzyp WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
+                        command4.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
+                        command4.AddParameter("active", SqlDbType.Bit, true);
+                        if (Convert.ToInt32(Basic.ExecuteScalar(command4)) == 0)
                         {
                             buf = "INSERT INTO rezerwacjaPrzyp (rezerwacjaID, active, dataDo, zadatek, wplyw, infoID) VALUES (@rezerwacjaID, @active, @dataDo, @zadatek, @wplyw, 0)";
                         }
