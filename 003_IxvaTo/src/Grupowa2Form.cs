@@ -24,7 +24,7 @@ namespace IxvaTo
 			decimal platnosc = 0;
 
 			client = new CKlient(0);
-			String SqlString = "SELECT rez_data_od, rez_data_do, rez_id_klienta, rez_id_firmy, rez_dopa, rez_email, rez_waluta, rez_faktura, rez_uwagi, rez_paket, rez_nr_prev, rez_grupa_platna, rez_anulowana, rez_grupa_platna_ostrzezenie, rez_grupa_ostrzezenie,rez_mobil1 FROM t_rezerwacje WHERE rez_id = @NrAkcji";
+			String SqlString = "SELECT rez_data_od, rez_data_do, rez_id_klienta, rez_id_firmy, rez_dopa, rez_email, rez_waluta, rez_faktura, rez_uwagi, rez_paket, rez_nr_prev, rez_grupa_platna, rez_anulowana, rez_grupa_platna_ostrzezenie, rez_grupa_ostrzezenie,rez_mobil1, rez_gotowka FROM t_rezerwacje WHERE rez_id = @NrAkcji";
 			Command cmd = new Command(SqlString);
 			cmd.AddParameter("@NrAkcji", SqlDbType.Int, reservationId);
 			DataTable dt = Basic.ExecuteDataTable(cmd);
@@ -118,7 +118,7 @@ namespace IxvaTo
 				}
 			}
 			//  Pozostałe dane rezerwacji
-			SqlString=@"SELECT rez_id, rez_id_pokoju, rez_typ, rez_data, rez_data_wyjazdu, dbo.CalcBalance(rez_id,getdate()) AS rez_saldo, rez_cecha, rez_user, rez_expense, rez_gotowka, rez_faktura, rez_oplata, rez_rabat, ISNULL(rez_waluta_ceny, 'PLN') As rez_waluta_ceny, rez_kurs, rez_pickup, rez_dropoff, rez_warunki, ISNULL(rez_vat,0) AS rez_vat, ISNULL(rez_vat_60,0) AS rez_vat_60, cc_Lp, cc_Nazwa, cc_ID, CAST(sez_nazwa AS VARCHAR(12)) + ' :' + CAST(cen_cena AS VARCHAR(7)) AS cen_cena, rez_typ_pokoju, rez_sezon, rez_cennik, ISNULL(rez_wyzywienie,0) AS rez_wyzywienie, rez_status 
+			SqlString=@"SELECT rez_id, rez_id_pokoju, rez_typ, rez_data, rez_data_wyjazdu, dbo.CalcBalance(rez_id,getdate()) AS rez_saldo, rez_cecha, rez_user, rez_expense, rez_gotowka, rez_faktura, rez_firma_faktura, rez_oplata, rez_rabat, ISNULL(rez_waluta_ceny, 'PLN') As rez_waluta_ceny, rez_kurs, rez_pickup, rez_dropoff, rez_warunki, ISNULL(rez_vat,0) AS rez_vat, ISNULL(rez_vat_60,0) AS rez_vat_60, cc_Lp, cc_Nazwa, cc_ID, CAST(sez_nazwa AS VARCHAR(12)) + ' :' + CAST(cen_cena AS VARCHAR(7)) AS cen_cena, rez_typ_pokoju, rez_sezon, rez_cennik, ISNULL(rez_wyzywienie,0) AS rez_wyzywienie, rez_status 
 FROM t_pokoje , t_rezerwacje, t_sezony
 , t_ceny, t_czasokres WHERE rez_id = @NrAkcji AND 
 rez_id_pokoju=pok_id 
@@ -232,6 +232,8 @@ ORDER BY pok_nr";
 					}
 					dataTable.Columns["rez_kwota"].ReadOnly = false;
 					dataTable.Columns["rez_typu"].ReadOnly = false;
+					dataTable.Columns["rez_od"].ReadOnly = false;
+					dataTable.Columns["rez_do"].ReadOnly = false;
 					RRW["rez_od"] = (DateTime)RRow["rez_data"];
 					// The stored departure date is the last night, so the displayed end date is
 					// one day later.
