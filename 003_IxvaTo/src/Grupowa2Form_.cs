@@ -79,7 +79,7 @@ namespace IxvaTo
 					}
 					for (int j = 0; j < this.gridView.SelectedCells.Count; j++)
 					{
-						DataRow item = this.dataTable.Rows[this.gridView.SelectedCells[j].RowIndex];
+						DataRow item = ((DataRowView)this.gridView.Rows[this.gridView.SelectedCells[j].RowIndex].DataBoundItem).Row;
 						if ((bool)item[MenuTableReader.GetString(490668097, 519999692, 1887299109)])
 						{
 							item[MenuTableReader.GetString(41743290, 519999736, 1887299107)] = this.startDatePicker.Value;
@@ -497,7 +497,7 @@ namespace IxvaTo
 			this.AdultsUpDown.Text = num3.ToString();
 			this.ExtraPriceBox.Text = (zero + zero2).ToString(MenuTableReader.GetString(263043660, 520000160, 1887299115));
 			int num9 = num + num1 + num2 + num3;
-			if (num9 <= 0)
+			if (num8 <= 0)
 			{
 				this.AveragePriceBox.Text = 0.ToString(MenuTableReader.GetString(1323639581, 520000164, 1887299115));
 			}
