@@ -114,6 +114,8 @@ namespace IxvaTo
       // 15th in the picker, so the stored end date is the last night rather than the departure
       // day.
       dateToPicker.Value = roomCheckOutPicker.Value = currentGroup.DataDo.AddDays(1);
+      lastDateFrom = dateFromPicker.Value.Date;
+      lastDateTo = dateToPicker.Value.Date;
 
       LoadClient();
 
@@ -203,7 +205,7 @@ namespace IxvaTo
       {
         currentGroup.SposRozlicz = 1;
       }
-      else if (perPersonRadio.Checked || packageComboBox.SelectedValue == null)
+      if (perPersonRadio.Checked || packageComboBox.SelectedValue == null)
         currentGroup.pakiet_id = null;
       else
         currentGroup.pakiet_id = (int)packageComboBox.SelectedValue;
@@ -228,7 +230,7 @@ namespace IxvaTo
     {
       if (paymentWarningPanel.Visible || paymentWarningLabel.Visible)
       {
-        // Choosing OK in this "continue?" dialog returns false and stops the save. Choosing Cancel
+        // Choosing Cancel in this "continue?" dialog returns false and stops the save. Choosing OK
         // lets validation go on.
         if (MessageBox.Show
             (
@@ -236,7 +238,7 @@ namespace IxvaTo
                     "Dane obciążenia - pole z informacją na tle czerwonym - nie zostały do niczego przypisane. " +
                     "Będzie to skutkowało niemożnością przypisania obciążenia\n\n" +
                     "Czy na pewno chcesz kontynuować?"), "Ostrzeżenie", MessageBoxButtons.OKCancel,
-                MessageBoxIcon.Question) == DialogResult.OK)
+                MessageBoxIcon.Question) != DialogResult.OK)
         {
           return false;
         }
@@ -272,12 +274,12 @@ namespace IxvaTo
         currentGroup.cKlient.active = true;
         if (!currentGroup.cKlient.Zapisz(true, true))
         {
-          // When Zapisz returns false, the fields are locked and tinted green in the same way
-          // LoadClient marks an existing client, and validation stops.
-          clientNameTextBox.ReadOnly = clientEmailTextBox.ReadOnly = clientPhoneTextBox.ReadOnly = true;
-          clientNameTextBox.BackColor = clientEmailTextBox.BackColor = clientPhoneTextBox.BackColor = Color.FromArgb(230, 255, 230);
           return false;
         }
+        // When Zapisz succeeds, the fields are locked and tinted green in the same way
+        // LoadClient marks an existing client. When it returns false, validation stops.
+        clientNameTextBox.ReadOnly = clientEmailTextBox.ReadOnly = clientPhoneTextBox.ReadOnly = true;
+        clientNameTextBox.BackColor = clientEmailTextBox.BackColor = clientPhoneTextBox.BackColor = Color.FromArgb(230, 255, 230);
       }
 
       if (packageRadio.Checked && packageComboBox.SelectedValue == null)
