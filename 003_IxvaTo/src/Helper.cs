@@ -138,7 +138,7 @@ namespace IxvaTo
                     if (int.Parse(cleanValue) > minS) tb.Text = cleanValue;
                     else tb.Text = minS.ToString();
                 }
-                if (int.Parse(tb.Text) > minS) tb.Text = minS.ToString();
+                if (int.Parse(tb.Text) < minS) tb.Text = minS.ToString();
             }
             else if (tb.Text == "")
             {
