@@ -68,11 +68,11 @@ namespace KSzkolaApplication
             // row.
             if (klientID <= 0)
             {
-                cmdString = @"INSERT INTO [klient] (nazwisko";
+                cmdString = @"INSERT INTO [klient] (nazwisko) VALUES (@nazwisko)";
             }
             else
             {
-                cmdString = @"UPDATE [klient] SET nazwisko = @nazwisko";
+                cmdString = @"UPDATE [klient] SET nazwisko = @nazwisko WHERE klient_id = @klientID";
             }
 
             Command cmd = new Command(cmdString);
@@ -98,12 +98,12 @@ namespace KSzkolaApplication
             // Succeeds only when exactly one row was affected.
             if (IxvaTo.DataBase.Basic.ExecuteNonQuery(cmd) == 1)
             {
-                // A new row's ID is read back by surname, so the lookup depends on that surname
-                // matching one row.
+                // A new row's ID is read back by surname, taking the highest matching ID as the
+                // row just added.
                 if (klientID == 0)
                 {
                     // pobierz ID dodanego klienta i zapisz
-                    cmdString = @"select klient_id from dbo.[klient] where nazwisko = @nazwisko";
+                    cmdString = @"select max(klient_id) from dbo.[klient] where nazwisko = @nazwisko";
                     cmd = new Command(cmdString);
                     cmd.AddParameter("@nazwisko", System.Data.SqlDbType.NVarChar, nazwisko);
                     klientID = int.Parse(IxvaTo.DataBase.Basic.ExecuteScalar(cmd).ToString());
