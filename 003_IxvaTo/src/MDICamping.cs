@@ -318,9 +318,11 @@ namespace IxvaTo
 			// a view method is therefore ignored.
 			_refresh = true;
 			panelNawigacja.Visible = false;
-			// Delete is shown by default. The list-type views hide it again.
+			// Delete is shown by default, then limited by the user's rights. The list-type views
+			// hide it again.
 			pictureBoxUsun.Visible = true;
 			linkLabelUsun.Visible = true;
+			rightMenu();
 			labelPokaz.Visible = false;
 			linkLabelPokazWszystko.Visible = false;
 			checkBoxStatus0.Visible = false;
