@@ -944,7 +944,7 @@ namespace IxvaTo
                     }
 
                     KwSql.Command command2 = new KwSql.Command("tp_PLANER_DzialkaD");
-                    command2.AddParameter("@PlanerDzialkaID", SqlDbType.Int, num);
+                    command2.AddParameter("@PlanerDzialkaID", SqlDbType.Int, dataRowView[0]);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command2))
                     {
                         flag = false;
