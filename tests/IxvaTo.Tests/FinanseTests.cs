@@ -177,6 +177,31 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_new_cash_document_gets_its_own_id_when_another_hotel_has_the_same_number()
+        {
+            string numer = string.Format("KP 000001 /{0:MM}/{0:yyyy}", DateTime.Today);
+            Sql("INSERT INTO DOKKAS (dks_typ, dks_nr, dks_nrpelny, dks_dataplat, dks_user_id, dks_platnosc1_id, dks_walutakurs, dks_kwota, dks_saldo, dks_hotel_id) VALUES (1, 1, @p0, @p1, 1, 1, 0, 10, 10, @p2)", numer, DateTime.Today, CDaneObiektu.HotelID + 1);
+            CDokKasowe kp = new CDokKasowe(CDokKasowe.DokKasTyp.KP);
+            kp.dks_kwota = 100m;
+            Assert.True(kp.Zapisz());
+            Assert.Equal(numer, kp.dks_nrpelny);
+            Assert.Equal(100m, new CDokKasowe(kp.dks_id).dks_kwota);
+        }
+
+        [Fact]
+        public void Editing_a_cash_document_that_is_not_the_last_is_refused_with_one_message()
+        {
+            Assert.True(CDokKasowe.Zapisz(100m));
+            Assert.True(CDokKasowe.Zapisz(-30m));
+            CDokKasowe kp = new CDokKasowe((int)CDokKasowe.GetTable(DateTime.Today.Year, CDokKasowe.DokKasTyp.KP).Rows[0]["dks_id"]);
+            kp.dks_kwota = 120m;
+            System.Collections.Generic.List<string> komunikaty = new System.Collections.Generic.List<string>();
+            Odpowiadaj(f => { if (Komunikat(f) != null) { komunikaty.Add(Komunikat(f)); f.Close(); } }, () => Assert.False(kp.Zapisz()));
+            Assert.Single(komunikaty);
+            Assert.Equal(70m, CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.KP));
+        }
+
+        [Fact]
         public void Shift_report_shows_the_counted_opening_amount_and_the_till_balance_at_closing()
         {
             Assert.True(CDokKasowe.Zapisz(40m));

@@ -257,6 +257,8 @@ namespace IxvaTo.MelriNia
             DataRow row = table.Rows[0];
             this.dks_id = (int) row["dks_id"];
             this.WczytajWiersz(row);
+            this.kwotaOld = this.dks_kwota;
+            this.saldoOld = this.dks_saldo = (decimal) row["dks_saldo"];
             this.RozbijNumer();
         }
 
@@ -446,6 +448,7 @@ namespace IxvaTo.MelriNia
                     cmdText = "SELECT dks_id FROM KaSa.dbo.DOKKAS WHERE " +
                         "dks_typ = @_dks_typ AND dks_dataplat >= @_wyszuk_od AND dks_dataplat < @_wyszuk_do AND " +
                         "dks_hotel_id = @_hotel_id ORDER BY dks_dataplat DESC";
+                    return false;
                 }
                 else
                 {
@@ -544,9 +547,10 @@ namespace IxvaTo.MelriNia
             // nothing is found under that number, the save is reported as failed.
             if (this.dks_id == 0)
             {
-                cmdText = "SELECT dks_id FROM KaSa.dbo.DOKKAS WHERE dks_nrpelny = @_dks_nrpelny";
+                cmdText = "SELECT dks_id FROM KaSa.dbo.DOKKAS WHERE dks_nrpelny = @_dks_nrpelny AND dks_hotel_id = @_hotel_id";
                 command = new KwSql.Command(cmdText);
                 command.AddParameter("_dks_nrpelny", SqlDbType.NVarChar, this.dks_nrpelny);
+                command.AddParameter("_hotel_id", SqlDbType.TinyInt, CDaneObiektu.HotelID);
                 object nowyId = DataBase.Basic.ExecuteScalar(command);
                 if ((nowyId != null) && (nowyId.ToString() != "null"))
                 {
