@@ -38,7 +38,7 @@ namespace IxvaTo.MelriNia
             }
             else
             {
-                sql = "Update dbo.FormyPlatnosci set Nazwa = @Nazwa where Nazwa.FormyPlatnosciID = @FormyPlatnosciID";
+                sql = "Update dbo.FormyPlatnosci set Nazwa = @Nazwa where dbo.FormyPlatnosci.FormyPlatnosciID = @FormyPlatnosciID";
             }
             KwSql.Command cmd = new KwSql.Command(sql);
             cmd.AddParameter("@FormyPlatnosciID", SqlDbType.Int, this.FormyPlatnosciID);
@@ -52,7 +52,7 @@ namespace IxvaTo.MelriNia
                 // as it was.
                 if (this.FormyPlatnosciID == 0)
                 {
-                    sql = "insert into dbo.FormyPlatnosci (Nazwa) VALUES (@Nazwa); select dbo.FC_Identity('dbo.FormyPlatnosci')";
+                    sql = "select dbo.FC_Identity('dbo.FormyPlatnosci')";
                     cmd = new KwSql.Command(sql);
                     cmd.AddParameter("@Nazwa", SqlDbType.NVarChar, this.Nazwa);
 
