@@ -234,13 +234,13 @@ where [poz_id]=@poz_id
             string sql = "";
 
             sql = @"select
-pozs.*, doki.dok_do_dok_id
+pozs.*, dok.dok_do_dok_id
 into #doki
 from [KWMGD_pozycja] pozs
 left join [KWMGD] dok on dok.dok_id = pozs.dok_id
 where
 dok.dok_typ=@dok_typ
-and dok.wystawiony >= @wystawiony_od and dok.wystawiony <= @wystawiony_do;
+and dok.wystawiony >= @wystawiony_od and dok.wystawiony < @wystawiony_do;
 
 select
 doki.dok_id, doki.dok_lp, doki.dok_do_dok_id 
@@ -284,7 +284,7 @@ order by pozs.dok_id, pozs.dok_poz_nr";
             cmd.AddParameter("dok_typ_koryg", SqlDbType.SmallInt, (byte)dok_typ + 20);
             cmd.AddParameter("dok_typ_roz", SqlDbType.SmallInt, (byte)dok_typ + 60);
             cmd.AddParameter("wystawiony_od", SqlDbType.DateTime, Helper.ToShortDateString(dtOd));
-            // Adds one day to the short date of dtDo so the inclusive "<=" bound also takes
+            // Adds one day to the short date of dtDo so the exclusive "<" bound also takes
             // documents issued on that day. Example: dtDo on the 10th gives a bound of midnight on
             // the 11th.
             cmd.AddParameter("wystawiony_do", SqlDbType.DateTime, Helper.ToShortDateString(dtDo).AddDays(1));
