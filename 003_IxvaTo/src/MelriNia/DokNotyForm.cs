@@ -46,9 +46,13 @@ namespace IxvaTo.MelriNia
 
         private void Drukuj_Click(object sender, System.EventArgs e)
         {
-			SetValues();
+			bool lZapis = bZapisz.Enabled;
+			if (lZapis && !PolaPoprawne())
+				return;
+			if (lZapis)
+				SetValues();
 
-            if (cNotaObciazeniowa.Zapis())
+            if (!lZapis || cNotaObciazeniowa.Zapis())
             {
                 InfoWczytujeForm infoWczytuje = new InfoWczytujeForm();
                 infoWczytuje.Show();
@@ -67,9 +71,13 @@ namespace IxvaTo.MelriNia
 
 		private void bPreview_Click(object sender, EventArgs e)
 		{
-			SetValues();
+			bool lZapis = bZapisz.Enabled;
+			if (lZapis && !PolaPoprawne())
+				return;
+			if (lZapis)
+				SetValues();
 
-            if (cNotaObciazeniowa.Zapis())
+            if (!lZapis || cNotaObciazeniowa.Zapis())
             {
                 InfoWczytujeForm infoWczytuje = new InfoWczytujeForm();
                 infoWczytuje.Show();
@@ -89,24 +97,8 @@ namespace IxvaTo.MelriNia
 
 		private void bZapisz_Click(object sender, EventArgs e)
 		{
-			if (errorProvider.GetError(tRokSkrot).Length > 0)
-			{
+			if (!PolaPoprawne())
 				return;
-			}
-
-			if (tDokumentDo.Text.Length <= 3)
-			{
-				errorProvider.SetError(label25, CDokNoty.T("Pole musi mieć więcej niż 3 znaki!"));
-				return;
-			}
-			errorProvider.SetError(label25, "");
-
-			if (tDokumentOd.Text.Length <= 3)
-			{
-				errorProvider.SetError(l003, CDokNoty.T("Pole musi mieć więcej niż 3 znaki!"));
-				return;
-			}
-			errorProvider.SetError(l003, "");
 
 			SetValues();
 
@@ -115,6 +107,29 @@ namespace IxvaTo.MelriNia
 				DialogResult = DialogResult.OK;
 				base.Dispose();
 			}
+		}
+
+		private bool PolaPoprawne()
+		{
+			if (errorProvider.GetError(tRokSkrot).Length > 0)
+			{
+				return false;
+			}
+
+			if (tDokumentDo.Text.Length <= 3)
+			{
+				errorProvider.SetError(label25, CDokNoty.T("Pole musi mieć więcej niż 3 znaki!"));
+				return false;
+			}
+			errorProvider.SetError(label25, "");
+
+			if (tDokumentOd.Text.Length <= 3)
+			{
+				errorProvider.SetError(l003, CDokNoty.T("Pole musi mieć więcej niż 3 znaki!"));
+				return false;
+			}
+			errorProvider.SetError(l003, "");
+			return true;
 		}
 
 		private void bAnuluj_Click(object sender, EventArgs e)
