@@ -653,6 +653,18 @@ namespace IxvaTo.MelriNia
         {
             companyTextBox.Select( );
         }
+        private static string EscapeLike( string s )
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder( );
+            foreach (char c in s)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append( '[' ).Append( c ).Append( ']' );
+                else
+                    sb.Append( c );
+            }
+            return sb.ToString( );
+        }
         bool TryShowClientMatches( object sender )
         {
             while (true)
@@ -671,13 +683,13 @@ namespace IxvaTo.MelriNia
                     clientMenu.AutoSize = true;
 
                     Char[] trimLines = new Char[] { '\r', ' ', '\n', '\u200E' };
-                    string znak = "%" + companyTextBox.Text.TrimEnd( trimLines ).Replace( "'", "''" ) + "%";
+                    string znak = "%" + EscapeLike( companyTextBox.Text.TrimEnd( trimLines ) ).Replace( "'", "''" ) + "%";
 
                     DataRow[] drc = clientTable.Select( string.Format( "[+klient_nazwisko] LIKE '{0}' ", znak ) );
 
                     foreach (DataRow t in drc)
                     {
-                        clientMenu.Items.Add( t[KLIENT.klient_id] + "   " + t[KLIENT.nazwisko].ToString( ).Replace( '\r', ' ' ).Replace( '\n', ' ' ) );
+                        clientMenu.Items.Add( t[KLIENT.klient_id] + "   " + t[KLIENT.nazwisko].ToString( ).Replace( '\r', ' ' ).Replace( '\n', ' ' ) ).Tag = (int)t[KLIENT.klient_id];
                     }
                     clientMenu.AutoClose = false;
                     clientMenu.AutoSize = false;
@@ -698,19 +710,19 @@ namespace IxvaTo.MelriNia
                     errorProvider.SetError( clientLabel, "" );
 
                     Char[] trimLines = new Char[] { '\r', ' ', '\n', '\u200E' };
-                    string znak = "%" + companyTextBox.Text.TrimEnd( trimLines ).Replace( "'", "''" ) + "%";
+                    string znak = "%" + EscapeLike( companyTextBox.Text.TrimEnd( trimLines ) ).Replace( "'", "''" ) + "%";
 
                     DataRow[] drc;
-                    drc = clientTable.Select( string.Format( "[+klient_nazwisko] LIKE '{0}' ", znak ) );
+                    drc = clientTable != null ? clientTable.Select( string.Format( "[+klient_nazwisko] LIKE '{0}' ", znak ) ) : new DataRow[0];
                     ToolStripItem element = e.ClickedItem;
 
                     int indeks = clientMenu.Items.IndexOf( element );
-                    if (indeks > -1)
+                    if (indeks > -1 && element.Tag is int)
                     {
-                        document.cKlient = new CKlient( (int)drc[indeks][KLIENT.klient_id] );
+                        document.cKlient = new CKlient( (int)element.Tag );
                         BindClient( );
                     }
-                    else
+                    else if (indeks == -1)
                         document.cKlient = new CKlient( 0 );
                     break;
                 }
