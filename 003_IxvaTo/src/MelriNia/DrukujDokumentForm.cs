@@ -349,14 +349,13 @@ namespace IxvaTo.MelriNia
                 return false;
             }
             // When a transaction cannot be started the user may cancel the one left open on the
-            // printer; the method then runs once more, but its result is discarded and false is
-            // returned regardless.
+            // printer; the method then runs once more and its result is returned.
             if (!KWKasiarz.Kasiarz.Drukarka.TransactionStart())
             {
                 if (MessageBox.Show(CDokument.Translate("Czy przerwać transakcję fiskalną?"), "Przerwać?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     KWKasiarz.Kasiarz.Drukarka.TransactionCancel();
-                    this.PrintFiscal();
+                    return this.PrintFiscal();
                 }
                 return false;
             }
@@ -403,7 +402,7 @@ namespace IxvaTo.MelriNia
             decimal num6 = 0M;
             decimal num7 = 0M;
             // Amounts are split by payment form id: 1 goes to the first bucket, 3 to the second,
-            // any other to the third. When both parts share a form, the second part overwrites the
+            // any other to the third. When both parts share a form, the second part is added to the
             // first.
             switch (this.document.dok_platnosc1_id)
             {
@@ -422,15 +421,15 @@ namespace IxvaTo.MelriNia
             switch (this.document.dok_platnosc2_id)
             {
                 case 1:
-                    num5 = this.document.dok_wbrutto2;
+                    num5 += this.document.dok_wbrutto2;
                     break;
 
                 case 3:
-                    num6 = this.document.dok_wbrutto2;
+                    num6 += this.document.dok_wbrutto2;
                     break;
 
                 default:
-                    num7 = this.document.dok_wbrutto2;
+                    num7 += this.document.dok_wbrutto2;
                     break;
             }
             decimal amount = Convert.ToDecimal(this.paidTextBox.Text);
@@ -818,6 +817,7 @@ namespace IxvaTo.MelriNia
                 receipt.wystawKP2 = false;
             }
             DataTable table = this.asortymentList.AsortymentDataTable.Copy();
+            table.AcceptChanges();
             // A negative line followed by a line of equal VAT whose amount covers it is merged
             // into that next line: -20 and 100 give one line of 80, and that line's price and
             // quantity are divided by its quantity (taken as 1 when zero or less), so it becomes a
