@@ -61,7 +61,7 @@ namespace IxvaTo.MelriNia
             {
                 string sqlQuery = @" select id, D01 as [Data1], D02 as [Day2], D03 as [Number3], D04 as [Client], D05 as [Value5], 
               przeplata as [Przeplata], wasnumer as [WasNumer], kopia as [Kopia], pliki as [Pliki], OPIS as [ZapłataOpis6], kontr as [Kontr], 
-              nazwisko as [Nazwisko], miasto as Miasto, nazwa as Nazwa, adres as Adres, kod as [Kod], D07 as [NIP] 
+              nazwisko as [Nazwisko], miasto as Miasto, nazwa as Nazwa, adres as Adres, kod as [Kod], D07 as [NIP], zaliczka as [Zaliczka] 
                 FROM dbo.FBELEMENTY where D01 >= @BegP and D01 < @EndP order by id";
 
                 Command selectCmd = new Command(sqlQuery);
@@ -76,7 +76,7 @@ namespace IxvaTo.MelriNia
             {
                 string sqlQuery = @" select id, D01 as [Data1], D02 as [Day2], D03 as [Number3], D04 as [Client], D05 as [Value5], 
               przeplata as [Przeplata], wasnumer as [WasNumer], kopia as [Kopia], pliki as [Pliki], OPIS as [ZapłataOpis6], kontr as [Kontr], 
-              nazwisko as [Nazwisko], miasto as Miasto, nazwa as Nazwa, adres as Adres, kod as [Kod], D07 as [NIP], downloaded as Downloaded 
+              nazwisko as [Nazwisko], miasto as Miasto, nazwa as Nazwa, adres as Adres, kod as [Kod], D07 as [NIP], downloaded as Downloaded, zaliczka as [Zaliczka] 
                 FROM dbo.FBELEMENTY where D01 >= @BegP and D01 < @EndP order by id";
 
                 Command selectCmd = new Command(sqlQuery);
@@ -87,6 +87,7 @@ namespace IxvaTo.MelriNia
                 // The column is made writable only while rows are merged, and is set back to
                 // read-only after the loop.
                 documentTable.Columns["Downloaded"].ReadOnly = false;
+                documentTable.Columns["Przeplata"].ReadOnly = false;
 
                 if (documentTable.Rows.Count > 0)
                 {
@@ -273,7 +274,7 @@ namespace IxvaTo.MelriNia
                 // "0" are checked. Such a document is red when its Day2 date is before today.
                 if (Convert.ToBoolean(row.Cells["Zaliczka"].Value) == false)
                 {
-                    if (row.Cells["Downloaded"].Value.ToString() != "0")
+                    if (Convert.ToString(row.Cells["Downloaded"].Value) != "0")
                     {
                         if ((DateTime)row.Cells["Day2"].Value < DateTime.Today)
                         {
