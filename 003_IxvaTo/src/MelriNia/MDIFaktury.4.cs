@@ -162,6 +162,14 @@ namespace IxvaTo.MelriNia
             documentTable.Columns["Wystawiono_dnia"].ReadOnly = false;
             documentTable.Columns["Dla_Pana"].ReadOnly = false;
             documentTable.Columns["Dla_Firmy"].ReadOnly = false;
+            if (!documentTable.Columns.Contains("TypDokumentu"))
+            {
+                documentTable.Columns.Add("TypDokumentu", typeof(int));
+            }
+            if (!documentTable.Columns.Contains("Cena_Netto"))
+            {
+                documentTable.Columns.Add("Cena_Netto", typeof(decimal));
+            }
             documentTable.Columns["TypDokumentu"].ReadOnly = false;
             documentTable.Columns["Cena_Netto"].ReadOnly = false;
 
@@ -212,7 +220,10 @@ namespace IxvaTo.MelriNia
                     // Rounds to at most six decimals while keeping at least two, for example
                     // 1.23456789 becomes 1.234568. Format and Parse both use the current culture,
                     // so the text round-trips.
-                    dr["Cena_Netto"] = decimal.Parse(String.Format("{0:0.00####}", Convert.ToDecimal(dr["Cena_Netto"])));
+                    if (!dr.IsNull("Cena_Netto"))
+                    {
+                        dr["Cena_Netto"] = decimal.Parse(String.Format("{0:0.00####}", Convert.ToDecimal(dr["Cena_Netto"])));
+                    }
                 }
             }
 
@@ -297,8 +308,8 @@ namespace IxvaTo.MelriNia
                     dgvrRejestr.Cells["Numer_indeksu"].Style.BackColor = dgvrRejestr.Cells["Numer_indeksu"].Style.SelectionBackColor = Color.MistyRose;
                     dgvrRejestr.Cells["Numer_indeksu"].Style.SelectionForeColor = Color.Black;
 
-                    // This cast expects a date in Data_zaplaty for every unpaid row.
-                    if ((DateTime)dgvrRejestr.Cells["Data_zaplaty"].Value < DateTime.Today)
+                    // The cast is made only when Data_zaplaty holds a date.
+                    if (dgvrRejestr.Cells["Data_zaplaty"].Value is DateTime && (DateTime)dgvrRejestr.Cells["Data_zaplaty"].Value < DateTime.Today)
                     {
                         dgvrRejestr.Cells["Data_zaplaty"].Style.BackColor = dgvrRejestr.Cells["Data_zaplaty"].Style.SelectionBackColor = Color.Red;
                         dgvrRejestr.Cells["Data_zaplaty"].Style.SelectionForeColor = Color.Black;
