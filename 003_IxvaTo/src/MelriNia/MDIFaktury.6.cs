@@ -61,9 +61,12 @@ namespace IxvaTo.MelriNia
             // included.
             documentTable = DataBase.Basic.ExecuteDataTable(cmdCmd);
 
-            // These two columns are computed here and exist only in memory; they are filled in the
+            // These three columns are computed here and exist only in memory; they are filled in the
             // loop below.
             DataColumn dcPU = new DataColumn("dok_numer_widok",
+                Type.GetType("System.String"));
+            documentTable.Columns.Add(dcPU);
+            dcPU = new DataColumn("dok_wystawil_nazwa",
                 Type.GetType("System.String"));
             documentTable.Columns.Add(dcPU);
             dcPU = new DataColumn("dok_wart_brutto",
@@ -88,18 +91,17 @@ namespace IxvaTo.MelriNia
             {
                  if(platnikId != null && platnikId != "")
                  {
-                    // The composite format applies to a string argument, so the "000000" pattern
-                    // has no effect and the number is copied as it is between the spaces. With
-                    // payer id 7, number 15 and year 2024 this yields "  15 /7" and then the year
-                    // appended, e.g. "  15 /72024" unless the month part is added.
-                    element = string.Format("{0:  000000 }/{1}", dr["dok_numer"].ToString(), platnikId);
+                    // The number is zero-padded to six digits between the spaces. With payer id 7,
+                    // number 15 and year 2024 this yields "  000015 /7/" and then the year
+                    // appended, e.g. "  000015 /7/2024" unless the month part is added.
+                    element = string.Format("{0:  000000 }/{1}/", dr["dok_numer"], platnikId);
                  }
                  else
                  {
-                    element = string.Format(" {0:  000000 }/ ", dr["dok_numer"].ToString());
+                    element = string.Format(" {0:  000000 }/ ", dr["dok_numer"]);
                  }
                 // When showMonth is set the month and a slash are inserted before the year, e.g. "
-                // 15 /7" then "3/" then "2024".
+                // 000015 /7/" then "3/" then "2024".
                 if (this.showMonth)
                    element = element + ((DateTime)dr["dok_data"]).Month.ToString() + "/";
 
@@ -114,18 +116,19 @@ namespace IxvaTo.MelriNia
                 // The gross amount is round-tripped through a two-decimal string so the stored
                 // value carries exactly two decimal places, e.g. 123.456 becomes 123.46. Parsing
                 // uses the current culture, matching the culture used to format it.
-                dr["dok_wart_brutto"] = Decimal.Parse(
-                   string.Format("{0,10:F2} ", (decimal)dr["dok_wart_brutto"]));
+                if (dr["dok_wart_brutto"] != DBNull.Value)
+                   dr["dok_wart_brutto"] = Decimal.Parse(
+                      string.Format("{0,10:F2} ", (decimal)dr["dok_wart_brutto"]));
             }
 
             // The sort is set before the data source is attached, so the first view is already
             // ordered by number, newest first.
             documentBinding.Sort = "dok_numer DESC";
             documentBinding.DataSource = documentTable;
-            // Twelve unbound columns are created and then named in order; DataPropertyName is set
+            // Fourteen unbound columns are created and then named in order; DataPropertyName is set
             // from each name in the loop below, so a column name must match a table column to show
             // data.
-            documentGrid.ColumnCount = 12;
+            documentGrid.ColumnCount = 14;
             int kolumna = 0;
             documentGrid.Columns[kolumna++].Name = "dok_id";
             documentGrid.Columns[kolumna++].Name = "dok_typ";
@@ -138,8 +141,10 @@ namespace IxvaTo.MelriNia
             documentGrid.Columns[kolumna++].Name = "dok_odb_dr_id";
             documentGrid.Columns["dok_odb_dr_id"].Visible = false;
             documentGrid.Columns[kolumna++].Name = "dok_zaplacono";
+            documentGrid.Columns[kolumna++].Name = "dok_wystawil";
             documentGrid.Columns["dok_wystawil"].Visible = false;
             documentGrid.Columns[kolumna++].Name = "dok_wart_brutto";
+            documentGrid.Columns[kolumna++].Name = "dok_wystawil_nazwa";
             documentGrid.Columns["dok_wystawil_nazwa"].Visible = false;
             documentGrid.Columns[kolumna++].Name = "dok_numer_widok";
             for (int i = 0; i < documentGrid.ColumnCount; i++)
