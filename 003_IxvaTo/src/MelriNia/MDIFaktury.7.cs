@@ -37,9 +37,9 @@ namespace IxvaTo.MelriNia
                 }
                 bo = false;
             }
-            // The total is recomputed only when the filter switches between cleared and applied,
-            // not on every keystroke, and never for the two excluded tree nodes.
-            if (this.filterCleared != bo && treeNode.Name != MaskedResourceTextLoader.DecodeMaskedResourceText(274062620, 2051756050, 1021342318) && treeNode.Name != MaskedResourceTextLoader.DecodeMaskedResourceText(1794420360, 2051756062, 1021342318))
+            // The total is recomputed whenever a filter is applied or the filter becomes cleared,
+            // and never for the two excluded tree nodes.
+            if ((this.filterCleared != bo || !bo) && treeNode.Name != MaskedResourceTextLoader.DecodeMaskedResourceText(274062620, 2051756050, 1021342318) && treeNode.Name != MaskedResourceTextLoader.DecodeMaskedResourceText(1794420360, 2051756062, 1021342318))
             {
                 // Sums the gross column over the rows the filter currently leaves visible. Each
                 // cell is unboxed straight to decimal, so a null or non-decimal value in that
