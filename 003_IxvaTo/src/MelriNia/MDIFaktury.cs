@@ -150,8 +150,8 @@ namespace IxvaTo.MelriNia
         #endregion
         #region "Zdarzenia Żwiat "
         /// <summary>
-        /// This handler runs on every activation, not only the first, so the registration query and
-        /// the forced node selection repeat each time the window regains focus.
+        /// This handler runs on every activation, not only the first, so the registration query
+        /// repeats each time the window regains focus. The node selection happens only once.
         /// </summary>
         private void OnFormActivatedCheckRegistration(object sender, EventArgs e)
         {
@@ -170,12 +170,16 @@ namespace IxvaTo.MelriNia
             // Clearing the flag here unblocks UpdateViewForSelectedNode. Until the first
             // activation, node selection events do nothing, so no grid is built before
             // registration is checked.
+            bool firstActivation = this.noDocumentSelected;
             this.noDocumentSelected = false;
-            TreeNode node = this.documentTree.Nodes[MaskedResourceTextLoader.DecodeMaskedResourceText(1925777221, 2051741534, 1021342330)].Nodes[MaskedResourceTextLoader.DecodeMaskedResourceText(1585911916, 2051741512, 1021342316)];
-            this.documentTree.HideSelection = false;
-            // Setting SelectedNode fires the selection event, which loads the grid for this child
-            // node. Any node the user picked before is replaced on every activation.
-            this.documentTree.SelectedNode = node;
+            if (firstActivation)
+            {
+                TreeNode node = this.documentTree.Nodes[MaskedResourceTextLoader.DecodeMaskedResourceText(1925777221, 2051741534, 1021342330)].Nodes[MaskedResourceTextLoader.DecodeMaskedResourceText(1585911916, 2051741512, 1021342316)];
+                this.documentTree.HideSelection = false;
+                // Setting SelectedNode fires the selection event, which loads the grid for this child
+                // node. This happens only on the first activation, so later picks are kept.
+                this.documentTree.SelectedNode = node;
+            }
         }
         #endregion
         #region "Button"
