@@ -109,7 +109,7 @@ namespace IxvaTo.MelriNia.Optima
 			                        ParentWartosc = SUM(ovrGrupaCenaBrutto), 
 			                        DokWartosc = SUM(ovrDokCenaBrutto)
 	                        FROM KwaterowanieView
-                            WHERE (@Od <= dataMoja AND dataMoja < @Do + 1)
+                            WHERE (@Od <= dataMoja AND dataMoja < @Do)
     
 	                        GROUP BY 
 			                        CASE ovrGRupaRodzaj
@@ -138,7 +138,7 @@ namespace IxvaTo.MelriNia.Optima
 	                                procent --= CONVERT([float],[ovrRodzajVat]) 
                                 FROM KwaterowanieView 
                                 WHERE (ovrRodzajKod <> 'NOO' AND ovrRodzajKod <> 'TA') AND @Od <= dataMoja
-                                AND dataMoja < @Do + 1
+                                AND dataMoja < @Do
 	                                GROUP BY ovrNrRezerwacji, ovrRodzajVat
 	                                ORDER BY ovrNrRezerwacji";
                 SQL = new Command(Polecenie);
@@ -146,7 +146,7 @@ namespace IxvaTo.MelriNia.Optima
                 SQL.AddParameter("@Do", SqlDbType.DateTime, DateTo);
                 rezVAT = db.ExecuteDataTable2(SQL);
                 kluczRezerwacja[0] = rezVAT.Columns[ResourceTextLoaderOne.DecryptResourceText(261012986, 1218399144, 1261931568)];
-                rezVAT.PrimaryKey = kluczRezerwacja;
+                rezVAT.PrimaryKey = new DataColumn[] { kluczRezerwacja[0], rezVAT.Columns["procent"] };
 
                 // This selects stays that overlap the range. A stay qualifies if it starts before
                 // the end and its start plus nights lies after the start. Stays with status 3 are
@@ -190,8 +190,7 @@ namespace IxvaTo.MelriNia.Optima
         public void Start(String fileName, DateTime DateFrom, DateTime DateTo, String baseID)
         {
             // The end date is moved to the following midnight, so the whole last day counts. The
-            // queries in GetTable then compare with "< @Do + 1", which takes one more day on top
-            // of that.
+            // queries in GetTable then compare with "< @Do".
             if (GetTable(DateFrom.Date, DateTo.Date.AddDays(1)))
             {
                 XmlDocument XmlOptima = new XmlDocument();
@@ -219,7 +218,7 @@ namespace IxvaTo.MelriNia.Optima
                     XmlMakeChild(Documents, XmlOptima, ResourceTextLoaderOne.DecryptResourceText(217824210, 1218406542, 1261931578), ResourceTextLoaderOne.DecryptResourceText(254629341, 1218406532, 1261931566));
                     XmlMakeChild(Documents, XmlOptima, ResourceTextLoaderOne.DecryptResourceText(613888467, 1218406544, 1261931556), ResourceTextLoaderOne.DecryptResourceText(1775740447, 1218406560, 1261931576));
 
-                    if (row["SelfInvoice"].ToString().ToUpper() == "T")
+                    if (row["SelfInvoice"].ToString() == "1")
                         XmlMakeChild(Documents, XmlOptima, "selfRelease", "true");
                     else
                         XmlMakeChild(Documents, XmlOptima, "selfRelease", "false");
@@ -316,7 +315,7 @@ namespace IxvaTo.MelriNia.Optima
 
                 // One item element is written per row of this loop. The payment element is always
                 // present, empty when the status matches none of the three cases.
-                foreach (DataRow row in stawkaVat.Rows)
+                foreach (DataRow row in dzial.Rows)
                 {
                     XmlElement AdditionalItem = XmlOptima.CreateElement("item");
                     Additionals.AppendChild(AdditionalItem);
