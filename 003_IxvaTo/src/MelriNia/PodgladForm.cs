@@ -431,7 +431,7 @@ namespace IxvaTo.MelriNia
 					sprzedawca = string.Format("", rachunki["xx_RachunekFirma"].ToString(), rachunki["xx_RachunekMiejsc"].ToString(),
 						rachunki["xx_RachunekNip"].ToString(), rachunki["xx_RachunekKonto"].ToString(), _sprzedawca, sprzedanyOpis);
 				}
-				else
+				else if (cKlient != null)
 					sprzedawca = string.Format("", cKlient.nazwisko, cKlient.adres);
 
 				if (miejsceWyst == "0")
