@@ -19,6 +19,7 @@ namespace IxvaTo.MelriNia
         BindingSource bs = new BindingSource();
         int column;
         decimal AktualnyStan = 0;
+        bool saldoWczytane = false;
         TextBox tb;
 
         public StanKasyForm()
@@ -27,14 +28,15 @@ namespace IxvaTo.MelriNia
         }
 
         /// <summary>
-        /// If the booked balance cannot be read, the failure is swallowed: AktualnyStan stays 0 and
-        /// the label keeps its unformatted text.
+        /// If the booked balance cannot be read, the failure is swallowed: AktualnyStan stays 0, the
+        /// label keeps its unformatted text and the save is refused.
         /// </summary>
         void StanKasyForm_Load(object sender, EventArgs e)
         {
             try
             {
                 AktualnyStan = CDokKasowe.AktualneSaldo(CDokKasowe.DokKasTyp.KP);
+                saldoWczytane = true;
                 AktualnyStanLabel.Text = String.Format(AktualnyStanLabel.Text, AktualnyStan);
             }
             catch { }
@@ -90,6 +92,11 @@ namespace IxvaTo.MelriNia
 
         void Zapisz_Button_Click(object sender, EventArgs e)
         {
+            if (!saldoWczytane)
+            {
+                MessageBox.Show(CDokKasowe.Translate("NIE MOGĘ ZAPISAĆ TEGO DOKUMENTU"));
+                return;
+            }
             // The shift's opening balance is saved first. The cash document is written only when
             // that save succeeds.
             if (ShiftRecord.ZapisNew(UserLoginForm.UserID, StanKasyNumericUpDown.Value))
@@ -101,6 +108,7 @@ namespace IxvaTo.MelriNia
                     if (!CDokKasowe.Zapisz(StanKasyNumericUpDown.Value - AktualnyStan))
                     { 
                             Close();  
+                            return;
                     }
                 }
                     DialogResult = DialogResult.OK;
