@@ -49,7 +49,7 @@ namespace IxvaTo.Mod_Statystyki
                     ileOsob++;
             }
 
-            sql = "SELECT [Data], [IloscOsob] FROM [Rezerwacja_Rzeczywista] WHERE [Data]>=@parDataOd AND [Data]<=@parDataDo AND [IDObiektu]=@parIDObiektu";
+            sql = "SELECT [Data], [DataS], [IloscOsob], [Dorosle] FROM [Rezerwacja_Rzeczywista] WHERE [Data]>=@parDataOd AND [Data]<=@parDataDo AND [IDObiektu]=@parIDObiektu";
 
             if(Helper.CzyZablokowac() >1)
             {
