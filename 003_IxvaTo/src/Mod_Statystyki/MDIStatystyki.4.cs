@@ -40,7 +40,7 @@ namespace IxvaTo.Mod_Statystyki
     FROM rezerwacje_pokoje 
 	LEFT JOIN  rezerwacje_eksport1 ON rezerwacje_pokoje.ID_RPOK = rezerwacje_eksport1.ID_RPOK 
 	WHERE rezerwacje_pokoje.status<5 
-	AND rezerwacje_pokoje.data2 >= @D1 AND rezerwacje_pokoje.data1 <= @D2 
+	AND rezerwacje_pokoje.data2 >= @D1 AND rezerwacje_pokoje.data1 < @D2 
     AND rezerwacje_pokoje.HotelID = @HotelID";
 
               LorvoTor.Command cmdpd = new LorvoTor.Command(cqpd);
@@ -119,7 +119,7 @@ namespace IxvaTo.Mod_Statystyki
     FROM rezerwacje_pokoje LEFT JOIN KL_POKOJE ON rezerwacje_pokoje.pokojid = KL_POKOJE.id
 	LEFT JOIN  rezerwacje_eksport1 ON rezerwacje_pokoje.ID_RPOK = rezerwacje_eksport1.ID_RPOK 
 	WHERE rezerwacje_pokoje.status<5 
-	AND rezerwacje_pokoje.data2 >= @D1 AND rezerwacje_pokoje.data1 <= @D2 
+	AND rezerwacje_pokoje.data2 >= @D1 AND rezerwacje_pokoje.data1 < @D2 
     AND rezerwacje_pokoje.HotelID = @HotelID";
               LorvoTor.Command cmdpd = new LorvoTor.Command(cqpd);
 
@@ -152,9 +152,9 @@ namespace IxvaTo.Mod_Statystyki
                       row["CENAZ"] = 0;
                   }
 
-                  // These checks test the value itself, not ROZR_MIEJSC, so a nonzero amount with
-                  // a zero ROZR_MIEJSC raises DivideByZeroException.
-                  if (Convert.ToDecimal(row["CENAX"]) != 0)
+                  // These checks test the divisor as well, so a zero ROZR_MIEJSC zeroes the
+                  // amount instead of throwing.
+                  if (Convert.ToDecimal(row["ROZR_MIEJSC"]) != 0)
                   {
                       row["CENAX"] = Convert.ToDecimal(row["CENAX"]) / Convert.ToDecimal(row["ROZR_MIEJSC"]);
                   }
@@ -164,7 +164,7 @@ namespace IxvaTo.Mod_Statystyki
                       row["CENAX"] = 0;
                   }
 
-                    if (Convert.ToDecimal(row["PLAC"]) != 0)
+                    if (Convert.ToDecimal(row["ROZR_MIEJSC"]) != 0)
                     {
                         row["PLAC"] = Convert.ToDecimal(row["PLAC"]) / Convert.ToDecimal(row["ROZR_MIEJSC"]);
                     }
@@ -175,7 +175,7 @@ namespace IxvaTo.Mod_Statystyki
                     }
 
 
-                    if (Convert.ToDecimal(row["ODPISY"]) != 0)
+                    if (Convert.ToDecimal(row["ROZR_MIEJSC"]) != 0)
                     {
                         row["ODPISY"] = Convert.ToDecimal(row["ODPISY"]) / Convert.ToDecimal(row["ROZR_MIEJSC"]);
                     }
@@ -194,9 +194,8 @@ namespace IxvaTo.Mod_Statystyki
                     }
 
                     // Settlement 1 and 2 have their own accumulators and any other value falls to
-                    // default; Convert.ToByte throws on a DBNull rozliczenie from a row without an
-                    // export match.
-                    switch (Convert.ToByte(row["rozliczenie"]))
+                    // default; a DBNull rozliczenie from a row without an export match does too.
+                    switch (row["rozliczenie"] == DBNull.Value ? (byte)0 : Convert.ToByte(row["rozliczenie"]))
                   {
                       case 1:
                         // opc6 picks between two accumulators within each settlement type; revenue
