@@ -82,9 +82,9 @@ namespace IxvaTo.mod_statystyki
                 // Values are rounded to two places before they are summed, so the totals are sums
                 // of rounded line values.
                 netto = Convert.ToDecimal(Convert.ToDecimal(sprzedazRow["wartoscNetto"]).ToString("0.00"));
-                // This is wartoscVAT scaled up by the rate and rounded. For example, 100.00 at 23%
+                // This is wartoscNetto scaled up by the rate and rounded. For example, 100.00 at 23%
                 // gives 123.00.
-                VAT = Convert.ToDecimal((Convert.ToDecimal(sprzedazRow["wartoscVAT"]) * (1 + Convert.ToDecimal(sprzedazRow["procent"]) / 100)).ToString("0.00"));
+                VAT = Convert.ToDecimal((Convert.ToDecimal(sprzedazRow["wartoscNetto"]) * (1 + Convert.ToDecimal(sprzedazRow["procent"]) / 100)).ToString("0.00"));
 
                 // The first row of each numerKolejny group becomes the carrier row. It gets the
                 // next lp, zeroed totals and the document number.
@@ -216,8 +216,8 @@ namespace IxvaTo.mod_statystyki
                 DataRow korektyRow = korekty.Rows[i];
 
                 netto = Convert.ToDecimal(Convert.ToDecimal(korektyRow["wartoscNetto"]).ToString("0.00"));
-                // Unlike the invoice loop, wartoscVAT is used here as read, only rounded, and is
-                // not scaled by the rate.
+                // Unlike the invoice loop, which scales wartoscNetto by the rate, wartoscVAT is used
+                // here as read, only rounded.
                 VAT = Convert.ToDecimal(Convert.ToDecimal(korektyRow["wartoscVAT"]).ToString("0.00"));
 
                 if (sprzedazRowOld == null || sprzedazRowOld["numerKolejny"].ToString() != korektyRow["numerKolejny"].ToString())
