@@ -860,14 +860,18 @@ namespace IxvaTo.Mod_ksiega
                 lZamowonePokoje.Text, cmbRodzajWydruku.Text, dtpDataDzienPoprzedni.Value.ToShortDateString(), dtpDateTo.Value.ToShortDateString());
 
             // Adds a prefix to every cell of one named column, but only while that column is
-            // visible. The cells are bound, so the text is written into aKopiaDataTable and stays
-            // there until the next refresh.
+            // visible. The cells are bound, so the text is written into aKopiaDataTable and the
+            // original values are put back after the export.
+            object[] aOryginalne = new object[dgvKsiegaMeldunkowa.RowCount];
+            int aKolumna = -1;
             for (int i = 0; i < dgvKsiegaMeldunkowa.RowCount; i++)
             {
                 for (int j = 0; j < dgvKsiegaMeldunkowa.ColumnCount; j++)
                 {
                     if (dgvKsiegaMeldunkowa.Columns[j].Visible && dgvKsiegaMeldunkowa.Columns[j].Name == ResourceStringCache.GetResourceString(1772529543, 1046185047, 1917380054))
                     {
+                        aKolumna = j;
+                        aOryginalne[i] = dgvKsiegaMeldunkowa[j, i].Value;
                         dgvKsiegaMeldunkowa[j, i].Value = ResourceStringCache.GetResourceString(664185619, 1046185045, 1917380062) + dgvKsiegaMeldunkowa[j, i].Value.ToString();
                     }
                 }
@@ -875,7 +879,20 @@ namespace IxvaTo.Mod_ksiega
 
             // The export reads the grid itself, so it contains the columns and prefixed values as
             // currently shown.
-            ExportDataGridToExel.Drukuj(dgvKsiegaMeldunkowa, aTitlePrint);
+            try
+            {
+                ExportDataGridToExel.Drukuj(dgvKsiegaMeldunkowa, aTitlePrint);
+            }
+            finally
+            {
+                if (aKolumna >= 0)
+                {
+                    for (int i = 0; i < aOryginalne.Length; i++)
+                    {
+                        dgvKsiegaMeldunkowa[aKolumna, i].Value = aOryginalne[i];
+                    }
+                }
+            }
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
