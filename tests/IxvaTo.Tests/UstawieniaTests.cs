@@ -76,6 +76,15 @@ namespace IxvaTo.Tests
             Assert.Equal(new object[] { Booking3.status.Zrealizowane, 3, "Lis" }, new object[] { z.dzi_status, z.dzi_osob, z.Surname });
         }
 
+        [Fact]
+        public void Journal_entry_starting_today_gets_its_new_id()
+        {
+            Booking3 b = new Booking3(0) { dzi_status = Booking3.status.Rezerwacja, user_id = 1, dzi_data = DateTime.Today, ResponsiblePerson = "recepcja",
+                From = DateTime.Today, To = DateTime.Today.AddDays(2), dzi_osob = 2, Surname = "Wilk", Phone = "600", dzi_email = "w@example.com" };
+            Assert.True(b.Zapis());
+            Assert.Equal("Wilk", new Booking3(b.BookingId).Surname);
+        }
+
         // UserEditForm.bOk_Click's call (the form stops in InitializeComponent).
         private static bool Uzytkownik(string procedura, int id, string haslo)
         {

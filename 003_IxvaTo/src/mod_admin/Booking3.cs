@@ -111,13 +111,12 @@ namespace IxvaTo.mod_admin
                     // but stays negative.
                     if (BookingId == 0)
                     {
-                        // The new id is recovered by surname among future, non-cancelled entries,
-                        // so two such bookings for the same surname make the scalar pick just one
-                        // of them.
-                        sql = "select dzi_id from dziennik where now()<=dzi_od and dzi_nazwisko=@dzi_nazwisko and dzi_status<>'anulowane'";
+                        // The new id is recovered as the highest id stored under this surname,
+                        // which is the row just inserted.
+                        sql = "select max(dzi_id) from dziennik where dzi_nazwisko=@dzi_nazwisko";
                         cmd = new KwSql.Command(sql);
                         cmd.AddParameter("@dzi_nazwisko", SqlDbType.NVarChar, Surname);
-                        // A null scalar, when no row matches, makes ToString throw here.
+                        // If no row matches, int.Parse throws here.
                         BookingId = int.Parse(DataBase.Cyrerex.ExecuteScalar(cmd).ToString());
                     }
                     return true;
