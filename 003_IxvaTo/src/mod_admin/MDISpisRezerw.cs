@@ -100,14 +100,14 @@ namespace IxvaTo.mod_admin
             
             // A condition is prefixed with " and " only when one already exists, so the string
             // never starts with "and".
-            if (cboLodgers.SelectedIndex < 3 && sFiltrStatus == "")            
+            if (cboLodgers.SelectedIndex >= 0 && cboLodgers.SelectedIndex < 3 && sFiltrStatus == "")            
                 sFiltrStatus = "lokatorzy = " + cboLodgers.SelectedIndex;
-            else if (cboLodgers.SelectedIndex < 3 && sFiltrStatus != "")
+            else if (cboLodgers.SelectedIndex >= 0 && cboLodgers.SelectedIndex < 3 && sFiltrStatus != "")
                 sFiltrStatus += " and lokatorzy = " + cboLodgers.SelectedIndex;
 
-            if (cboTypePerson.SelectedIndex < 2 && sFiltrStatus == "")
+            if (cboTypePerson.SelectedIndex >= 0 && cboTypePerson.SelectedIndex < 2 && sFiltrStatus == "")
                 sFiltrStatus = "typ = " + cboTypePerson.SelectedIndex;
-            else if (cboTypePerson.SelectedIndex < 2 && sFiltrStatus != "")
+            else if (cboTypePerson.SelectedIndex >= 0 && cboTypePerson.SelectedIndex < 2 && sFiltrStatus != "")
                 sFiltrStatus += " and typ = " + cboTypePerson.SelectedIndex;
 
             MainBindingSource.Filter = sFiltrStatus;
@@ -502,7 +502,7 @@ namespace IxvaTo.mod_admin
             if (sCopyString == "")
                 return;
 
-            if (currentMouseOverColumn == 4 || currentMouseOverColumn == 5)
+            if (dataGridView[currentMouseOverColumn, currentMouseOverRow].Value is DateTime)
                 sCopyString = ((DateTime)dataGridView[currentMouseOverColumn, currentMouseOverRow].Value).ToShortDateString();
 
             Clipboard.SetText(sCopyString);
