@@ -278,8 +278,8 @@ namespace IxvaTo.mod_admin
             dateObslugi.Value = (DateTime)dt.Rows[0]["dataOperacji"];
             // A database NULL turns into an empty string through ToString, so it is treated as 0
             // instead of failing in Convert.
-            if (dt.Rows[0]["wplacono"].ToString() != "")
-                numericUpDownWPLACONO.Value = Convert.ToDecimal(dt.Rows[0]["wplacono"]);
+            if (dt.Rows[0]["rezerwID"].ToString() != "")
+                numericUpDownWPLACONO.Value = Convert.ToDecimal(dt.Rows[0]["rezerwID"]);
             else
                 numericUpDownWPLACONO.Value = 0;
             textBoxPrzyjmujacy.Text = dt.Rows[0]["uzytkownik"].ToString();
@@ -767,7 +767,12 @@ namespace IxvaTo.mod_admin
             // A zero price would divide by zero, so the percentage is left unchanged until a price
             // is entered.
             if (numericUpDownCena.Value != 0)
-                numericUpDownPrawocDo.Value = numericUpDownWplacono.Value * 100 / numericUpDownCena.Value;
+            {
+                decimal proc = numericUpDownWplacono.Value * 100 / numericUpDownCena.Value;
+                if (proc > numericUpDownPrawocDo.Maximum)
+                    numericUpDownPrawocDo.Maximum = proc;
+                numericUpDownPrawocDo.Value = proc;
+            }
         }
 
         //-------------------------------------------------------------------
