@@ -237,10 +237,10 @@ namespace IxvaTo.mod_api
                         cw.apw_api_id = (int)row["apw_api_id"];
                         cw.apw_roomcode = row["apw_roomcode"].ToString();
                         cw.apw_date = (DateTime)row["apw_date"];
-                        // The status is parsed from the display text in apw_staustext. That text
-                        // is "Send" or "ERROR n" while a task is in flight or has failed, so the
-                        // parse only succeeds for rows that still carry an enum name.
-                        cw.apw_status = (CApiWait.Status)Enum.Parse(typeof(CApiWait.Status), row["apw_staustext"].ToString(), true);
+                        // The status is taken from the numeric apw_status column, because the
+                        // display text in apw_staustext is "Send" or "ERROR n" while a task is in
+                        // flight or has failed.
+                        cw.apw_status = (CApiWait.Status)System.Convert.ToInt32(row["apw_status"]);
                         cw.apw_book = (DateTime)row["apw_book"];
                         cw.apw_night = (int)row["apw_night"];
                         cw.ExtraCount = na;
@@ -523,9 +523,10 @@ namespace IxvaTo.mod_api
                 }
             }
             // The row's channel is not among the loaded plugins. The row stays in the queue, is
-            // left marked "Send", and is retried on the next tick.
+            // left marked "Send", and is retried when the queue comes back to it.
             if (api_id == -1)
             {
+                NextTask();
                 timerMain.Interval = 60 * 1000;
                 timerMain.Enabled = true;
                 InBox = false;
@@ -536,8 +537,8 @@ namespace IxvaTo.mod_api
             {
                 List<string> roomcode = new List<string>();
                 roomcode.Add(drv["apw_roomcode"].ToString());
-                DateTime dtF = (DateTime)drv["apw_date"];
-                // The end day is apw_date + apw_night − 1, so 3 nights from the 1st ends on the
+                DateTime dtF = (DateTime)drv["apw_book"];
+                // The end day is apw_book + apw_night − 1, so 3 nights from the 1st ends on the
                 // 3rd. The query itself starts from apw_book.
                 DateTime dtT = dtF.AddDays((int)drv["apw_night"]);
                 dtT = dtT.AddDays(-1);
@@ -575,7 +576,7 @@ namespace IxvaTo.mod_api
 
                 if (test == 0)
                 {
-                    DateTime od = (DateTime)drv["apw_date"];
+                    DateTime od = (DateTime)drv["apw_book"];
                     DateTime odc = (DateTime)drv["apw_book"];
                     DateTime doh = odc.AddDays((int)drv["apw_night"]);
                     DateTime dov = doh.AddDays(-1);
@@ -668,7 +669,7 @@ namespace IxvaTo.mod_api
                         cw.apw_api_id = (int)drv["apw_api_id"];
                         cw.apw_roomcode = drv["apw_roomcode"].ToString();
                         cw.apw_date = (DateTime)drv["apw_date"];
-                        cw.apw_status = (CApiWait.Status)Enum.Parse(typeof(CApiWait.Status), drv["apw_staustext"].ToString(), true);
+                        cw.apw_status = (CApiWait.Status)System.Convert.ToInt32(drv["apw_status"]);
                         cw.apw_book = (DateTime)drv["apw_book"];
                         cw.apw_night = (int)drv["apw_night"];
                         cw.ExtraCount = na;
@@ -1260,11 +1261,17 @@ namespace IxvaTo.mod_api
             // row stores the time of the last daily check.
             DataTable tab = DataBase.Basic.ExecuteDataTable("SELECT apw_date, GETDATE() AS teraz, apw_status FROM kwh_apiwait ORDER BY apw_date");
             DataRow[] rows = tab.Select("apw_status<>3");
-            DateTime dtPierwszy = (DateTime)rows[0][0];
-            DateTime dtTeraz = (DateTime)rows[0][1];
-            DateTime dtOstatni = (DateTime)tab.Rows[0][0];
-            if (dtOstatni.AddMinutes(5) < (DateTime)tab.Rows[0][1])
-                linkPoprawSendView_LinkClicked(null, null);
+            if (rows.Length != 0)
+            {
+                DateTime dtPierwszy = (DateTime)rows[0][0];
+                DateTime dtTeraz = (DateTime)rows[0][1];
+            }
+            if (tab.Rows.Count != 0)
+            {
+                DateTime dtOstatni = (DateTime)tab.Rows[0][0];
+                if (dtOstatni.AddMinutes(5) < (DateTime)tab.Rows[0][1])
+                    linkPoprawSendView_LinkClicked(null, null);
+            }
             rows = tab.Select("apw_status=3");
             if (rows.Length != 0)
             {
