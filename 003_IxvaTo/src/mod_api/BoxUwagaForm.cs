@@ -80,11 +80,17 @@ namespace IxvaTo.mod_api
         {
             if(aForm == null)
             {
-                aForm = new BoxUwagaForm();
+                BoxUwagaForm form = new BoxUwagaForm();
+                aForm = form;
                 // Show then hide forces the handle and Load to run up front, leaving the dialog
                 // created but invisible.
-                aForm.Show();
-                aForm.Visible = false;
+                form.Show();
+                if(!form.IsDisposed)
+                {
+                    form.Visible = false;
+                }
+
+                return form;
             }
 
             return aForm;
