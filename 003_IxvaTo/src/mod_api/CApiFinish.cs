@@ -37,6 +37,7 @@ namespace IxvaTo.mod_api
 
             try
             {
+                Basic.ExecuteNonQuery(new Command("DELETE FROM ORDERS_SAX"));
                 Command command = new Command("INSERT INTO ORDERS_SAX (ORDERID) VALUES (@ID)");
                 command.AddParameter("ID", SqlDbType.NVarChar, id);
                 num = Basic.ExecuteNonQuery(command);
