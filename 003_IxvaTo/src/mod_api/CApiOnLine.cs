@@ -163,7 +163,7 @@ namespace IxvaTo.mod_api
                     // api_name, so two connections saved with one name return the newest.
                     if( api_id==0 )
                     {
-                        cmd = new KwSql.Command("SELECT TOP 1 api_id FROM `api_OnLine` WHERE (`api_name` = ?api_name) ORDER BY api_id DESC;");
+                        cmd = new KwSql.Command("SELECT api_id FROM `api_OnLine` WHERE (`api_name` = ?api_name) ORDER BY api_id DESC LIMIT 1;");
                         cmd.AddParameter("@api_name", 24, this.api_name);
                         api_id = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd));
                     }
