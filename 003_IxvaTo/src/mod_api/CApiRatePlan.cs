@@ -224,8 +224,8 @@ namespace IxvaTo.mod_api {
         }
         public static int GetArpId(int arp_api_id, string RatePlanID)
         {
-            DataRow[] a= GetTable(false).Select(String.Format("arp_api_id={1} and arp_nr={0}", 
-                RatePlanID, arp_api_id));
+            DataRow[] a= GetTable(false).Select(String.Format("arp_api_id={1} and arp_nr='{0}'", 
+                RatePlanID.Replace("'", "''"), arp_api_id));
             if (a.Length > 0)
             {
                 return (int)a[0]["arp_id"];
