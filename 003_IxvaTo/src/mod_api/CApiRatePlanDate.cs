@@ -120,7 +120,7 @@ namespace IxvaTo.mod_api
         {
             String a = "";
 
-            a = "SELECT *,(SELECT COUNT(*) FROM api_book WHERE ab_arpd_arpd_id=ap_id) as tu_uzywane " +
+            a = "SELECT *,(SELECT COUNT(*) FROM api_book WHERE ab_arpd_arpd_id=arpd_id) as tu_uzywane " +
                               "FROM api_rate_plan_date ORDER BY arpd_since";
 
             Command abc = new Command(a);
