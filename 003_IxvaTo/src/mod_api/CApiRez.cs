@@ -117,6 +117,7 @@ namespace IxvaTo.mod_api
             cmd.AddParameter("@apr_book", SqlDbType.DateTime, apr_book);
             cmd.AddParameter("@apr_night", SqlDbType.Int, apr_night);
             cmd.AddParameter("@apr_paid", SqlDbType.Decimal, apr_paid);
+            cmd.AddParameter("@apr_cost", SqlDbType.Decimal, apr_cost);
             cmd.AddParameter("@apr_currency", SqlDbType.NVarChar, apr_currency);
             // A customer id of 0 and empty notes are stored as NULL, which mirrors how ToForm
             // reads NULL back as 0 or an empty string.
