@@ -120,7 +120,7 @@ namespace IxvaTo.mod_api
 
         public static DataTable GetTable()
         {
-            string sql = "SELECT aprr_id,apr_date_from,apr_date_to,apr_guest_name,tr_d_od,tr_d_do,aprr_night,aprr_goods,aprr_adults,aprr_book,aprr_count,aprr_cost";
+            string sql = "SELECT aprr_id,t1.apr_id,apr_date_from,apr_date_to,apr_guest_name,tr_d_od,tr_d_do,aprr_night,aprr_goods,aprr_adults,aprr_book,aprr_count,aprr_cost";
             sql += " FROM api_rez_rate a";
             sql += " LEFT JOIN api_rez t1 ON a.aprr_apr_id=t1.apr_id";
             sql += " LEFT JOIN tar_rate t2 ON a.aprr_arp_id=t2.k_kod";
@@ -233,15 +233,11 @@ namespace IxvaTo.mod_api
         public static DataTable FreeRoom(int api_id,string roomcode, DateTime dtF, DateTime dtT, int rezID, int grID)
         {
             string sql = "EXEC API_GetFreeRoomRoomcode";
-            if (grID != 0)
-            {
-                sql += " @gd_id,";
-            }
             sql += " @api_id,";
             sql += " @roomcode,";
             sql += " @dt_od,";
             sql += " @dt_do";
-            if (rezID != 0)
+            if (rezID != 0 || grID != 0)
             {
                 sql += ", @rez_id";
             }
