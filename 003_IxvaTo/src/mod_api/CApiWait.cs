@@ -45,15 +45,15 @@ namespace IxvaTo.mod_api
 			this.apw_api_id = (int) myTable.Rows[ 0][ "apw_api_id"];
 			this.apw_roomcode = myTable.Rows[ 0][ "apw_roomcode"].ToString();
 			this.apw_date = (DateTime) myTable.Rows[ 0][ "apw_date"];
-		// A status text that is not a defined Status name leaves apw_status at its current value.
-		if ( Enum.IsDefined( typeof( Status), myTable.Rows[ 0][ "apw_status"].ToString())) {apw_status = (Status)Enum.Parse( typeof(Status), (myTable.Rows[ 0][ "apw_status"].ToString()), true);}
+		// A status number that is not a defined Status value leaves apw_status at its current value.
+		if ( Enum.IsDefined( typeof( Status), Convert.ToInt32( myTable.Rows[ 0][ "apw_status"]))) {apw_status = (Status)Convert.ToInt32( myTable.Rows[ 0][ "apw_status"]);}
 			this.apw_book = (DateTime) myTable.Rows[ 0][ "apw_book"];
 			this.apw_night = (int) myTable.Rows[ 0][ "apw_night"];
 		if ((!ExtraCount.HasValue) || ExtraCount != (int) 0) {
-			ExtraCount = (int) myTable.Rows[ 0][ "apw_int"];
+			ExtraCount = myTable.Rows[ 0][ "apw_int"] as int?;
 		}
 		if ((!apw_dec.HasValue) || apw_dec != 0) {
-			apw_dec = (decimal) myTable.Rows[ 0][ "apw_dec"];
+			apw_dec = myTable.Rows[ 0][ "apw_dec"] as decimal?;
 		}
 		if (apw_str != "") {
 			apw_str = myTable.Rows[ 0][ "apw_str"].ToString();
@@ -78,7 +78,7 @@ namespace IxvaTo.mod_api
 			"apw_str = @apw_str " +
 		"";
 		// On insert there is no where clause, and the new key is read back through SCOPE_IDENTITY.
-		if( Id <= 0) { sSQL += "; select @apw_id = SCOPE_IDENTITY()"; }
+		if( Id <= 0) { sSQL = "insert into API_WAIT (apw_api_id, apw_roomcode, apw_date, apw_status, apw_book, apw_night, apw_int, apw_dec, apw_str) values (@apw_api_id, @apw_roomcode, @apw_date, @apw_status, @apw_book, @apw_night, @apw_int, @apw_dec, @apw_str); select @apw_id = SCOPE_IDENTITY()"; }
 		else { sSQL += "where apw_id = @apw_id "; }
 		KwSql.Command myComm = new KwSql.Command(sSQL);
 		myComm.AddParameter("@apw_id" , System.Data.SqlDbType.Int , Id);
@@ -149,9 +149,9 @@ namespace IxvaTo.mod_api
 				tabWait.Columns.Add(new DataColumn("apw_dec", System.Type.GetType("System.Decimal")));
 				tabWait.Columns.Add(new DataColumn("apw_str", System.Type.GetType("System.String")));
 				foreach (DataRow aRow in tabWait.Rows) {
-					// Replaces the stored number with the enum name so the grid shows names.
-					// Enum.Parse accepts a numeric string, so "2" becomes "SetPrice".
-					aRow["apw_status"] = Enum.Parse( typeof( Status), ( aRow["apw_status"].ToString()), true).ToString();
+					// Passes the stored number through the Status enum and keeps it numeric for the
+					// smallint column. Enum.Parse accepts a numeric string, so "2" becomes SetPrice.
+					aRow["apw_status"] = Convert.ToInt16( Enum.Parse( typeof( Status), ( aRow["apw_status"].ToString()), true));
 				}
 				tabWait.Columns["apw_status"].ReadOnly = false;
 				// Dropping the key and uniqueness lets rows added later carry an apw_id that is
@@ -164,7 +164,7 @@ namespace IxvaTo.mod_api
 				myTable.Columns.Add(new DataColumn("apw_ext", System.Type.GetType("System.String")));
                 foreach (DataRow aRow in myTable.Rows)
                 {
-					aRow["apw_status"] = Enum.Parse( typeof( Status), ( aRow["apw_status"].ToString()), true).ToString();
+					aRow["apw_status"] = Convert.ToInt16( Enum.Parse( typeof( Status), ( aRow["apw_status"].ToString()), true));
 				}
 				foreach(DataRow aRow in myTable.Rows) {
 					bool aFind = false;
@@ -188,7 +188,7 @@ namespace IxvaTo.mod_api
 						tabWait.Rows.Add(aRow.ItemArray);
 					}
 				}
-				DataRow[] tRows = tabWait.Select("apw_id");
+				DataRow[] tRows = tabWait.Select();
 				// Rows whose apw_id no longer exists in the database are marked deleted. Deleting
 				// by index from the array leaves the remaining entries valid.
 				for(int i = tRows.Length - 1; i >= 0; i--) {
