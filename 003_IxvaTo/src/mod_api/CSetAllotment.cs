@@ -59,8 +59,8 @@ namespace IxvaTo.mod_api
         public void Start()
         {
             this._readThread = new System.Threading.Thread(new ThreadStart(SetAllotment));
-            this._readThread.Start();
             this._readThread.IsBackground = true;
+            this._readThread.Start();
         }
 
         /// <summary>
@@ -278,6 +278,7 @@ namespace IxvaTo.mod_api
                     }
                 }
 
+                int firstRow = tabSend.Rows.Count;
                 int allot = 0;
                 // When roomcodes is given, only those columns are sent. Null means all room codes.
                 for (int i = 1; i < tabDates.Columns.Count; i++)
@@ -334,7 +335,7 @@ namespace IxvaTo.mod_api
                 { 
                     // i holds the row count taken before the loop, so rows appended for extra
                     // price periods are not visited again.
-                    for (int i = tabSend.Rows.Count, k = 0; k < i; k++)
+                    for (int i = tabSend.Rows.Count, k = firstRow; k < i; k++)
                     {
                         DataRow row = tabSend.Rows[k];
                         // Rows with no free rooms get price 0 without a price lookup.
