@@ -147,7 +147,7 @@ namespace IxvaTo.mod_api
             }
 
 
-            sql = "Select Cennik_margin.Sposob, Cennik_margin.procent, pokoje_api.roomcode,Cennik.Kwota ,Cennik.[Data],Cennik.[DataTill] from Cennik left join pokoje_api on Cennik.PokojID = pokoje_api.pokojid Left join Cennik_margin on cennik.api_id = Cennik_margin.api_id    Where Cennik.Data >= Cast(getdate() as DATE) and  (Cennik_Zmiana.API_ID= @api_id  Or  Cennik.Data>(Select Cast(max(Data)  as DATE)From Cennik_Zmiana Where Cennik_Zmiana.API_ID= @api_id))";
+            sql = "Select Cennik_margin.Sposob, Cennik_margin.procent, pokoje_api.roomcode,Cennik.Kwota ,Cennik.[Data],Cennik.[DataTill] from Cennik left join pokoje_api on Cennik.PokojID = pokoje_api.pokojid Left join Cennik_margin on cennik.api_id = Cennik_margin.api_id    Where Cennik.Data >= Cast(getdate() as DATE) and  (Cennik.api_id= @api_id  Or  Cennik.Data>(Select Cast(max(Data)  as DATE)From Cennik_Zmiana Where Cennik_Zmiana.API_ID= @api_id))";
             cKWSQLCommand = new KwSql.Command(sql);
             cKWSQLCommand.AddParameter("@api_id", SqlDbType.Int, api_id);
 
