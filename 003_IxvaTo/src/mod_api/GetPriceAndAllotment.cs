@@ -238,13 +238,20 @@ namespace IxvaTo.mod_api
             DataTable tab;
             try
             {
-                // A call that throws is tried once more. An exception from the second call is not
-                // caught.
+                // A call that throws is tried once more. If the second call also throws, the
+                // result is treated as no data.
                 tab = ipi.GetPriceAndAllotment(this.pokId, RatePlanId.ToString(), dateFrom, dateTill);
             }
             catch
             {
-                tab = ipi.GetPriceAndAllotment(this.pokId, RatePlanId.ToString(), dateFrom, dateTill);
+                try
+                {
+                    tab = ipi.GetPriceAndAllotment(this.pokId, RatePlanId.ToString(), dateFrom, dateTill);
+                }
+                catch
+                {
+                    tab = null;
+                }
             }
             if (tab != null)
             {
