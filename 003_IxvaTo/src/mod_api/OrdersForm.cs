@@ -181,7 +181,7 @@ namespace IxvaTo.mod_api
                 {
                     bsIntBool.Position = i;
                     DataRowView drv2 = (DataRowView)bsIntBool.Current;
-                    if (agent != (int)drv2["TAG_ID"])
+                    if (agent != (int)drv2["TA_ID"])
                     {
                         dodajPokój = true;
                         break;
@@ -215,7 +215,7 @@ namespace IxvaTo.mod_api
                 }
                 rez.Meal1 = Convert.ToBoolean(drvRate["meal_plan_yn"]);
             }
-            CApiRez.ZapisUpdate((int)drv["RSK_ID"], false);
+            CApiRez.ZapisUpdate((int)drv["rez_rsk_id"], false);
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace IxvaTo.mod_api
                                 dr["WYSTAWIONY"] = 1;
                                 DataRow dr3 = tabFreeCheck.NewRow();
                                 dr3["RRID"] = (int)drvAr["RR_ID"];
-                                dr3["POKID"] = dr["POKOJ"];
+                                dr3["POKID"] = dr["POKOJ_ID"];
                                 tabFreeCheck.Rows.Add(dr3);
                             }
                         }
@@ -782,7 +782,7 @@ namespace IxvaTo.mod_api
                         }
                         switcher += countRooms;
 
-                        DataRow[] drSelected = tabFreeCheck.Select("TA_ID=" + agent.ToString());
+                        DataRow[] drSelected = tabFreeCheck.Select("RRID=" + Row["RR_ID"].ToString());
                         if (drSelected.Length < countRooms)
                         {
                             lb_pokojeDlaRRID.Visible = true;
@@ -819,7 +819,7 @@ namespace IxvaTo.mod_api
                     {
                         int agent = (int)drw["TA_ID"];
                         countRoomsSelected = (int)drw["TAR_ILOSC"];
-                        DataRow[] drs = tabFreeCheck.Select("TA_ID=" + agent.ToString());
+                        DataRow[] drs = tabFreeCheck.Select("RRID=" + drw["RR_ID"].ToString());
 
                         for (int z = 0; z < countRoomsSelected; z++)
                         {
@@ -840,7 +840,7 @@ namespace IxvaTo.mod_api
                             if (rezPokoj.Meal1.Value) rezPokoj._Uwagi += " * T *";
                             // The z-th room picked for this agent goes to the z-th reservation.
                             // The check above ensures there are enough rooms.
-                            rezPokoj.PokojID = (int)drs[z]["POKOJ_ID"];
+                            rezPokoj.PokojID = (int)drs[z]["POKID"];
                             rezPokoj.rez_rsk_id = skadId;
                             rezPokoj._pakiet_id = -1 * (int)drw["TA_ID"];
                             rezPokoj.NrOnLine = drv["rez_nr_onLine"].ToString();
