@@ -157,8 +157,6 @@ namespace IxvaTo.mod_api
 
             errorLabel.Visible = false;
 
-            DataRowView newRow = (DataRowView)bindingSource.AddNew();
-
             // Only the date parts are compared, so times set on the pickers do not affect the
             // order.
             if (Helper.ToShortDateString(dateFromPicker.Value) > Helper.ToShortDateString(dateToPicker.Value))
@@ -180,6 +178,7 @@ namespace IxvaTo.mod_api
             // unchanged.
             periodsChanged = true;
 
+            DataRowView newRow = (DataRowView)bindingSource.AddNew();
             newRow[CApiRatePlanDate.Db_ID_ARP] = ratePlan.arp_id;
             newRow[CApiRatePlanDate.Db_DatOd] = Helper.ToShortDateString(dateFromPicker.Value);
             newRow[CApiRatePlanDate.Db_DatDo] = Helper.ToShortDateString(dateToPicker.Value);
@@ -276,12 +275,12 @@ namespace IxvaTo.mod_api
             {
                 if (dataRow.RowState != DataRowState.Deleted && dataRow[CApiRatePlanDate.Db_DatOd] != DBNull.Value)
                 {
-                    // A period is treated as taken only when an existing period lies strictly
-                    // inside the new range. currentID excludes the row being edited. A null
+                    // A period is treated as taken when an existing period overlaps the new
+                    // range. currentID excludes the row being edited. A null
                     // currentID matches no row.
-                    if (dtFrom < (DateTime)dataRow[CApiRatePlanDate.Db_DatOd] && dtTill > (DateTime)dataRow[CApiRatePlanDate.Db_DatDo])
+                    if (dtFrom <= (DateTime)dataRow[CApiRatePlanDate.Db_DatDo] && dtTill >= (DateTime)dataRow[CApiRatePlanDate.Db_DatOd])
                     {
-                        if (currentID != (int)dataRow[CApiRatePlanDate.Db_ID_ARP_DAT])
+                        if (dataRow[CApiRatePlanDate.Db_ID_ARP_DAT] == DBNull.Value || currentID != (int)dataRow[CApiRatePlanDate.Db_ID_ARP_DAT])
                         {
                             return false;
                         }
@@ -495,7 +494,7 @@ namespace IxvaTo.mod_api
 
             const string Ok = "ok";
             const string Nok = "nok";
-            const string No2 = "2";
+            const string No2 = "Niezgodny przydział: pokój {0}, od {1} do {2}";
 
             // Each table holds one room's rows from the channel, in date order. Consecutive days
             // whose channel value (Db_No2) differs from the local allotment (Db_No) are merged
