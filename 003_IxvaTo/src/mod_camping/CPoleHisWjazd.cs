@@ -30,10 +30,11 @@ namespace IxvaTo.mod_camping
             cmd.AddParameter("@pole_his_id", SqlDbType.Int, pole_his_id);
             DataTable dt = DataBase.Basic.ExecuteDataTable(cmd);
             // Any count other than one, including no matching row, shows a message and leaves the
-            // field defaults as they are. pole_rez_id is never read from the row.
+            // field defaults as they are.
             if (dt.Rows.Count == 1)
             {
                 this.pole_his_id = (int)dt.Rows[0]["pole_his_id"];
+                this.pole_rez_id = (int)dt.Rows[0]["pole_rez_id"];
                 this.pole_sam_id = (int)dt.Rows[0]["pole_sam_id"];
                 // A DBNull column turns into an empty string, so this check keeps the nullable
                 // field null instead of failing on the cast. The same check is used for
@@ -139,12 +140,11 @@ namespace IxvaTo.mod_camping
         }
         public static bool Popraw(int pole_his_id, string pole_his_uwagi)
         {
-            CPoleHisWjazd his = new CPoleHisWjazd(0);
+            CPoleHisWjazd his = new CPoleHisWjazd(pole_his_id);
             his.pole_his_id = pole_his_id;
-            // Goes through the UPDATE branch of Zapis on an object built with id 0, so pole_rez_id
-            // and pole_sam_id are written as 0, pole_wjaz_nr and the Data2 null are written from
-            // defaults, and pole_his_Data1 becomes the current time. Every column of the row is
-            // overwritten, not only the note and Data2.
+            // Goes through the UPDATE branch of Zapis on an object loaded from the stored row, so
+            // the other columns are written back with their stored values and only the note and
+            // Data2 change.
             his.pole_his_Data2 = DateTime.Now;
             his.pole_his_uwagi = pole_his_uwagi;
             return his.Zapis();
