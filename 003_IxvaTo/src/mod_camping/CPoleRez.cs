@@ -211,19 +211,19 @@ namespace IxvaTo.mod_camping
             nazwisko = nazwisko.TrimEnd(trimChars);
             tabliczka = tabliczka.TrimEnd(trimChars);
             string str = "";
-            // When both surname and plate are given, str ends with " WHERE ... AND ... WHERE ...".
-            // Only a single filter yields one WHERE clause.
+            // When both surname and plate are given, str ends with " WHERE ... AND ...".
+            // Either one or both filters yield one WHERE clause.
             if (nazwisko != "")
             {
                 str = str + " WHERE klient.nazwisko like @nazwisko";
             }
             if ((nazwisko != "") && (tabliczka != ""))
             {
-                str = str + " AND tabliczka like @tabliczka";
+                str = str + " AND pole_samochody.tabliczka like @tabliczka";
             }
-            if (tabliczka != "")
+            if ((nazwisko == "") && (tabliczka != ""))
             {
-                str = str + " WHERE tabliczka like @tabliczka";
+                str = str + " WHERE pole_samochody.tabliczka like @tabliczka";
             }
             if (rez_id == 0)
             {
