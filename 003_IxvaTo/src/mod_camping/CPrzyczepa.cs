@@ -131,8 +131,8 @@ namespace IxvaTo.mod_camping
                     {
                         this.klient = new CKlient(Convert.ToInt32(table.Rows[0]["klient_id"]));
                     }
-                    // klient_id is not refreshed here, unlike in Wczytaj, so it can disagree with
-                    // the client just loaded.
+                    // klient_id is refreshed here, as in Wczytaj, so it matches the client just loaded.
+                    this.klient_id = this.klient.KlientID;
                     this.rejestracja = table.Rows[0]["rejestracja"].ToString();
                     this.nr_nadwozia = table.Rows[0]["nr_nadwozia"].ToString();
                     this.dlugosc = Convert.ToInt32(table.Rows[0]["dlugosc"]);
