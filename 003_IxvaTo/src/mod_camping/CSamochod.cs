@@ -69,7 +69,10 @@ namespace IxvaTo.mod_camping
             // The client is set before loading so Wczytaj can keep it when its KlientID matches
             // the row, instead of building a new CKlient.
             dwt = cKlient;
-            Wczytaj(samochod_id);
+            if (cKlient != null)
+                klient_id = cKlient.KlientID;
+            if (samochod_id != 0)
+                Wczytaj(samochod_id);
         }
 
         /// <summary>
