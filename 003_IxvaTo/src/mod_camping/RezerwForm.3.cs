@@ -307,6 +307,9 @@ namespace IxvaTo.mod_camping
 				this.cellEditBox = (TextBox)e.Control;
 				// The editing control is reused by the grid, so these handlers are attached again
 				// on every edit start.
+				this.cellEditBox.KeyPress -= new KeyPressEventHandler(OnDigitKeyPress);
+				this.cellEditBox.TextChanged -= new EventHandler(OnEditorTextChanged);
+				this.cellEditBox.Leave -= new EventHandler(OnMainGridEditorLeave);
 				this.cellEditBox.KeyPress += new KeyPressEventHandler(OnDigitKeyPress);
 				this.cellEditBox.TextChanged += new EventHandler(OnEditorTextChanged);
 				this.cellEditBox.Leave += new EventHandler(OnMainGridEditorLeave);
@@ -324,6 +327,9 @@ namespace IxvaTo.mod_camping
 			if (e.Control is TextBox)
 			{
 				this.cellEditBoxOther = (TextBox)e.Control;
+				this.cellEditBoxOther.KeyPress -= new KeyPressEventHandler(OnDigitKeyPress);
+				this.cellEditBoxOther.TextChanged -= new EventHandler(OnEditorTextChanged);
+				this.cellEditBoxOther.Leave -= new EventHandler(OnExtraGridEditorLeave);
 				this.cellEditBoxOther.KeyPress += new KeyPressEventHandler(OnDigitKeyPress);
 				this.cellEditBoxOther.TextChanged += new EventHandler(OnEditorTextChanged);
 				this.cellEditBoxOther.Leave += new EventHandler(OnExtraGridEditorLeave);
@@ -660,8 +666,8 @@ namespace IxvaTo.mod_camping
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    carRegistrationTextBox.Text = cur["TYP"].ToString();
-                    carModelTextBox.Text = cur["POJAZ_DLUGOSC"].ToString();
+                    carRegistrationTextBox.Text = cur["REJESTRACJA"].ToString();
+                    carModelTextBox.Text = cur["MARKA"].ToString();
                 }
 
                 carTable.Columns["MARKA"].ReadOnly = true;
