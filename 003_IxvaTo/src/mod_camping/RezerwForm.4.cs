@@ -170,9 +170,9 @@ namespace IxvaTo.mod_camping
             // nothing is saved.
             if (CodeTextBox.Text.TrimEnd(' ') != ResourceTextLookup.LookupText(1734102406, 1279303199, 2140347525) || (int)ReservationTypeLookup.SelectedValue == 4)
             {
-                // Any pending edit on the stay row is cancelled before validation, so only
-                // committed values are checked and saved.
-                ExtrasBinding.CancelEdit();
+                // Any pending edit on the stay row is committed before validation, so the
+                // latest values are checked and saved.
+                ExtrasBinding.EndEdit();
                 if (!ValidateForm())
                 {
                     return false;
@@ -318,7 +318,10 @@ namespace IxvaTo.mod_camping
             {
                 ReservationRow[ResourceTextLookup.LookupText(364943937, 1279303853, 2140347529)] = reservationId;
                 ReservationRow[ResourceTextLookup.LookupText(588410440, 1279303857, 2140347537)] = (int)TrailerLookup.SelectedValue;
-                ReservationRow[ResourceTextLookup.LookupText(1884375920, 1279303873, 2140347541)] = pobyt[ResourceTextLookup.LookupText(1714678815, 1279303889, 2140347541)].ToString();
+                if (pobyt != null)
+                {
+                    ReservationRow[ResourceTextLookup.LookupText(1884375920, 1279303873, 2140347541)] = pobyt[ResourceTextLookup.LookupText(1714678815, 1279303889, 2140347541)].ToString();
+                }
                 ReservationRow[ResourceTextLookup.LookupText(1886416642, 1279303907, 2140347531)] = dataOd;
                 ReservationRow[ResourceTextLookup.LookupText(1258046298, 1279303933, 2140347531)] = dataDo.AddDays(1);
                 ReservationRow[ResourceTextLookup.LookupText(1441040986, 1279303433, 2140347529)] = ClientLookup.Text;
