@@ -31,9 +31,8 @@ namespace IxvaTo.mod_camping
 				return;
 			}
 
-			// The result of UsunRezerwacje is not checked, so the form closes with OK even when
-			// the user declined or the delete was refused.
-			UsunRezerwacje(reservationId);
+			// The form closes with OK only when UsunRezerwacje reports a completed delete.
+			if (!UsunRezerwacje(reservationId)) return;
 			DialogResult = DialogResult.OK;
 			Dispose();
 		}
@@ -250,9 +249,8 @@ namespace IxvaTo.mod_camping
 			emailTextBox.Text = klient.nrDowodu;
 			lastNameTextBox.Text = klient.telefon;
 			emailBox.Text = klient.email;
-			// The condition tests the picker's current value, not klient.dataUr, so the check
-			// state depends on what the picker held before loading.
-			if (birthDatePicker.Value.ToString() != "" && (DateTime)birthDatePicker.Value != new DateTime(0))
+			// The check state follows klient.dataUr; a missing birth date unchecks the picker.
+			if (klient.dataUr != null && (DateTime)klient.dataUr != new DateTime(0))
 			{
 				birthDatePicker.Checked = true;
 				birthDatePicker.Value = klient.dataUr;
