@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using IxvaTo.mod_klienci;
 using System.Data.SqlClient;
+using System.Globalization;
 using Umbrae.Windows.Forms;
 
 namespace IxvaTo.mod_camping
@@ -346,7 +347,7 @@ namespace IxvaTo.mod_camping
             this.StatusListBox.DisplayMember = ResourceTextLookup.LookupText(1939324054, 1279295703, 2140347533);
             this.StatusListBox.ValueMember = ResourceTextLookup.LookupText(758473267, 1279295725, 2140347535);
             // Money fields start at zero formatted with the current culture's currency format.
-            // OnFormLoad later parses PriceTextBox and DiscountTextBox with Convert.ToDecimal, so
+            // OnFormLoad later parses PriceTextBox and DiscountTextBox as currency decimals, so
             // they must hold text that parses.
             this.amountLabel.Text = 0.ToString("c");
             this.countLabel.Text = 0.ToString("c");
@@ -443,8 +444,8 @@ namespace IxvaTo.mod_camping
             }
             // Snapshots the amounts after loading, as decimals parsed from the current text. A
             // value that does not parse in the current culture throws here.
-            this.PaidAmount = Convert.ToDecimal(this.PriceTextBox.Text);
-            this.DueAmount = Convert.ToDecimal(this.DiscountTextBox.Text);
+            this.PaidAmount = decimal.Parse(this.PriceTextBox.Text, NumberStyles.Currency);
+            this.DueAmount = decimal.Parse(this.DiscountTextBox.Text, NumberStyles.Currency);
             this.isBusy = false;
         }
     }
