@@ -168,7 +168,7 @@ namespace IxvaTo.mod_camping
             {
                 _klient_id = (int)viewSamochod[ResourceTextLoader.FetchText(363818737, 1589820785, 848838452)];
                 textRejSam.Text = viewSamochod[ResourceTextLoader.FetchText(2027907421, 1589820763, 848838448)].ToString();
-                comboTyp.SelectedValue = Convert.ToInt32(viewSamochod[ResourceTextLoader.FetchText(44956773, 1589820759, 848838442)]);
+                _typ_id = Convert.ToInt32(viewSamochod[ResourceTextLoader.FetchText(44956773, 1589820759, 848838442)]);
                 textMarka.Text = viewSamochod[ResourceTextLoader.FetchText(1446103299, 1589820749, 848838444)].ToString();
                 // Clearing is hidden when editing, because it would turn the edit into an insert.
                 buttonClear.Visible = false;
@@ -187,6 +187,11 @@ namespace IxvaTo.mod_camping
             comboTyp.DataSource = bindingTypSamochod;
             comboTyp.ValueMember = ResourceTextLoader.FetchText(1282567054, 1589815053, 848838442);
             comboTyp.DisplayMember = ResourceTextLoader.FetchText(1249711249, 1589815163, 848838444);
+            if (_sam_id != 0)
+            {
+                comboTyp.SelectedValue = _typ_id;
+            }
+
             // Loading the known client also sets textNazwa.Text. This is safe only because
             // formLoad is still true, so _klient_id is not reset. This code takes Rows[0] and
             // assumes the lookup returns at least one row.
@@ -376,7 +381,7 @@ namespace IxvaTo.mod_camping
             }
             else
             {
-                string filter = string.Format(ResourceTextLoader.FetchText(738574970, 1589813533, 848838412), textNazwa.Text);
+                string filter = string.Format(ResourceTextLoader.FetchText(738574970, 1589813533, 848838412), textNazwa.Text.Replace("'", "''"));
                 bindingKlient.Filter = filter;
                 dataKlient.DataSource = bindingKlient;
             }
