@@ -72,7 +72,7 @@ namespace IxvaTo.mod_camping
             if (fNowy)
             {
                 // nowy wpis, o ile wszystko pójdzie dobrze zaraz dostanie id
-                string sql2 = "SELECT " + id + " FROM dbo." + Baza + " WHERE " + Kolumna + " = @Wartosc;";
+                string sql2 = "SELECT TOP 1 " + id + " FROM dbo." + Baza + " WHERE " + Kolumna + " = @Wartosc ORDER BY " + id + " DESC;";
 
                     c = new KwSql.Command(sql2);
                     c.AddParameter("@Wartosc", SqlDbType.NVarChar, iRowView[Kolumna]);
