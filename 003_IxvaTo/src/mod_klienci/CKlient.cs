@@ -52,7 +52,7 @@ namespace IxvaTo.mod_klienci
               else
                 cKlientFirma.KlientID = 0;
             }
-            else if (cKlientFirma == null || cKlientFirma.KlientIDFirma != KlientIDFirma)
+            else if (cKlientFirma == null || cKlientFirma.KlientID != KlientIDFirma)
                 cKlientFirma = new CKlient((int)KlientIDFirma);
 
             return cKlientFirma; 
@@ -60,9 +60,9 @@ namespace IxvaTo.mod_klienci
           set
           {
             cKlientFirma = value;
-            // The setter copies the assigned object's KlientIDFirma, not its KlientID. A null
+            // The setter copies the assigned object's KlientID. A null
             // value throws.
-            KlientIDFirma = cKlientFirma.KlientIDFirma;
+            KlientIDFirma = cKlientFirma.KlientID;
           }
         }
 
