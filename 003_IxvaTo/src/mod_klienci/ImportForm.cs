@@ -103,7 +103,7 @@ namespace IxvaTo.mod_klienci
                            stan = true;
                         // Values go in by position, so their order must match the columns returned
                         // by the query above.
-                        database.Rows.Add(OstValue(tel, 127), OstValue(address, 255), OstValue(r["Miasto"].ToString(), 20), OstValue(r["Kod pocztowy"].ToString(), 50), OstValue(r["Stano"].ToString(), 15), OstValue(phone, 255), OstValue(r["Firma"].ToString(), 15), OstValue(r["Notatki"].ToString(), 255), DateTime.Now, true, stan, false);
+                        database.Rows.Add(OstValue(tel, 127), OstValue(address, 255), OstValue(r["Miasto"].ToString(), 20), OstValue(r["Kod"].ToString(), 50), OstValue(r["Stano"].ToString(), 15), OstValue(phone, 255), OstValue(r["Firma"].ToString(), 15), OstValue(r["Notatki"].ToString(), 255), DateTime.Now, true, stan, false);
                     }
 
                     //Dodanie zawartosci pliku i wyswietlenie
