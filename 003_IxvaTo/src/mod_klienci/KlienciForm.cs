@@ -207,8 +207,8 @@ namespace IxvaTo.mod_klienci
 
             if (klient.KlientID != 0)
             {
-                // Loads every client except the one being edited.
-                KwSql.Command command = new KwSql.Command("SELECT * FROM Klienci WHERE klientID != @klientID");
+                // Loads every client, including the one being edited.
+                KwSql.Command command = new KwSql.Command("SELECT * FROM Klienci WHERE klientID != 0");
                 command.AddParameter("@klientID", System.Data.SqlDbType.Int, klient.KlientID);
                 klienciTable = Basic.ExecuteDataTable(command);
 
@@ -594,6 +594,7 @@ namespace IxvaTo.mod_klienci
             if (klient.KlientID != 0)
             {
                 string commandText = " SELECT rezerwacjaID, wjazd, wyjazd, nazwisko + ' ' + imie as nazwisko," +
+                    " koszt_calkowity, nadplata," +
                     " ISNULL((SELECT SUM(wplata) FROM WplatyRezerwacje AS WR WHERE (WR.rezerwacjaID = ID.rezerwacjaID)),0) AS wplaty " +
                     " FROM Pokoje AS P, InformacjeDoby AS ID, Klienci as K" +
                     " WHERE P.d_wyjazd = ID.doba AND ID.rezerwacjaID = P.rezerwacjaID" +
@@ -615,11 +616,11 @@ namespace IxvaTo.mod_klienci
                     // listed as leaving on day 15.
                     row["wyjazd"] = ((DateTime)row["wyjazd"]).AddDays(1);
 
-                    // Status rules: payments minus overpayment equal to zero means paid.
+                    // Status rules: payments minus cost equal to zero means paid.
                     // Otherwise, cost minus overpayment above zero means amount due, and anything
                     // else counts as overpaid. With payments 200, overpayment 0 and cost 500, 200
-                    // - 0 is not zero and 500 - 0 > 0, so the row is "due".
-                    if ((decimal)row["wplaty"] - (decimal)row["nadplata"] == 0)
+                    // - 500 is not zero and 500 - 0 > 0, so the row is "due".
+                    if ((decimal)row["wplaty"] - (decimal)row["koszt_calkowity"] == 0)
                     {
                         row["status"] = lblStatusOplacona.Text;
                     }
@@ -838,6 +839,7 @@ namespace IxvaTo.mod_klienci
             rds.Name = "MathaSeq";
             rds.Value = bizarny;
 
+            reportViewer.LocalReport.DataSources.Clear();
             reportViewer.LocalReport.DataSources.Add(rds);
             reportViewer.RefreshReport();
 
@@ -1034,7 +1036,7 @@ namespace IxvaTo.mod_klienci
             {
                 // Null removes the company link. Zero is used for "none" in btnNowy_Click.
                 klient.KlientIDFirma = null;
-                txtFirma.Text = nazwiskoOsoba;
+                txtFirma.Text = CKlient.FIRMA;
             }
         }
 
