@@ -158,7 +158,6 @@ namespace IxvaTo.mod_main
         /// <param name="e">Parametry o zdarzeniu</param>
         private void LinkLIns_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.tabControl1.SelectedIndex = 1;
             DataRowView row;
 
             if (tabControl1.SelectedIndex == 0)
@@ -425,7 +424,7 @@ namespace IxvaTo.mod_main
             this.linkLdel.LinkColor = System.Drawing.Color.CornflowerBlue;
             this.linkLdel.Name = "linkLdel";
             this.linkLdel.TabStop = true;
-            this.linkLdel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLIns_LinkClicked);
+            this.linkLdel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLdel_LinkClicked);
             // 
             // linkLedit
             // 
@@ -441,7 +440,7 @@ namespace IxvaTo.mod_main
             this.linkLIns.LinkColor = System.Drawing.Color.CornflowerBlue;
             this.linkLIns.Name = "linkLIns";
             this.linkLIns.TabStop = true;
-            this.linkLIns.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLdel_LinkClicked);
+            this.linkLIns.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLIns_LinkClicked);
             // 
             // tabControl1
             // 
