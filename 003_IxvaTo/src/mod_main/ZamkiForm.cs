@@ -71,7 +71,7 @@ namespace IxvaTo.mod_main
 			if(Locks.LocksDll != ResourceTextDecoderB.Decode(799237051, 257651076, 902703869))
 			{
 				cb_Typ.SelectedValue = Locks.LocksDll;
-				if(cb_Typ.SelectedValue == (object)Locks.LocksDll)
+				if(object.Equals(cb_Typ.SelectedValue, Locks.LocksDll))
 				{
 					lb_State.Text = ResourceTextDecoderB.Decode(422404544, 257651126, 902703859);
 				}
