@@ -202,9 +202,8 @@ public partial class CPakietyCenowe
         {
             if (pakiet_id == 0)
             {
-                // The new key is found again by name. So a new package's name must not match an
-                // existing one, or this can return another row's pakiet_id.
-                cmd = new Command("SELECT pakiet_id FROM pakiet_cenowy WHERE nazwa=@nazwa");
+                // The new key is found again by name, taking the newest row with that name.
+                cmd = new Command("SELECT MAX(pakiet_id) FROM pakiet_cenowy WHERE nazwa=@nazwa");
                 cmd.AddParameter("@nazwa", SqlDbType.NVarChar, this.nazwa);
                 // From here on pakiet_id is non-zero, so a second Zapisz call on this object
                 // updates the row instead of inserting again.
@@ -347,10 +346,10 @@ public partial class CPakietyCenowe
         ds = Helper.ToShortDateString(ds);
         de = Helper.ToShortDateString(de);
         // Only active packages whose range overlaps the stay are offered.
-        Command cmd = new Command("SELECT [pakiet_id],[nazwa],[data_str],[data_end],[kolor],[osob],[dni],[cena],[opis],[potwierdzenie_path],[active],[vat],[blok_dni],[blok_mindni],[obowiazkowy],[posilek1],[posilek2],[posilek3],[posilek4],[nazwagrupy] FROM [pakiet_cenowy] WHERE data_end>=@data_str AND data_str<=@data_end AND active and HotelID=@HotelID ORDER BY nazwa");
+        Command cmd = new Command("SELECT [pakiet_id],[nazwa],[data_str],[data_end],[kolor],[osob],[dni],[cena],[opis],[potwierdzenie_path],[active],[vat],[blok_dni],[blok_mindni],[obowiazkowy],[posilek1],[posilek2],[posilek3],[posilek4],[nazwagrupy] FROM [pakiet_cenowy] WHERE data_end>=@data_str AND data_str<=@data_end AND active=1 and HotelID=@HotelID ORDER BY nazwa");
         cmd.AddParameter("@data_str", SqlDbType.DateTime, ds);
         cmd.AddParameter("@data_end", SqlDbType.DateTime, de);
-        cmd.AddParameter("@HotelID", SqlDbType.Int, pakietID);
+        cmd.AddParameter("@HotelID", SqlDbType.Int, CDaneObiektu.HotelID);
         DataTable pak = DataBase.Basic.ExecuteDataTable(cmd);
         // The table is handed to GetPriceAndAllotment.Pakiety for the room before it is bound, so
         // the picker shows the table as that call leaves it.
