@@ -124,10 +124,10 @@ namespace IxvaTo.Mod_Posilki {
             DateTime dateS = poDataOd;
             DateTime dateK = poDataDo;
             foreach(DataRow dtRow in dtPosilkiDni.Rows) {
-                // Widen the column range so that saved day entries falling before or after the
-                // stay dates still get a column.
+                // Widen the column range so that saved day entries falling after the stay end
+                // still get a column. Columns always start at the stay start date.
                 if((DateTime)dtRow["Data"] < dateS) {
-                    dateS = (DateTime)dtRow["Data"];
+                    continue;
                 } else if((DateTime)dtRow["Data"] > dateK) {
                     dateK = (DateTime)dtRow["Data"];
                 }
