@@ -399,9 +399,9 @@ namespace IxvaTo.mod_rezerwacje
                 if (Settings.SMTPEmail.Domyslny)
                 {
                     // The whole command is one string given to Process.Start, so the system
-                    // handler for it opens the default mail client. emailBody and the subject go
-                    // into it as they are.
-                    string arguments = ManifestStringDecoder.GetManifestString(1058876062, 430143929, 2142429422) + this.booking.CKlient.email + ManifestStringDecoder.GetManifestString(1298514950, 430143915, 2142429426) + this.emailSubjectLabel.Text + ManifestStringDecoder.GetManifestString(1324752626, 430143959, 2142429420) + this.emailBody + ManifestStringDecoder.GetManifestString(1172685388, 430143969, 2142429386) + path + ManifestStringDecoder.GetManifestString(1151108145, 430143971, 2142429410);
+                    // handler for it opens the default mail client. The address, subject and
+                    // emailBody go into it percent-encoded.
+                    string arguments = ManifestStringDecoder.GetManifestString(1058876062, 430143929, 2142429422) + Uri.EscapeDataString(this.booking.CKlient.email ?? string.Empty) + ManifestStringDecoder.GetManifestString(1298514950, 430143915, 2142429426) + Uri.EscapeDataString(this.emailSubjectLabel.Text ?? string.Empty) + ManifestStringDecoder.GetManifestString(1324752626, 430143959, 2142429420) + Uri.EscapeDataString(this.emailBody ?? string.Empty) + ManifestStringDecoder.GetManifestString(1172685388, 430143969, 2142429386) + path + ManifestStringDecoder.GetManifestString(1151108145, 430143971, 2142429410);
                     Process.Start(arguments);
                 }
                 else
