@@ -563,7 +563,7 @@ WHERE gre_grupowa = @gre_grupowa";
                 s = @"SELECT IDENT_CURRENT('RezGrupowa');";
                 cmd = new Command(s);
                 cmd.AddParameter("@gre_klientID", System.Data.SqlDbType.Int, KlientID);
-                this.GrupaID = (int)DataBase.Basic.ExecuteScalar(cmd);
+                this.GrupaID = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd));
             }
 
 
@@ -663,7 +663,7 @@ WHERE gre_grupowa = @gre_grupowa AND rez_id = @rez_id";
 
             // A group left with fewer than two rows is dissolved. Its links and the group record
             // are deleted.
-            if (TabRezerwacje.Rows.Count < 2 && GrupaID != 0)
+            if (TabRezerwacje.Select("", "", DataViewRowState.CurrentRows).Length < 2 && GrupaID != 0)
             {
                 s = "DELETE FROM GrupaRez WHERE gre_grupowa = @gre_grupowa";
                 cmd = new Command(s);
@@ -727,13 +727,11 @@ WHERE rez_id = @rez_id";
             cmd.AddParameter("@rez_dataUtworzenia", System.Data.SqlDbType.DateTime, System.DateTime.Now);
             cmd.AddParameter("@rez_userID", System.Data.SqlDbType.Int, IxvaTo.mod_user.UserLoginForm.UserID);
             cmd.AddParameter("@rez_sposRozlicz", System.Data.SqlDbType.Bit, SposRozlicz);
-            cmd.AddParameter("@rez_osob", System.Data.SqlDbType.Decimal, (decimal)row["rez_osob"]);
             cmd.AddParameter("@rez_klientID", System.Data.SqlDbType.Int, cKlient.KlientID);
             cmd.AddParameter("@rez_dziec1", System.Data.SqlDbType.TinyInt, (byte)row["rez_dziec1"]);
             cmd.AddParameter("@rez_pakiet_id", System.Data.SqlDbType.Int, pakiet_id);
             cmd.AddParameter("@rez_dziec2", System.Data.SqlDbType.Decimal, (decimal)row["rez_dziec2"]);
             cmd.AddParameter("@rez_dziec3", System.Data.SqlDbType.Decimal, (decimal)row["rez_dziec3"]);
-            cmd.AddParameter("@rez_wykrzyknik", System.Data.SqlDbType.Bit, false);
             // The deposit deadline is stored only if it is today or later. Past or missing
             // deadlines are written as NULL.
             if (termin_zal != null && termin_zal >= System.DateTime.Today)
@@ -769,7 +767,7 @@ WHERE rez_id = @rez_id";
                 s = @"SELECT IDENT_CURRENT('RezerwacjaView');";
                 cmd = new Command(s);
                 cmd.AddParameter("@rez_klientID", System.Data.SqlDbType.Int, KlientID);
-                row["rez_id"] = (int)DataBase.Basic.ExecuteScalar(cmd);
+                row["rez_id"] = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd));
             }
             return (int)row["rez_id"];
         }
@@ -784,6 +782,7 @@ VALUES (@rez_id, @rez_klientID, @res_zrd_klientID)";
             Command cmd = new Command(s);
             cmd.AddParameter("@rez_id", System.Data.SqlDbType.Int, rezerwID);
             cmd.AddParameter("@rez_klientID", System.Data.SqlDbType.Int, cKlient.KlientID);
+            cmd.AddParameter("@res_zrd_klientID", System.Data.SqlDbType.Int, cKlient.KlientID);
             int res = DataBase.Basic.ExecuteNonQuery(cmd);
             if (res == 0)
                 return false;
@@ -985,7 +984,7 @@ WHERE rez_id = @rez_id";
             }
         }
         /// <summary>
-        /// The column order matters, because RozdzielOsoby reads the guest counts by position (4 +
+        /// The column order matters, because RozdzielOsoby reads the guest counts by position (14 +
         /// col).
         /// </summary>
         private void UtworzTabRezerwacje()
@@ -1146,20 +1145,22 @@ WHERE rez_id = @rez_id";
             rrez = _TabRezerwacje.NewRow();
             rrez["rez_id"] = (int)rowRez["rez_id"];
             rrez["rez_pokJest"] = k["pok_id"];
-            rrez["pok_symbol"] = (int)rowRez["rez_pokJest"];
-            rrez["rez_pokKlimId"] = k["pok_symbol"].ToString();
-            rrez["rez_pokPakID"] = Convert.ToByte(rowRez["rez_osob"]);
-            rrez["rez_dni"] = Convert.ToByte(rowRez["rez_dziec1"]);
-            rrez["rez_cena"] = Convert.ToByte(rowRez["rez_dziec2"]);
-            rrez["rez_wplaty"] = Convert.ToByte(rowRez["rez_dziec3"]);
-            rrez["rez_doplata"] = (DateTime)rowRez["dat_zad"];
-            rrez["rez_wplataMie"] = (DateTime)rowRez["dat_max"];
+            rrez["pok_symbol"] = k["pok_symbol"].ToString();
+            rrez["rez_pokKlimId"] = (int)(Convert.ToInt32(k["pok_miejsca"]) + 2 * Convert.ToInt32(k["pok_dodLozka"]));
+            rrez["rez_pokPakID"] = k["pok_pakiet"];
+            rrez["rez_osob"] = Convert.ToByte(rowRez["rez_osob"]);
+            rrez["rez_dziec1"] = Convert.ToByte(rowRez["rez_dziec1"]);
+            rrez["rez_dziec2"] = Convert.ToByte(rowRez["rez_dziec2"]);
+            rrez["rez_dziec3"] = Convert.ToByte(rowRez["rez_dziec3"]);
+            rrez["dat_zad"] = (DateTime)rowRez["dat_zad"];
+            // The stored dat_max is the last night; the table holds the day after it.
+            rrez["dat_max"] = ((DateTime)rowRez["dat_max"]).AddDays(1);
             // TotalDays + 1 counts both end days, so for example the 1st to the 3rd gives 3.
-            rrez["rez_wplataDof"] = ((DateTime)rowRez["dat_max"] - (DateTime)rowRez["dat_zad"]).TotalDays + 1;
-            rrez["rez_wplataZal"] = (decimal)rowRez["rez_cena"] + (decimal)rowRez["rez_wplaty"] + (decimal)rowRez["rez_doplata"];
-            rrez["rez_cenaPodst"] = (decimal)rowRez["rez_wplaty"];
-            rrez["rez_cenaNocleg"] = (decimal)rowRez["rez_doplata"];
-            rrez["rez_cenaPoSni"] = (decimal)rowRez["rez_wplataMie"];
+            rrez["rez_dni"] = ((DateTime)rowRez["dat_max"] - (DateTime)rowRez["dat_zad"]).TotalDays + 1;
+            rrez["rez_cena"] = (decimal)rowRez["rez_cena"] + (decimal)rowRez["rez_wplaty"] + (decimal)rowRez["rez_doplata"];
+            rrez["rez_wplaty"] = (decimal)rowRez["rez_wplaty"];
+            rrez["rez_doplata"] = (decimal)rowRez["rez_doplata"];
+            rrez["rez_wplataMie"] = (decimal)rowRez["rez_wplataMie"];
             rrez["rez_rabat"] = tab0.Rows.Find((int)k["pok_typ"])["pok_typ_nazwa"].ToString();
             rrez["rez_cenaKlima"] = 0;
             rrez["rez_cenaZaOsobe"] = 0;
@@ -1237,14 +1238,14 @@ WHERE rez_id = @rez_id";
             decimal got6 = WplataMie;
             PrzeliczZRezerwacji();
 
-            // This block runs only when the group price was edited. Payment-only edits skip it, so
-            // the per-row night amounts are left alone.
-            if (got1 != _Cena)//dostosowanie za dobe
+            // This block runs only when the group price was edited and person-nights exist.
+            // Payment-only edits skip it, so the per-row night amounts are left alone.
+            if (got1 != _Cena && _OsobDni != 0)//dostosowanie za dobe
             {
                 // The price per person-night is the new total minus the accommodation and goods
                 // parts, divided by the person-nights counted in PrzeliczZRezerwacji. For example,
-                // (1200 - 100 - 100) / 20 person-nights = 50. This assumes _OsobDni is not zero.
-                // With no guests or no nights the division throws.
+                // (1200 - 100 - 100) / 20 person-nights = 50. With no guests or no nights the
+                // block is skipped.
                 decimal mnoz = (got1 - _CenaPos - _CenaTow) / _OsobDni;
                 CenaOsoby = Decimal.Parse(mnoz.ToString(ResourceStringDecoder3.Decode(783998904, 1457971844, 2044102820)));
                 decimal sumator = 0;
@@ -1271,7 +1272,7 @@ WHERE rez_id = @rez_id";
                 // example, a target of 100.00 over three rows of 33.33 leaves ost = 0.01, so the
                 // first row becomes 33.34. The loop stops as soon as ost reaches zero, so at most
                 // one cent is added to or taken from each row per call.
-                decimal ost = (decimal)_TabRezerwacje.Rows[0]["rez_wplataNoclegu"] + (decimal)_TabRezerwacje.Rows[0]["rez_wplataNieodwo"] + (got1 - _CenaPos - _CenaTow) - sumator;
+                decimal ost = (got1 - _CenaPos - _CenaTow) - sumator;
                 for (int i = 0; i < _TabRezerwacje.Rows.Count; i++)
                 {
                     r = _TabRezerwacje.Rows[i];
@@ -1415,7 +1416,7 @@ WHERE rez_id = @rez_id";
             PrzeliczTabRezZOsob();
         }
         /// <summary>
-        /// This moves guests of one category (col 0..3, read as column 4 + col) one at a time until
+        /// This moves guests of one category (col 0..3, read as column 14 + col) one at a time until
         /// the row sum reaches maByc. Adding walks the rows from first to last, and removing walks
         /// them from last to first.
         /// </summary>
@@ -1434,13 +1435,13 @@ WHERE rez_id = @rez_id";
                     foreach (DataRow row in _TabRezerwacje.Rows)
                     {
                         if (dcol == -1 &&
-                            (int)row[4 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"]) ||
+                            (int)row[14 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"]) ||
                             (dcol == 0 &&
-                            (int)row[4 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"])) ||
+                            (int)row[14 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"])) ||
                             (dcol >= 1 &&
-                            (int)row[4 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"] + dcol)))
+                            (int)row[14 + col] < ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"] + dcol)))
                         {
-                            row[4 + col] = (int)row[4 + col] + 1;
+                            row[14 + col] = (int)row[14 + col] + 1;
                             // The method returns as soon as the target is hit, in the middle of a
                             // pass, so the rows visited earlier in that pass are the ones that get
                             // the extra guest.
@@ -1466,13 +1467,13 @@ WHERE rez_id = @rez_id";
                     {
                         DataRow row = _TabRezerwacje.Rows[i];
                         if (((dcol == -1 &&
-                            (int)row[4 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"])) ||
+                            (int)row[14 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] + (int)row["rez_pokPakID"])) ||
                             (dcol == 0 &&
-                            (int)row[4 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"])) ||
+                            (int)row[14 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"])) ||
                             (dcol >= 1 &&
-                            (int)row[4 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] - dcol))))
+                            (int)row[14 + col] > ((int)row["rez_pokJest"] + 2 * (int)row["rez_pokKlimId"] - dcol))))
                         {
-                            row[4 + col] = (int)row[4 + col] - 1;
+                            row[14 + col] = (int)row[14 + col] - 1;
                             // Removal also stops exactly at the target, and during removal a pass
                             // that changed nothing raises dcol in the same way.
                             if ((--jest) <= maByc)
@@ -1507,13 +1508,13 @@ WHERE rez_id = @rez_id";
             DataTable tab0 = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
 
             // The overlap test treats dat_max as exclusive. A booking blocks the range when it
-            // starts before dtE and ends after dtS, so a stay ending on the day another starts
+            // starts on or before dtE and ends after dtS, so a stay ending on the day another starts
             // does not clash.
             string s = @"SELECT rez_pokJest FROM RezerwacjaView WHERE rez_wplata >= 0 AND dat_zad < @dtE AND dat_max > @dtS AND rez_hotelID = @rez_hotelID";
 
             Command cmd = new Command(s);
             cmd.AddParameter("@dtS", SqlDbType.DateTime, dtS.Date);
-            cmd.AddParameter("@dtE", SqlDbType.DateTime, dtE.Date);
+            cmd.AddParameter("@dtE", SqlDbType.DateTime, dtE.Date.AddDays(1));
             cmd.AddParameter("@rez_hotelID", SqlDbType.Int, CDaneObiektu.HotelID);
 
             // The query for occupied rooms is repeated only when forced, on the first call, or
@@ -1533,7 +1534,7 @@ WHERE rez_id = @rez_id";
                 // Rows already in this group that overlap the range count as taken too, even if
                 // they are not saved yet. Rows with a negative rez_wplata are left out, as in the
                 // database query.
-                var jestwGrupa = _TabRezerwacje.Select(string.Format("rez_pokJest = {0} AND rez_wplata >= 0 AND dat_zad < '{1}' AND dat_max > '{2}'", idPokoju, dtS.Date, dtE.Date));
+                var jestwGrupa = _TabRezerwacje.Select(string.Format("rez_pokJest = {0} AND rez_wplata >= 0 AND dat_zad < '{1}' AND dat_max > '{2}'", idPokoju, dtE.Date.AddDays(1), dtS.Date));
 
                 var jestwRaport = _TabZajete.Select("rez_pokJest = " + idPokoju);
                 // A room is listed only if neither the group nor the database holds an overlapping
