@@ -74,15 +74,15 @@ namespace IxvaTo.mod_rezerwacje
             {
                 DataRow dr = dt.Rows[0];
                 rhi_id = (int)dr["rhi_id"];
-                if (dr["rhi_rez_id"].ToString() != "System.DBNull")
+                if (!(dr["rhi_rez_id"] is DBNull))
                     rhi_rez_id = (int)dr["rhi_rez_id"];
-                if (dr["rhi_reg_id"].ToString() != "System.DBNull")
+                if (!(dr["rhi_reg_id"] is DBNull))
                     rhi_reg_id = (int)dr["rhi_reg_id"];
-                if (dr["rhi_pok_id"].ToString() != "System.DBNull")
+                if (!(dr["rhi_pok_id"] is DBNull))
                     rhi_pok_id = (int)dr["rhi_pok_id"];
                 // rhi_kli_id is cast without a null check, so the row must have a client.
                 rhi_kli_id = (int)dr["rhi_kli_id"];
-                if (dr["rhi_pak_id"].ToString() != "System.DBNull")
+                if (!(dr["rhi_pak_id"] is DBNull))
                     rhi_pak_id = (int)dr["rhi_pak_id"];
                 rhi_usr_id = (int)dr["rhi_usr_id"];
                 rhi_sta_id = System.Convert.ToByte(dr["rhi_sta_id"]);
@@ -138,7 +138,7 @@ namespace IxvaTo.mod_rezerwacje
             //nowy wpis
             string sql;
             if (rhi_id == 0)
-                sql = "INSERT INTO RezHistoria(rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rhi_id,@rez_id,@pok_id,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
+                sql = "INSERT INTO RezHistoria(rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rez_id,NULL,@pok_id,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
             else sql = "INSERT INTO RezHistoria(rhi_id,rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rhi_id,@rez_id,@pok_id,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
             com = new Command(sql);
             com.AddParameter("@rhi_id", SqlDbType.Int, rhi_id);
@@ -224,7 +224,7 @@ namespace IxvaTo.mod_rezerwacje
             if (del) rhi_id = 0;
             string sql;
             if (rhi_id == 0)
-                sql = "INSERT INTO RezHistoria(rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rhi_id,@rez_id,@reg_id,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
+                sql = "INSERT INTO RezHistoria(rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rhi_id,@rez_id,NULL,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
             else sql = "INSERT INTO RezHistoria(rhi_id,rhi_rez_id, rhi_reg_id, rhi_pok_id, rhi_kli_id, rhi_pak_id, rhi_usr_id,rhi_sta_id,rhi_sposob,rhi_dataF,rhi_dataT,rhi_cena,rhi_wplata,rhi_osob0,rhi_osob1,rhi_osob2,rhi_osob3,rhi_uwagi,rhi_del) VALUES (@rhi_id,@rez_id,@reg_id,@kli_id,@pak_id,@usr_id,@sta_id,@sposob,@dataF,@dataT,@cena,@wplata,@osob0,@osob1,@osob2,@osob3,@uwagi,@del)";
 
             com = new Command(sql);
@@ -388,7 +388,7 @@ namespace IxvaTo.mod_rezerwacje
                          " INNER JOIN Users ON RezHistoria.rhi_usr_id=Users.usr_id" +
                          " LEFT JOIN Klienci ON RezHistoria.rhi_kli_id=Klienci.kli_id" +
                          " LEFT JOIN PakietyCeny ON RezHistoria.rhi_pak_id=PakietyCeny.pakc_id" +
-                         " WHERE rhi_mod IS NULL AND rhi_dataF>=@dtPocz AND rhi_dataF<@dtKoniec" +
+                         " WHERE rhi_mod IS NULL AND rhi_pok_id IS NULL AND rhi_dataF>=@dtPocz AND rhi_dataF<@dtKoniec" +
                          " ORDER BY rhi_id";
             // The group rows use the same period parameters as the booking rows.
             com = new Command(sql);
