@@ -46,7 +46,7 @@ namespace IxvaTo.mod_rezerwacje
             string query="";
             if (rsk_id == 0)
             {
-                query = "insert into recepcja_rezerwacje_skad (rsk_utworzony,rsk_nazwa) values (getdate(),@rsk_nazwa)";
+                query = "insert into recepcja_rezerwacje_skad (rsk_utworzony,rsk_nazwa) values (getdate(),@rsk_nazwa); SELECT SCOPE_IDENTITY()";
             }
             else
             {
@@ -56,14 +56,13 @@ namespace IxvaTo.mod_rezerwacje
             KwSql.Command comm = new KwSql.Command(query);
             comm.AddParameter("@rsk_id", SqlDbType.Int, rsk_id);
             comm.AddParameter("@rsk_nazwa", 28, rsk_nazwa);
-            DataBase.Basic.ExecuteNonQuery(comm);
-
             if (rsk_id == 0)
             {
-                string command = "SELECT SCOPE_IDENTITY()"; ;
-
-                rsk_id = int.Parse(DataBase.Basic.ExecuteScalar(command).ToString());
-                
+                rsk_id = int.Parse(DataBase.Basic.ExecuteDataTable2(comm).Rows[0][0].ToString());
+            }
+            else
+            {
+                DataBase.Basic.ExecuteNonQuery(comm);
             }
             return rsk_id;
         }
