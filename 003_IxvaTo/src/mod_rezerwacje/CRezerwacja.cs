@@ -506,7 +506,7 @@ namespace IxvaTo.mod_rezerwacje
                 Pakiet_id = (int)row["pakiet_id"];
             }
             portal_rozlicz = Convert.ToBoolean(row["portal_rozlicz"]);
-            wplata_dof = (decimal)row["wplata_dof"];
+            _WplataDofinans = wplata_dof = (decimal)row["wplata_dof"];
             send_mail = Convert.ToBoolean(row["send_mail"]);
             if (row["termin_zal"].ToString() != "")
             {
@@ -535,12 +535,12 @@ namespace IxvaTo.mod_rezerwacje
             Command cmd = new Command("mod_rezerwacje.CRezerwacja.Odczyt.SELECT "
                 + " * "
                 + " FROM rsv_rezerwacja "
-                + " where rsv_rezerwacja.rez_rsk_id=@rez_rsk_id and currency=@currency "
+                + " where rsv_rezerwacja.rez_rsk_id=@rez_rsk_id and NrOnLine=@NrOnLine "
                 + " and marked_del = 0 "
                 + " and ((@data between data_od and data_do) or (data_od>@data))"
             );
             cmd.AddParameter("@rez_rsk_id", SqlDbType.Int, cRez.rez_rsk_id);
-            cmd.AddParameter("@currency", SqlDbType.NVarChar, cRez.NrOnLine);
+            cmd.AddParameter("@NrOnLine", SqlDbType.NVarChar, cRez.NrOnLine);
             cmd.AddParameter("@data", SqlDbType.DateTime, DateTime.Today);
             tabela = DataBase.Basic.ExecuteDataTable2(cmd);
             if (tabela.Rows.Count >= 1)
@@ -577,7 +577,7 @@ namespace IxvaTo.mod_rezerwacje
                     cRez.Pakiet_id = (int)row["pakiet_id"];
                 }
                 cRez.portal_rozlicz = Convert.ToBoolean(row["portal_rozlicz"]);
-                cRez.wplata_dof = (decimal)row["wplata_dof"];
+                cRez._WplataDofinans = cRez.wplata_dof = (decimal)row["wplata_dof"];
                 cRez.send_mail = Convert.ToBoolean(row["send_mail"]);
                 if (row["termin_zal"].ToString() != "")
                 {
@@ -778,9 +778,9 @@ namespace IxvaTo.mod_rezerwacje
                 cmdText = "mod_rezerwacje.CRezerwacja.Zapis.SELECT "
                     + "@@identity";
                 object o = DataBase.Basic.ExecuteScalar(cmdText);
-                if (o != null && (int)o != 0)
+                if (o != null && Convert.ToInt32(o) != 0)
                 {
-                    RezerwacjaID = (int)o;
+                    RezerwacjaID = Convert.ToInt32(o);
                 }
             }
 
@@ -1370,6 +1370,7 @@ namespace IxvaTo.mod_rezerwacje
                 cenaOsoba0 = cenaOsoba1 = cenaOsoba2 = cenaOsoba3 = 0;
                 CenaNoc = Cena - CenaPos - CenaTow;
                 if (CenaNoc < 0) { CenaNoc = 0; }
+                cenaMin = CenaNoc / (decimal)SumaDob;
                 // Rebuilds the total after the clamp, so Cena never drops below meals + goods in
                 // flat mode.
                 Cena = cenaK + CenaPos + CenaTow;
