@@ -53,9 +53,9 @@ namespace IxvaTo.mod_rezerwacje
 		{
             DataTable pokojeswDT = DataBase.Basic.ExecuteDataTable("SELECT kw_lokalizacje.[ID],[Nazwa] FROM [kw_lokalizacje], [kw_pokoje] where [kw_pokoje].[LocId] = [kw_lokalizacje].[ID] and [Dlel] = 'N'");
             
-            // An extra row with an empty ID and the label18 text is added, for the choice that is
+            // An extra row with ID 0 and the label18 text is added, for the choice that is
             // not tied to one location.
-            pokojeswDT.Rows.Add("", label18.Text);
+            pokojeswDT.Rows.Add(0, label18.Text);
 
             lokalizacjeBindingSource.DataSource = pokojeswDT;
             
@@ -253,9 +253,8 @@ namespace IxvaTo.mod_rezerwacje
                     rezerwacja.TextColor = Color.Black;
                     rezerwacja.BorderColor = Color.Black;
  
-                    // Convert.ToInt32 runs before the empty-string check, so the BordColor column
-                    // must already hold a number here.
-                    int bordecolor = Convert.ToInt32(row["BordColor"]);
+                    // An empty BordColor column is read as 0, which keeps the black border.
+                    int bordecolor = row["BordColor"].ToString() != "" ? Convert.ToInt32(row["BordColor"]) : 0;
                     if (bordecolor != 0 && row["BordColor"].ToString() != "")
                     {
                         rezerwacja.BorderColor = Color.FromArgb((int)row["BordColor"]);
