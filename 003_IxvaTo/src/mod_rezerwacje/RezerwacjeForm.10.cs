@@ -240,10 +240,10 @@ namespace IxvaTo.mod_rezerwacje
 			canEdit = true;
 			if (cashRadio.Checked)
 			{
-				// Only cash keeps a minimum price from the average field; card clears it only
+				// Only cash keeps a minimum price from the up-down control; card clears it only
 				// while ActionButton06 is shown, and any other method clears it and uses code 3.
 				reservation.SposRozlicz = 0;
-				reservation.cenaMin = Convert.ToDecimal(averagePriceTextBox.Text);
+				reservation.cenaMin = countUpDown.Value;
 			}
 			else if (cardRadio.Checked)
 			{
