@@ -91,6 +91,7 @@ namespace IxvaTo.mod_rezerwacje
 								// type must exist or this throws.
 								poToid = tempTable.Rows[0];
 								currentRow = poToid;
+								reservation.PokojID = Convert.ToInt32(poToid["toid"]);
 							}
 							else if (poToid["isDefault"].ToString() != "1") 
 							{
@@ -267,12 +268,15 @@ namespace IxvaTo.mod_rezerwacje
 			{
 				RaportowanieBledow Raports = new RaportowanieBledow();
 				Raports.PrzeslijBlad(ex1);
+				DialogResult = DialogResult.Abort;
+				this.Close();
+				return;
 			}
 
 
 
 			this.AllotmentCheck.Visible = true;
-			// This runs after the try block, so it still runs if loading failed, and it expects
+			// This runs after the try block, only when loading succeeded, and it expects
 			// the combo box to have a selected value.
 			priceAndAllotmentQuery = new IxvaTo.mod_api.GetPriceAndAllotment((int)this.roomComboBox.SelectedValue);
 			priceAndAllotmentQuery.StatusError += new VelveNia.IxvaTo.CHttpWeb.EventHandler(OnStatusError);
@@ -326,7 +330,7 @@ FROM (
 	FROM dbo.Rooms AS R WITH (NOLOCK) 
 	WHERE (R.roomTypeID = @pokojID) AND (R.isHide = 0 OR (roomNumber like '%'+dbo.SettingsS('AS')+'[ ]%') )
     UNION ALL 
-    SELECT 0 R.roomid, AS_Rooms.name , 0
+    SELECT 0 AS roomid, AS_Rooms.name , 0
 FROM AS_Rooms
 WHERE typeId=@pokojID
 UNION  
@@ -334,7 +338,7 @@ UNION
 	FROM dbo.Rooms AS R WITH (NOLOCK) 
 	WHERE (R.roomTypeID <> @pokojID) AND (R.isHide = 0 OR (roomNumber like '%'+dbo.SettingsS('AS')+'[ ]%') )
     UNION ALL 
-    SELECT 0 R.roomid, AS_Rooms.name , 1
+    SELECT 0 AS roomid, AS_Rooms.name , 1
 FROM AS_Rooms
 WHERE typeId<>@pokojID
 ) AS R
@@ -521,12 +525,15 @@ ORDER BY reid");
 					// Every seasonal and weekend-adjusted nightly value was summed above, so
 					// dividing by the night count gives an average per night; e.g. nights 100,
 					// 100, 80 give 280 / 3 = 93.33. If check-out is not after check-in the loop
-					// never runs and nights is 0, so this division throws.
-					basePrice /= nights;
-					discountAmount /= nights;
-					extraPersonPrice2 /= nights;
-					extraPersonPrice3 /= nights;
-					countUpDown.Value = balanceAmount = balanceAmount / nights;
+					// never runs and nights is 0, so the division is skipped.
+					if (nights > 0)
+					{
+						basePrice /= nights;
+						discountAmount /= nights;
+						extraPersonPrice2 /= nights;
+						extraPersonPrice3 /= nights;
+						countUpDown.Value = balanceAmount = balanceAmount / nights;
+					}
 					// When this room-type flag is false the averaged balance replaces the base
 					// price, the same rule applied to the flat values before the loop.
 					if (!Convert.ToBoolean(currentRow[StringResourceDecoder.GetResourceString(1281301352, 902685557, 432899191)]))
