@@ -480,7 +480,7 @@ namespace IxvaTo.mod_rezerwacje
 
         /// <summary>
         /// Recomputes the total from the prices as typed in the boxes, without consulting the
-        /// tariff. The zamieSum argument is not read.
+        /// tariff. With zamieSum true, the typed total in the price box is kept.
         /// </summary>
         private void RecalculateTotal(bool zamieSum)
         {
@@ -530,7 +530,7 @@ namespace IxvaTo.mod_rezerwacje
             }
             CaptionLabel05.Text = total.ToString(StringResourceDecoder.GetResourceString(1255852042, 902686289, 432899173));
             canEdit = false;
-            UpdateTotals(false);
+            UpdateTotals(zamieSum);
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace IxvaTo.mod_rezerwacje
                 // canEdit is cleared first, because RecalculateTotal returns at once while it is
                 // set.
                 canEdit = false;
-                RecalculateTotal(poprawCene);
+                RecalculateTotal(true);
                 // true keeps the typed total in the price box instead of overwriting it with the
                 // computed sum.
                 UpdateTotals(true);

@@ -279,7 +279,7 @@ namespace IxvaTo.mod_rezerwacje
             ActionButton06.Visible = true;
             CaptionLabel94.Text = CRezerwacja.Translate(StringResourceDecoder.GetResourceString(416770779, 902685853, 432899183));
             countUpDown.Visible = false;
-            RecalculateTotal(true);
+            RecalculateTotal(false);
             ValidateBooking();
         }
 
