@@ -574,7 +574,7 @@ namespace IxvaTo.mod_rezerwacje
                     decimal cenaIlosc = new decimal(0);
                     foreach (DataRow dr in MealsTable.Rows)
                     {
-                        cenaIlosc = (decimal)dr[StringResourceDecoder.GetResourceString(1249136241, 902673401, 432899179)]
+                        cenaIlosc += (decimal)dr[StringResourceDecoder.GetResourceString(1249136241, 902673401, 432899179)]
                                 + (decimal)dr[StringResourceDecoder.GetResourceString(360926516, 902673379, 432899179)]
                                     + (decimal)dr[StringResourceDecoder.GetResourceString(1403429762, 902673389, 432899179)]
                                         + (decimal)dr[StringResourceDecoder.GetResourceString(306231352, 902673369, 432899181)]
@@ -626,6 +626,7 @@ namespace IxvaTo.mod_rezerwacje
         {
             // The total label is reset first so that an empty meals table shows zero.
             CaptionLabel04.Text = 0.ToString(StringResourceDecoder.GetResourceString(606580618, 902679929, 432899173));
+            decimal suma = new decimal(0);
             foreach (DataRow dr in MealsTable.Rows)
             {
                 decimal cenaIlosc = (decimal)dr[StringResourceDecoder.GetResourceString(310941747, 902679907, 432899179)] 
@@ -634,7 +635,8 @@ namespace IxvaTo.mod_rezerwacje
                                              + (decimal)dr[StringResourceDecoder.GetResourceString(331672165, 902679875, 432899181)]
                                                  + (decimal)dr[StringResourceDecoder.GetResourceString(198005125, 902679887, 432899181)]
                                                     + (decimal)dr[StringResourceDecoder.GetResourceString(1379880413, 902679995, 432899181)];
-                CaptionLabel04.Text = cenaIlosc.ToString();
+                suma += cenaIlosc;
+                CaptionLabel04.Text = suma.ToString();
             }
         }
     }
