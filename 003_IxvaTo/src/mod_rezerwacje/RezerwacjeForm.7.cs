@@ -276,7 +276,7 @@ namespace IxvaTo.mod_rezerwacje
 				iKlient.email = this.InputBox14.Text;
 				iKlient.active = true;
 
-				// The row is added whether or not saving succeeds; the return value alone tells
+				// The row is added only when the guest has a stored id; the return value tells
 				// the caller whether the guest was stored.
 				if(iKlient.Zapisz(true,true))
 				{
@@ -313,7 +313,8 @@ namespace IxvaTo.mod_rezerwacje
 						newRow["KlientIDFirma"] = iKlient.KlientIDFirma;
 					else
 						newRow["KlientIDFirma"] = DBNull.Value;
-					this.detailsTable.Rows.Add(newRow);
+					if( iKlient.KlientID != 0 )
+						this.detailsTable.Rows.Add(newRow);
 					newRow["nie_przyjmuj_bialy"] = iKlient.klientBialy;
 					newRow["nie_przyjmuj_czarny"] = iKlient.klientCzarny;
 					this.CaptionLabel06.Visible = false;
