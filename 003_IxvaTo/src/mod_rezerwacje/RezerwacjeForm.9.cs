@@ -95,7 +95,7 @@ namespace IxvaTo.mod_rezerwacje
             {
                 canDelete = false;
             }
-            else if (addressTextBox.Text != ((decimal)package[StringResourceDecoder.GetResourceString(226995659, 902675863, 432899177)] * ((decimal)persons / packagePersons)).ToString(StringResourceDecoder.GetResourceString(1769251557, 902675867, 432899173)))
+            else if (addressTextBox.Text != ((decimal)package[StringResourceDecoder.GetResourceString(226995659, 902675863, 432899177)] * ((decimal)persons / packagePersons) + System.Convert.ToDecimal(CaptionLabel04.Text) + System.Convert.ToDecimal(CaptionLabel10.Text)).ToString(StringResourceDecoder.GetResourceString(1769251557, 902675867, 432899173)))
             {
                 canDelete = false;
             }
