@@ -208,7 +208,7 @@ namespace IxvaTo.mod_rezerwacje
                 if (pos < 1)
                 {//szuka po nazwisku
                     cmdAll = new KwSql.Command(
-                    "select a.RezerwacjaID from Rezerwacje as a INNER JOIN ( " +
+                    "select a.RezerwacjaID,a.Nazwisko,a.Imie,a.DataPrzyjazdu,a.DataWyjazdu from Rezerwacje as a INNER JOIN ( " +
                     "select distinct Wplaty.RezerwacjaID " +
                     "from Wplaty " +
                     "where CAST(Wplaty.DataWplaty as date)=@Data) as b ON a.RezerwacjaID=b.RezerwacjaID " +
@@ -241,7 +241,7 @@ namespace IxvaTo.mod_rezerwacje
                     string imie = clip.Substring(0, pos);
                     string nazwisko = clip.Substring(pos+1);
                     cmdAll = new KwSql.Command(
-                    "select a.RezerwacjaID,a.Nazwisko,a.Imie " +
+                    "select a.RezerwacjaID,a.Nazwisko,a.Imie,a.DataPrzyjazdu,a.DataWyjazdu " +
                     "from Rezerwacje as a INNER JOIN ( " +
                     "select distinct Wplaty.RezerwacjaID " +
                     "from Wplaty " +
