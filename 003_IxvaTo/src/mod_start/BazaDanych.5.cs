@@ -158,7 +158,7 @@ namespace IxvaTo.mod_start
                     MessageBox.Show(exception.ToString());
                 }
                 string query = "alter table GRUPYRESERV add czyResOfflajnWWWDom bit";
-                DataBase.Basic.ExecuteNonQuery(query);
+                DataBase.Basic.ExecuteNonQueryTry(query);
                 // The result of the preceding statement is read back through
                 // DataBase.Basic.ToString(); "-1" is compared against as the failure marker, so
                 // the backfill and the default run only when that string is not "-1".
