@@ -42,9 +42,9 @@ namespace IxvaTo.mod_start
                 {
                     // Any failure reading setting 861 (missing row, null value, unparsable text)
                     // is treated as a database with no version record: the column is widened and
-                    // the row is created before continuing.
+                    // the row is created, if missing, before continuing.
                     DataBase.Galica.ExecuteNonQuery("ALTER TABLE USTAWIENIA_APP ALTER COLUMN WART varchar(18)");
-                    DataBase.Galica.ExecuteNonQuery("INSERT INTO USTAWIENIA_APP (ID, WART, INFORMACJE) VALUES (861, 'x', 'wersja bazy danych')");
+                    DataBase.Galica.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM USTAWIENIA_APP WHERE ID = 861) INSERT INTO USTAWIENIA_APP (ID, WART, INFORMACJE) VALUES (861, 'x', 'wersja bazy danych')");
                     // A freshly created version row marks the 0.20 layout, so the upgrade block
                     // below runs. The inserted 'x' is only a placeholder until RecordVersion
                     // overwrites it.
@@ -64,7 +64,7 @@ namespace IxvaTo.mod_start
                     DataBase.Galica.ExecuteNonQuery("Update Pluginy Set Id_app = Replace(Id_app, 'Galica.' , '') where Id_app LIKE 'Galica.%' ");
 
                     #region tabela używkownicy
-                    DataBase.Galica.ExecuteNonQuery("CREATE TABLE [USER_DEV] ([ID] [int] NOT NULL , [SID] [varchar] (255) NOT NULL, [ROLA] int NOT NULL ) ON [PRIMARY]");
+                    DataBase.Galica.ExecuteNonQuery("CREATE TABLE [USER_DEV] ([ID] [int] NOT NULL PRIMARY KEY , [SID] [varchar] (255) NOT NULL, [ROLA] int NOT NULL ) ON [PRIMARY]");
                     #endregion
 
                     #region tabela zarządzania logami
