@@ -608,7 +608,10 @@ namespace IxvaTo.mod_start
                             System.Data.DataTable linked = DataBase.Basic.ExecuteDataTable(ManifestStringDecoder.FetchResourceText(1592542339, 1530930323, 132522338) + sourceRow[ManifestStringDecoder.FetchResourceText(100342181, 1530930365, 132522266)].ToString());
                             // Only the first row of the lookup is read, and it is cast directly to
                             // int.
-                            linkedId = (int)linked.Rows[0][ManifestStringDecoder.FetchResourceText(1064200674, 1530930383, 132522290)];
+                            if(linked.Rows.Count > 0)
+                                {
+                                    linkedId = (int)linked.Rows[0][ManifestStringDecoder.FetchResourceText(1064200674, 1530930383, 132522290)];
+                                }
                         }
                     System.Data.DataRow itemRow = bookingItems.NewRow();
                     itemRow[ManifestStringDecoder.FetchResourceText(868453276, 1530930385, 132522290)] = itemNumber++;
@@ -637,7 +640,10 @@ namespace IxvaTo.mod_start
                     itemRow[ManifestStringDecoder.FetchResourceText(1974151905, 1530935953, 132522276)] = gross;
                     bookingItems.Rows.Add(itemRow);
                 }
-            DataBase.Basic.UpdateDataTable(bookingItems, bookingItemsAdapter);
+            if(DataBase.Basic.UpdateDataTable(bookingItems, bookingItemsAdapter) == -1)
+                {
+                    return false;
+                }
             // Reaching this line means every stage has run. The earlier stages have all been
             // committed by this point.
             return true;
