@@ -1,4 +1,6 @@
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using IxvaTo.mod_start;
 using IxvaTo.mod_user;
 using KwSql;
@@ -50,6 +52,28 @@ namespace IxvaTo.Tests
             Assert.True(UserLoginForm.Zaloguj("admin", "admin"));
             Assert.Equal(1, UserLoginForm.UserID);
             Assert.Equal("admin", UserLoginForm.UserName);
+        }
+
+        [Fact]
+        public void PoprawTlumaczeniaBazy2_leaves_the_database_alone_once_the_language_is_saved()
+        {
+            CultureInfo kultura = Thread.CurrentThread.CurrentUICulture;
+            string jezyk = Settings.Pozostale.language, kraj = Settings.Pozostale.country;
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                Settings.Pozostale.country = "Poland";
+                Settings.Pozostale.language = "en-US";
+                // The reseed would stop at its hidden SQL, so a call that reaches it throws.
+                new BazaDanych().PoprawTlumaczeniaBazy2();
+                Assert.Equal("en-US", Settings.Pozostale.language);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = kultura;
+                Settings.Pozostale.language = jezyk;
+                Settings.Pozostale.country = kraj;
+            }
         }
     }
 }

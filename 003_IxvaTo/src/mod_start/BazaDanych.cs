@@ -32,7 +32,7 @@ namespace IxvaTo.mod_start
             // Runs only for a UI culture other than pl-PL while the country setting is Poland. The
             // culture name is then saved as the language, so later calls compare against the new
             // setting.
-            if (kultura != "pl-PL" && Settings.Pozostale.country == "Poland")
+            if (kultura != "pl-PL" && Settings.Pozostale.country == "Poland" && Settings.Pozostale.language != kultura)
             {
                 SeedDatabase2();
                 Settings.Pozostale.language = kultura;
@@ -147,7 +147,7 @@ namespace IxvaTo.mod_start
                                     DataBase.Basic.ExecuteNonQuery("DELETE FROM kwtypkaucji WHERE ((name=\'Moja karta\') AND (nazwa=\'Naczelnik\'))");
                                     DataBase.Basic.ExecuteNonQuery("UPDATE [kwiesc] SET [typ] = 3 WHERE ([typ] = 0)");
                                     DataBase.Basic.ExecuteNonQuery("DELETE FROM [kwslow1] WHERE ([numer]=26)");
-                                    DataBase.Basic.ExecuteNonQuery("UPDATE [kwtypkaucji] SET id= 260 WHERE (nazwa = \"Geewo\")");
+                                    DataBase.Basic.ExecuteNonQuery("UPDATE [kwtypkaucji] SET id= 260 WHERE (nazwa = \'Geewo\')");
 
                                 }
                             }
