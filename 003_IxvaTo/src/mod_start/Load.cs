@@ -297,6 +297,10 @@ namespace IxvaTo.mod_start
 				{
             
                     InitSettings();
+					if (this.IsDisposed)
+					{
+						return false;
+					}
 
 					IxvaTo.mod_user.UserLoginForm.StartUser();
 					// The login dialog appears only if StartUser did not already set a user name.
@@ -804,11 +808,12 @@ namespace IxvaTo.mod_start
 			System.Version ver = new Version(Application.ProductVersion);
 
 			// If VAT data cannot be read, the result is set to Abort and the form disposed. The
-			// settings reads below still run.
+			// settings reads below are skipped.
 			if (MelriNia.CVAT.Odczyt() == false)
 			{
 				this.DialogResult = DialogResult.Abort;
 				this.Dispose();
+				return;
 			}
 
 			Settings.Read();
