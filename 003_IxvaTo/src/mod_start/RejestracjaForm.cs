@@ -370,7 +370,7 @@ namespace IxvaTo.mod_start
                     MessageBox.Show(this.errorPrefixLabel.Text + XorResourceDecoder.DecryptResourceText(698165599, 1462464845, 1850775108) + mailer.Err.Message, this.failureCaptionLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            this.busyPanel.Update();
+            this.busyPanel.Visible = false;
         }
 
         /// <summary>
