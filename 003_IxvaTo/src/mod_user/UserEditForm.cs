@@ -63,7 +63,7 @@ namespace IxvaTo.mod_user
             this.tbHaslo.Text = UserInfoTable.Rows[0][3].ToString();
             this.tbPowtorzHaslo.Text = UserInfoTable.Rows[0][3].ToString();
             this.hasloUzytkownika = UserInfoTable.Rows[0][3].ToString();
-            if (UserInfoTable.Rows[0][4].ToString() != "dbnull")
+            if (UserInfoTable.Rows[0][4] != DBNull.Value)
             {
                 this.dTData.Value = (DateTime)UserInfoTable.Rows[0][4];
             }
@@ -223,7 +223,7 @@ namespace IxvaTo.mod_user
         }
         private Boolean lpImieINazwisko()
         {
-            if ((this.tbNazwa.Text == ""))
+            if ((this.tbImieNazwisko.Text == ""))
             {
                 lbBlad.Text = this.lbImieNazwiskoEx.Text;
                 return false;
