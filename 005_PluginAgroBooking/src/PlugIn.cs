@@ -250,10 +250,9 @@ namespace PluginAgroBooking
                 doc.LoadXml(str);
                 if (doc.DocumentElement.Name == "Orders")
                 {
-                    // The reply is converted back to bytes with ASCII before ReadXml, so
-                    // characters outside ASCII, such as Polish letters in guest names, arrive as
-                    // '?'.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(doc.InnerXml);
+                    // The reply is converted back to bytes with UTF-8 before ReadXml, so
+                    // characters outside ASCII, such as Polish letters in guest names, are kept.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(doc.InnerXml);
                     MemoryStream stream = new MemoryStream(byteArray);
 
                     DataSet ds_tmp = new DataSet();
