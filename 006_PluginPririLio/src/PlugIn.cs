@@ -269,16 +269,15 @@ namespace PluginPririLio
         {
 
            
-            // Credentials go into the XML by string.Format without escaping, so a user name or
-            // password holding '<' or '&' makes LoadXml below throw. That call sits outside the
-            // try, so the exception reaches the host.
+            // Credentials go into the XML by string.Format after XML escaping. LoadXml below sits
+            // outside the try, so any exception it raises reaches the host.
             string doc = @"<?xml version=""1.0"" encoding=""UTF-8"" ?>
 <UserToken>
 	<UserID>{0}</UserID>
 	<Password>{1}</Password>
 </UserToken>";
 
-            doc = string.Format(doc, _user, _passwd);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd));
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -332,7 +331,7 @@ namespace PluginPririLio
 	</UserToken>
 </GetPropertyList>";
 
-            doc = string.Format(doc, _user, _passwd);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd));
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -363,10 +362,9 @@ namespace PluginPririLio
                     _err = "Błąd.\r\n\r\nWysłano:\r\n" +doc + "\r\n\r\nOdebrano:\r\n" + doc1.InnerXml;
                     return null;
                 }
-                 // ReadXml takes bytes; ASCII encoding turns every non-ASCII character in the
-                 // reply, such as Polish letters in hotel names, into '?', so the table holds the
-                 // altered text.
-                 byte[] arr = System.Text.Encoding.ASCII.GetBytes(doc1.InnerXml);
+                 // ReadXml takes bytes; UTF-8 encoding matches the declaration, so non-ASCII
+                 // characters in the reply, such as Polish letters in hotel names, are kept.
+                 byte[] arr = System.Text.Encoding.UTF8.GetBytes(doc1.InnerXml);
                             System.IO.MemoryStream strm = new System.IO.MemoryStream(arr);
                             DataSet ds = new DataSet();
                             ds.ReadXml(strm);
@@ -405,7 +403,7 @@ namespace PluginPririLio
 ";
 
             // Uses the HotelID set by the host; 0 is sent as is when it was never set.
-            doc = string.Format(doc, _user, _passwd, _HotelID);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID);
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -432,7 +430,7 @@ namespace PluginPririLio
                     _err = "Błąd.\r\n\r\nWysłano:\r\n" + doc + "\r\n\r\nOdebrano:\r\n" + doc1.InnerXml;
                     return null;
                 }
-                byte[] arr = System.Text.Encoding.ASCII.GetBytes(doc1.InnerXml);
+                byte[] arr = System.Text.Encoding.UTF8.GetBytes(doc1.InnerXml);
                 System.IO.MemoryStream strm = new System.IO.MemoryStream(arr);
                 DataSet ds = new DataSet();
                 ds.ReadXml(strm);
@@ -467,7 +465,7 @@ namespace PluginPririLio
 </GetRoomTypes>
 ";
 
-            doc = string.Format(doc, _user, _passwd, _HotelID);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID);
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -494,7 +492,7 @@ namespace PluginPririLio
                     _err = "Błąd.\r\n\r\nWysłano:\r\n" +  doc + "\r\n\r\nOdebrano:\r\n" + doc1.InnerXml;
                     return null;
                 }
-                byte[] arr = System.Text.Encoding.ASCII.GetBytes(doc1.InnerXml);
+                byte[] arr = System.Text.Encoding.UTF8.GetBytes(doc1.InnerXml);
                 System.IO.MemoryStream strm = new System.IO.MemoryStream(arr);
                 DataSet ds = new DataSet();
                 ds.ReadXml(strm);
@@ -555,7 +553,7 @@ namespace PluginPririLio
             // "F2" always gives two decimals, and the comma-to-dot swap covers cultures such as
             // Polish where the decimal separator is a comma; 1234.5 becomes "1234.50". The rate
             // plan argument is not sent; no group separator is produced by "F2".
-            doc = string.Format(doc, _user, _passwd, _HotelID, roomType, dtFrom.ToString("yyyy-MM-dd"), dtTill.ToString("yyyy-MM-dd"), price.ToString("F2").Replace(',','.'), available);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID, roomType, dtFrom.ToString("yyyy-MM-dd"), dtTill.ToString("yyyy-MM-dd"), price.ToString("F2").Replace(',','.'), available);
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -612,7 +610,7 @@ namespace PluginPririLio
             </GetRateAndAllotmentInfo>
 ";
 
-            doc = string.Format(doc, _user, _passwd, _HotelID, _reatePlanID, roomType, dtFrom.ToString("yyyy-MM-dd"), dtTill.ToString("yyyy-MM-dd"));
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID, _reatePlanID, roomType, dtFrom.ToString("yyyy-MM-dd"), dtTill.ToString("yyyy-MM-dd"));
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -630,7 +628,7 @@ namespace PluginPririLio
                 // alone.
                 if (doc1.DocumentElement.Name == "RatesInfo")
                 {
-                    byte[] arr = System.Text.Encoding.ASCII.GetBytes(doc1.InnerXml);
+                    byte[] arr = System.Text.Encoding.UTF8.GetBytes(doc1.InnerXml);
                     System.IO.MemoryStream strm = new System.IO.MemoryStream(arr);
                     DataSet ds = new DataSet();
                     ds.ReadXml(strm);
@@ -683,7 +681,7 @@ namespace PluginPririLio
              
             // Since is today's date, so each call asks only for orders changed since midnight
             // local time.
-            doc = string.Format(doc, _user, _passwd, _HotelID, System.DateTime.Today.ToString("yyyy-MM-dd"));
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID, System.DateTime.Today.ToString("yyyy-MM-dd"));
 
             XmlDocument doc1 = new XmlDocument();
             doc1.XmlResolver = null;
@@ -697,7 +695,7 @@ namespace PluginPririLio
                 doc1.LoadXml(ret1);
                   if (doc1.DocumentElement.Name == "Orders")
                   {
-                      byte[] arr = System.Text.Encoding.ASCII.GetBytes(doc1.InnerXml);
+                      byte[] arr = System.Text.Encoding.UTF8.GetBytes(doc1.InnerXml);
                             System.IO.MemoryStream strm = new System.IO.MemoryStream(arr);
                             DataSet ds = new DataSet();
                             ds.ReadXml(strm);
@@ -758,7 +756,7 @@ namespace PluginPririLio
     <Orders>
 ";
 
-            doc = string.Format(doc, _user, _passwd, _HotelID);
+            doc = string.Format(doc, System.Security.SecurityElement.Escape(_user), System.Security.SecurityElement.Escape(_passwd), _HotelID);
             // Each ID is inserted without escaping. An empty array sends an empty Orders element.
             foreach (string id in OrderIDs)
             {
