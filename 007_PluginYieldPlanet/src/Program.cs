@@ -483,11 +483,13 @@ namespace PluginYieldPlanet
             return false;
         }
         #region Metody
-        private static bool firstGetOrder = true;
+        private bool firstGetOrder = true;
+        private DateTime lastGetOrderDay = DateTime.Today.AddDays(-2);
         
         public DataSet GetOrder()
         {
-            DateTime dtTo = DateTime.Today;
+            DateTime pollDay = DateTime.Today;
+            DateTime dtTo = lastGetOrderDay;
             if (firstGetOrder)
             {
                 dtTo = DateTime.Today.AddDays(-2);
@@ -517,6 +519,7 @@ namespace PluginYieldPlanet
                 if (ret.Status.Success)
                 {
                     PluginYieldPlanet.com.yieldplanet.Order[] orders = ret.Orders;
+                    lastGetOrderDay = pollDay;
                     
 DataTable hOrder = new DataTable("Order");
 hOrder.Columns.AddRange(new DataColumn[16] 
