@@ -58,5 +58,19 @@ namespace IxvaTo.Tests
             c.AddParameter("@rezID", SqlDbType.Int, rez.RezerwacjaID);
             Assert.Equal(new DateTime(2024, 5, 5), (DateTime)DataBase.Basic.ExecuteDataTable(c).Rows[0]["rgplanpobytdo"]);
         }
+
+        [Fact]
+        public void A_new_package_named_like_an_existing_one_gets_its_own_id()
+        {
+            var pierwszy = new IxvaTo.mod_pokoje.CPakietyCenowe(0) { nazwa = "Weekend", cena = 300, osob = 2, dni = 3 };
+            Assert.True(pierwszy.Zapisz());
+            var drugi = new IxvaTo.mod_pokoje.CPakietyCenowe(0) { nazwa = "Weekend", cena = 400, osob = 2, dni = 2 };
+            Assert.True(drugi.Zapisz());
+            Assert.NotEqual(pierwszy.pakiet_id, drugi.pakiet_id);
+            // A later save of the second package leaves the first one as it was.
+            drugi.cena = 500;
+            Assert.True(drugi.Zapisz());
+            Assert.Equal(300m, new IxvaTo.mod_pokoje.CPakietyCenowe(pierwszy.pakiet_id).cena);
+        }
     }
 }
