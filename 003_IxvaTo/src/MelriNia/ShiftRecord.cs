@@ -176,14 +176,14 @@ namespace IxvaTo.MelriNia
 
         /// <summary>
         /// Filters on shift start time only, newest first. The upper bound is dtE plus one day and
-        /// inclusive, so the whole last day is covered. For example, dtE = 10 Mar 00:00 gives
-        /// shifts starting up to 11 Mar 00:00. The LEFT JOIN keeps shifts whose user row is gone;
+        /// exclusive, so the whole last day is covered. For example, dtE = 10 Mar 00:00 gives
+        /// shifts starting before 11 Mar 00:00. The LEFT JOIN keeps shifts whose user row is gone;
         /// Concat turns the NULL name parts into empty strings.
         /// </summary>
         public static DataTable GetTable(DateTime dtS, DateTime dtE)
         {
             string sql = "SELECT Concat('>  ',us.usr_imie,' ',us.usr_nazwisko) as us_imie, dzm_id, dzm_dataS, dzm_dataE, dzm_kwotaS, dzm_kwotaZ, dzm_kwotaE,dzm_user_id, dzm_dks_id0, us.usr_level, dzm_dks_idE ";
-            sql += "FROM dzm_zmiana LEFT JOIN usr_user as us ON us.usr_id = dzm_user_id WHERE dzm_hotel_id=@hotel_id AND dzm_dataS >= @Stime AND dzm_dataS <= @Etime ORDER BY dzm_dataS DESC;";
+            sql += "FROM dzm_zmiana LEFT JOIN usr_user as us ON us.usr_id = dzm_user_id WHERE dzm_hotel_id=@hotel_id AND dzm_dataS >= @Stime AND dzm_dataS < @Etime ORDER BY dzm_dataS DESC;";
             Command cmd = new Command(sql);
             cmd.AddParameter("@hotel_id", SqlDbType.TinyInt, CDaneObiektu.HotelID);
             cmd.AddParameter("@Stime", SqlDbType.DateTime, dtS);
