@@ -30,7 +30,7 @@ namespace IxvaTo.mod_klienci
 
         private void txtSzukaj_TextChanged(object sender, EventArgs e)
         {
-            klienciBinding.Filter = "nazwisko LIKE '%" + txtSzukaj.Text.Replace("'", "''") + "%'";
+            klienciBinding.Filter = "nazwisko LIKE '%" + System.Text.RegularExpressions.Regex.Replace(txtSzukaj.Text.Replace("'", "''"), @"[*%\[\]]", "[$0]") + "%'";
         }
 
         private void btnOK_Click(object sender, EventArgs e)
