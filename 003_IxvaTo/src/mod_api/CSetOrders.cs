@@ -49,8 +49,8 @@ namespace IxvaTo.mod_api
         public void Start()
         {
             _readThread = new Thread(SetOrders);
-            _readThread.Start();
             _readThread.IsBackground = true;
+            _readThread.Start();
         }
         public void SetOrders()
         {
@@ -81,8 +81,8 @@ namespace IxvaTo.mod_api
         public void Start()
         {
             _readThread = new Thread(SetPrice);
-            _readThread.Start();
             _readThread.IsBackground = true;
+            _readThread.Start();
         }
 
         /// <summary>
