@@ -75,8 +75,8 @@ namespace IxvaTo.mod_api
                 return;
 
             _readThread = new Thread(GetPrice);
-            _readThread.Start();
             _readThread.IsBackground = true;
+            _readThread.Start();
         }
         /// <summary>
         /// Uses the plugin passed to the constructor. That plugin must not be null, because ipi.ID
@@ -90,8 +90,8 @@ namespace IxvaTo.mod_api
 
 
             _readThread = new Thread(GetPriceAllRoom);
-            _readThread.Start();
             _readThread.IsBackground = true;
+            _readThread.Start();
         }
 
         /// <summary>
