@@ -58,8 +58,8 @@ namespace IxvaTo.mod_api
             // Each call creates and starts a new thread and replaces the reference that IsAlive
             // and StopAbord use.
             this._readThread = new Thread(new ThreadStart(this.GetOrder));
-            this._readThread.Start();
             this._readThread.IsBackground = true;
+            this._readThread.Start();
         }
 
         /// <summary>
