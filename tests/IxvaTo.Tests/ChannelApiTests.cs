@@ -96,6 +96,37 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void CApiRezRate_FreeRoomOfAGroupStillCountsTheOtherReservations()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje (ID, nrpokoju, id_grupy) VALUES (5, '101', 2), (6, '102', 2)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '1')");
+            KwSql.Command rez = new KwSql.Command("INSERT INTO rsv_rezerwacja (rezerwacja_id, pokoj_id, data_od, data_do) VALUES (1, 5, @od, @do)");
+            rez.AddParameter("@od", SqlDbType.DateTime, od);
+            rez.AddParameter("@do", SqlDbType.DateTime, od.AddDays(2));
+            DataBase.Basic.ExecuteNonQuery(rez);
+            CApiStatic.WczytajStale(0, false);
+
+            // OrdersForm asks for the rooms of a confirmed group order with reservation id 0 and the group's id (1).
+            DataTable wolne = CApiRezRate.FreeRoom(7, "1", od, od.AddDays(2), 0, 1);
+            Assert.Equal("5:False 6:True", string.Join(" ", wolne.Rows.Cast<DataRow>().Select(r => r["k_id"] + ":" + Convert.ToBoolean(r["selected"]))));
+        }
+
+        [Fact]
+        public void CSetPrice_SQLSetPriceTakesTheDatedPricesOfTheChannel()
+        {
+            DateTime dzien = DateTime.Today.AddDays(10);
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO pokoje_api (api_id, pokojid, roomcode) VALUES (7, 2, '3')");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Cennik_margin (api_id, Sposob, procent) VALUES (7, 0, 99)");
+            KwSql.Command cena = new KwSql.Command("INSERT INTO Cennik (PokojID, api_id, Data, DataTill, Kwota) VALUES (2, 7, @od, @do, 120)");
+            cena.AddParameter("@od", SqlDbType.DateTime, dzien);
+            cena.AddParameter("@do", SqlDbType.DateTime, dzien.AddDays(3));
+            DataBase.Basic.ExecuteNonQuery(cena);
+
+            DataTable t = CSetPrice.SQLSetPrice(7, null, DateTime.Today, DateTime.Today.AddYears(3));
+            Assert.Equal(new object[] { "3", dzien, dzien.AddDays(2) }, new[] { t.Rows[0]["RoomID"], t.Rows[0]["DateFrom"], t.Rows[0]["DateTill"] });
+        }
+
+        [Fact]
         public void CApiWait_KeepsTheFirstDayOfAQueuedTask()
         {
             CApiWait zadanie = new CApiWait(0) { apw_api_id = 7, apw_roomcode = "1", apw_date = DateTime.Now, apw_status = CApiWait.Status.SetAllotment,

@@ -99,6 +99,17 @@ namespace IxvaTo.Tests
         }
 
         [Theory]
+        [InlineData(Agro)]
+        [InlineData(Pririlio)]
+        public void Orders_KeepPolishLettersOfTheGuestName(string dll)
+        {
+            CHttpWeb.PostXml(url + "admin/addorder", "<Order><Channel>" + Sciezka(dll) + "</Channel><OrderID>Z8</OrderID><RoomTypeID>1</RoomTypeID>"
+                + "<DateFrom>2030-07-01</DateFrom><DateTill>2030-07-04</DateTill><Price>450.00</Price><Name>Zofia Wójcik</Name></Order>");
+            DataSet ds = Wtyczka(dll, "demo").GetOrder();
+            Assert.Equal("Zofia Wójcik", ds.Tables["Order"].Rows[0]["Name"]);
+        }
+
+        [Theory]
         [InlineData(Agro, false)]
         [InlineData(Pririlio, true)]
         [InlineData(Yield, false)]
