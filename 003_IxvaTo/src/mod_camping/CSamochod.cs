@@ -176,10 +176,9 @@ namespace IxvaTo.mod_camping
                     {
                         samochod_id = Convert.ToInt32(tabela.Rows[0]["samochod_id"]);
                         typ_id = Convert.ToInt32(tabela.Rows[0]["typ_id"]);
-                        // klient_id is not copied from the found row, so it keeps the caller's
-                        // value while dwt may belong to the stored row's client.
                         if (dwt == null || dwt.KlientID != Convert.ToInt32(tabela.Rows[0]["klient_id"]))
                             dwt = new mod_klienci.CKlient(Convert.ToInt32(tabela.Rows[0]["klient_id"]));
+                        klient_id = dwt.KlientID;
 
                         marka = tabela.Rows[0]["marka"].ToString();
                         rejestracja = tabela.Rows[0]["rejestracja"].ToString();
