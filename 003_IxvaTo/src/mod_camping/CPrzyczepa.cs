@@ -45,7 +45,8 @@ namespace IxvaTo.mod_camping
         {
             this.klient = cKlient;
             this.klient_id = cKlient.KlientID;
-            this.Wczytaj(przyczepa_id);
+            if (przyczepa_id != 0)
+                this.Wczytaj(przyczepa_id);
         }
 
         /// <summary>
