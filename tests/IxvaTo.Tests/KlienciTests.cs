@@ -169,5 +169,25 @@ namespace IxvaTo.Tests
             Assert.Equal(new object[] { "PO 1", "Fiat", "01.07.2030 - 05.07.2030" }, new[] { wjazd["sam_kod"], wjazd["sam_nazwa"], wjazd["pole_sam_okres_ddmmyyyy"] });
             Assert.True(CPoleHisWjazd.Usun(Convert.ToInt32(wjazd["pole_his_id"])));
         }
+
+        [Fact]
+        public void A_pitch_booking_is_found_by_surname_and_plate_together()
+        {
+            Wykonaj("INSERT INTO klient (klient_id, nazwisko, imie) VALUES (4, 'Kowalski', 'Jan')");
+            int samochod = CSamochod.Zapis(1, 4, "Fiat", "PO 1");
+            Assert.True(new CPoleRez(0) { klient_id = 4, user_id = 1, data = new DateTime(2030, 6, 1), data_od = new DateTime(2030, 7, 1),
+                data_do = new DateTime(2030, 7, 5), uwagi = "", pole_sam_id = samochod }.Zapis());
+            Assert.Equal("PO 1", CPoleRez.GetTable(0, "owal", "PO").Rows.Cast<DataRow>().Single()["tabliczka"]);
+        }
+
+        [Fact]
+        public void A_closed_entry_stays_with_its_booking()
+        {
+            Assert.True(CPoleHisWjazd.Zapis(7, 3, null, ""));
+            Assert.True(CPoleHisWjazd.Popraw(Convert.ToInt32(CPoleHisWjazd.GetTable(7).Rows[0]["pole_his_id"]), "wyjazd"));
+            DataRow wjazd = CPoleHisWjazd.GetTable(7).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 3, "wyjazd" }, new[] { wjazd["pole_sam_id"], wjazd["pole_his_uwagi"] });
+            Assert.NotEqual(DBNull.Value, wjazd["pole_his_Data2"]);
+        }
     }
 }
