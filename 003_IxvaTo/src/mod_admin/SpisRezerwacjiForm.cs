@@ -673,12 +673,12 @@ namespace IxvaTo.mod_admin
         {
             String s;
             if (comboBoxRodzaj.SelectedIndex == 0)
-                s = "mailto:" + textBoxEmail.Text + "?subject=" + textBoxNazwisko.Text;
+                s = "mailto:" + Uri.EscapeDataString(textBoxEmail.Text) + "?subject=" + Uri.EscapeDataString(textBoxNazwisko.Text);
             else if (comboBoxRodzaj.SelectedIndex <= 4)
-                s = "mailto:" + textBoxEmail.Text + "?subject=Zapytanie o wolny pokój "
+                s = "mailto:" + Uri.EscapeDataString(textBoxEmail.Text) + "?subject=Zapytanie o wolny pokój "
                     + dataOdDateTimerPicker.Value.ToShortDateString()
                     + " - " + dataDoDateTimerPicker.Value.ToShortDateString()
-                    + "&Body=" + textBoxNazwisko.Text;
+                    + "&Body=" + Uri.EscapeDataString(textBoxNazwisko.Text);
             else
                 s = "";
 
