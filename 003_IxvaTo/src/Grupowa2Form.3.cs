@@ -91,9 +91,13 @@ namespace IxvaTo
 			System.DateTime dateFrom = (System.DateTime)row["PrzyszloscData"];
 			System.DateTime dateTo = (System.DateTime)row["PrzyszloscDataDo"];
 			System.DateTime day = dateFrom;
-			// nights is a divisor in every per-night figure below, so a stay of zero days makes
-			// those divisions throw.
+			// nights is a divisor in every per-night figure below, so a stay of zero days keeps
+			// the row's current values.
 			decimal nights = (dateTo - dateFrom).Days;
+			if (nights <= 0)
+			{
+				return;
+			}
 			if (!this.suppressEvents && this.packageRadio.Checked)
 			{
 				// While column 13 is being edited, the package price is left as it is and the
