@@ -361,13 +361,13 @@ namespace IxvaTo.MelriNia
 
         public bool Zapisz(AsortymentList2 asList, bool oldStatus)
         {
-            decimal num;
-            decimal num2;
-            decimal num3;
-            decimal num4;
-            int num11;
+            decimal kwotaKP;
+            decimal kwotaKW;
+            decimal kwotaBP;
+            decimal kwotaBW;
+            int i;
             StaleBazy.ConstBoolean("NieUzywajNumeracjiMiesiecznej");
-            bool flag2 = false;
+            bool nowyDokument = false;
             QuerySql.Command cmd;
             if (this.cRezerwacja != null)
             {
@@ -379,7 +379,7 @@ namespace IxvaTo.MelriNia
             }
             if (this.dok_id == 0)
             {
-                flag2 = true;
+                nowyDokument = true;
                 // A number already assigned, for example by a caller, is kept as is.
                 if (this.dokNr == 0)
                 {
@@ -405,24 +405,24 @@ namespace IxvaTo.MelriNia
                     // day of next period), e.g. a date in March 2024 gives 1 March to 1 April.
                     if (this.dok_nrmie)
                     {
-                        DateTime time = new DateTime(this.dok_datawyst.Year, this.dok_datawyst.Month, 1);
-                        cmd.AddParameter("@dok_datawyst1", SqlDbType.DateTime, time);
-                        cmd.AddParameter("@dok_datawyst2", SqlDbType.DateTime, time.AddMonths(1));
+                        DateTime poczatekMiesiaca = new DateTime(this.dok_datawyst.Year, this.dok_datawyst.Month, 1);
+                        cmd.AddParameter("@dok_datawyst1", SqlDbType.DateTime, poczatekMiesiaca);
+                        cmd.AddParameter("@dok_datawyst2", SqlDbType.DateTime, poczatekMiesiaca.AddMonths(1));
                     }
                     else
                     {
-                        DateTime time2 = new DateTime(this.dok_datawyst.Year, 1, 1);
-                        cmd.AddParameter("@dok_datawyst1", SqlDbType.DateTime, time2);
-                        cmd.AddParameter("@dok_datawyst2", SqlDbType.DateTime, time2.AddYears(1));
+                        DateTime poczatekRoku = new DateTime(this.dok_datawyst.Year, 1, 1);
+                        cmd.AddParameter("@dok_datawyst1", SqlDbType.DateTime, poczatekRoku);
+                        cmd.AddParameter("@dok_datawyst2", SqlDbType.DateTime, poczatekRoku.AddYears(1));
                     }
-                    object obj2 = DataBase.Basic.ExecuteScalar(cmd);
+                    object maxNr = DataBase.Basic.ExecuteScalar(cmd);
                     // The next number is the highest in the window plus one, or 1 when the window
                     // is empty. Two stations saving at the same moment can read the same maximum.
-                    if ((obj2 != null) && (obj2.ToString() != ""))
+                    if ((maxNr != null) && (maxNr.ToString() != ""))
                     {
                         // Setting Dok_nr also rebuilds dok_nrpelny, which is written to the
                         // database and then used to look up the new id.
-                        this.Dok_nr = ((int)obj2) + 1;
+                        this.Dok_nr = ((int)maxNr) + 1;
                     }
                     else
                     {
@@ -532,8 +532,8 @@ namespace IxvaTo.MelriNia
             cmd.AddParameter("@dok_wydruk", SqlDbType.Bit, this.dok_wydruk);
             cmd.AddParameter("@dok_rsk_id", SqlDbType.Int, this.dok_rsk_id);
             cmd.AddParameter("@hotelID", SqlDbType.TinyInt, CDaneObiektu.HotelID);
-            int num12 = DataBase.Basic.ExecuteNonQuery(cmd);
-            if (num12 != 1)
+            int zapisaneWiersze = DataBase.Basic.ExecuteNonQuery(cmd);
+            if (zapisaneWiersze != 1)
             {
                 MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 return false;
@@ -544,10 +544,10 @@ namespace IxvaTo.MelriNia
                 // among saved documents for this to return the right row.
                 cmd = new QuerySql.Command(Constant.DokumentyMaxId);
                 cmd.AddParameter("@dok_nrpelny", SqlDbType.NVarChar, this.dok_nrpelny);
-                object obj3 = DataBase.Basic.ExecuteScalar(cmd);
-                if ((obj3 != null) && (obj3.ToString() != ""))
+                object noweId = DataBase.Basic.ExecuteScalar(cmd);
+                if ((noweId != null) && (noweId.ToString() != ""))
                 {
-                    this.dok_id = (int)obj3;
+                    this.dok_id = (int)noweId;
                 }
                 else
                 {
@@ -559,10 +559,10 @@ namespace IxvaTo.MelriNia
             {
                 // The formatted text is discarded; this statement has no effect.
                 string.Format(CDokKasowe.Translate("Faktura {0} z dnia {1} opłacona przelewem"), this.dok_nrpelny, this.dok_datawyst.ToShortDateString());
-                num = 0M;
-                num2 = 0M;
-                num3 = 0M;
-                num4 = 0M;
+                kwotaKP = 0M;
+                kwotaKW = 0M;
+                kwotaBP = 0M;
+                kwotaBW = 0M;
                 // Amounts are sorted by sign and payment: method 1 goes to cash, any higher id
                 // goes to bank, positives are receipts and negatives are withdrawals; a zero
                 // amount lands nowhere.
@@ -570,41 +570,41 @@ namespace IxvaTo.MelriNia
                 {
                     if ((this.dok_platnosc1_id == 1) && (this.dok_wbrutto1 > 0M))
                     {
-                        num = this.dok_wbrutto1;
+                        kwotaKP = this.dok_wbrutto1;
                     }
                     else if ((this.dok_platnosc1_id == 1) && (this.dok_wbrutto1 < 0M))
                     {
-                        num2 = this.dok_wbrutto1;
+                        kwotaKW = this.dok_wbrutto1;
                     }
                     else if ((this.dok_platnosc1_id > 1) && (this.dok_wbrutto1 > 0M))
                     {
-                        num3 = this.dok_wbrutto1;
+                        kwotaBP = this.dok_wbrutto1;
                     }
                     else if ((this.dok_platnosc1_id > 1) && (this.dok_wbrutto1 < 0M))
                     {
-                        num4 = this.dok_wbrutto1;
+                        kwotaBW = this.dok_wbrutto1;
                     }
                     if ((this.dok_platnosc2_id == 1) && (this.dok_wbrutto2 > 0M))
                     {
-                        num += this.dok_wbrutto2;
+                        kwotaKP += this.dok_wbrutto2;
                     }
                     else if ((this.dok_platnosc2_id == 1) && (this.dok_wbrutto2 < 0M))
                     {
-                        num2 += this.dok_wbrutto2;
+                        kwotaKW += this.dok_wbrutto2;
                     }
                     else if ((this.dok_platnosc2_id > 1) && (this.dok_wbrutto2 > 0M))
                     {
-                        num3 += this.dok_wbrutto2;
+                        kwotaBP += this.dok_wbrutto2;
                     }
                     else if ((this.dok_platnosc2_id > 1) && (this.dok_wbrutto2 < 0M))
                     {
-                        num4 += this.dok_wbrutto2;
+                        kwotaBW += this.dok_wbrutto2;
                     }
                 }
                 // For a newly created document whose amounts are all zero, both now and as loaded,
                 // a zero bank receipt is still written, so each new document gets a cash-book
                 // entry.
-                if (flag2 && ((((num == 0M) && (num2 == 0M)) && ((num3 == 0M) && (num4 == 0M))) && (((this.staryKP == 0M) && (this.staryKW == 0M)) && ((this.staryBP == 0M) && (this.staryBW == 0M)))))
+                if (nowyDokument && ((((kwotaKP == 0M) && (kwotaKW == 0M)) && ((kwotaBP == 0M) && (kwotaBW == 0M))) && (((this.staryKP == 0M) && (this.staryKW == 0M)) && ((this.staryBP == 0M) && (this.staryBW == 0M)))))
                 {
                     CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.BP, 0M, false);
                 }
@@ -620,32 +620,32 @@ namespace IxvaTo.MelriNia
                     // since the new amounts are zeroed.
                     if ((oldStatus && !this.dok_status) && ((this.dok_typ == DokumentTyp.Faktura) || (this.dok_typ == DokumentTyp.FakturaZal) || (this.dok_typ == DokumentTyp.FakturaKorZal)))
                     {
-                        num4 = num3 = num2 = num = 0M;
+                        kwotaBW = kwotaBP = kwotaKW = kwotaKP = 0M;
                     }
                     // Only the change against the amounts read at load time is posted, so
                     // re-saving an unchanged document writes no cash entries; the last argument is
                     // true when an existing document is being updated.
-                    if ((num - this.staryKP) != 0M)
+                    if ((kwotaKP - this.staryKP) != 0M)
                     {
-                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.KP, num - this.staryKP, !flag2);
+                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.KP, kwotaKP - this.staryKP, !nowyDokument);
                     }
-                    if ((num2 - this.staryKW) != 0M)
+                    if ((kwotaKW - this.staryKW) != 0M)
                     {
-                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.KW, num2 - this.staryKW, !flag2);
+                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.KW, kwotaKW - this.staryKW, !nowyDokument);
                     }
-                    if ((num3 - this.staryBP) != 0M)
+                    if ((kwotaBP - this.staryBP) != 0M)
                     {
-                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.BP, num3 - this.staryBP, !flag2);
+                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.BP, kwotaBP - this.staryBP, !nowyDokument);
                     }
-                    if ((num4 - this.staryBW) != 0M)
+                    if ((kwotaBW - this.staryBW) != 0M)
                     {
-                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.BW, num4 - this.staryBW, !flag2);
+                        CDokKasowe.Zapisz(this, CDokKasowe.DokKasTyp.BW, kwotaBW - this.staryBW, !nowyDokument);
                     }
                 }
             }
             // as_id is written into rows below, so it has to be writable.
             asList.AsortymentDataTable.Columns["as_id"].ReadOnly = false;
-            bool flag3 = true;
+            bool wynik = true;
             // Normal mode saves each row that is not deleted, then removes lines the user deleted;
             // a single failure makes the result false but the rest are still saved.
             if (!asList.WidokKorekta)
@@ -654,28 +654,28 @@ namespace IxvaTo.MelriNia
                 {
                     if ((row.RowState != DataRowState.Deleted) && !DocumentPosition.Save(row, this.dok_id, (int)row["dp_asort_id"], row["dp_uwagi"].ToString(), false))
                     {
-                        flag3 = false;
+                        wynik = false;
                     }
                 }
                 if (!DocumentPosition.Usun(asList.UsunieteID))
                 {
-                    flag3 = false;
+                    wynik = false;
                 }
-                return flag3;
+                return wynik;
             }
             // In correction view the rows form trios and only the third row of each is saved,
             // using the assortment id and notes from the first row of the trio.
-            for (num11 = 2; num11 < asList.AsortymentDataTable.Rows.Count; num11 += 3)
+            for (i = 2; i < asList.AsortymentDataTable.Rows.Count; i += 3)
             {
-                asList.AsortymentDataTable.Rows[num11]["dp_asort_id"] = asList.AsortymentDataTable.Rows[num11 - 2]["as_id"];
-                int num14 = (int)asList.AsortymentDataTable.Rows[num11 - 2]["dp_asort_id"];
-                string text = asList.AsortymentDataTable.Rows[num11 - 2]["dp_uwagi"].ToString();
-                if (!DocumentPosition.Save(asList.AsortymentDataTable.Rows[num11], this.dok_id, num14, text, true))
+                asList.AsortymentDataTable.Rows[i]["dp_asort_id"] = asList.AsortymentDataTable.Rows[i - 2]["as_id"];
+                int asortId = (int)asList.AsortymentDataTable.Rows[i - 2]["dp_asort_id"];
+                string uwagi = asList.AsortymentDataTable.Rows[i - 2]["dp_uwagi"].ToString();
+                if (!DocumentPosition.Save(asList.AsortymentDataTable.Rows[i], this.dok_id, asortId, uwagi, true))
                 {
-                    flag3 = false;
+                    wynik = false;
                 }
             }
-            return flag3;
+            return wynik;
         }
 
         public bool ZapiszDoDok()
@@ -685,8 +685,8 @@ namespace IxvaTo.MelriNia
                 QuerySql.Command cmd = new QuerySql.Command(Constant.DokumentyDoDok);
                 cmd.AddParameter("@dok_dodok_id", SqlDbType.Int, this.dok_dodok_id);
                 cmd.AddParameter("@dok_id", SqlDbType.Int, this.dok_id);
-                int num = DataBase.Basic.ExecuteNonQuery(cmd);
-                if (num != 1)
+                int zapisaneWiersze = DataBase.Basic.ExecuteNonQuery(cmd);
+                if (zapisaneWiersze != 1)
                 {
                     MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 }
@@ -702,8 +702,8 @@ namespace IxvaTo.MelriNia
             QuerySql.Command cmd = new QuerySql.Command(Constant.DokumentyFiskalny);
             cmd.AddParameter("@dok_id", SqlDbType.Int, this.dok_id);
             cmd.AddParameter("@dok_fiskalny", SqlDbType.Bit, this.dok_fiskalny);
-            int num = DataBase.Basic.ExecuteNonQuery(cmd);
-            if (num != 1)
+            int zapisaneWiersze = DataBase.Basic.ExecuteNonQuery(cmd);
+            if (zapisaneWiersze != 1)
             {
                 MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 return false;
@@ -718,8 +718,8 @@ namespace IxvaTo.MelriNia
             QuerySql.Command cmd = new QuerySql.Command(Constant.DokumentyWydruk);
             cmd.AddParameter("@dok_id", SqlDbType.Int, this.dok_id);
             cmd.AddParameter("@dok_wydruk", SqlDbType.Bit, this.dok_wydruk);
-            int num = DataBase.Basic.ExecuteNonQuery(cmd);
-            if (num != 1)
+            int zapisaneWiersze = DataBase.Basic.ExecuteNonQuery(cmd);
+            if (zapisaneWiersze != 1)
             {
                 MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 return false;
@@ -812,25 +812,25 @@ namespace IxvaTo.MelriNia
         /// </summary>
         public static bool UsunRezerwacje(int rezerwacjaID, byte typ)
         {
-            string text;
-            bool flag;
+            string prefiks;
+            bool wynik;
             try
             {
-                text = "";
+                prefiks = "";
                 if (typ == 1)
                 {
-                    text = "grup";
+                    prefiks = "grup";
                 }
                 else if (typ == 2)
                 {
-                    text = "doRez";
+                    prefiks = "doRez";
                 }
                 else if (typ == 3)
                 {
-                    text = "rapWycZRezerwacji";
+                    prefiks = "rapWycZRezerwacji";
                 }
                 // The table name is built from a fixed prefix; only the id is a parameter.
-                QuerySql.Command cmd = new QuerySql.Command("DELETE FROM " + text + "Szczegoly WHERE szcz_rez_" + text + "_id = @rez_id;");
+                QuerySql.Command cmd = new QuerySql.Command("DELETE FROM " + prefiks + "Szczegoly WHERE szcz_rez_" + prefiks + "_id = @rez_id;");
                 cmd.AddParameter("@rez_id", SqlDbType.Int, rezerwacjaID);
                 // The Try variant is used for the related tables; the main reservation and its
                 // attributes below run without it, so a failure there is reported through the
@@ -866,14 +866,14 @@ namespace IxvaTo.MelriNia
                 cmd = new QuerySql.Command("DELETE FROM RezerwacjeAtrybuty WHERE ra_rez_id = @rez_id;");
                 cmd.AddParameter("@rez_id", SqlDbType.Int, rezerwacjaID);
                 DataBase.Basic.ExecuteNonQuery(cmd);
-                flag = true;
+                wynik = true;
             }
             catch (System.Exception exception)
             {
                 MessageBox.Show(exception.Message);
-                flag = false;
+                wynik = false;
             }
-            return flag;
+            return wynik;
         }
 
         public static DataTable GetTable(int rezID, bool grupowa)
@@ -1012,19 +1012,19 @@ namespace IxvaTo.MelriNia
         public static void GetTableView(DokumentTyp dok_typ, DataGridView dgv)
         {
             int index = 0;
-            bool flag = true;
-            bool flag2 = true;
+            bool pokazNabywce = true;
+            bool pokazNetto = true;
 
             switch (dok_typ)
             {
                 case DokumentTyp.Paragon:
                     dgv.ColumnCount = 7;
-                    flag = false;
+                    pokazNabywce = false;
                     break;
 
                 default:
                     dgv.ColumnCount = 8;
-                    flag2 = false;
+                    pokazNetto = false;
                     break;
             }
             dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
@@ -1049,7 +1049,7 @@ namespace IxvaTo.MelriNia
                 dgv.Columns["dok_dataplat"].Visible = false;
             }
 
-            if (flag)
+            if (pokazNabywce)
             {
                 dgv.Columns["dok_nrpelny"].Width = 90;
                 dgv.Columns[index].Name = dgv.Columns[index].DataPropertyName = "nazwa_firmy";
@@ -1068,7 +1068,7 @@ namespace IxvaTo.MelriNia
             dgv.Columns["dok_wnetto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgv.Columns["dok_wnetto"].SortMode = DataGridViewColumnSortMode.NotSortable;
             dgv.Columns["dok_wnetto"].DefaultCellStyle.Format = "N2";
-            if (!flag2)
+            if (!pokazNetto)
             {
                 dgv.Columns["dok_wnetto"].Visible = false;
             }
@@ -1217,12 +1217,12 @@ namespace IxvaTo.MelriNia
                 commandText = commandText + " AND dok_rezgrup_id = @dok_rezgrup_id";
             }
             QuerySql.Command cmd = new QuerySql.Command(commandText);
-            byte num = (byte)this.dok_typ;
-            cmd.AddParameter("@dok_typ", SqlDbType.SmallInt, num);
+            byte typ = (byte)this.dok_typ;
+            cmd.AddParameter("@dok_typ", SqlDbType.SmallInt, typ);
             cmd.AddParameter("@dok_rez_id", SqlDbType.Int, this.dok_rez_id);
             cmd.AddParameter("@dok_rezgrup_id", SqlDbType.Int, this.dok_rezgrup_id);
-            object obj2 = DataBase.Basic.ExecuteScalar(cmd);
-            return Convert.ToInt32(obj2);
+            object liczba = DataBase.Basic.ExecuteScalar(cmd);
+            return Convert.ToInt32(liczba);
         }
 
         public DataTable AsortZaliczek(ref decimal wplatyOld, ref decimal wplataNocleg)
@@ -1242,9 +1242,9 @@ namespace IxvaTo.MelriNia
                 commandText = commandText + " AND dok_rezgrup_id = @dok_rezgrup_id";
             }
             QuerySql.Command cmd = new QuerySql.Command(commandText);
-            int num = (int)this.dok_typ + 20;
+            int typZaliczki = (int)this.dok_typ + 20;
             cmd.AddParameter("@dok_typ1", SqlDbType.SmallInt, (byte)this.dok_typ);
-            cmd.AddParameter("@dok_typ2", SqlDbType.SmallInt, (byte)num);
+            cmd.AddParameter("@dok_typ2", SqlDbType.SmallInt, (byte)typZaliczki);
             cmd.AddParameter("@dok_rez_id", SqlDbType.Int, this.dok_rez_id);
             cmd.AddParameter("@dok_rezgrup_id", SqlDbType.Int, this.dok_rezgrup_id);
             DataTable table = DataBase.Basic.ExecuteDataTable(cmd);
@@ -1275,7 +1275,7 @@ namespace IxvaTo.MelriNia
                     // Rows from advance documents of this type are turned negative, to be
                     // deducted. Each is counted once before the flip and once after, so its net
                     // effect on the totals is the discount alone.
-                    if (Convert.ToInt32(row["dok_typ"]) == num)
+                    if (Convert.ToInt32(row["dok_typ"]) == typZaliczki)
                     {
                         string str = row["uwagi"].ToString();
                         str = string.Concat(new string[] { str, " ", row["dok_nrpelny"].ToString(), ", ", Translate("wyst."), ((DateTime)row["dok_datawyst"]).ToShortDateString(), ")" });
@@ -1342,16 +1342,16 @@ namespace IxvaTo.MelriNia
             cmd.AddParameter("@dok_typ", SqlDbType.SmallInt, dokTyp);
             cmd.AddParameter("@dok_dodok_id", SqlDbType.Int, dok_dodok_id);
             DataTable table = DataBase.Basic.ExecuteDataTable(cmd);
-            string text = "";
+            string numery = "";
             foreach (DataRow row in table.Rows)
             {
-                if (text != "")
+                if (numery != "")
                 {
-                    text = text + ", ";
+                    numery = numery + ", ";
                 }
-                text = text + row[0].ToString();
+                numery = numery + row[0].ToString();
             }
-            return text;
+            return numery;
         }
 
         public static string Translate(string nazwa)
@@ -1388,13 +1388,13 @@ namespace IxvaTo.MelriNia
             source.DataSource = table;
             // Each new row is committed through its own view: on Mono, BindingSource.EndEdit after
             // a Position change commits the old current row and the new one is lost.
-            decimal num = 0M;
-            decimal num2 = 0M;
-            decimal num3 = 0M;
-            decimal num4 = 0M;
-            decimal num5 = 0M;
-            decimal num6 = 0M;
-            decimal num7 = 0M;
+            decimal stawkaVat = 0M;
+            decimal netto1 = 0M;
+            decimal netto2 = 0M;
+            decimal netto3 = 0M;
+            decimal brutto1 = 0M;
+            decimal brutto2 = 0M;
+            decimal brutto3 = 0M;
             for (int i = 0; i < tabAsort.Rows.Count; i++)
             {
                 System.Data.DataRowView view;
@@ -1402,80 +1402,80 @@ namespace IxvaTo.MelriNia
                 {
                     if (!_korekta)
                     {
-                        num2 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
-                        num5 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
-                        num = Convert.ToDecimal(tabAsort.Rows[i]["dp_vat"]);
+                        netto1 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
+                        brutto1 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
+                        stawkaVat = Convert.ToDecimal(tabAsort.Rows[i]["dp_vat"]);
                         // BindingSource.Find returns the first row with this rate, so in
                         // correction mode the trio for a rate is assumed to sit at index, index +
                         // 1 and index + 2.
-                        int index = source.Find("freProcVat", num);
+                        int index = source.Find("freProcVat", stawkaVat);
                         if (index == -1)
                         {
                             view = (System.Data.DataRowView)source.AddNew();
-                            view["freProcVat"] = num;
-                            view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num5;
-                            view["freNettoSuma"] = num2;
+                            view["freProcVat"] = stawkaVat;
+                            view["freNazwaVat"] = stawkaVat + "%";
+                            view["freBrutoSuma"] = brutto1;
+                            view["freNettoSuma"] = netto1;
                             view.EndEdit();
                         }
                         else
                         {
                             source.Position = index;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num5;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num2;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + brutto1;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + netto1;
                         }
                     }
                     else
                     {
-                        num = Convert.ToDecimal(tabAsort.Rows[i]["dp_vat"]);
-                        num2 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
-                        num5 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
+                        stawkaVat = Convert.ToDecimal(tabAsort.Rows[i]["dp_vat"]);
+                        netto1 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
+                        brutto1 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
                         // Correction mode consumes three source rows per pass, so the loop counter
                         // is advanced twice here; a row count that is not a multiple of three from
                         // this point will index past the end.
                         i++;
-                        num3 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
-                        num6 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
+                        netto2 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
+                        brutto2 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
                         i++;
-                        num4 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
-                        num7 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
-                        int index = source.Find("freProcVat", num);
+                        netto3 = (decimal)tabAsort.Rows[i]["dp_wnetto"];
+                        brutto3 = (decimal)tabAsort.Rows[i]["dp_wbrutto"];
+                        int index = source.Find("freProcVat", stawkaVat);
                         if (index == -1)
                         {
                             view = (System.Data.DataRowView)source.AddNew();
-                            view["freProcVat"] = num;
-                            view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num5;
-                            view["freNettoSuma"] = num2;
+                            view["freProcVat"] = stawkaVat;
+                            view["freNazwaVat"] = stawkaVat + "%";
+                            view["freBrutoSuma"] = brutto1;
+                            view["freNettoSuma"] = netto1;
                             view.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
-                            view["freProcVat"] = num;
-                            view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num6;
-                            view["freNettoSuma"] = num3;
+                            view["freProcVat"] = stawkaVat;
+                            view["freNazwaVat"] = stawkaVat + "%";
+                            view["freBrutoSuma"] = brutto2;
+                            view["freNettoSuma"] = netto2;
                             view.EndEdit();
                             view = (System.Data.DataRowView)source.AddNew();
-                            view["freProcVat"] = num;
-                            view["freNazwaVat"] = num + "%";
-                            view["freBrutoSuma"] = num7;
-                            view["freNettoSuma"] = num4;
+                            view["freProcVat"] = stawkaVat;
+                            view["freNazwaVat"] = stawkaVat + "%";
+                            view["freBrutoSuma"] = brutto3;
+                            view["freNettoSuma"] = netto3;
                             view.EndEdit();
                         }
                         else
                         {
                             source.Position = index;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num5;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num2;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + brutto1;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + netto1;
                             source.Position = index + 1;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num6;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num3;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + brutto2;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + netto2;
                             source.Position = index + 2;
                             view = (System.Data.DataRowView)source.Current;
-                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + num7;
-                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + num4;
+                            view["freBrutoSuma"] = ((decimal)view["freBrutoSuma"]) + brutto3;
+                            view["freNettoSuma"] = ((decimal)view["freNettoSuma"]) + netto3;
                         }
                     }
                 }
