@@ -249,14 +249,14 @@ namespace IxvaTo.Mod_Statystyki
 
 			#region Linki 
 
-			DateTime tmp;
-			tmp = dateFromPicker.Value;
-			tmp=new DateTime(tmp.Year,dateFromPicker.Value.Month,1);
+			DateTime poczatekMiesiaca;
+			poczatekMiesiaca = dateFromPicker.Value;
+			poczatekMiesiaca=new DateTime(poczatekMiesiaca.Year,dateFromPicker.Value.Month,1);
 			// The links show the month before, the current month and the month after the start
 			// date. AddMonths wraps the year, so in January the previous link shows December.
-			previousMonthLink.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(tmp.AddMonths(-1).Month);
-			currentMonthLink.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(tmp.Month);
-			currentMonthLink2.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(tmp.AddMonths(1).Month);
+			previousMonthLink.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(poczatekMiesiaca.AddMonths(-1).Month);
+			currentMonthLink.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(poczatekMiesiaca.Month);
+			currentMonthLink2.Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(poczatekMiesiaca.AddMonths(1).Month);
 
 			#endregion
 
@@ -526,8 +526,8 @@ namespace IxvaTo.Mod_Statystyki
 			string dod;
 			double wolneSuma = 0;
 			double wolne = 0;
-			double tmp2 = 0;
-			double tmp3 = 0;
+			double zajete = 0;
+			double inne = 0;
 			TimeSpan jest = endDate - startDate;
 			// Days are counted inclusive: from the 1st to the 10th gives 9 + 1 = 10.
 			double days1 = jest.Days + 1.0; //ilosć dni
@@ -587,29 +587,29 @@ namespace IxvaTo.Mod_Statystyki
 				{
 					if (priceRadio.Checked)
 					{
-						tmp2 += dni * Convert.ToByte(ro[ResourceTextDecoderAlpha.DecodeResourceTextAlpha(1972600251, 845450302, 900156278)]);
+						zajete += dni * Convert.ToByte(ro[ResourceTextDecoderAlpha.DecodeResourceTextAlpha(1972600251, 845450302, 900156278)]);
 					}
 					else
 					{
-						tmp2 += dni;
+						zajete += dni;
 					}
 				}
 				else if (priceRadio.Checked)
 				{
-					tmp2 += dni * Convert.ToByte(ro[ResourceTextDecoderAlpha.DecodeResourceTextAlpha(1497370946, 845450310, 900156278)]);
+					zajete += dni * Convert.ToByte(ro[ResourceTextDecoderAlpha.DecodeResourceTextAlpha(1497370946, 845450310, 900156278)]);
 				}
 				else
 				{
-					tmp3 += dni;
+					inne += dni;
 				}
 			}
 
-			if(wolneSuma<tmp2)
+			if(wolneSuma<zajete)
 			{
 				wolne = 0;			
 			}
 			else
-				wolne = wolneSuma - tmp2 - tmp3;
+				wolne = wolneSuma - zajete - inne;
 
 			#region formatowanie 
 			GraphPane pane = chartControl.GraphPane;
@@ -617,22 +617,22 @@ namespace IxvaTo.Mod_Statystyki
 			// active rooms, gives NaN or Infinity in double arithmetic rather than an exception.
 			if (percentRadio.Checked)
 			{
-				tmp2 = tmp2 * 100.0 / wolneSuma;
+				zajete = zajete * 100.0 / wolneSuma;
 				wolne = wolne * 100.0 / wolneSuma;
-				tmp3 = tmp3 * 100.0 / wolneSuma;
+				inne = inne * 100.0 / wolneSuma;
 			}
-			pane.AddPieSlice(tmp2,Color.Blue,Color.White,45,0,blueLegendLabel.Text);
+			pane.AddPieSlice(zajete,Color.Blue,Color.White,45,0,blueLegendLabel.Text);
 			pane.AddPieSlice(wolne,Color.Red,Color.White,45,0,redLegendLabel.Text);
-			pane.AddPieSlice(tmp3,Color.Yellow,Color.White,45,0,otherLegendLabel.Text);
+			pane.AddPieSlice(inne,Color.Yellow,Color.White,45,0,otherLegendLabel.Text);
 			pane.Chart.Fill = new Fill(Color.White,Color.LightGoldenrodYellow, 45F);
 			pane.Fill = new Fill(Color.White,Color.FromArgb(220,220,255), 45F);
 
 			// The title always shows the occupied share as a percentage, whether the slices show
 			// counts or percentages.
-			double procent = tmp2;
+			double procent = zajete;
 			if (!percentRadio.Checked)
 			{
-				procent = tmp2 * 100.0 / wolneSuma;
+				procent = zajete * 100.0 / wolneSuma;
 			}
 			
 			pane.Title.Text = string.Format(chartTitleLabel.Text+" {0}",procent);
