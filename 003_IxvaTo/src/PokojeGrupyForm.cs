@@ -239,19 +239,19 @@ namespace IxvaTo
 			textBoxExtraPrice2.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1000719064, 1649817366, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1732475038, 1649817370, 1681689777));
 			textBoxExtraPrice3.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1958075929, 1649817344, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(498152195, 1649817348, 1681689777));
 			numericAdditionalPrice.Value = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(172690118, 1649817462, 1681689787)]);
-			// Each assigned room is matched by id against roomsTable. The index num works because
+			// Each assigned room is matched by id against roomsTable. The index roomIndex works because
 			// the Load handler added the list items in the same row order as roomsTable.
 			// Reordering either one breaks the check marks.
 			foreach (DataRow dataRow in dataTable2.Rows)
 			{
-				int num = 0;
+				int roomIndex = 0;
 				foreach (DataRow dataRow2 in roomsTable.Rows)
 				{
 					if ((int)dataRow[BackupResourceStringDecoder.DecodeBackupResourceString(1195404531, 1649817452, 1681689775)] == (int)dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(87244105, 1649817418, 1681689775)])
 					{
-						checkedListBoxRooms.SetItemChecked(num, true);
+						checkedListBoxRooms.SetItemChecked(roomIndex, true);
 					}
-					num++;
+					roomIndex++;
 				}
 			}
 			// This runs after the room check marks are set. The option flags, offset and category
@@ -567,21 +567,21 @@ namespace IxvaTo
 			for (int i = 0; i < checkedListBoxRooms.Items.Count; i++)
 			{
 				bool itemChecked = checkedListBoxRooms.GetItemChecked(i);
-				bool flag = false;
-				// The flag records whether the room is already linked to this group in the
+				bool alreadyLinked = false;
+				// alreadyLinked records whether the room is already linked to this group in the
 				// database. Comparing it with the check state decides whether to unlink, link, or
 				// leave the room alone.
 				foreach (DataRow dataRow in dataTable.Rows)
 				{
 					if ((int)dataRow[BackupResourceStringDecoder.DecodeBackupResourceString(588763550, 1649814026, 1681689775)] == (int)roomsTable.Rows[i][BackupResourceStringDecoder.DecodeBackupResourceString(2137016115, 1649814112, 1681689775)])
 					{
-						flag = true;
+						alreadyLinked = true;
 					}
 				}
 				// A room that was unchecked but is still linked gets its link removed. Then the
 				// per-room statement runs once for each row returned by the group query, with that
 				// row's id.
-				if (!itemChecked && flag)
+				if (!itemChecked && alreadyLinked)
 				{
 					command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(1577679318, 1649814828, 1681689721));
 					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(581991376, 1649814812, 1681689765), SqlDbType.Int, groupId);
@@ -603,7 +603,7 @@ namespace IxvaTo
 				// A room that is checked but not yet linked gets a new link, plus one per-room
 				// statement for each row of the group query. Rooms whose state did not change
 				// cause no database work.
-				if (itemChecked && !flag)
+				if (itemChecked && !alreadyLinked)
 				{
 					command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(690181500, 1649815182, 1681689725));
 					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(651476727, 1649815294, 1681689765), SqlDbType.Int, groupId);
@@ -725,26 +725,26 @@ namespace IxvaTo
 			// AddNew starts a pending row with default values before the editor opens. If the
 			// dialog is cancelled, CancelEdit discards the row, so no empty price is left in the
 			// table.
-			DataRowView obj = (DataRowView)seasonalPricesBinding.AddNew();
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(647426102, 1649808056, 1681689785)] = DateTime.Now;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(171657506, 1649808036, 1681689785)] = DateTime.Now;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(1377494222, 1649808044, 1681689789)] = 0;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(422085513, 1649808030, 1681689787)] = 0;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(1271669202, 1649808008, 1681689787)] = 0;
+			DataRowView newPrice = (DataRowView)seasonalPricesBinding.AddNew();
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(647426102, 1649808056, 1681689785)] = DateTime.Now;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(171657506, 1649808036, 1681689785)] = DateTime.Now;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(1377494222, 1649808044, 1681689789)] = 0;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(422085513, 1649808030, 1681689787)] = 0;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(1271669202, 1649808008, 1681689787)] = 0;
 			// These are the defaults a new seasonal row starts with before the editor changes
 			// them.
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(90650603, 1649808112, 1681689789)] = 127;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(2004523485, 1649808102, 1681689767)] = 0;
-			obj[BackupResourceStringDecoder.DecodeBackupResourceString(432822298, 1649808082, 1681689785)] = 0;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(90650603, 1649808112, 1681689789)] = 127;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(2004523485, 1649808102, 1681689767)] = 0;
+			newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(432822298, 1649808082, 1681689785)] = 0;
 			// The editor receives the current pricing mode, so its fields match per-room or
 			// per-person input.
-			if (new IxvaTo.mod_pokoje.CenySezonoweForm(obj, !radioButtonPerRoom.Checked).ShowDialog() == DialogResult.OK)
+			if (new IxvaTo.mod_pokoje.CenySezonoweForm(newPrice, !radioButtonPerRoom.Checked).ShowDialog() == DialogResult.OK)
 			{
 				seasonalPricesChanged = true;
 				// This is set only when the editor confirms the new row.
-				obj[BackupResourceStringDecoder.DecodeBackupResourceString(900891625, 1649808092, 1681689787)] = 0;
-				obj[BackupResourceStringDecoder.DecodeBackupResourceString(190404454, 1649808064, 1681689777)] = ((DateTime)obj[BackupResourceStringDecoder.DecodeBackupResourceString(1340602761, 1649808076, 1681689785)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1629537592, 1649807904, 1681689761));
-				obj[BackupResourceStringDecoder.DecodeBackupResourceString(738652085, 1649807908, 1681689777)] = ((DateTime)obj[BackupResourceStringDecoder.DecodeBackupResourceString(1789637270, 1649807888, 1681689785)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1816031101, 1649807876, 1681689761));
+				newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(900891625, 1649808092, 1681689787)] = 0;
+				newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(190404454, 1649808064, 1681689777)] = ((DateTime)newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(1340602761, 1649808076, 1681689785)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1629537592, 1649807904, 1681689761));
+				newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(738652085, 1649807908, 1681689777)] = ((DateTime)newPrice[BackupResourceStringDecoder.DecodeBackupResourceString(1789637270, 1649807888, 1681689785)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1816031101, 1649807876, 1681689761));
 				// Validate and EndEdit commit the pending row into the table before the grid is
 				// refreshed and before SaveSeasonalPrices reads it.
 				Validate();
