@@ -90,18 +90,18 @@ namespace IxvaTo.mod_pokoje
 
       // Consecutive days with an equal price are merged into one range. i-- keeps the index on the
       // row after the deleted one.
-      DataRow dr1 = null;
+      DataRow poprzedni = null;
       for (int i = 0; i < ret.Rows.Count; i++)
       {
-        DataRow dr2 = ret.Rows[i];
-        if (dr1 != null && (Decimal)dr1["Cena"] == (Decimal)dr2["Cena"])
+        DataRow wiersz = ret.Rows[i];
+        if (poprzedni != null && (Decimal)poprzedni["Cena"] == (Decimal)wiersz["Cena"])
         {
-          dr1["DataDo"] = dr2["dataDo"];
-          dr2.Delete();
+          poprzedni["DataDo"] = wiersz["dataDo"];
+          wiersz.Delete();
           i--;
         }
         else
-          dr1 = dr2;
+          poprzedni = wiersz;
       }
       ret.AcceptChanges();
       return ret;
