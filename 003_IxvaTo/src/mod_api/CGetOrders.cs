@@ -40,17 +40,17 @@ namespace IxvaTo.mod_api
         /// </summary>
         public bool StopAbord()
         {
-            bool flag;
+            bool aborted;
             try
             {
                 this._readThread.Abort();
-                flag = true;
+                aborted = true;
             }
             catch
             {
-                flag = false;
+                aborted = false;
             }
-            return flag;
+            return aborted;
         }
 
         public void Start()
