@@ -1063,18 +1063,17 @@ namespace IxvaTo.MelriNia.Optima
 		}
 
 		/// <summary>
-		/// Returns line number pozycja (counting from zero) of obj's text, with lines split on
+		/// Returns line number pozycja (counting from zero) of wartosc's text, with lines split on
 		/// '\r'. With iPowyzej set, it returns that line and every later line joined back with
 		/// "\r". Example: for "A\rB\rC" and pozycja 1, false gives "B" and true gives "B\rC". It
 		/// gives an empty string when the text has no such line.
 		/// </summary>
-		private string GetLine(Object obj, int pozycja, bool iPowyzej)
+		private string GetLine(Object wartosc, int pozycja, bool iPowyzej)
 		{
-			var test = obj.ToString();
-			string test1 = test;
+			string tekst = wartosc.ToString();
 			// Splitting on '\r' alone leaves any '\n' at the start of the following piece. Only
 			// the single-line branch trims it away.
-			string[] split = test1.Split('\r');
+			string[] split = tekst.Split('\r');
 			if (split.Length >  pozycja)
 			{
 				if (iPowyzej == false)
