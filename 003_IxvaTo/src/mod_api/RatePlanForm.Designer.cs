@@ -96,11 +96,11 @@ namespace IxvaTo.mod_api
                     return;
                 }
 
-                for (int tmp = 0; tmp < CApiStatic.ipis.Length; tmp++)
+                for (int i = 0; i < CApiStatic.ipis.Length; i++)
                 {
-                    if (ratePlan.arp_api_id == CApiStatic.ipis[tmp].ID)
+                    if (ratePlan.arp_api_id == CApiStatic.ipis[i].ID)
                     {
-                        plugin = CApiStatic.ipis[tmp];
+                        plugin = CApiStatic.ipis[i];
                     }
                 }
 
