@@ -287,9 +287,9 @@ namespace IxvaTo.MelriNia
                     string sql = "SELECT Concat(usr_imie,' ', usr_nazwisko) as pracownik FROM usr_user WHERE usr_id = @usr";
                     Command command = new Command(sql);
                     command.AddParameter("@usr", SqlDbType.Int, zmiana.dzm_user_id);
-                    object obj = DataBase.Basic.ExecuteScalar(command);
-                    if (obj != null)
-                        pracownik = obj.ToString();
+                    object imieNazwisko = DataBase.Basic.ExecuteScalar(command);
+                    if (imieNazwisko != null)
+                        pracownik = imieNazwisko.ToString();
 
                     // Upper bound is exclusive, so a document stamped exactly at shift end falls
                     // outside this shift. NrDokumentu is the payment (1 cash, 3 card) and
