@@ -150,10 +150,10 @@ namespace IxvaTo.mod_rezerwacje
                 return;
 
             // transforming data
-            string tmp =  System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+            string nazwaKultury =  System.Threading.Thread.CurrentThread.CurrentCulture.Name;
             // The culture is rebuilt from its name, so it follows the thread's culture at call
             // time.
-            System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(tmp);
+            System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(nazwaKultury);
 
             
             
