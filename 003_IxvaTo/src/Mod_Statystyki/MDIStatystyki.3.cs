@@ -62,11 +62,11 @@ namespace IxvaTo.Mod_Statystyki
             double PeriodDays = period.Days + 1d;
 
             string SQL = Strings.Statystyki_StatisticsEvents + CDaneObiektu.HotelID + Strings.Statystyki_StatisticsEvents_1;
-            object obj = Basic.ExecuteScalar(SQL);
+            object roomsQtyResult = Basic.ExecuteScalar(SQL);
 
             // A scalar that prints as "NULL" means no rooms were found, so it is mapped to 0
             // rather than handed to Convert.ToInt32.
-            if (obj.ToString() == "NULL") RoomsQty = 0; else RoomsQty = Convert.ToInt32(obj);
+            if (roomsQtyResult.ToString() == "NULL") RoomsQty = 0; else RoomsQty = Convert.ToInt32(roomsQtyResult);
 
             // "0" stays in the query unless a nonzero hotel is chosen in the combo box and
             // filtering is not suppressed.
