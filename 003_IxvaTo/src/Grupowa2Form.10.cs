@@ -702,12 +702,12 @@ namespace IxvaTo
         }
 
         /// <summary>
-        /// Spreads num guests of one kind over the checked rooms. The column comes from the name of
+        /// Spreads targetCount guests of one kind over the checked rooms. The column comes from the name of
         /// the Osobowa value, so typ must map to a column of that name. When the checked rooms
-        /// already hold num of that kind, nothing changes. Otherwise their counts are reset and
+        /// already hold targetCount of that kind, nothing changes. Otherwise their counts are reset and
         /// refilled one guest per room per pass.
         /// </summary>
-        private void SetPersonCount(int typ, int num)
+        private void SetPersonCount(int typ, int targetCount)
         {
             int iPersons = 0;
             // The Osobowa value name is used as the column name, so renaming an enum member breaks
@@ -721,7 +721,7 @@ namespace IxvaTo
                 }
             }
 
-            if (num == iPersons)
+            if (targetCount == iPersons)
             {
                 return;
             }
@@ -747,7 +747,7 @@ namespace IxvaTo
                 {
                     if ((bool)r["IsChecked"])
                     {
-                        if (count >= Convert.ToInt32(num))
+                        if (count >= targetCount)
                         {
                             break;
                         }
@@ -772,7 +772,7 @@ namespace IxvaTo
 
                 // A pass that adds nobody while blnRepeat is already set means no checked room can
                 // take a guest, for example when none is checked. Breaking here is the only exit
-                // when count stays below num.
+                // when count stays below targetCount.
                 if (!stopper)
                 {
                     if (blnRepeat)
@@ -784,7 +784,7 @@ namespace IxvaTo
                 {
                     blnRepeat = true;
                 }
-            } while (count < Convert.ToInt32(num));
+            } while (count < targetCount);
             RecalculateTotals();
             OnShowAllClick(null, null);
             gridView.Refresh();
