@@ -973,21 +973,21 @@ namespace IxvaTo.MelriNia
 
         public static DataTable GetTable(CRezerwacja cRez, CGrupowa cGru)
         {
-            string str = Constant.DokumentyRezerwacja;
-            string str2 = Constant.DokumentyRezerwacjaWhere;
+            string zapytanie = Constant.DokumentyRezerwacja;
+            string kolumny = Constant.DokumentyRezerwacjaWhere;
             // The value just read is overwritten; only this column list is used.
-            str2 = ",\r\n      rez_rezdod_rfakt,\r\n       rez_rfakt_adres,\r\n       rez_rfakt_miasto,\r\n       rez_rfakt_firma,\r\n       rez_rfakt_wojewodztwo,\r\n       rez_rfakt_kod,\r\n       rez_rfakt_nip";
-            str = (str + " rez_fktdla_email, rez_fktdla_adres, rez_fktdla_miasto, rez_fktdla_firma," + "        rez_rezdod_rfakt, rez_rfakt_adres, rez_rfakt_miasto, rez_rfakt_firma," + "        rez_rfakt_wojewodztwo, rez_rfakt_kod, rez_rfakt_nip, " + "        rez_fktdla_panstwo, rez_rez_panstwo_klient, rez_rfakt_panstwo," + "        rez_rfakt_nazwisko, rez_rfakt_imie, rez_rezdod_dod, rez_rfakt_tel1, rez_rfakt_tel2, rez_rfakt_del," + "        rez_rfakt_email, rez_fktdla_nazwisko, rez_fktdla_imie, rez_fktdla_tel1," + "        rez_fktdla_tel2, rez_fktdla_del" + str2 + " FROM rezerwacje WHERE");
+            kolumny = ",\r\n      rez_rezdod_rfakt,\r\n       rez_rfakt_adres,\r\n       rez_rfakt_miasto,\r\n       rez_rfakt_firma,\r\n       rez_rfakt_wojewodztwo,\r\n       rez_rfakt_kod,\r\n       rez_rfakt_nip";
+            zapytanie = (zapytanie + " rez_fktdla_email, rez_fktdla_adres, rez_fktdla_miasto, rez_fktdla_firma," + "        rez_rezdod_rfakt, rez_rfakt_adres, rez_rfakt_miasto, rez_rfakt_firma," + "        rez_rfakt_wojewodztwo, rez_rfakt_kod, rez_rfakt_nip, " + "        rez_fktdla_panstwo, rez_rez_panstwo_klient, rez_rfakt_panstwo," + "        rez_rfakt_nazwisko, rez_rfakt_imie, rez_rezdod_dod, rez_rfakt_tel1, rez_rfakt_tel2, rez_rfakt_del," + "        rez_rfakt_email, rez_fktdla_nazwisko, rez_fktdla_imie, rez_fktdla_tel1," + "        rez_fktdla_tel2, rez_fktdla_del" + kolumny + " FROM rezerwacje WHERE");
             if (cRez != null)
             {
-                str = str + " rez_id = @rez_id";
+                zapytanie = zapytanie + " rez_id = @rez_id";
             }
             else
             {
-                str = str + " rezgrup_id = @rez_id";
+                zapytanie = zapytanie + " rezgrup_id = @rez_id";
             }
-            str = str + " ORDER BY rez_id";
-            QuerySql.Command cmd = new QuerySql.Command(str);
+            zapytanie = zapytanie + " ORDER BY rez_id";
+            QuerySql.Command cmd = new QuerySql.Command(zapytanie);
             if (cRez != null)
             {
                 cmd.AddParameter("@rez_id", SqlDbType.Int, cRez.RezerwacjaID);
@@ -1277,9 +1277,9 @@ namespace IxvaTo.MelriNia
                     // effect on the totals is the discount alone.
                     if (Convert.ToInt32(row["dok_typ"]) == typZaliczki)
                     {
-                        string str = row["uwagi"].ToString();
-                        str = string.Concat(new string[] { str, " ", row["dok_nrpelny"].ToString(), ", ", Translate("wyst."), ((DateTime)row["dok_datawyst"]).ToShortDateString(), ")" });
-                        row["Uwagi"] = str;
+                        string uwagi = row["uwagi"].ToString();
+                        uwagi = string.Concat(new string[] { uwagi, " ", row["dok_nrpelny"].ToString(), ", ", Translate("wyst."), ((DateTime)row["dok_datawyst"]).ToShortDateString(), ")" });
+                        row["Uwagi"] = uwagi;
                         row["dp_cenabrutto"] = -((decimal)row["dp_cenabrutto"]);
                         row["dp_cenanetto"] = -((decimal)row["dp_cenanetto"]);
                         row["dp_wnetto"] = -((decimal)row["dp_wnetto"]);
@@ -1306,16 +1306,16 @@ namespace IxvaTo.MelriNia
                 List<int> list = new List<int>();
                 for (int j = 0; j < table.Rows.Count; j++)
                 {
-                    System.Data.DataRow row2 = table.Rows[j];
+                    System.Data.DataRow wiersz = table.Rows[j];
                     for (int k = j + 1; k < table.Rows.Count; k++)
                     {
-                        System.Data.DataRow row3 = table.Rows[k];
+                        System.Data.DataRow porownywany = table.Rows[k];
                         // A negative row paired with a matching row of the same notes, price,
                         // value and rate is dropped together with that row, and its value is taken
                         // back out of the total.
-                        if ((((j != k) && (row2["as_userdef"].ToString() == row3["as_userdef"].ToString())) && (((decimal)row2["dp_cenabrutto"] == ((decimal)row3["dp_cenabrutto"])) && ((decimal)row2["dp_wbrutto"] == ((decimal)row3["dp_wbrutto"])))) && ((Convert.ToDecimal(row2["dp_vat"]) == Convert.ToDecimal(row3["dp_vat"])) && ((decimal)row2["dp_wbrutto"] < 0M)))
+                        if ((((j != k) && (wiersz["as_userdef"].ToString() == porownywany["as_userdef"].ToString())) && (((decimal)wiersz["dp_cenabrutto"] == ((decimal)porownywany["dp_cenabrutto"])) && ((decimal)wiersz["dp_wbrutto"] == ((decimal)porownywany["dp_wbrutto"])))) && ((Convert.ToDecimal(wiersz["dp_vat"]) == Convert.ToDecimal(porownywany["dp_vat"])) && ((decimal)wiersz["dp_wbrutto"] < 0M)))
                         {
-                            wplatyOld -= (decimal)row2["dp_wbrutto"];
+                            wplatyOld -= (decimal)wiersz["dp_wbrutto"];
                             list.Add(j);
                             list.Add(k);
                         }
@@ -1483,25 +1483,25 @@ namespace IxvaTo.MelriNia
             int licznik = 0;
             // Placeholders only; they are replaced by real rows before the third row of a trio is
             // reached.
-            System.Data.DataRow row = table.NewRow();
-            System.Data.DataRow row2 = table.NewRow();
-            foreach (System.Data.DataRow row3 in table.Rows)
+            System.Data.DataRow pierwszy = table.NewRow();
+            System.Data.DataRow drugi = table.NewRow();
+            foreach (System.Data.DataRow wiersz in table.Rows)
             {
                 // Turns a percentage into a multiplier, e.g. rate 23 gives 1.23.
-                decimal vat = Convert.ToDecimal(Convert.ToDecimal(row3["freProcVat"]) / 100M) + 1M;
-                decimal netto = (decimal)row3["freNettoSuma"];
+                decimal vat = Convert.ToDecimal(Convert.ToDecimal(wiersz["freProcVat"]) / 100M) + 1M;
+                decimal netto = (decimal)wiersz["freNettoSuma"];
                 decimal brutto = ObliczBrutto(netto, vat);
                 // With gross as the leading value, net is derived from gross, e.g. 123.00 / 1.23 =
                 // 100.00, and tax is their difference, 23.00.
                 if (!WiodaceNetto)
                 {
-                    brutto = (decimal)row3["freBrutoSuma"];
+                    brutto = (decimal)wiersz["freBrutoSuma"];
                     netto = ObliczNetto(brutto, vat, "N2");
                 }
                 decimal podatek = ObliczVat(brutto, netto);
-                row3["freNettoSuma_old"] = netto.ToString("N2");
-                row3["freBrutoSuma_old"] = brutto.ToString("N2");
-                row3["freVATSuma_old"] = podatek.ToString("N2");
+                wiersz["freNettoSuma_old"] = netto.ToString("N2");
+                wiersz["freBrutoSuma_old"] = brutto.ToString("N2");
+                wiersz["freVATSuma_old"] = podatek.ToString("N2");
                 if (_korekta)
                 {
                     // Results are walked in threes: the first and second rows are remembered and,
@@ -1509,17 +1509,17 @@ namespace IxvaTo.MelriNia
                     // first, each rounded to two places.
                     if ((licznik % 3) == 0)
                     {
-                        row = row3;
+                        pierwszy = wiersz;
                     }
                     else if ((licznik % 3) == 1)
                     {
-                        row2 = row3;
+                        drugi = wiersz;
                     }
                     else if ((licznik % 3) == 2)
                     {
-                        row2["freNettoSuma_old"] = (Convert.ToDecimal(row3["freNettoSuma_old"]) - Convert.ToDecimal(row["freNettoSuma_old"])).ToString("N2");
-                        row2["freBrutoSuma_old"] = (Convert.ToDecimal(row3["freBrutoSuma_old"]) - Convert.ToDecimal(row["freBrutoSuma_old"])).ToString("N2");
-                        row2["freVATSuma_old"] = (Convert.ToDecimal(row3["freVATSuma_old"]) - Convert.ToDecimal(row["freVATSuma_old"])).ToString("N2");
+                        drugi["freNettoSuma_old"] = (Convert.ToDecimal(wiersz["freNettoSuma_old"]) - Convert.ToDecimal(pierwszy["freNettoSuma_old"])).ToString("N2");
+                        drugi["freBrutoSuma_old"] = (Convert.ToDecimal(wiersz["freBrutoSuma_old"]) - Convert.ToDecimal(pierwszy["freBrutoSuma_old"])).ToString("N2");
+                        drugi["freVATSuma_old"] = (Convert.ToDecimal(wiersz["freVATSuma_old"]) - Convert.ToDecimal(pierwszy["freVATSuma_old"])).ToString("N2");
                     }
                     licznik++;
                 }
