@@ -40,15 +40,15 @@ namespace IxvaTo.mod_camping
             dtResult.Columns.Add(StringDecoder05.DecodeString(1821353755, 1029713444, 189669418), Type.GetType(StringDecoder05.DecodeString(1848737220, 1029713600, 189669432)));
             dtResult.Columns.Add(StringDecoder05.DecodeString(257341899, 1029713624, 189669420), Type.GetType(StringDecoder05.DecodeString(661834575, 1029713632, 189669436)));
             dtResult.Columns.Add(StringDecoder05.DecodeString(55712587, 1029713638, 189669410), Type.GetType(StringDecoder05.DecodeString(2059687604, 1029713538, 189669432)));
-            DataRow row2 = null;
+            DataRow pierwszyWiersz = null;
 
             for (int i = 0; i < dtResult.Rows.Count; i++)
             {
                 // Only adjacent rows with the same key are merged, so the query result has to be
                 // ordered by that key. Otherwise a place shows up in several rows.
-                if ((row2 != null) && (((int)row2[StringDecoder05.DecodeString(1823932631, 1029713566, 189669416)]) == ((int)dtResult.Rows[i][StringDecoder05.DecodeString(857181354, 1029713578, 189669416)])))
+                if ((pierwszyWiersz != null) && (((int)pierwszyWiersz[StringDecoder05.DecodeString(1823932631, 1029713566, 189669416)]) == ((int)dtResult.Rows[i][StringDecoder05.DecodeString(857181354, 1029713578, 189669416)])))
                 {
-                    dws(row2, dtResult.Rows[i], dtOd, dtDo);
+                    dws(pierwszyWiersz, dtResult.Rows[i], dtOd, dtDo);
                     // Delete only marks the row, and it stays in Rows until AcceptChanges. That
                     // keeps the index i and the row count stable for the rest of the loop.
                     dtResult.Rows[i].Delete();
@@ -56,8 +56,8 @@ namespace IxvaTo.mod_camping
                 else
                 {
                     dws(dtResult.Rows[i], dtOd, dtDo);
-                    row2 = dtResult.Rows[i];
-                    row2[StringDecoder05.DecodeString(240058470, 1029713572, 189669422)] = row2[StringDecoder05.DecodeString(849384283, 1029713598, 189669422)].ToString().Replace(StringDecoder05.DecodeString(856548215, 1029713586, 189669408), StringDecoder05.DecodeString(967624565, 1029713590, 189669408));
+                    pierwszyWiersz = dtResult.Rows[i];
+                    pierwszyWiersz[StringDecoder05.DecodeString(240058470, 1029713572, 189669422)] = pierwszyWiersz[StringDecoder05.DecodeString(849384283, 1029713598, 189669422)].ToString().Replace(StringDecoder05.DecodeString(856548215, 1029713586, 189669408), StringDecoder05.DecodeString(967624565, 1029713590, 189669408));
                 }
             }
             // This drops the rows marked as deleted, so only one merged row per place is returned.
@@ -125,43 +125,43 @@ namespace IxvaTo.mod_camping
         }
 
         /// <summary>
-        /// Does the same clipping and pricing for row2, but writes the results into row1, the first
-        /// row of the same place. row2 is deleted by the caller afterwards.
+        /// Does the same clipping and pricing for wiersz, but writes the results into pierwszyWiersz, the first
+        /// row of the same place. wiersz is deleted by the caller afterwards.
         /// </summary>
-        private static void dws(DataRow row1, DataRow row2, DateTime dtOd, DateTime dtDo)
+        private static void dws(DataRow pierwszyWiersz, DataRow wiersz, DateTime dtOd, DateTime dtDo)
         {
-            int days = (int)(dtOd - (DateTime)row2[StringDecoder05.DecodeString(792258760, 1029711412, 189669418)]).TotalDays;
+            int days = (int)(dtOd - (DateTime)wiersz[StringDecoder05.DecodeString(792258760, 1029711412, 189669418)]).TotalDays;
             if (days < 0) days = 0;
-            int nki = (int)((DateTime)row2[StringDecoder05.DecodeString(1971949815, 1029711554, 189669418)] - (DateTime)row2[StringDecoder05.DecodeString(788735251, 1029711568, 189669418)]).TotalDays + 1;
-            decimal CenaBrutto = (((decimal)row2[StringDecoder05.DecodeString(1717606070, 1029711596, 189669416)]) / ((int)row2[StringDecoder05.DecodeString(2000406338, 1029711586, 189669410)])) / ((int)row2[StringDecoder05.DecodeString(1934300452, 1029711612, 189669422)]);
-            if ((DateTime)row2[StringDecoder05.DecodeString(1675540034, 1029711498, 189669418)] < dtOd) row2[StringDecoder05.DecodeString(1129776653, 1029711512, 189669418)] = dtOd;
-            if ((DateTime)row2[StringDecoder05.DecodeString(255157075, 1029711510, 189669418)] > dtDo) row2[StringDecoder05.DecodeString(1270463166, 1029711524, 189669418)] = dtDo;
-            nki = (int)((DateTime)row2[StringDecoder05.DecodeString(633655758, 1029711538, 189669418)] - (DateTime)row2[StringDecoder05.DecodeString(1055143817, 1029712192, 189669418)]).TotalDays + 1;
-            int ilosc = ((int)row2[StringDecoder05.DecodeString(529428774, 1029712198, 189669410)]) - days;
+            int nki = (int)((DateTime)wiersz[StringDecoder05.DecodeString(1971949815, 1029711554, 189669418)] - (DateTime)wiersz[StringDecoder05.DecodeString(788735251, 1029711568, 189669418)]).TotalDays + 1;
+            decimal CenaBrutto = (((decimal)wiersz[StringDecoder05.DecodeString(1717606070, 1029711596, 189669416)]) / ((int)wiersz[StringDecoder05.DecodeString(2000406338, 1029711586, 189669410)])) / ((int)wiersz[StringDecoder05.DecodeString(1934300452, 1029711612, 189669422)]);
+            if ((DateTime)wiersz[StringDecoder05.DecodeString(1675540034, 1029711498, 189669418)] < dtOd) wiersz[StringDecoder05.DecodeString(1129776653, 1029711512, 189669418)] = dtOd;
+            if ((DateTime)wiersz[StringDecoder05.DecodeString(255157075, 1029711510, 189669418)] > dtDo) wiersz[StringDecoder05.DecodeString(1270463166, 1029711524, 189669418)] = dtDo;
+            nki = (int)((DateTime)wiersz[StringDecoder05.DecodeString(633655758, 1029711538, 189669418)] - (DateTime)wiersz[StringDecoder05.DecodeString(1055143817, 1029712192, 189669418)]).TotalDays + 1;
+            int ilosc = ((int)wiersz[StringDecoder05.DecodeString(529428774, 1029712198, 189669410)]) - days;
             if (ilosc < 0) ilosc = 0;
             if (ilosc > nki) ilosc = nki;
-            int sumDays = ilosc * ((int)row2[StringDecoder05.DecodeString(1143023481, 1029712208, 189669422)]);
+            int sumDays = ilosc * ((int)wiersz[StringDecoder05.DecodeString(1143023481, 1029712208, 189669422)]);
             decimal sumValue = CenaBrutto * sumDays;
-            if (((int)row2[StringDecoder05.DecodeString(1988479594, 1029712226, 189669430)]) == 1)
+            if (((int)wiersz[StringDecoder05.DecodeString(1988479594, 1029712226, 189669430)]) == 1)
             {
-                row1[StringDecoder05.DecodeString(1010111832, 1029712248, 189669410)] = ilosc;
-                row1[StringDecoder05.DecodeString(1548941953, 1029712254, 189669410)] = sumDays;
-                row1[StringDecoder05.DecodeString(1224237625, 1029712244, 189669410)] = CenaBrutto;
-                row1[StringDecoder05.DecodeString(314541200, 1029712128, 189669416)] = sumValue;
-                row1[StringDecoder05.DecodeString(1119008800, 1029712156, 189669416)] = (int)row2[StringDecoder05.DecodeString(727963090, 1029712150, 189669422)];
+                pierwszyWiersz[StringDecoder05.DecodeString(1010111832, 1029712248, 189669410)] = ilosc;
+                pierwszyWiersz[StringDecoder05.DecodeString(1548941953, 1029712254, 189669410)] = sumDays;
+                pierwszyWiersz[StringDecoder05.DecodeString(1224237625, 1029712244, 189669410)] = CenaBrutto;
+                pierwszyWiersz[StringDecoder05.DecodeString(314541200, 1029712128, 189669416)] = sumValue;
+                pierwszyWiersz[StringDecoder05.DecodeString(1119008800, 1029712156, 189669416)] = (int)wiersz[StringDecoder05.DecodeString(727963090, 1029712150, 189669422)];
             }
             else
             {
-                row1[StringDecoder05.DecodeString(1754433485, 1029712174, 189669420)] = ilosc;
-                row1[StringDecoder05.DecodeString(1016158391, 1029712166, 189669420)] = sumDays;
-                row1[StringDecoder05.DecodeString(1621613095, 1029712190, 189669420)] = CenaBrutto;
-                row1[StringDecoder05.DecodeString(1363960494, 1029712332, 189669418)] = sumValue;
-                row1[StringDecoder05.DecodeString(1318230540, 1029712344, 189669416)] = (int)row2[StringDecoder05.DecodeString(1134332688, 1029712338, 189669422)];
+                pierwszyWiersz[StringDecoder05.DecodeString(1754433485, 1029712174, 189669420)] = ilosc;
+                pierwszyWiersz[StringDecoder05.DecodeString(1016158391, 1029712166, 189669420)] = sumDays;
+                pierwszyWiersz[StringDecoder05.DecodeString(1621613095, 1029712190, 189669420)] = CenaBrutto;
+                pierwszyWiersz[StringDecoder05.DecodeString(1363960494, 1029712332, 189669418)] = sumValue;
+                pierwszyWiersz[StringDecoder05.DecodeString(1318230540, 1029712344, 189669416)] = (int)wiersz[StringDecoder05.DecodeString(1134332688, 1029712338, 189669422)];
             }
             // The totals build up across all merged bookings of the place, starting from the
             // values set by the single-row overload.
-            row1[StringDecoder05.DecodeString(1965891708, 1029712362, 189669420)] = (int)row1[StringDecoder05.DecodeString(1979312454, 1029712354, 189669420)] + sumDays;
-            row1[StringDecoder05.DecodeString(1643387670, 1029712376, 189669410)] = (decimal)row1[StringDecoder05.DecodeString(1704222635, 1029712382, 189669410)] + sumValue;
+            pierwszyWiersz[StringDecoder05.DecodeString(1965891708, 1029712362, 189669420)] = (int)pierwszyWiersz[StringDecoder05.DecodeString(1979312454, 1029712354, 189669420)] + sumDays;
+            pierwszyWiersz[StringDecoder05.DecodeString(1643387670, 1029712376, 189669410)] = (decimal)pierwszyWiersz[StringDecoder05.DecodeString(1704222635, 1029712382, 189669410)] + sumValue;
         }
     }
 }
