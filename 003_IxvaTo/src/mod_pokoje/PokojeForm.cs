@@ -1012,9 +1012,9 @@ namespace IxvaTo.mod_pokoje
                 }
                 if (numer != ResourceStringDecoder.DecodeString(1378514532, 1083046928, 1786016018))
                 {
-                    int num = int.Parse(numer) + 1;
+                    int nastepnyNumer = int.Parse(numer) + 1;
                     string format = ResourceStringDecoder.DecodeString(240729009, 1083046920, 1786016026) + numer.Length.ToString() + ResourceStringDecoder.DecodeString(2011658302, 1083046918, 1786016016);
-                    numer = string.Format(format, num);
+                    numer = string.Format(format, nastepnyNumer);
                 }
                 else
                 {
