@@ -65,18 +65,18 @@ namespace IxvaTo.mod_start
                 // The row value is appended to the SQL text as a string, not passed as a
                 // parameter, so it must already be valid in that position. A null scalar result
                 // converts to 0.
-                int num = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1257032766, 1531061991, 132522330) + dataRow[ManifestStringDecoder.FetchResourceText(2054200424, 1531061993, 132522290)].ToString()));
+                int liczba = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1257032766, 1531061991, 132522330) + dataRow[ManifestStringDecoder.FetchResourceText(2054200424, 1531061993, 132522290)].ToString()));
                 // A zero count runs the first statement for this row. Otherwise a second count is
                 // checked, and its statement only runs when that count is zero. At most one of the
                 // two statements runs per row.
-                if (num == 0)
+                if (liczba == 0)
                 {
                     Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(402910840, 1531062083, 132522346) + dataRow[ManifestStringDecoder.FetchResourceText(2113884617, 1531062101, 132522290)].ToString());
                 }
                 else
                 {
-                    num = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(44170816, 1531062211, 132522318) + dataRow[ManifestStringDecoder.FetchResourceText(160639843, 1531062225, 132522286)].ToString()));
-                    if (num == 0)
+                    liczba = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(44170816, 1531062211, 132522318) + dataRow[ManifestStringDecoder.FetchResourceText(160639843, 1531062225, 132522286)].ToString()));
+                    if (liczba == 0)
                     {
                         Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(2064536390, 1531061303, 132522342) + dataRow[ManifestStringDecoder.FetchResourceText(1453238723, 1531061317, 132522286)].ToString());
                     }
@@ -88,19 +88,19 @@ namespace IxvaTo.mod_start
             dataTable = Basic.ExecuteDataTable(ManifestStringDecoder.FetchResourceText(136644135, 1531067071, 132522246));
             // This follows the same two-level count check as the loop above, over the rows of a
             // different query.
-            foreach (System.Data.DataRow dataRow2 in dataTable.Rows)
+            foreach (System.Data.DataRow dataRow in dataTable.Rows)
             {
-                int num = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1723712908, 1531067161, 132522330) + dataRow2[ManifestStringDecoder.FetchResourceText(1869767093, 1531067179, 132522290)].ToString()));
-                if (num == 0)
+                int liczba = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1723712908, 1531067161, 132522330) + dataRow[ManifestStringDecoder.FetchResourceText(1869767093, 1531067179, 132522290)].ToString()));
+                if (liczba == 0)
                 {
-                    Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(108177003, 1531067267, 132522340) + dataRow2[ManifestStringDecoder.FetchResourceText(800401398, 1531067285, 132522290)].ToString());
+                    Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(108177003, 1531067267, 132522340) + dataRow[ManifestStringDecoder.FetchResourceText(800401398, 1531067285, 132522290)].ToString());
                 }
                 else
                 {
-                    num = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1911102272, 1531066381, 132522308) + dataRow2[ManifestStringDecoder.FetchResourceText(988467958, 1531066393, 132522280)].ToString()));
-                    if (num == 0)
+                    liczba = Convert.ToInt32(Basic.ExecuteScalar(ManifestStringDecoder.FetchResourceText(1911102272, 1531066381, 132522308) + dataRow[ManifestStringDecoder.FetchResourceText(988467958, 1531066393, 132522280)].ToString()));
+                    if (liczba == 0)
                     {
-                        Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(1686627142, 1531066491, 132522338) + dataRow2[ManifestStringDecoder.FetchResourceText(303255461, 1531066519, 132522280)].ToString());
+                        Basic.ExecuteNonQuery(ManifestStringDecoder.FetchResourceText(1686627142, 1531066491, 132522338) + dataRow[ManifestStringDecoder.FetchResourceText(303255461, 1531066519, 132522280)].ToString());
                     }
                 }
             }
