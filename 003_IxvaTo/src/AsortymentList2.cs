@@ -318,43 +318,43 @@ namespace IxvaTo
                 int rId = this.tabDokPoz.Rows.Count - 1;
                 f_sec(rId);
 
-                DataRow row = this.tabDokPoz.NewRow();
-                row[StringDecoder03.DecryptString(1932810918, 620282681, 1385645522)] = 0;
-                row[StringDecoder03.DecryptString(947148555, 620282625, 1385645508)] = 0;
-                row[StringDecoder03.DecryptString(1194914776, 620282645, 1385645512)] = this.wa.Text;           
-                row[StringDecoder03.DecryptString(2082461721, 620282617, 1385645512)] = StringDecoder03.DecryptString(419717368, 620282617, 1385645532);
-                row[StringDecoder03.DecryptString(848778412, 620282573, 1385645512)] = 0;
-                row[StringDecoder03.DecryptString(1230876630, 620282579, 1385645518)] = this.wd.Text;                         
-                row[StringDecoder03.DecryptString(288971400, 620282535, 1385645512)] = 0;
-                row[StringDecoder03.DecryptString(277435183, 620282551, 1385645516)] = Settings.Faktury.DefaultTax;
-                row[StringDecoder03.DecryptString(407576336, 620282523, 1385645512)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(714058562, 620282519, 1385645520), 0));
-                row[StringDecoder03.DecryptString(1079804224, 620282489, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(557295963, 620282485, 1385645520), 0));
-                row[StringDecoder03.DecryptString(563000726, 620282463, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(425092894, 620282411, 1385645520), 0));
-                row[StringDecoder03.DecryptString(2132878247, 620282425, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1108952416, 620282421, 1385645520), 0));
-                row[StringDecoder03.DecryptString(372739613, 620282397, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1604072027, 620282345, 1385645520), 0));
+                DataRow drugiWiersz = this.tabDokPoz.NewRow();
+                drugiWiersz[StringDecoder03.DecryptString(1932810918, 620282681, 1385645522)] = 0;
+                drugiWiersz[StringDecoder03.DecryptString(947148555, 620282625, 1385645508)] = 0;
+                drugiWiersz[StringDecoder03.DecryptString(1194914776, 620282645, 1385645512)] = this.wa.Text;           
+                drugiWiersz[StringDecoder03.DecryptString(2082461721, 620282617, 1385645512)] = StringDecoder03.DecryptString(419717368, 620282617, 1385645532);
+                drugiWiersz[StringDecoder03.DecryptString(848778412, 620282573, 1385645512)] = 0;
+                drugiWiersz[StringDecoder03.DecryptString(1230876630, 620282579, 1385645518)] = this.wd.Text;                         
+                drugiWiersz[StringDecoder03.DecryptString(288971400, 620282535, 1385645512)] = 0;
+                drugiWiersz[StringDecoder03.DecryptString(277435183, 620282551, 1385645516)] = Settings.Faktury.DefaultTax;
+                drugiWiersz[StringDecoder03.DecryptString(407576336, 620282523, 1385645512)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(714058562, 620282519, 1385645520), 0));
+                drugiWiersz[StringDecoder03.DecryptString(1079804224, 620282489, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(557295963, 620282485, 1385645520), 0));
+                drugiWiersz[StringDecoder03.DecryptString(563000726, 620282463, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(425092894, 620282411, 1385645520), 0));
+                drugiWiersz[StringDecoder03.DecryptString(2132878247, 620282425, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1108952416, 620282421, 1385645520), 0));
+                drugiWiersz[StringDecoder03.DecryptString(372739613, 620282397, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1604072027, 620282345, 1385645520), 0));
                 // Second row of the triple, labelled from wa.Text, with zero quantity and values.
-                tabDokPoz.Rows.Add(row);
+                tabDokPoz.Rows.Add(drugiWiersz);
                 bsDokPoz.EndEdit();
 
                 rId = this.tabDokPoz.Rows.Count - 1;
                 f_sec(rId);
 
-                DataRow row1 = this.tabDokPoz.NewRow();
-                row1[StringDecoder03.DecryptString(103769435, 620282363, 1385645522)] = 0;
-                row1[StringDecoder03.DecryptString(1237846823, 620282307, 1385645508)] = 0;
-                row1[StringDecoder03.DecryptString(513385093, 620282327, 1385645512)] = this.wb.Text;  
-                row1[StringDecoder03.DecryptString(84783303, 620282299, 1385645512)] = StringDecoder03.DecryptString(1731166466, 620282299, 1385645532);
-                row1[StringDecoder03.DecryptString(1589330551, 620282255, 1385645512)] = 1;
-                row1[StringDecoder03.DecryptString(1575088683, 620282269, 1385645518)] = this.wd.Text;               
-                row1[StringDecoder03.DecryptString(400010161, 620282209, 1385645512)] = 0;
-                row1[StringDecoder03.DecryptString(1433287136, 620282225, 1385645516)] = Settings.Faktury.DefaultTax;
-                row1[StringDecoder03.DecryptString(1236549190, 620282181, 1385645512)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1239630616, 620282193, 1385645520), 0));
-                row1[StringDecoder03.DecryptString(954476487, 620282171, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1441256191, 620282167, 1385645520), 0));
-                row1[StringDecoder03.DecryptString(198051031, 620282137, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1868860276, 620282133, 1385645520), 0));
-                row1[StringDecoder03.DecryptString(1619627511, 620282107, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(34988523, 620282103, 1385645520), 0));
-                row1[StringDecoder03.DecryptString(139344497, 620282079, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1821880223, 620282027, 1385645520), 0));
+                DataRow trzeciWiersz = this.tabDokPoz.NewRow();
+                trzeciWiersz[StringDecoder03.DecryptString(103769435, 620282363, 1385645522)] = 0;
+                trzeciWiersz[StringDecoder03.DecryptString(1237846823, 620282307, 1385645508)] = 0;
+                trzeciWiersz[StringDecoder03.DecryptString(513385093, 620282327, 1385645512)] = this.wb.Text;  
+                trzeciWiersz[StringDecoder03.DecryptString(84783303, 620282299, 1385645512)] = StringDecoder03.DecryptString(1731166466, 620282299, 1385645532);
+                trzeciWiersz[StringDecoder03.DecryptString(1589330551, 620282255, 1385645512)] = 1;
+                trzeciWiersz[StringDecoder03.DecryptString(1575088683, 620282269, 1385645518)] = this.wd.Text;               
+                trzeciWiersz[StringDecoder03.DecryptString(400010161, 620282209, 1385645512)] = 0;
+                trzeciWiersz[StringDecoder03.DecryptString(1433287136, 620282225, 1385645516)] = Settings.Faktury.DefaultTax;
+                trzeciWiersz[StringDecoder03.DecryptString(1236549190, 620282181, 1385645512)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1239630616, 620282193, 1385645520), 0));
+                trzeciWiersz[StringDecoder03.DecryptString(954476487, 620282171, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1441256191, 620282167, 1385645520), 0));
+                trzeciWiersz[StringDecoder03.DecryptString(198051031, 620282137, 1385645514)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1868860276, 620282133, 1385645520), 0));
+                trzeciWiersz[StringDecoder03.DecryptString(1619627511, 620282107, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(34988523, 620282103, 1385645520), 0));
+                trzeciWiersz[StringDecoder03.DecryptString(139344497, 620282079, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(1821880223, 620282027, 1385645520), 0));
                 // Third row of the triple, labelled from wb.Text, with quantity 1.
-                tabDokPoz.Rows.Add(row1);
+                tabDokPoz.Rows.Add(trzeciWiersz);
                 bsDokPoz.EndEdit();
 
                 rId = this.tabDokPoz.Rows.Count - 1;
