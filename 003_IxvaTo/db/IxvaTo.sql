@@ -134,7 +134,7 @@ CREATE TABLE mgk_magazynK (mgk_id INTEGER PRIMARY KEY, mgk_sop_Id int, mgk_sklad
 CREATE TABLE zut_wypltyut (zut_id INTEGER PRIMARY KEY, zut_data datetime, zut_kwota decimal(18,2), zut_opis nvarchar(255));
 CREATE TABLE zwb_wydatkibut (zwb_id INTEGER PRIMARY KEY, zwb_data datetime, zwb_kwota decimal(18,2), zwb_opis nvarchar(255));
 
--- Rooms and prices, camping dictionaries and fees (issue 8), as their visible SQL uses them. Grafik is only the package
+-- Rooms and prices, camping dictionaries and fees, as their visible SQL uses them. Grafik is only the package
 -- reference CPakietyCenowe.Usun counts; Rezerwacja is that reference and the admin module's reservation search
 -- (MDISpisRezerw). A sector that still has plots cannot be deleted.
 CREATE TABLE pok_grupy (IdGrupa INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, IdHotel int DEFAULT 1, koment nvarchar(255),
@@ -217,7 +217,7 @@ BEGIN UPDATE rsv_rezerwacja SET rezerwacja_id = NEW.rowid WHERE rowid = NEW.rowi
 CREATE TABLE PokojeHotele (Pokojid INTEGER PRIMARY KEY, Jednostkiid int, Aktywny bit, HotelID tinyint DEFAULT 1);
 CREATE TABLE Jednostki (Jednostkiid INTEGER PRIMARY KEY, LiczbaMiejsc tinyint);
 
--- ==== Tables and views the plain SQL of each job names (issue 14), one section per area ====
+-- ==== Tables and views the plain SQL of each job names, one section per area ====
 
 -- Finance: documents and their lines, invoices, cash, notes, payment forms, assortment, the GSM and Optima exports, statistics.
 -- Document lines: DocumentPosition writes KWMGD_pozycja (a new line, sent with poz_id 0, takes its row's own id, as
@@ -539,7 +539,7 @@ CREATE TABLE Const_decimal (nazwa nvarchar(100) COLLATE NOCASE PRIMARY KEY, cena
 
 -- (end of channels)
 
--- ==== Stored procedures (issue 13) ====
+-- ==== Stored procedures ====
 -- SQL Server keeps procedures in the database; here each is a row: its name as called (no dbo., no brackets), its
 -- parameters in declared order (@name, "@name = default", "@name OUTPUT"), and its body: statements separated by ";"
 -- in the T-SQL the engine translates. The result is the last SELECT's rows.

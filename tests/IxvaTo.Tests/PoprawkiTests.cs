@@ -5,7 +5,7 @@ using Xunit;
 
 namespace IxvaTo.Tests
 {
-    /// <summary>Mends of issue 15 that run without hidden text: rights saved by AcessForm, the locks' default SystemID.</summary>
+    /// <summary>Mended faults that run without hidden text: rights saved by AcessForm, the locks' default SystemID.</summary>
     [Collection("DataBase.Basic")]
     public class PoprawkiTests : TymczasowaBaza
     {
