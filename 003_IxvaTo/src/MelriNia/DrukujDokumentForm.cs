@@ -103,22 +103,22 @@ namespace IxvaTo.MelriNia
             this.paidTextBox.SelectAll();
             // Only payment lines with form id 1 count towards the cash total; if neither part uses
             // it the total stays 0 and the payment box is hidden below.
-            decimal num = 0M;
+            decimal cashTotal = 0M;
             if (this.document.dok_platnosc1_id == 1)
             {
-                num = this.document.dok_wbrutto1;
+                cashTotal = this.document.dok_wbrutto1;
             }
             if (this.document.dok_platnosc2_id == 1)
             {
-                num += this.document.dok_wbrutto2;
+                cashTotal += this.document.dok_wbrutto2;
             }
-            if (num <= 0M)
+            if (cashTotal <= 0M)
             {
                 this.paymentGroupBox.Visible = false;
             }
             // Both boxes start equal, so the change shown right after loading is 0.
-            this.totalTextBox.Text = num.ToString("00.00");
-            this.paidTextBox.Text = num.ToString("00.00");
+            this.totalTextBox.Text = cashTotal.ToString("00.00");
+            this.paidTextBox.Text = cashTotal.ToString("00.00");
             this.originalCheckBox.Enabled = true;
             this.copyCheckBox.Enabled = true;
             this.previewButton.Enabled = false;
@@ -230,8 +230,8 @@ namespace IxvaTo.MelriNia
         {
             Helper.Money2TextBox_TextChanged(sender);
             // Change is paid minus total; with total 50.00 and paid 60.00 it shows 10.00.
-            decimal num = Convert.ToDecimal(this.paidTextBox.Text) - Convert.ToDecimal(this.totalTextBox.Text);
-            this.changeTextBox.Text = num.ToString("00.00");
+            decimal change = Convert.ToDecimal(this.paidTextBox.Text) - Convert.ToDecimal(this.totalTextBox.Text);
+            this.changeTextBox.Text = change.ToString("00.00");
             // A negative change with a non-negative total means too little was paid, so the change
             // box is hidden; PrintButton_Click then refuses to print.
             if ((Convert.ToDecimal(this.changeTextBox.Text) < 0M) && (Convert.ToDecimal(this.totalTextBox.Text) >= 0M))
@@ -273,7 +273,7 @@ namespace IxvaTo.MelriNia
             {
                 this.document.ZapiszZafiskalizowano();
             }
-            bool flag = false;
+            bool printed = false;
             if (this.originalCheckBox.Checked)
             {
                 // If the print dialog throws, the original stays ticked and printing is retried
@@ -287,7 +287,7 @@ namespace IxvaTo.MelriNia
                 {
                     this.printAfterRender = true;
                 }
-                flag = true;
+                printed = true;
             }
             // The copy is not printed here: the report is re-rendered with the copy caption and
             // ReportViewer_RenderingComplete prints it.
@@ -296,9 +296,9 @@ namespace IxvaTo.MelriNia
                 this.printAfterRender = true;
                 this.reportViewer.LocalReport.SetParameters(new ReportParameter[] { new ReportParameter("Kopia", this.copyLabel.Text) });
                 this.reportViewer.RefreshReport();
-                flag = true;
+                printed = true;
             }
-            if (flag)
+            if (printed)
             {
                 this.document.ZapiszWydrukowano();
             }
@@ -330,14 +330,14 @@ namespace IxvaTo.MelriNia
             {
                 if (row.RowState != DataRowState.Deleted)
                 {
-                    decimal num = Convert.ToDecimal(row["dok_vat"]);
-                    if (CVAT.GetVatSymbol(num) == ' ')
+                    decimal vatRate = Convert.ToDecimal(row["dok_vat"]);
+                    if (CVAT.GetVatSymbol(vatRate) == ' ')
                     {
-                        MessageBox.Show(string.Format(CDokument.Translate("Kwota VAT: {0}%, nie może zostać zafiskalizowana.\r\n"), num.ToString()));
+                        MessageBox.Show(string.Format(CDokument.Translate("Kwota VAT: {0}%, nie może zostać zafiskalizowana.\r\n"), vatRate.ToString()));
                         return false;
                     }
-                    decimal num2 = Convert.ToDecimal(row["dok_ilosc"]);
-                    if (num2 <= 0M)
+                    decimal quantity = Convert.ToDecimal(row["dok_ilosc"]);
+                    if (quantity <= 0M)
                     {
                         MessageBox.Show(CDokument.Translate("Ilość nie może być mniejsza od 1"));
                         return false;
@@ -359,32 +359,32 @@ namespace IxvaTo.MelriNia
                 }
                 return false;
             }
-            decimal num3 = 0M;
-            byte num4 = 1;
-            foreach (DataRow row2 in this.asortymentList.AsortymentDataTable.Rows)
+            decimal total = 0M;
+            byte lineNumber = 1;
+            foreach (DataRow row in this.asortymentList.AsortymentDataTable.Rows)
             {
-                if (row2.RowState != DataRowState.Deleted)
+                if (row.RowState != DataRowState.Deleted)
                 {
-                    byte index = num4++;
-                    string numstr = row2["ltowar_kod"].ToString();
-                    decimal dblilosc = Convert.ToDecimal(row2["dok_ilosc"]);
-                    string nazwa = row2["dok_nazwa"].ToString();
-                    decimal num9 = Convert.ToDecimal(row2["dok_vat"]);
-                    decimal num10 = Convert.ToDecimal(row2["dok_byn"]);
-                    decimal num11 = Convert.ToDecimal(row2["dok_bvat"]);
-                    decimal num12 = Convert.ToDecimal(row2["dok_brutto"]);
-                    char curranky = CVAT.GetVatSymbol(num9);
+                    byte index = lineNumber++;
+                    string numstr = row["ltowar_kod"].ToString();
+                    decimal dblilosc = Convert.ToDecimal(row["dok_ilosc"]);
+                    string nazwa = row["dok_nazwa"].ToString();
+                    decimal vatRate = Convert.ToDecimal(row["dok_vat"]);
+                    decimal unitPrice = Convert.ToDecimal(row["dok_byn"]);
+                    decimal bvatRate = Convert.ToDecimal(row["dok_bvat"]);
+                    decimal lineValue = Convert.ToDecimal(row["dok_brutto"]);
+                    char vatSymbol = CVAT.GetVatSymbol(vatRate);
                     // Net per unit is gross price less the VAT share rounded to 2 places: byn
                     // 123.00 at bvat 23 gives 28.29, so the unit net is 94.71.
-                    decimal d = Convert.ToDecimal((num10 * (num11 / 100M)).ToString("00.00"));
-                    num3 += (num10 - d) * dblilosc;
+                    decimal d = Convert.ToDecimal((unitPrice * (bvatRate / 100M)).ToString("00.00"));
+                    total += (unitPrice - d) * dblilosc;
                     // With a non-zero bvat the line total sent is unit price times quantity rather
                     // than the stored gross.
-                    if (num11 > 0M)
+                    if (bvatRate > 0M)
                     {
-                        num12 = num10 * dblilosc;
+                        lineValue = unitPrice * dblilosc;
                     }
-                    if (!KWKasiarz.Kasiarz.Drukarka.TransactionLine(index, numstr, dblilosc, nazwa, curranky, num10, num12, num11))
+                    if (!KWKasiarz.Kasiarz.Drukarka.TransactionLine(index, numstr, dblilosc, nazwa, vatSymbol, unitPrice, lineValue, bvatRate))
                     {
                         KWKasiarz.Kasiarz.Drukarka.TransactionCancel();
                         return false;
@@ -393,53 +393,53 @@ namespace IxvaTo.MelriNia
             }
             // The sum built in the loop is replaced by the document total, so the printer is told
             // the document's own gross.
-            num3 = this.document.dok_wbrutto1 + this.document.dok_wbrutto2;
+            total = this.document.dok_wbrutto1 + this.document.dok_wbrutto2;
             if (!KWKasiarz.Settings.Option.DrukPlatnosc)
             {
-                return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(0M, num3);
+                return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(0M, total);
             }
-            decimal num5 = 0M;
-            decimal num6 = 0M;
-            decimal num7 = 0M;
+            decimal cashAmount = 0M;
+            decimal cardAmount = 0M;
+            decimal otherAmount = 0M;
             // Amounts are split by payment form id: 1 goes to the first bucket, 3 to the second,
             // any other to the third. When both parts share a form, the second part is added to the
             // first.
             switch (this.document.dok_platnosc1_id)
             {
                 case 1:
-                    num5 = this.document.dok_wbrutto1;
+                    cashAmount = this.document.dok_wbrutto1;
                     break;
 
                 case 3:
-                    num6 = this.document.dok_wbrutto1;
+                    cardAmount = this.document.dok_wbrutto1;
                     break;
 
                 default:
-                    num7 = this.document.dok_wbrutto1;
+                    otherAmount = this.document.dok_wbrutto1;
                     break;
             }
             switch (this.document.dok_platnosc2_id)
             {
                 case 1:
-                    num5 += this.document.dok_wbrutto2;
+                    cashAmount += this.document.dok_wbrutto2;
                     break;
 
                 case 3:
-                    num6 += this.document.dok_wbrutto2;
+                    cardAmount += this.document.dok_wbrutto2;
                     break;
 
                 default:
-                    num7 += this.document.dok_wbrutto2;
+                    otherAmount += this.document.dok_wbrutto2;
                     break;
             }
             decimal amount = Convert.ToDecimal(this.paidTextBox.Text);
             // When the whole amount falls in form 1 the simple finish is used; otherwise the split
             // amounts are passed.
-            if (num5 == (this.document.dok_wbrutto1 + this.document.dok_wbrutto2))
+            if (cashAmount == (this.document.dok_wbrutto1 + this.document.dok_wbrutto2))
             {
-                return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(amount, num3);
+                return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(amount, total);
             }
-            return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(amount, num6, num7, num3, "", "");
+            return KWKasiarz.Kasiarz.Drukarka.TransactionFinish(amount, cardAmount, otherAmount, total, "", "");
         }
 
         /// <summary>
@@ -457,58 +457,58 @@ namespace IxvaTo.MelriNia
                     table.Rows.Add(row.ItemArray);
                 }
             }
-            string text = this.previewLabel.Text;
-            string d = this.previewLabel.Text;
-            string stopka = this.previewLabel.Text;
+            string stopkaFirmy = this.previewLabel.Text;
+            string sprzedawca = this.previewLabel.Text;
+            string nabywca = this.previewLabel.Text;
             string miejsceWyst = Settings.Faktury.FakturaMiejsceWyst;
-            this.PrepareCompanyTexts(ref text, ref d, ref stopka, ref miejsceWyst, cDok.cKlient);
-            string str6 = this.saleDateLabel.Text;
+            this.PrepareCompanyTexts(ref stopkaFirmy, ref sprzedawca, ref nabywca, ref miejsceWyst, cDok.cKlient);
+            string miejsceDataWyst = this.saleDateLabel.Text;
             string zaCo;
             // A sale date equal to DateTime(0) means none is set, so only the place and issue date
             // are shown.
             if (cDok.dok_datasprz == new DateTime(0L))
             {
-                str6 = string.Format(this.dateLabel.Text, miejsceWyst, cDok.dok_datawyst.ToShortDateString());
+                miejsceDataWyst = string.Format(this.dateLabel.Text, miejsceWyst, cDok.dok_datawyst.ToShortDateString());
             }
             else
             {
-                str6 = string.Format(this.saleDateLabel.Text, miejsceWyst, cDok.dok_datasprz.ToShortDateString(), cDok.dok_datawyst.ToShortDateString());
+                miejsceDataWyst = string.Format(this.saleDateLabel.Text, miejsceWyst, cDok.dok_datasprz.ToShortDateString(), cDok.dok_datawyst.ToShortDateString());
             }
             // The grouping makes ProformaZal always use this short form, while Proforma uses it
             // only under the en-GB UI culture.
             if (((Thread.CurrentThread.CurrentUICulture.Name == "en-GB") && (cDok.dok_typ == CDokument.DokumentTyp.Proforma)) || (cDok.dok_typ == CDokument.DokumentTyp.ProformaZal))
             {
-                str6 = string.Format(CDokument.Translate("{0}, {1}"), miejsceWyst, cDok.dok_datawyst.ToShortDateString());
+                miejsceDataWyst = string.Format(CDokument.Translate("{0}, {1}"), miejsceWyst, cDok.dok_datawyst.ToShortDateString());
             }
             DataTable tableInfo = CFormyPlatnosci.GetTable();
             // Find relies on the payment forms table having a primary key; an id missing from it
             // would give null and throw here.
-            string str7 = tableInfo.Rows.Find(cDok.dok_platnosc1_id)[1].ToString();
+            string platnosci = tableInfo.Rows.Find(cDok.dok_platnosc1_id)[1].ToString();
             if (cDok.dok_wbrutto2 > 0M)
             {
                 object[] args = new object[] { tableInfo.Rows.Find(cDok.dok_platnosc2_id)[1].ToString(), cDok.dok_wbrutto1.ToString("00.00"), cDok.dok_wbrutto2.ToString("00.00") };
-                str7 = str7 + string.Format(this.textLabel11.Text, args);
+                platnosci = platnosci + string.Format(this.textLabel11.Text, args);
             }
-            string str8 = (cDok.dok_wbrutto1 + cDok.dok_wbrutto2).ToString("00.00");
+            string doZaplaty = (cDok.dok_wbrutto1 + cDok.dok_wbrutto2).ToString("00.00");
             // Only date parts are compared, so a payment date later on the same day is not treated
             // as a deferred term.
             if (Helper.ToShortDateString(cDok.dok_datawyst) < Helper.ToShortDateString(cDok.dok_dataplat))
             {
                 if ((cDok.dok_wbrutto1 > 0M) && (cDok.dok_wbrutto2 > 0M))
                 {
-                    str7 = str7 + this.textLabel11.Text;
-                    str8 = cDok.dok_wbrutto2.ToString("00.00");
+                    platnosci = platnosci + this.textLabel11.Text;
+                    doZaplaty = cDok.dok_wbrutto2.ToString("00.00");
                 }
                 else
                 {
-                    str7 = tableInfo.Rows.Find(cDok.dok_platnosc1_id)[1].ToString();
+                    platnosci = tableInfo.Rows.Find(cDok.dok_platnosc1_id)[1].ToString();
                 }
                 // The payment term is a whole number of days; issued on the 1st and due on the
                 // 15th gives 14.
                 TimeSpan span = Helper.ToShortDateString(cDok.dok_dataplat) - Helper.ToShortDateString(cDok.dok_datawyst);
                 int days = span.Days;
                 object[] objArray2 = new object[] { cDok.dok_dataplat.ToShortDateString(), days };
-                str7 = str7 + string.Format(this.paymentTermLabel.Text, objArray2);
+                platnosci = platnosci + string.Format(this.paymentTermLabel.Text, objArray2);
                 if ((cDok.dok_wbrutto1 > 0M) && (cDok.dok_wbrutto2 > 0M))
                 {
                     zaCo = CDokument.Translate("Przedpłata");
@@ -534,54 +534,54 @@ namespace IxvaTo.MelriNia
             {
                 zaCo = CDokument.Translate("Do oddania");
             }
-            string str9 = "";
+            string tytulDokumentu = "";
             // The advance invoice gets its own title only when the "Faktura VAT" constant has been
             // customised; otherwise it falls through to the plain VAT invoice title.
             if ((cDok.dok_typ == CDokument.DokumentTyp.FakturaZal) && (Settings.StaleBazy.ConstOpis("Faktura VAT") != "Faktura VAT"))
             {
-                str9 = Settings.StaleBazy.ConstOpis("Faktura zaliczkowa");
+                tytulDokumentu = Settings.StaleBazy.ConstOpis("Faktura zaliczkowa");
             }
             else if ((cDok.dok_typ == CDokument.DokumentTyp.Faktura) || (cDok.dok_typ == CDokument.DokumentTyp.FakturaZal))
             {
-                str9 = Settings.StaleBazy.ConstOpis("Faktura VAT");
+                tytulDokumentu = Settings.StaleBazy.ConstOpis("Faktura VAT");
             }
             else if ((cDok.dok_typ == CDokument.DokumentTyp.FakturaKor) || (cDok.dok_typ == CDokument.DokumentTyp.FakturaKorZal))
             {
-                str9 = Settings.StaleBazy.ConstOpis("Faktura korygująca");
+                tytulDokumentu = Settings.StaleBazy.ConstOpis("Faktura korygująca");
             }
             else if ((cDok.dok_typ == CDokument.DokumentTyp.Proforma) || (cDok.dok_typ == CDokument.DokumentTyp.ProformaZal))
             {
-                str9 = Settings.StaleBazy.ConstOpis("Faktura proforma");
+                tytulDokumentu = Settings.StaleBazy.ConstOpis("Faktura proforma");
             }
             else if ((cDok.dok_typ == CDokument.DokumentTyp.Rachunek) || (cDok.dok_typ == CDokument.DokumentTyp.RachunekZal))
             {
-                str9 = CDokument.Translate("Rachunek");
+                tytulDokumentu = CDokument.Translate("Rachunek");
             }
             else if (cDok.dok_typ == CDokument.DokumentTyp.Paragon)
             {
-                str9 = CDokument.Translate("Paragon");
+                tytulDokumentu = CDokument.Translate("Paragon");
             }
             // Only the part of the full number from the first space onward is appended, keeping
             // that space.
             if (cDok.dok_nrpelny.IndexOf(' ') != -1)
             {
-                str9 = str9 + " " + cDok.dok_nrpelny.Substring(cDok.dok_nrpelny.IndexOf(' '));
+                tytulDokumentu = tytulDokumentu + " " + cDok.dok_nrpelny.Substring(cDok.dok_nrpelny.IndexOf(' '));
             }
             else
             {
-                str9 = str9 + " " + cDok.dok_nrpelny;
+                tytulDokumentu = tytulDokumentu + " " + cDok.dok_nrpelny;
             }
-            string str10 = "COPY";
+            string dokOpisy = "COPY";
             if (userName == "operator")
             {
                 userName = "";
             }
-            string str11 = "";
+            string uwagi = "";
             if ((cDok.dok_uwagi.Length > 0) && (cDok.dok_uwagi[0] == '='))
             {
-                str11 = cDok.dok_uwagi.Substring(1);
+                uwagi = cDok.dok_uwagi.Substring(1);
             }
-            string str12 = oryginal ? this.originalLabel.Text : this.copyLabel.Text;
+            string kopia = oryginal ? this.originalLabel.Text : this.copyLabel.Text;
             switch (cDok.dok_typ)
             {
                 case CDokument.DokumentTyp.Rachunek:
@@ -609,15 +609,15 @@ namespace IxvaTo.MelriNia
             }
             this.reportViewer.LocalReport.ReportPath = this.reportPath;
             this.reportViewer.LocalReport.EnableExternalImages = true;
-            string str13 = "file:///" + Settings.Pozostale.pathDoc + @"\Logo.bmp";
+            string logoPath = "file:///" + Settings.Pozostale.pathDoc + @"\Logo.bmp";
             DataTable table2 = table.Copy();
-            foreach (DataRow row2 in table2.Rows)
+            foreach (DataRow elementRow in table2.Rows)
             {
-                if (row2.RowState != DataRowState.Deleted)
+                if (elementRow.RowState != DataRowState.Deleted)
                 {
                     // BVAT is copied as a double into the report's copy only; the grid's table
                     // stays untouched.
-                    row2["BVAT"] = (double)((decimal)row2["BVAT"]);
+                    elementRow["BVAT"] = (double)((decimal)elementRow["BVAT"]);
                 }
             }
             this.elementsSource = new ReportDataSource();
@@ -632,43 +632,43 @@ namespace IxvaTo.MelriNia
             // its number goes into the DokOpisy text.
             if ((cDok.dok_typ >= CDokument.DokumentTyp.FakturaKor) && (cDok.dok_typ < CDokument.DokumentTyp.KwitFiskalny))
             {
-                str10 = CDokument.Translate("FAKTURA DO") + " " + this.correctedDocument.dok_nrpelny;
+                dokOpisy = CDokument.Translate("FAKTURA DO") + " " + this.correctedDocument.dok_nrpelny;
                 DataTable table3 = new DataTable("DokOpisy");
                 table3.Columns.AddRange(new DataColumn[] { new DataColumn("opis1", System.Type.GetType("System.String")), new DataColumn("opis2", System.Type.GetType("System.String")), new DataColumn("opis3", System.Type.GetType("System.Decimal")), new DataColumn("opis4", System.Type.GetType("System.Decimal")) });
-                int num4 = 0;
-                decimal num5 = 0M;
-                decimal num6 = 0M;
-                decimal num7 = 0M;
-                decimal num8 = 0M;
-                decimal num9 = 0M;
-                decimal num10 = 0M;
-                foreach (DataRow row3 in sumaVatDT.Rows)
+                int index = 0;
+                decimal nettoNetto = 0M;
+                decimal nettoVat = 0M;
+                decimal nettoBrutto = 0M;
+                decimal bruttoNetto = 0M;
+                decimal bruttoVat = 0M;
+                decimal bruttoBrutto = 0M;
+                foreach (DataRow vatRow in sumaVatDT.Rows)
                 {
                     // VAT summary rows are read in groups of three: the second row of each group
                     // adds to the NETTO line, the third to the BRUTTO line, and the first is
                     // skipped.
-                    if ((num4 % 3) == 1)
+                    if ((index % 3) == 1)
                     {
-                        num5 += (decimal)row3["CalaNetto"];
-                        num6 += (decimal)row3["CalyVat"];
-                        num7 += (decimal)row3["CalaBrutto"];
+                        nettoNetto += (decimal)vatRow["CalaNetto"];
+                        nettoVat += (decimal)vatRow["CalyVat"];
+                        nettoBrutto += (decimal)vatRow["CalaBrutto"];
                     }
-                    if ((num4 % 3) == 2)
+                    if ((index % 3) == 2)
                     {
-                        num8 += (decimal)row3["CalaNetto"];
-                        num9 += (decimal)row3["CalyVat"];
-                        num10 += (decimal)row3["CalaBrutto"];
+                        bruttoNetto += (decimal)vatRow["CalaNetto"];
+                        bruttoVat += (decimal)vatRow["CalyVat"];
+                        bruttoBrutto += (decimal)vatRow["CalaBrutto"];
                     }
-                    num4++;
+                    index++;
                 }
-                table3.Rows.Add(new object[] { "NETTO:", num5, num6, num7 });
-                table3.Rows.Add(new object[] { "BRUTTO:", num8, num9, num10 });
+                table3.Rows.Add(new object[] { "NETTO:", nettoNetto, nettoVat, nettoBrutto });
+                table3.Rows.Add(new object[] { "BRUTTO:", bruttoNetto, bruttoVat, bruttoBrutto });
                 this.descriptionsSource = new ReportDataSource();
                 this.descriptionsSource.Name = "IxvaToDataSet_DokOpisy";
                 this.descriptionsSource.Value = table3;
                 this.reportViewer.LocalReport.DataSources.Add(this.descriptionsSource);
             }
-            string text6 = this.inWordsLabel.Text + ": " + KwotaSlownie.LSlownie(cDok.dok_wbrutto1 + cDok.dok_wbrutto2);
+            string slownie = this.inWordsLabel.Text + ": " + KwotaSlownie.LSlownie(cDok.dok_wbrutto1 + cDok.dok_wbrutto2);
             // A user name starting with a space and longer than one character is shown as
             // "operator".
             if ((userName.Length > 1) && (userName[0] == ' '))
@@ -676,7 +676,7 @@ namespace IxvaTo.MelriNia
                 userName = "operator";
             }
             this.reportParameters = new ReportParameter[] { 
-                new ReportParameter(@"WystawilImie", text), new ReportParameter(@"MiejsceWystawTitle", str6), new ReportParameter(@"DataWystawTitle", str9), new ReportParameter(@"UrzadSkarbowy", d), new ReportParameter(@"Osoba", stopka), new ReportParameter(@"Platnosci", str7), new ReportParameter(@"Platnosci2", str8 + " : " + Settings.StaleBazy.ConstOpis("Kategoria podatkowa")), new ReportParameter(@"ZaCo", zaCo), new ReportParameter(@"Wystawil", text6), new ReportParameter(@"Wersja", userName), new ReportParameter(@"UwagiTeleText", str11), new ReportParameter(@"DokOpisy", str10), new ReportParameter(@"DodDokNrPelny", cDok.dok_nrpelny), new ReportParameter(@"Stopka", str13), new ReportParameter(@"Kategoria", this.additionalText), new ReportParameter(@"VAT0", Settings.Faktury.VAT0), new ReportParameter(@"VAT0opis", Settings.Faktury.VAT0opis), new ReportParameter(@"Kopia", str12), 
+                new ReportParameter(@"WystawilImie", stopkaFirmy), new ReportParameter(@"MiejsceWystawTitle", miejsceDataWyst), new ReportParameter(@"DataWystawTitle", tytulDokumentu), new ReportParameter(@"UrzadSkarbowy", sprzedawca), new ReportParameter(@"Osoba", nabywca), new ReportParameter(@"Platnosci", platnosci), new ReportParameter(@"Platnosci2", doZaplaty + " : " + Settings.StaleBazy.ConstOpis("Kategoria podatkowa")), new ReportParameter(@"ZaCo", zaCo), new ReportParameter(@"Wystawil", slownie), new ReportParameter(@"Wersja", userName), new ReportParameter(@"UwagiTeleText", uwagi), new ReportParameter(@"DokOpisy", dokOpisy), new ReportParameter(@"DodDokNrPelny", cDok.dok_nrpelny), new ReportParameter(@"Stopka", logoPath), new ReportParameter(@"Kategoria", this.additionalText), new ReportParameter(@"VAT0", Settings.Faktury.VAT0), new ReportParameter(@"VAT0opis", Settings.Faktury.VAT0opis), new ReportParameter(@"Kopia", kopia), 
                 new ReportParameter(@"NoPrint", "Wydrukowano przez " + Settings.StaleBazy.ConstOpis("Wydrukowano przez"))
              };
             this.reportViewer.LocalReport.SetParameters(this.reportParameters);
@@ -716,12 +716,11 @@ namespace IxvaTo.MelriNia
 
         /// <summary>
         /// Builds the seller footer, the seller block and the buyer block from the company and site
-        /// rows. The names of the ref parameters do not match what the caller passes, so go by the
-        /// order of the arguments.
+        /// rows.
         /// </summary>
         private void PrepareCompanyTexts(ref string stopka, ref string sprzedawca, ref string nabywcaStr, ref string miejsceWyst, CKlient cKlient)
         {
-            string str;
+            string nipFirmy;
             if (CDaneObiektu.rowFirma != null)
             {
                 DataRow rowFirma = CDaneObiektu.rowFirma;
@@ -741,13 +740,13 @@ namespace IxvaTo.MelriNia
                 {
                     stopka = stopka + "   www: " + rowFirma["www"].ToString();
                 }
-                str = this.nipNrLabel.Text;
+                nipFirmy = this.nipNrLabel.Text;
                 // The NIP line is shown only when the number is not the all-zero placeholder.
                 if (rowFirma["nip"].ToString() != "0-000-00-00")
                 {
-                    str = string.Format("{0}: {1}", this.nipLabel, rowFirma["nip"].ToString());
+                    nipFirmy = string.Format("{0}: {1}", this.nipLabel, rowFirma["nip"].ToString());
                 }
-                sprzedawca = string.Format(this.paymentTermLabel.Text, new object[] { rowFirma["firma"].ToString(), rowFirma["adres1"].ToString(), rowFirma["adres2"].ToString(), rowFirma["miasto"].ToString(), str });
+                sprzedawca = string.Format(this.paymentTermLabel.Text, new object[] { rowFirma["firma"].ToString(), rowFirma["adres1"].ToString(), rowFirma["adres2"].ToString(), rowFirma["miasto"].ToString(), nipFirmy });
                 // When the place of issue is still the label's default text, the site's city is
                 // used instead.
                 if (miejsceWyst == this.paymentTermLabel.Text)
@@ -755,13 +754,13 @@ namespace IxvaTo.MelriNia
                     miejsceWyst = rowObiekt["miasto"].ToString();
                 }
             }
-            string str2 = this.nipNrLabel.Text;
+            string nipKlienta = this.nipNrLabel.Text;
             // The buyer NIP is shown only for a company customer with a real number.
             if ((cKlient.nip != this.nipNrLabel.Text) && (cKlient.nip != "0-000-00-00") && cKlient.IsFirma)
             {
-                str2 = string.Format("{0}: {1}", this.nipLabel, cKlient.nip);
+                nipKlienta = string.Format("{0}: {1}", this.nipLabel, cKlient.nip);
             }
-            nabywcaStr = string.Format(this.dateLabel.Text, cKlient.nazwisko, cKlient.adres, str2);
+            nabywcaStr = string.Format(this.dateLabel.Text, cKlient.nazwisko, cKlient.adres, nipKlienta);
         }
 
         private void PrintOption_CheckedChanged(object sender, EventArgs e)
@@ -791,8 +790,8 @@ namespace IxvaTo.MelriNia
             {
                 return;
             }
-            string str = CDokument.IsDokPowiazany(this.document.dok_id, CDokument.DokumentTyp.Paragon);
-            if ((str != this.nipNrLabel.Text) && (MessageBox.Show(string.Format(CDokument.Translate("Powiązany dokument: {0}\r\nWystawić kolejny?"), str), this.nipNrLabel.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No))
+            string linkedDocument = CDokument.IsDokPowiazany(this.document.dok_id, CDokument.DokumentTyp.Paragon);
+            if ((linkedDocument != this.nipNrLabel.Text) && (MessageBox.Show(string.Format(CDokument.Translate("Powiązany dokument: {0}\r\nWystawić kolejny?"), linkedDocument), this.nipNrLabel.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No))
             {
                 return;
             }
@@ -824,21 +823,21 @@ namespace IxvaTo.MelriNia
             // single unit.
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                decimal num2;
+                decimal quantity;
                 if ((((decimal)table.Rows[i]["dok_byn"]) < 0M) && ((i + 1) < table.Rows.Count))
                 {
-                    decimal num = ((decimal)table.Rows[i]["dok_byn"]) + ((decimal)table.Rows[i + 1]["dok_byn"]);
-                    if ((num >= 0M) && (Convert.ToDecimal(table.Rows[i]["dok_vat"]) == Convert.ToDecimal(table.Rows[i + 1]["dok_vat"])))
+                    decimal mergedByn = ((decimal)table.Rows[i]["dok_byn"]) + ((decimal)table.Rows[i + 1]["dok_byn"]);
+                    if ((mergedByn >= 0M) && (Convert.ToDecimal(table.Rows[i]["dok_vat"]) == Convert.ToDecimal(table.Rows[i + 1]["dok_vat"])))
                     {
-                        num2 = (decimal)table.Rows[i + 1]["dok_ilosc"];
-                        if (num2 <= 0M)
+                        quantity = (decimal)table.Rows[i + 1]["dok_ilosc"];
+                        if (quantity <= 0M)
                         {
-                            num2 = 1M;
+                            quantity = 1M;
                         }
                         table.Rows[i + 1]["dok_byn"] = ((decimal)table.Rows[i + 1]["dok_byn"]) + ((decimal)table.Rows[i]["dok_byn"]);
                         table.Rows[i + 1]["dok_brutto"] = ((decimal)table.Rows[i + 1]["dok_brutto"]) + ((decimal)table.Rows[i]["dok_brutto"]);
-                        table.Rows[i + 1]["dok_cena"] = ((decimal)table.Rows[i + 1]["dok_cena"]) / num2;
-                        table.Rows[i + 1]["dok_ilosc"] = ((decimal)table.Rows[i + 1]["dok_ilosc"]) / num2;
+                        table.Rows[i + 1]["dok_cena"] = ((decimal)table.Rows[i + 1]["dok_cena"]) / quantity;
+                        table.Rows[i + 1]["dok_ilosc"] = ((decimal)table.Rows[i + 1]["dok_ilosc"]) / quantity;
                         table.Rows[i].Delete();
                     }
                 }
@@ -855,61 +854,61 @@ namespace IxvaTo.MelriNia
 
         private void PdfButton_Click(object sender, EventArgs e)
         {
-            string str = this.nipNrLabel.Text;
+            string suggestedName = this.nipNrLabel.Text;
             switch (this.document.dok_typ)
             {
                 case CDokument.DokumentTyp.Paragon:
-                    str = str + "paragon";
+                    suggestedName = suggestedName + "paragon";
                     break;
 
                 case CDokument.DokumentTyp.Faktura:
-                    str = str + "FV";
+                    suggestedName = suggestedName + "FV";
                     break;
 
                 case CDokument.DokumentTyp.FakturaZal:
-                    str = str + "FZal";
+                    suggestedName = suggestedName + "FZal";
                     break;
 
                 case CDokument.DokumentTyp.Rachunek:
-                    str = str + "RN";
+                    suggestedName = suggestedName + "RN";
                     break;
 
                 case CDokument.DokumentTyp.RachunekZal:
-                    str = str + "RNZal";
+                    suggestedName = suggestedName + "RNZal";
                     break;
 
                 case CDokument.DokumentTyp.Proforma:
-                    str = str + "FP";
+                    suggestedName = suggestedName + "FP";
                     break;
 
                 case CDokument.DokumentTyp.ProformaZal:
-                    str = str + "FPZal";
+                    suggestedName = suggestedName + "FPZal";
                     break;
 
                 case CDokument.DokumentTyp.FakturaKor:
-                    str = str + "FK";
+                    suggestedName = suggestedName + "FK";
                     break;
 
                 default:
-                    str = str + "Dok";
+                    suggestedName = suggestedName + "Dok";
                     break;
             }
             // Monthly numbering puts year, month and number into the file name; otherwise year and
             // number only, the number padded to 5 digits.
             if (this.document.dok_nrmie)
             {
-                str = str + "(" + this.document.dok_datawyst.Year.ToString() + "_" + this.document.dok_datawyst.Month.ToString("00") + "_" + this.document.Dok_nr.ToString("00000") + " )";
+                suggestedName = suggestedName + "(" + this.document.dok_datawyst.Year.ToString() + "_" + this.document.dok_datawyst.Month.ToString("00") + "_" + this.document.Dok_nr.ToString("00000") + " )";
             }
             else
             {
-                str = str + "_" + this.document.dok_datawyst.Year.ToString() + "_" + this.document.Dok_nr.ToString("00000");
+                suggestedName = suggestedName + "_" + this.document.dok_datawyst.Year.ToString() + "_" + this.document.Dok_nr.ToString("00000");
             }
             // The label text serves as a "no file chosen" marker; when the save dialog is
             // cancelled nothing is written.
             string fileName = this.nipNrLabel.Text;
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            dialog.FileName = str;
+            dialog.FileName = suggestedName;
             dialog.Filter = "pliki PDF (*.pdf)|*.pdf|Wszystkie pliki (*.*)|*.*";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -919,12 +918,12 @@ namespace IxvaTo.MelriNia
             {
                 try
                 {
-                    string str2;
-                    string str3;
-                    string str4;
-                    string[] strArray;
-                    Warning[] warningArray;
-                    byte[] bytes = this.reportViewer.LocalReport.Render("PDF", null, out str2, out str3, out str4, out strArray, out warningArray);
+                    string mimeType;
+                    string encoding;
+                    string extension;
+                    string[] streamIds;
+                    Warning[] warnings;
+                    byte[] bytes = this.reportViewer.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streamIds, out warnings);
                     FileStream stream = new FileStream(fileName, FileMode.Create);
                     stream.Write(bytes, 0, bytes.Length);
                     stream.Close();
