@@ -47,8 +47,8 @@ namespace IxvaTo
                 // its ends falls inside the request, with the checkout day excluded on each side.
                 // For example, a stay from the 10th to the 12th does not clash with one starting
                 // on the 12th.
-                string str = "SELECT id, dataOd, dataDo, rezerwacjaID FROM rezerwPokoj WHERE active = 1 AND pokojId = @pokojId AND (@dataOd BETWEEN dataOd AND DATEADD(DAY, -1, dataDo) OR @dataDo BETWEEN DATEADD(DAY, 1, dataOd) AND dataDo OR ((dataOd BETWEEN @dataOd AND DATEADD(DAY, -1,  @dataDo)) OR (dataDo BETWEEN DATEADD(DAY, 1,@dataOd) AND  @dataDo)))";
-                Command command = new Command(str);
+                string sql = "SELECT id, dataOd, dataDo, rezerwacjaID FROM rezerwPokoj WHERE active = 1 AND pokojId = @pokojId AND (@dataOd BETWEEN dataOd AND DATEADD(DAY, -1, dataDo) OR @dataDo BETWEEN DATEADD(DAY, 1, dataOd) AND dataDo OR ((dataOd BETWEEN @dataOd AND DATEADD(DAY, -1,  @dataDo)) OR (dataDo BETWEEN DATEADD(DAY, 1,@dataOd) AND  @dataDo)))";
+                Command command = new Command(sql);
                 command.AddParameter("pokojId", SqlDbType.Int, pokojID);
                 command.AddParameter("dataOd", SqlDbType.DateTime, dataOd);
                 command.AddParameter("dataDo", SqlDbType.DateTime, dataDo);
@@ -80,31 +80,31 @@ namespace IxvaTo
         {
             while (true)
             {
-                string buf = "SELECT COUNT(id) AS count FROM rezerwacjapokoj WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
+                string sql = "SELECT COUNT(id) AS count FROM rezerwacjapokoj WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
                 if (this.ExpectedDatePicker.Checked)
                 {
-                    Command command2 = new Command("SELECT TOP 1 id FROM rezerwacjaPokoj WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
-                    command2.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
-                    command2.AddParameter("active", SqlDbType.Bit, true);
-                    object obj2 = Basic.ExecuteScalar(command2);
+                    Command roomCommand = new Command("SELECT TOP 1 id FROM rezerwacjaPokoj WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
+                    roomCommand.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
+                    roomCommand.AddParameter("active", SqlDbType.Bit, true);
+                    object roomRowId = Basic.ExecuteScalar(roomCommand);
                     // When the reservation has no active room row, nothing is saved, but the
                     // method still returns true.
-                    if (obj2 != null)
+                    if (roomRowId != null)
                     {
                         // The INSERT only runs when no active rezerwacjaPrzyp row exists yet.
                         // Otherwise that row is updated.
-                        Command command4 = new Command("SELECT COUNT(*) FROM rezerwacjaPrzyp WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
-                        command4.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
-                        command4.AddParameter("active", SqlDbType.Bit, true);
-                        if (Convert.ToInt32(Basic.ExecuteScalar(command4)) == 0)
+                        Command countCommand = new Command("SELECT COUNT(*) FROM rezerwacjaPrzyp WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
+                        countCommand.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
+                        countCommand.AddParameter("active", SqlDbType.Bit, true);
+                        if (Convert.ToInt32(Basic.ExecuteScalar(countCommand)) == 0)
                         {
-                            buf = "INSERT INTO rezerwacjaPrzyp (rezerwacjaID, active, dataDo, zadatek, wplyw, infoID) VALUES (@rezerwacjaID, @active, @dataDo, @zadatek, @wplyw, 0)";
+                            sql = "INSERT INTO rezerwacjaPrzyp (rezerwacjaID, active, dataDo, zadatek, wplyw, infoID) VALUES (@rezerwacjaID, @active, @dataDo, @zadatek, @wplyw, 0)";
                         }
                         else
                         {
-                            buf = "UPDATE rezerwacjaPrzyp SET   dataDo  = @dataDo,  zadatek = @zadatek,  wplyw   = @wplyw WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
+                            sql = "UPDATE rezerwacjaPrzyp SET   dataDo  = @dataDo,  zadatek = @zadatek,  wplyw   = @wplyw WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
                         }
-                        Command command = new Command(buf);
+                        Command command = new Command(sql);
                         command.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
                         command.AddParameter("active", SqlDbType.Bit, true);
                         command.AddParameter("dataDo", SqlDbType.DateTime, this.ExpectedDatePicker.Value);
@@ -122,11 +122,11 @@ namespace IxvaTo
                 {
                     // When the date is unchecked, the stored expected date is made inactive rather
                     // than deleted.
-                    buf = "UPDATE rezerwacjaPrzyp SET active = 0 WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
-                    Command command3 = new Command(buf);
-                    command3.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
-                    command3.AddParameter("active", SqlDbType.Bit, true);
-                    Basic.ExecuteNonQuery(command3);
+                    sql = "UPDATE rezerwacjaPrzyp SET active = 0 WHERE active = @active AND rezerwacjaID = @rezerwacjaID";
+                    Command deactivateCommand = new Command(sql);
+                    deactivateCommand.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
+                    deactivateCommand.AddParameter("active", SqlDbType.Bit, true);
+                    Basic.ExecuteNonQuery(deactivateCommand);
                 }
                 return true;
             }
@@ -139,13 +139,13 @@ namespace IxvaTo
                 Command command = new Command("SELECT TOP 1 dataDo FROM rezerwacjaPrzyp WHERE active = @active AND rezerwacjaID = @rezerwacjaID");
                 command.AddParameter("rezerwacjaID", SqlDbType.Int, this.reservationId);
                 command.AddParameter("active", SqlDbType.Bit, true);
-                object obj2 = Basic.ExecuteScalar(command);
+                object expectedDate = Basic.ExecuteScalar(command);
                 // A row with a null dataDo still comes back as DBNull, not as null, and would make
                 // the cast below fail.
-                if (obj2 != null)
+                if (expectedDate != null)
                 {
                     this.ExpectedDatePicker.Checked = true;
-                    this.ExpectedDatePicker.Value = (DateTime)obj2;
+                    this.ExpectedDatePicker.Value = (DateTime)expectedDate;
                 }
                 else
                 {
@@ -157,13 +157,13 @@ namespace IxvaTo
 
         private void ApplyUserRights()
         {
-            string str = UserLoginForm.UserType;
-            if (str == "Standard")
+            string userType = UserLoginForm.UserType;
+            if (userType == "Standard")
             {
                 this.ConfirmButton.Enabled = true;
                 this.SplitAssortButton.Enabled = true;
             }
-            else if (str == "Enterprise")
+            else if (userType == "Enterprise")
             {
                 // Enterprise and Evaluation users may act only while the end date is today or
                 // later.
@@ -177,7 +177,7 @@ namespace IxvaTo
                 this.HintTooltip.SetToolTip(this.ConfirmButton, "Tylko na pytanie. Proszę o implementację off-line/ loging");
                 this.SplitAssortButton.Enabled = false;
             }
-            else if (str == "Evaluation")
+            else if (userType == "Evaluation")
             {
                 if (this.endDatePicker.Value > DateTime.Today.AddDays(-1.0))
                 {
@@ -200,8 +200,8 @@ namespace IxvaTo
         private bool ValidateInput()
         {
             // Status 5 skips all the checks below.
-            byte num = (byte)((Item)this.statusList.SelectedItem).Value;
-            if (num == 5)
+            byte status = (byte)((Item)this.statusList.SelectedItem).Value;
+            if (status == 5)
             {
                 return true;
             }
@@ -278,18 +278,18 @@ namespace IxvaTo
 
         private void OnAssortClick(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool proceed = false;
             if (this.reservationId != 0)
             {
-                flag = true;
+                proceed = true;
             }
             else if ((MessageBox.Show(this.AssortPromptLabel.Text, this.QuestionCaptionLabel.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) && (this.TrySaveReservation() && this.TrySaveReservation()))
             {
-                flag = true;
+                proceed = true;
             }
             // The dialog takes BasePriceBox as a decimal, so that box must hold a value that
             // parses.
-            if (flag && (new RezerwAsortForm(this.reservationId, true, Convert.ToDecimal(this.BasePriceBox.Text)).ShowDialog() == DialogResult.OK))
+            if (proceed && (new RezerwAsortForm(this.reservationId, true, Convert.ToDecimal(this.BasePriceBox.Text)).ShowDialog() == DialogResult.OK))
             {
                 this.DistributePayments();
                 this.AssortButton.Enabled = false;
@@ -310,45 +310,45 @@ namespace IxvaTo
 
         private void OnRecalculateClick(object sender, EventArgs e)
         {
-            decimal num = 0M;
-            decimal num2 = decimal.Parse(this.DiscountBox.Text);
-            decimal num3 = decimal.Parse(this.BasePriceBox.Text);
-            decimal num4 = decimal.Parse(this.TotalPriceBox.Text);
+            decimal averagePrice = 0M;
+            decimal discount = decimal.Parse(this.DiscountBox.Text);
+            decimal basePrice = decimal.Parse(this.BasePriceBox.Text);
+            decimal total = decimal.Parse(this.TotalPriceBox.Text);
             // If the total is below discount plus base, it is raised to that floor and the average
             // stays 0, so every row gets a price of 0.
-            if (num4 < (num2 + num3))
+            if (total < (discount + basePrice))
             {
                 MessageBox.Show(this.TotalMismatchLabel.Text);
-                num4 = num2 + num3;
-                this.TotalPriceBox.Text = num4.ToString("n");
+                total = discount + basePrice;
+                this.TotalPriceBox.Text = total.ToString("n");
             }
             else
             {
-                int num5 = 0;
+                int personNights = 0;
                 foreach (DataRow row in this.dataTable.Rows)
                 {
                     if (((bool)row["sel"]) == true)
                     {
-                        int num6 = (int)row["obl"];
-                        int num7 = (int)row["obd"];
-                        int num8 = (int)row["oba"];
-                        int num9 = (int)row["obk"];
-                        DateTime time = (DateTime)row["dataOd"];
-                        TimeSpan span = (TimeSpan)(((DateTime)row["dataDo"]) - time);
+                        int oblCount = (int)row["obl"];
+                        int obdCount = (int)row["obd"];
+                        int obaCount = (int)row["oba"];
+                        int obkCount = (int)row["obk"];
+                        DateTime dataOd = (DateTime)row["dataOd"];
+                        TimeSpan span = ((DateTime)row["dataDo"]) - dataOd;
                         int days = span.Days;
                         // The divisor is person-nights over the selected rows: nights multiplied
                         // by the sum of the four occupant counts.
-                        num5 += days * (((num6 + num7) + num8) + num9);
+                        personNights += days * (((oblCount + obdCount) + obaCount) + obkCount);
                     }
                 }
                 // With no selected person-nights, the average stays 0 and no division is done.
-                if (num5 != 0)
+                if (personNights != 0)
                 {
-                    num = (num4 - num2 - num3) / num5;
+                    averagePrice = (total - discount - basePrice) / personNights;
                 }
             }
-            this.AveragePriceBox.Text = num.ToString("n");
-            this.DistributePrice(num, true);
+            this.AveragePriceBox.Text = averagePrice.ToString("n");
+            this.DistributePrice(averagePrice, true);
         }
 
         private void OnShowAllClick(object sender, EventArgs e)
@@ -363,16 +363,16 @@ namespace IxvaTo
 
         private void OnStatusOneClick(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool proceed = false;
             if (this.reservationId != 0)
             {
-                flag = true;
+                proceed = true;
             }
             else if ((MessageBox.Show(this.StatusPromptLabel.Text, this.api.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) && this.TrySaveReservation())
             {
-                flag = true;
+                proceed = true;
             }
-            if (flag)
+            if (proceed)
             {
                 this.ConfirmGroupBooking(1);
             }
@@ -380,16 +380,16 @@ namespace IxvaTo
 
         private void OnStatusTwoClick(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool proceed = false;
             if (this.reservationId != 0)
             {
-                flag = true;
+                proceed = true;
             }
             else if ((MessageBox.Show(this.StatusPromptLabel.Text, this.api.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) && this.TrySaveReservation())
             {
-                flag = true;
+                proceed = true;
             }
-            if (flag)
+            if (proceed)
             {
                 this.ConfirmGroupBooking(2);
             }
@@ -399,16 +399,16 @@ namespace IxvaTo
         {
             while (true)
             {
-                bool flag = false;
+                bool proceed = false;
                 if (this.reservationId != 0)
                 {
-                    flag = true;
+                    proceed = true;
                 }
                 else if ((MessageBox.Show(this.StatusPromptLabel.Text, this.api.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) && this.TrySaveReservation())
                 {
-                    flag = true;
+                    proceed = true;
                 }
-                if (flag)
+                if (proceed)
                 {
                     this.ConfirmGroupBooking(3);
                 }
@@ -420,7 +420,7 @@ namespace IxvaTo
         {
             while (true)
             {
-                decimal num = Convert.ToDecimal(this.TotalPriceBox.Text);
+                decimal total = Convert.ToDecimal(this.TotalPriceBox.Text);
                 // Without auto-sum and outside a recalculation, no row is changed.
                 if (!this.AutoSumCheck.Checked && !bSumDef)
                 {
@@ -438,43 +438,43 @@ namespace IxvaTo
                 // gets that state back after the totals are refreshed.
                 bool wasSuppressed = this.suppressEvents;
                 this.suppressEvents = true;
-                DataRow row = null;
-                decimal num2 = 0M;
-                foreach (DataRow row2 in this.dataTable.Rows)
+                DataRow gapRow = null;
+                decimal sum = 0M;
+                foreach (DataRow row in this.dataTable.Rows)
                 {
-                    row2["obr"] = 0;
+                    row["obr"] = 0;
                     // When events were already suppressed on entry, checked rows keep their
                     // current price, but their "obr" was still reset above.
-                    if ((wasSuppressed && Convert.ToBoolean(row2["check"])))
+                    if ((wasSuppressed && Convert.ToBoolean(row["check"])))
                     {
                         continue;
                     }
-                    int num3 = (int)row2["obl"];
-                    int num4 = (int)row2["obd"];
-                    int num5 = (int)row2["oba"];
-                    int num6 = (int)row2["obk"];
-                    DateTime time = (DateTime)row2["dataOd"];
-                    TimeSpan span = (TimeSpan)(((DateTime)row2["dataDo"]) - time);
+                    int oblCount = (int)row["obl"];
+                    int obdCount = (int)row["obd"];
+                    int obaCount = (int)row["oba"];
+                    int obkCount = (int)row["obk"];
+                    DateTime dataOd = (DateTime)row["dataOd"];
+                    TimeSpan span = ((DateTime)row["dataDo"]) - dataOd;
                     int days = span.Days;
-                    row2["cena"] = cena.ToString(format);
-                    row2["kwota"] = (num4 + num5 + num6) * cena;
-                    if (Convert.ToBoolean(row2["laz"]))
+                    row["cena"] = cena.ToString(format);
+                    row["kwota"] = (obdCount + obaCount + obkCount) * cena;
+                    if (Convert.ToBoolean(row["laz"]))
                     {
                         // Only rows with "laz" set add to the running sum, and each row's amount
                         // is rounded to two places before it is added. The last such row becomes
                         // the one that absorbs any gap in the total.
-                        num2 += (decimal.Parse(((days * (((num3 + num4) + num5) + num6)) * cena).ToString("0.00")) + (decimal)row2["hayfever"]) + (decimal)row2["c_t_ad"];
-                        row = row2;
+                        sum += (decimal.Parse(((days * (((oblCount + obdCount) + obaCount) + obkCount)) * cena).ToString("0.00")) + (decimal)row["hayfever"]) + (decimal)row["c_t_ad"];
+                        gapRow = row;
                     }
-                    row2["rabat"] = ((days * (((num3 + num4) + num5) + num6)) * cena).ToString("n");
+                    row["rabat"] = ((days * (((oblCount + obdCount) + obaCount) + obkCount)) * cena).ToString("n");
                 }
                 // The gap is booked into that row's "dod" so the rows add up to the typed total.
                 // For example, with a total of 1000 and a sum of 998 while "dod" is 5, "dod"
                 // becomes 1000 - (998 - 5) = 7.
-                if ((bSumDef && (num != num2)) && (row != null))
+                if ((bSumDef && (total != sum)) && (gapRow != null))
                 {
-                    decimal num8 = decimal.Parse(row["dod"].ToString());
-                    row["dod"] = (num - (num2 - num8)).ToString("n");
+                    decimal dod = decimal.Parse(gapRow["dod"].ToString());
+                    gapRow["dod"] = (total - (sum - dod)).ToString("n");
                 }
                 // Events are allowed while RecalculateTotals runs, so the totals reflect the new
                 // row values.
