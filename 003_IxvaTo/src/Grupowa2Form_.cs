@@ -46,19 +46,18 @@ namespace IxvaTo
         /// </summary>
         void SaveEdits()
         {
-			int i = 0;
+			int flaggedCount = 0;
 			foreach (DataRow dataRow in this.dataTable.Rows)
 			{
 				if (!(bool)dataRow[MenuTableReader.GetString(1948013454, 519999538, 1887299109)])
 				{
 					continue;
 				}
-				i++;
+				flaggedCount++;
 			}
-			int num = i;
 			// The date and price columns are read-only in the grid. They are unlocked only for
 			// this update and locked again at the end.
-			if (this.reservationId != 0 && num != 0)
+			if (this.reservationId != 0 && flaggedCount != 0)
 			{
 				this.dataTable.Columns[MenuTableReader.GetString(624074509, 519999550, 1887299107)].ReadOnly = false;
 				this.dataTable.Columns[MenuTableReader.GetString(1092312298, 519999530, 1887299107)].ReadOnly = false;
@@ -427,18 +426,17 @@ namespace IxvaTo
 		/// </summary>
 		void RecalculateTotals()
 		{
-			int num = 0;
-			int num1 = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			int num6 = 0;
-			int num7 = 0;
-			decimal zero = new decimal(0);
-			decimal zero1 = new decimal(0);
-			decimal zero2 = new decimal(0);
-			int num8 = 0;
+			int dayCountSum = 0;
+			int infantsSum = 0;
+			int childrenSum = 0;
+			int adultsSum = 0;
+			int guestsOne = 0;
+			int guestsTwo = 0;
+			int guestsThree = 0;
+			int guestsFour = 0;
+			decimal extraSum = new decimal(0);
+			decimal baseSum = new decimal(0);
+			int personNights = 0;
 			// The four per-category night counts are rebuilt from zero on every call, so they
 			// never accumulate across calls.
 			this.currentGroup.KlimatSzt0 = 0;
@@ -453,20 +451,20 @@ namespace IxvaTo
 				}
 				// These four values are this row's counts per category and are not summed. They
 				// are used just below for this row's person-nights and base price.
-				num4 = (int)dataRow[MenuTableReader.GetString(514782981, 520000014, 1887299111)];
-				num5 = (int)dataRow[MenuTableReader.GetString(936862593, 520000056, 1887299105)];
-				num6 = (int)dataRow[MenuTableReader.GetString(228789641, 520000042, 1887299105)];
-				num7 = (int)dataRow[MenuTableReader.GetString(534708211, 520000212, 1887299105)];
-				num += (int)dataRow[MenuTableReader.GetString(446560631, 520000220, 1887299111)];
-				num1 += (int)dataRow[MenuTableReader.GetString(1837094279, 520000206, 1887299105)];
-				num2 += (int)dataRow[MenuTableReader.GetString(1424419961, 520000248, 1887299105)];
-				num3 += (int)dataRow[MenuTableReader.GetString(1767544666, 520000234, 1887299105)];
-				DateTime dateTime = (DateTime)dataRow[MenuTableReader.GetString(1804338547, 520000150, 1887299107)];
-				DateTime dateTime1 = (DateTime)dataRow[MenuTableReader.GetString(2017049357, 520000130, 1887299107)];
-				int days = (dateTime1 - dateTime).Days;
+				guestsOne = (int)dataRow[MenuTableReader.GetString(514782981, 520000014, 1887299111)];
+				guestsTwo = (int)dataRow[MenuTableReader.GetString(936862593, 520000056, 1887299105)];
+				guestsThree = (int)dataRow[MenuTableReader.GetString(228789641, 520000042, 1887299105)];
+				guestsFour = (int)dataRow[MenuTableReader.GetString(534708211, 520000212, 1887299105)];
+				dayCountSum += (int)dataRow[MenuTableReader.GetString(446560631, 520000220, 1887299111)];
+				infantsSum += (int)dataRow[MenuTableReader.GetString(1837094279, 520000206, 1887299105)];
+				childrenSum += (int)dataRow[MenuTableReader.GetString(1424419961, 520000248, 1887299105)];
+				adultsSum += (int)dataRow[MenuTableReader.GetString(1767544666, 520000234, 1887299105)];
+				DateTime startDate = (DateTime)dataRow[MenuTableReader.GetString(1804338547, 520000150, 1887299107)];
+				DateTime endDate = (DateTime)dataRow[MenuTableReader.GetString(2017049357, 520000130, 1887299107)];
+				int days = (endDate - startDate).Days;
 				// Person-nights: 3 nights × (2 + 1 + 0 + 0) guests = 9.
-				num8 += days * (num4 + num5 + num6 + num7);
-				zero = zero + (decimal)dataRow[MenuTableReader.GetString(1051372043, 520000180, 1887299129)];
+				personNights += days * (guestsOne + guestsTwo + guestsThree + guestsFour);
+				extraSum = extraSum + (decimal)dataRow[MenuTableReader.GetString(1051372043, 520000180, 1887299129)];
 				// A daysDiscount of 0 bills one extra day per row. A value above 1 bills nothing
 				// for stays shorter than it. A value of 1 leaves the nights as they are.
 				if (this.daysDiscount == 0)
@@ -479,11 +477,11 @@ namespace IxvaTo
 				}
 				// Example: 2 nights plus 1 = 3 days, 2 guests at basePriceOne 50 give 3 × 2 × 50 =
 				// 300.
-				zero1 = zero1 + (decimal)days * ((decimal)num4 * this.basePriceOne + (decimal)num5 * this.basePriceTwo + (decimal)num6 * this.basePriceThree + (decimal)num7 * this.basePriceFour);
-				this.currentGroup.KlimatSzt0 += days * num4;
-				this.currentGroup.KlimatSzt1 += days * num5;
-				this.currentGroup.KlimatSzt2 += days * num6;
-				this.currentGroup.KlimatSzt3 += days * num7;
+				baseSum = baseSum + (decimal)days * ((decimal)guestsOne * this.basePriceOne + (decimal)guestsTwo * this.basePriceTwo + (decimal)guestsThree * this.basePriceThree + (decimal)guestsFour * this.basePriceFour);
+				this.currentGroup.KlimatSzt0 += days * guestsOne;
+				this.currentGroup.KlimatSzt1 += days * guestsTwo;
+				this.currentGroup.KlimatSzt2 += days * guestsThree;
+				this.currentGroup.KlimatSzt3 += days * guestsFour;
 			}
 			string format = MenuTableReader.GetString(1298376597, 520000184, 1887299115);
 			// The average format depends on the per-person mode.
@@ -491,22 +489,21 @@ namespace IxvaTo
 			{
 				format = MenuTableReader.GetString(1769519144, 520000188, 1887299115);
 			}
-			this.DayCountBox.Text = num.ToString();
-			this.InfantsUpDown.Text = num1.ToString();
-			this.ChildrenUpDown.Text = num2.ToString();
-			this.AdultsUpDown.Text = num3.ToString();
-			this.ExtraPriceBox.Text = (zero + zero2).ToString(MenuTableReader.GetString(263043660, 520000160, 1887299115));
-			int num9 = num + num1 + num2 + num3;
-			if (num8 <= 0)
+			this.DayCountBox.Text = dayCountSum.ToString();
+			this.InfantsUpDown.Text = infantsSum.ToString();
+			this.ChildrenUpDown.Text = childrenSum.ToString();
+			this.AdultsUpDown.Text = adultsSum.ToString();
+			this.ExtraPriceBox.Text = extraSum.ToString(MenuTableReader.GetString(263043660, 520000160, 1887299115));
+			if (personNights <= 0)
 			{
 				this.AveragePriceBox.Text = 0.ToString(MenuTableReader.GetString(1323639581, 520000164, 1887299115));
 			}
 			else
 			{
 				// Average = amount ÷ person-nights, e.g. 900 ÷ 9 = 100.
-				this.AveragePriceBox.Text = ((zero + zero2) / (decimal)num8).ToString(format);
+				this.AveragePriceBox.Text = (extraSum / (decimal)personNights).ToString(format);
 			}
-			this.PaidBox.Text = zero1.ToString(MenuTableReader.GetString(1934413526, 520000168, 1887299115));
+			this.PaidBox.Text = baseSum.ToString(MenuTableReader.GetString(1934413526, 520000168, 1887299115));
 			this.gridView.Refresh();
 		}
 
@@ -525,16 +522,16 @@ namespace IxvaTo
 			this.ServiceCountBox.Text = 0.ToString(MenuTableReader.GetString(1974982620, 520000108, 1887299115));
 			try
 			{
-				decimal num = Convert.ToDecimal(this.totalLabel.Text);
-				decimal num1 = Convert.ToDecimal(this.TaxBox.Text) + Convert.ToDecimal(this.ServiceTotalBox.Text) + Convert.ToDecimal(this.deductionBox2.Text);
+				decimal due = Convert.ToDecimal(this.totalLabel.Text);
+				decimal deductions = Convert.ToDecimal(this.TaxBox.Text) + Convert.ToDecimal(this.ServiceTotalBox.Text) + Convert.ToDecimal(this.deductionBox2.Text);
 				// Due after tax, service and deduction, e.g. 1150 − (100 + 50 + 0) = 1000. This is
 				// then parsed back so the next step uses the rounded, formatted value.
-				this.DiscountCountBox.Text = (num - num1).ToString(MenuTableReader.GetString(975602626, 520000016, 1887299115));
-				num = Convert.ToDecimal(this.DiscountCountBox.Text);
-				decimal num2 = Convert.ToDecimal(this.PaidBox.Text);
-				decimal num3 = Convert.ToDecimal(this.MealsBox.Text);
+				this.DiscountCountBox.Text = (due - deductions).ToString(MenuTableReader.GetString(975602626, 520000016, 1887299115));
+				due = Convert.ToDecimal(this.DiscountCountBox.Text);
+				decimal paid = Convert.ToDecimal(this.PaidBox.Text);
+				decimal meals = Convert.ToDecimal(this.MealsBox.Text);
 				// Balance = due + paid − meals, e.g. 1000 + 300 − 200 = 1100.
-				this.ServiceCountBox.Text = (num + num2 - num3).ToString(MenuTableReader.GetString(1977548414, 520000020, 1887299115));
+				this.ServiceCountBox.Text = (due + paid - meals).ToString(MenuTableReader.GetString(1977548414, 520000020, 1887299115));
 			}
 			catch
 			{
@@ -549,10 +546,10 @@ namespace IxvaTo
 			this.ServiceCountBox.Text = 0.ToString(MenuTableReader.GetString(1752582658, 520000096, 1887299115));
 			try
 			{
-				decimal num = Convert.ToDecimal(this.DiscountCountBox.Text);
-				decimal num1 = Convert.ToDecimal(this.PaidBox.Text);
-				decimal num2 = Convert.ToDecimal(this.MealsBox.Text);
-				this.ServiceCountBox.Text = (num + num1 - num2).ToString(MenuTableReader.GetString(326255752, 520000100, 1887299115));
+				decimal due = Convert.ToDecimal(this.DiscountCountBox.Text);
+				decimal paid = Convert.ToDecimal(this.PaidBox.Text);
+				decimal meals = Convert.ToDecimal(this.MealsBox.Text);
+				this.ServiceCountBox.Text = (due + paid - meals).ToString(MenuTableReader.GetString(326255752, 520000100, 1887299115));
 			}
 			catch
 			{
