@@ -204,8 +204,8 @@ namespace IxvaTo
 
         private void LoadSektory()
         {
-            string text = "SELECT * FROM PLANER_SEKTOR ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM PLANER_SEKTOR ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             // Columns filled from the query can come back read-only. They are opened here so that
@@ -245,8 +245,8 @@ namespace IxvaTo
 
         private void LoadDzialki()
         {
-            string text = "SELECT * FROM PLANER_DZIALKA ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM PLANER_DZIALKA ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             // Every column is made writable, because the formatting loop and the edit dialogs both
@@ -286,8 +286,8 @@ namespace IxvaTo
 
         private void LoadTypyUslug()
         {
-            string text = "SELECT * FROM PLANER_TYPE_USLUGA ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM PLANER_TYPE_USLUGA ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             foreach(DataColumn column in dataTable.Columns)
@@ -317,8 +317,8 @@ namespace IxvaTo
         {
             // ROW_NUMBER numbers the rows 1..n in Skrot order and shows that count in the Lp
             // column. The outer ORDER BY keeps the displayed order the same as the numbering.
-            string text = "SELECT ROW_NUMBER() OVER(ORDER BY Skrot) AS Lp, PlanerSektorID, Sektor, Skrot FROM PLANER_VIEW_CAMPING_SEKTOR ORDER BY Skrot";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT ROW_NUMBER() OVER(ORDER BY Skrot) AS Lp, PlanerSektorID, Sektor, Skrot FROM PLANER_VIEW_CAMPING_SEKTOR ORDER BY Skrot";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             bindingSource.DataSource = dataTable;
@@ -329,8 +329,8 @@ namespace IxvaTo
 
         private void LoadLokalizacje()
         {
-            string text = "SELECT * FROM LOCALIZATION ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM LOCALIZATION ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             bindingSource.DataSource = dataTable;
@@ -341,8 +341,8 @@ namespace IxvaTo
 
         private void LoadKolory()
         {
-            string text = "SELECT * FROM KOLOR_PLANNER ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM KOLOR_PLANNER ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             bindingSource.DataSource = dataTable;
@@ -355,8 +355,8 @@ namespace IxvaTo
 
         private void LoadMiejscaPostojowe()
         {
-            string text = "SELECT * FROM MIEJSCE_POSTOJOWE ORDER BY tabOrder";
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = "SELECT * FROM MIEJSCE_POSTOJOWE ORDER BY tabOrder";
+            KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             bindingSource.DataSource = dataTable;
@@ -615,27 +615,27 @@ namespace IxvaTo
         }
 
         /// <summary>
-        /// num holds the sector and num2 the alias of the last saved plot. Both start at 0, which
+        /// sektorId holds the sector and lastAlias the alias of the last saved plot. Both start at 0, which
         /// means there is nothing to carry over yet.
         /// </summary>
         private void AddDzialka()
         {
-            int num = 0;
-            int num2 = 0;
+            int sektorId = 0;
+            int lastAlias = 0;
             DialogResult dialogResult;
             do
             {
                 DataRowView dataRowView = (DataRowView) bindingSource.AddNew();
-                dataRowView["PlanerSektorID"] = num;
+                dataRowView["PlanerSektorID"] = sektorId;
                 dataRowView["tabOrder"] = 0;
                 dataRowView["tabOrder"] = true;
                 mod_camping.DzialkaForm dzialkaForm;
-                if(num2 != 0)
+                if(lastAlias != 0)
                 {
                     // The alias is pre-filled only after a previous row in this same loop produced
                     // a parsable alias. The pre-increment turns 12 into 13 before it is formatted
                     // with "n0".
-                    dataRowView["Alias"] = (++num2).ToString("n0");
+                    dataRowView["Alias"] = (++lastAlias).ToString("n0");
                 }
                 dzialkaForm = new mod_camping.DzialkaForm(dataRowView, true);
                 dialogResult = dzialkaForm.ShowDialog();
@@ -644,11 +644,11 @@ namespace IxvaTo
                     bindingSource.EndEdit();
                     // The sector chosen for the row just saved is carried into the next new row,
                     // so a run of plots for one sector needs no re-selection.
-                    num = (int) dataRowView["PlanerSektorID"];
+                    sektorId = (int) dataRowView["PlanerSektorID"];
                     // int.TryParse with its default style rejects group separators. An alias saved
-                    // as "1,234" leaves num2 at 0, so the next new row gets no pre-filled alias. A
+                    // as "1,234" leaves lastAlias at 0, so the next new row gets no pre-filled alias. A
                     // value like "12" parses, and the next row is offered "13".
-                    int.TryParse(dataRowView["Alias"].ToString(), out num2);
+                    int.TryParse(dataRowView["Alias"].ToString(), out lastAlias);
                     continue;
                 }
                 bindingSource.CancelEdit();
@@ -778,38 +778,38 @@ namespace IxvaTo
         /// </summary>
         private void AddZmienna()
         {
-            string text = "SELECT ISNULL(MAX(tabOrder), 0) FROM LOCALIZATION";
-            string text2 = "tp_LOCALIZATION";
-            string text3 = "@LocalizationID";
+            string caption = "SELECT ISNULL(MAX(tabOrder), 0) FROM LOCALIZATION";
+            string procedureName = "tp_LOCALIZATION";
+            string keyParameter = "@LocalizationID";
             if(localization2RadioButton.Checked)
             {
-                text2 = "tp_PLANER_SektorU";
-                text3 = "@PlanerSektorID";
-                text = localization2RadioButton.Text;
+                procedureName = "tp_PLANER_SektorU";
+                keyParameter = "@PlanerSektorID";
+                caption = localization2RadioButton.Text;
             }
             else
             {
                 if(localization3RadioButton.Checked)
                 {
-                    text2 = "tp_PLANER_DzialkaU";
-                    text3 = "@PlanerDzialkaID";
-                    text = localization3RadioButton.Text;
+                    procedureName = "tp_PLANER_DzialkaU";
+                    keyParameter = "@PlanerDzialkaID";
+                    caption = localization3RadioButton.Text;
                 }
                 else
                 {
                     if(typyUslugRadioButton.Checked)
                     {
-                        text2 = "tp_PLANER_TypeUslugaU";
-                        text3 = "@PlanerTypeUslugaID";
-                        text = typyUslugRadioButton.Text;
+                        procedureName = "tp_PLANER_TypeUslugaU";
+                        keyParameter = "@PlanerTypeUslugaID";
+                        caption = typyUslugRadioButton.Text;
                     }
                     else
                     {
                         if(miejscaPostow2RadioButton.Checked)
                         {
-                            text3 = "@MiejsceID";
-                            text2 = "tp_PLANER_MiejscePostU";
-                            text = miejscaPostow2RadioButton.Text;
+                            keyParameter = "@MiejsceID";
+                            procedureName = "tp_PLANER_MiejscePostU";
+                            caption = miejscaPostow2RadioButton.Text;
                         }
                     }
                 }
@@ -822,7 +822,7 @@ namespace IxvaTo
                 // stored.
                 dataRowView[0] = 0;
                 // "value" is passed the same way for every list, in both add and edit.
-                mod_camping.ZmienneForm zmienneForm = new mod_camping.ZmienneForm(dataRowView, true , text, text2, "value", text3);
+                mod_camping.ZmienneForm zmienneForm = new mod_camping.ZmienneForm(dataRowView, true , caption, procedureName, "value", keyParameter);
                 dialogResult = zmienneForm.ShowDialog();
                 if(dialogResult == DialogResult.OK)
                 {
@@ -841,9 +841,9 @@ namespace IxvaTo
             // Edit is skipped when the grid has no current row.
             if(dataRowView != null)
             {
-                string text = "tp_LOCALIZATION";
-                string text2 = "tp_LOCALIZATION";
-                string text3 = "@LocalizationID";
+                string caption = "tp_LOCALIZATION";
+                string procedureName = "tp_LOCALIZATION";
+                string keyParameter = "@LocalizationID";
                 if(localization2RadioButton.Checked)
                 {
                     // Sector rows with domyslny of 3 or less cannot be edited through this path.
@@ -855,41 +855,41 @@ namespace IxvaTo
                     }
                     else
                     {
-                        text2 = "tp_PLANER_SektorU";
-                        text3 = "@PlanerSektorID";
-                        text = localization2RadioButton.Text;
+                        procedureName = "tp_PLANER_SektorU";
+                        keyParameter = "@PlanerSektorID";
+                        caption = localization2RadioButton.Text;
                     }
                 }
                 else
                 {
                     if(localization3RadioButton.Checked)
                     {
-                        text2 = "tp_PLANER_DzialkaU";
-                        text3 = "@PlanerDzialkaID";
-                        text = localization3RadioButton.Text;
+                        procedureName = "tp_PLANER_DzialkaU";
+                        keyParameter = "@PlanerDzialkaID";
+                        caption = localization3RadioButton.Text;
                     }
                     else
                     {
                         if(typyUslugRadioButton.Checked)
                         {
-                            text2 = "tp_PLANER_TypeUslugaU";
-                            text3 = "@PlanerTypeUslugaID";
-                            text = typyUslugRadioButton.Text;
+                            procedureName = "tp_PLANER_TypeUslugaU";
+                            keyParameter = "@PlanerTypeUslugaID";
+                            caption = typyUslugRadioButton.Text;
                         }
                         else
                         {
                             if(miejscaPostow2RadioButton.Checked)
                             {
-                                text2 = "tp_PLANER_MiejscePostU";
-                                text3 = "@MiejsceID";
-                                text = miejscaPostow2RadioButton.Text;
+                                procedureName = "tp_PLANER_MiejscePostU";
+                                keyParameter = "@MiejsceID";
+                                caption = miejscaPostow2RadioButton.Text;
                             }
                         }
                     }
                 }
-                // When no branch matched, text, text2 and text3 keep their tp_LOCALIZATION
+                // When no branch matched, caption, procedureName and keyParameter keep their tp_LOCALIZATION
                 // defaults.
-                mod_camping.ZmienneForm zmienneForm = new mod_camping.ZmienneForm(dataRowView , false, text, text2 ,"value" ,text3);
+                mod_camping.ZmienneForm zmienneForm = new mod_camping.ZmienneForm(dataRowView , false, caption, procedureName ,"value" ,keyParameter);
                 if(zmienneForm.ShowDialog() == DialogResult.OK)
                 {
                     bindingSource.EndEdit();
@@ -914,7 +914,7 @@ namespace IxvaTo
 
             if(dataRowView != null && MessageBox.Show(label30.Text, label29.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                bool flag = true;
+                bool deleted = true;
                 if(localization2RadioButton.Checked)
                 {
                     // Sector rows with domyslny of 3 or less are protected here, a wider range
@@ -929,48 +929,48 @@ namespace IxvaTo
                     command.AddParameter("@PlanerSektorID", SqlDbType.Int, dataRowView["PlanerSektorID"]);
                     if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
-                        flag = false;
+                        deleted = false;
                     }
                 }
                 else if(localization3RadioButton.Checked)
                 {
-                    int num = (int) dataRowView["Default"];
+                    int defaultValue = (int) dataRowView["Default"];
                     // Only these Default values block deletion. Any other value, including 1 and
                     // 5, reaches the stored procedure.
-                    if(num == 2 || num == 3 || num == 4 || num == 6 || num == 7)
+                    if(defaultValue == 2 || defaultValue == 3 || defaultValue == 4 || defaultValue == 6 || defaultValue == 7)
                     {
                         MessageBox.Show("Nie można usunąć podstawowych parametrów");
                         return;
                     }
 
-                    KwSql.Command command2 = new KwSql.Command("tp_PLANER_DzialkaD");
-                    command2.AddParameter("@PlanerDzialkaID", SqlDbType.Int, dataRowView[0]);
-                    if(!DataBase.Basic.ExecuteNonQueryTry(command2))
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_DzialkaD");
+                    command.AddParameter("@PlanerDzialkaID", SqlDbType.Int, dataRowView[0]);
+                    if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
-                        flag = false;
+                        deleted = false;
                     }
                 }
                 else if(typyUslugRadioButton.Checked)
                 {
-                    KwSql.Command command3 = new KwSql.Command("tp_PLANER_TypeUslugaD");
-                    command3.AddParameter("@PlanerTypeUslugaID", SqlDbType.Int, dataRowView["PlanerTypeUslugaID"]);
-                    if(!DataBase.Basic.ExecuteNonQueryTry(command3))
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_TypeUslugaD");
+                    command.AddParameter("@PlanerTypeUslugaID", SqlDbType.Int, dataRowView["PlanerTypeUslugaID"]);
+                    if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
-                        flag = false;
+                        deleted = false;
                     }
                 }
                 else if(miejscaPostow2RadioButton.Checked)
                 {
-                    KwSql.Command command4 = new KwSql.Command("tp_PLANER_MiejscePostD");
-                    command4.AddParameter("@MiejsceID", SqlDbType.Int, dataRowView["LocalizationID"]);
-                    if(!DataBase.Basic.ExecuteNonQueryTry(command4))
+                    KwSql.Command command = new KwSql.Command("tp_PLANER_MiejscePostD");
+                    command.AddParameter("@MiejsceID", SqlDbType.Int, dataRowView["LocalizationID"]);
+                    if(!DataBase.Basic.ExecuteNonQueryTry(command))
                     {
-                        flag = false;
+                        deleted = false;
                     }
                 }
                 // Any failed procedure call lands here with the same label15 message. The grid row
                 // is removed only when the database delete succeeded.
-                if(!flag)
+                if(!deleted)
                 {
                     MessageBox.Show(label15.Text, label29.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
