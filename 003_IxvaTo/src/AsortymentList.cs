@@ -554,11 +554,11 @@ namespace IxvaTo
                 w_grn = 0;
                 // Writing to the DataTable can reset the editor's text and caret, so both are
                 // saved and put back after the recalculation.
-                string temp = ((TextBox)sender).Text;
+                string typedText = ((TextBox)sender).Text;
                 int selectionStart = ((TextBox)sender).SelectionStart;
                 int selectionLength = ((TextBox)sender).SelectionLength;
                 pAsortymentList_TextChanged_CalculateRow((TextBox)sender);
-                ((TextBox)sender).Text = temp;
+                ((TextBox)sender).Text = typedText;
                 ((TextBox)sender).SelectionStart = selectionStart;
                 ((TextBox)sender).SelectionLength = selectionLength;
             }
@@ -852,7 +852,7 @@ namespace IxvaTo
         /// </summary>
         public void PrzeliczSume()
         {
-            DataTable temp = RecallSumaVatDT();
+            DataTable tabelaVat = RecallSumaVatDT();
             decimal suma = 0;
             decimal sumaVAT = 0;
             decimal roznica = 0;
@@ -866,27 +866,27 @@ namespace IxvaTo
             // In correction mode each iteration consumes one triple of summary rows. Only the
             // middle (difference) row feeds the totals shown and exposed through
             // SumaNetto/SumaBrutto.
-            for (int i = 0; i < temp.Rows.Count; i++)
+            for (int i = 0; i < tabelaVat.Rows.Count; i++)
             {
                 if (wk)
                 {
-                    suma += Convert.ToDecimal(temp.Rows[i]["WVat"]);
-                    sumaVAT += Convert.ToDecimal(temp.Rows[i]["Wbrutto"]);
-                    roznica += Convert.ToDecimal(temp.Rows[i]["Brutto"]);
+                    suma += Convert.ToDecimal(tabelaVat.Rows[i]["WVat"]);
+                    sumaVAT += Convert.ToDecimal(tabelaVat.Rows[i]["Wbrutto"]);
+                    roznica += Convert.ToDecimal(tabelaVat.Rows[i]["Brutto"]);
                     i++;
-                    sumaPrima += Convert.ToDecimal(temp.Rows[i]["WVat"]);
-                    sumaPrimaWG += Convert.ToDecimal(temp.Rows[i]["Wbrutto"]);
-                    roznicaPrima += Convert.ToDecimal(temp.Rows[i]["Brutto"]);
+                    sumaPrima += Convert.ToDecimal(tabelaVat.Rows[i]["WVat"]);
+                    sumaPrimaWG += Convert.ToDecimal(tabelaVat.Rows[i]["Wbrutto"]);
+                    roznicaPrima += Convert.ToDecimal(tabelaVat.Rows[i]["Brutto"]);
                     i++;
-                    sumaSecunda += Convert.ToDecimal(temp.Rows[i]["WVat"]);
-                    sumaSecundaWG += Convert.ToDecimal(temp.Rows[i]["Wbrutto"]);
-                    roznicaSecunda += Convert.ToDecimal(temp.Rows[i]["Brutto"]);
+                    sumaSecunda += Convert.ToDecimal(tabelaVat.Rows[i]["WVat"]);
+                    sumaSecundaWG += Convert.ToDecimal(tabelaVat.Rows[i]["Wbrutto"]);
+                    roznicaSecunda += Convert.ToDecimal(tabelaVat.Rows[i]["Brutto"]);
                 }
                 else
                 {
-                    suma += Convert.ToDecimal(temp.Rows[i]["WVat"]);
-                    sumaVAT += Convert.ToDecimal(temp.Rows[i]["Wbrutto"]);
-                    roznica += Convert.ToDecimal(temp.Rows[i]["Brutto"]);
+                    suma += Convert.ToDecimal(tabelaVat.Rows[i]["WVat"]);
+                    sumaVAT += Convert.ToDecimal(tabelaVat.Rows[i]["Wbrutto"]);
+                    roznica += Convert.ToDecimal(tabelaVat.Rows[i]["Brutto"]);
                 }
             }
             if (wk == false)
