@@ -864,9 +864,9 @@ namespace IxvaTo.mod_api
         
         /// <summary>
         /// Only the popraw = true case does anything. It queues a SetAllotment for the range so the
-        /// channel is resent the database values. The str argument is not used.
+        /// channel is resent the database values. The rodzajRoznicy argument is not used.
         /// </summary>
-        public void PrzeslijBlad(int api_id, string str, string rom, DateTime dtOd, DateTime dtDo, bool popraw)
+        public void PrzeslijBlad(int api_id, string rodzajRoznicy, string rom, DateTime dtOd, DateTime dtDo, bool popraw)
         {
             if (popraw == true)
                 Instance().DodajWiersz(api_id, rom, CApiWait.Status.SetAllotment, dtOd, dtDo);
@@ -1027,33 +1027,33 @@ namespace IxvaTo.mod_api
                 List<string> roomcode = new List<string>();
                 // Collects distinct room codes from both tables while keeping the order in which
                 // they first appear.
-                foreach (DataRow tmp in tabOlds[ip].Rows)
+                foreach (DataRow row in tabOlds[ip].Rows)
                 {
                     bool exist = false;
                     foreach (string rc in roomcode)
                     {
-                        if (tmp["apw_roomcode"].ToString() == rc)
+                        if (row["apw_roomcode"].ToString() == rc)
                         {
                             exist = true;
                             break;
                         }
                     }
                     if (!exist)
-                        roomcode.Add(tmp["apw_roomcode"].ToString());
+                        roomcode.Add(row["apw_roomcode"].ToString());
                 }
-                foreach (DataRow tmp in tabNews[ip].Rows)
+                foreach (DataRow row in tabNews[ip].Rows)
                 {
                     bool exist = false;
                     foreach (string rc in roomcode)
                     {
-                        if (tmp["apw_roomcode"].ToString() == rc)
+                        if (row["apw_roomcode"].ToString() == rc)
                         {
                             exist = true;
                             break;
                         }
                     }
                     if (!exist)
-                        roomcode.Add(tmp["apw_roomcode"].ToString());
+                        roomcode.Add(row["apw_roomcode"].ToString());
                 }
                 #endregion
                 foreach (string rc in roomcode)
@@ -1122,7 +1122,7 @@ namespace IxvaTo.mod_api
                             for (int i = 0; i <= (dt1 - dt).Days; i++)
                                 tabTmp.Rows[(dt.AddDays(i) - minOld).Days]["new"] = allotment;
                         }
-                        DateTime? tmp = null;
+                        DateTime? runStart = null;
                         // Each run of changed days becomes one task. For example, if days 2–4
                         // changed and day 5 did not, the task covers 2–4. A run that reaches the
                         // end is closed at maxOld.
@@ -1130,19 +1130,19 @@ namespace IxvaTo.mod_api
                         {
                             if (dr["old"].ToString() != dr["new"].ToString())
                             {
-                                if (tmp == null)
-                                    tmp = (DateTime)dr["date"];
+                                if (runStart == null)
+                                    runStart = (DateTime)dr["date"];
                             }
-                            else if (tmp != null)
+                            else if (runStart != null)
                             {
-                                DodajWiersz(api.ID, rc, CApiWait.Status.SetAllotment, (DateTime)tmp, ((DateTime)dr["date"]).AddDays(-1));
-                                tmp = null;
+                                DodajWiersz(api.ID, rc, CApiWait.Status.SetAllotment, (DateTime)runStart, ((DateTime)dr["date"]).AddDays(-1));
+                                runStart = null;
                             }
                         }
-                        if (tmp != null)
+                        if (runStart != null)
                         {
-                            DodajWiersz(api.ID, rc, CApiWait.Status.SetAllotment, (DateTime)tmp, maxOld);
-                            tmp = null;
+                            DodajWiersz(api.ID, rc, CApiWait.Status.SetAllotment, (DateTime)runStart, maxOld);
+                            runStart = null;
                         }
                     }
                 }
