@@ -295,11 +295,11 @@ namespace IxvaTo.mod_api
         {
             // The plugin is matched by arp_api_id. If several match, the last one wins. If none
             // matches, the plugin field keeps any value set earlier.
-            for (int tmp = 0; tmp < CApiStatic.ipis.Length; tmp++)
+            for (int i = 0; i < CApiStatic.ipis.Length; i++)
             {
-                if (ratePlan.arp_api_id == CApiStatic.ipis[tmp].ID)
+                if (ratePlan.arp_api_id == CApiStatic.ipis[i].ID)
                 {
-                    plugin = CApiStatic.ipis[tmp];
+                    plugin = CApiStatic.ipis[i];
                 }
             }
 
@@ -368,8 +368,8 @@ namespace IxvaTo.mod_api
         {
             if (InvokeRequired)
             {
-                StringDelegate tmp = SetAllotment_StatusError;
-                Invoke(tmp, new object[] { data });
+                StringDelegate handler = SetAllotment_StatusError;
+                Invoke(handler, new object[] { data });
                 return;
             }
             progressBar.Visible = false;
@@ -380,8 +380,8 @@ namespace IxvaTo.mod_api
         {
             if (InvokeRequired)
             {
-                StringDelegate tmp = SetAllotment_DataReceived;
-                Invoke(tmp, new object[] { data });
+                StringDelegate handler = SetAllotment_DataReceived;
+                Invoke(handler, new object[] { data });
                 return;
             }
             progressBar.Visible = false;
@@ -415,10 +415,10 @@ namespace IxvaTo.mod_api
                 dtRes = CSetAllotment.SQLSetAllotment(ratePlan.arp_api_id, null, ratePlan.arp_nr, (DateTime)ratePlan.tabOkers.Rows[0][CApiRatePlanDate.Db_DatOd], (DateTime)ratePlan.tabOkers.Rows[0][CApiRatePlanDate.Db_DatDo], true);
             }
 
-            for (int tmp = 1; tmp < ratePlan.tabOkers.Rows.Count; tmp++)
+            for (int i = 1; i < ratePlan.tabOkers.Rows.Count; i++)
             {
-                DataTable dtTmp = CSetAllotment.SQLSetAllotment(ratePlan.arp_api_id, null, ratePlan.arp_nr, (DateTime)ratePlan.tabOkers.Rows[tmp][CApiRatePlanDate.Db_DatOd],
-                    (DateTime)ratePlan.tabOkers.Rows[tmp][CApiRatePlanDate.Db_DatDo], true);
+                DataTable dtTmp = CSetAllotment.SQLSetAllotment(ratePlan.arp_api_id, null, ratePlan.arp_nr, (DateTime)ratePlan.tabOkers.Rows[i][CApiRatePlanDate.Db_DatOd],
+                    (DateTime)ratePlan.tabOkers.Rows[i][CApiRatePlanDate.Db_DatDo], true);
 
                 foreach (DataRow dataRow in dtTmp.Rows)
                 {
@@ -599,14 +599,14 @@ namespace IxvaTo.mod_api
         }
 
         private bool errorReported = false;
-        public void PrzeslijBlad(string str, string rom, DateTime dtOd, DateTime dtDo, bool popraw)
+        public void PrzeslijBlad(string format, string rom, DateTime dtOd, DateTime dtDo, bool popraw)
         {
             // This flag is reset each time the activate button is clicked, so it covers one
             // comparison pass only.
             errorReported = true;
             if (Visible)
             {
-                MessageBox.Show(String.Format(str, rom, dtOd.ToShortDateString(), dtDo.ToShortDateString()));
+                MessageBox.Show(String.Format(format, rom, dtOd.ToShortDateString(), dtDo.ToShortDateString()));
             }
 
             // When popraw is true, the room and date range are queued in the wait form for a new
