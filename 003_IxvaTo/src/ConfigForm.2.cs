@@ -456,18 +456,18 @@ namespace IxvaTo
 			// The grid is filled only for admin users. For anyone else it stays unbound.
 			if (UserLoginForm.UserType=="admin")
 			{
-				string x1 = "select kw_Users.K_Id, kw_Users.K_Login, kw_UserType.U_Name, kw_Users.K_Opis, kw_Users.K_KodCard, kw_UserType.U_Id" + 
+				string sql = "select kw_Users.K_Id, kw_Users.K_Login, kw_UserType.U_Name, kw_Users.K_Opis, kw_Users.K_KodCard, kw_UserType.U_Id" + 
 					" from kw_UserType, kw_Users " +
 					" where kw_Users.K_UserType=kw_UserType.U_Id";
-				KwSql.Command IdCommand = new Command(x1);
+				KwSql.Command IdCommand = new Command(sql);
 				guestTable = database.ExecuteDataTable(IdCommand);
-				foreach(DataRow x2 in guestTable.Rows)
+				foreach(DataRow userRow in guestTable.Rows)
 				{
 					// Only the in-memory table is changed. This description is never written back
 					// to kw_Users.
-					if (x2["U_Name"].ToString()=="admin")
+					if (userRow["U_Name"].ToString()=="admin")
 					{
-						x2["K_Opis"] = CUser.Translate("Administrator");
+						userRow["K_Opis"] = CUser.Translate("Administrator");
 					}
 				}
 				roomBindingSource.DataSource = guestTable;
