@@ -20,8 +20,8 @@ namespace IxvaTo
             // The end picker holds the departure day, so the last night charged is the day before
             // it. For a stay of 1st to 5th, dateTo is the 4th and the loop prices four nights.
             System.DateTime dateTo = this.endDatePicker.Value.AddDays(-1);
-            string text = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1619868228, 519996860, 1887298583);
-            KwSql.Command command = new KwSql.Command(text);
+            string sql = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1619868228, 519996860, 1887298583);
+            KwSql.Command command = new KwSql.Command(sql);
             command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1131032620, 519996846, 1887299105), System.Data.SqlDbType.DateTime, dateFrom);
             command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1455275718, 519996504, 1887299105), System.Data.SqlDbType.DateTime, dateTo);
             command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1690296417, 519996494, 1887299133), System.Data.SqlDbType.Int, CDaneObiektu.HotelID);
