@@ -746,33 +746,33 @@ namespace IxvaTo
         /// </summary>
         private void raportReadHourFiscalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int str = 1;
+            int start = 1;
             int end = 1;
 
-            KWKasiarz.NumberForm okno = new KWKasiarz.NumberForm(str, end);
+            KWKasiarz.NumberForm okno = new KWKasiarz.NumberForm(start, end);
 
             if (KWKasiarz.Kasiarz.DrukarkaOpen(false))
                 if (okno.ShowDialog() == DialogResult.OK)
                 {
-                    str = okno.str;
+                    start = okno.str;
                     end = okno.end;
-                    KWKasiarz.Kasiarz.Drukarka.ReportFs(str, end, "SERV", "9999");
+                    KWKasiarz.Kasiarz.Drukarka.ReportFs(start, end, "SERV", "9999");
                 }
         }
 
         private void raportFiscallToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int str = 1;
+            int start = 1;
             int end = 1;
 
-            KWKasiarz.NumberForm okno = new KWKasiarz.NumberForm(str, end);
+            KWKasiarz.NumberForm okno = new KWKasiarz.NumberForm(start, end);
 
             if (KWKasiarz.Kasiarz.DrukarkaOpen(false))
                 if (okno.ShowDialog() == DialogResult.OK)
                 {
-                    str = okno.str;
+                    start = okno.str;
                     end = okno.end;
-                    KWKasiarz.Kasiarz.Drukarka.Report(str, end, "SERV", "9999");
+                    KWKasiarz.Kasiarz.Drukarka.Report(start, end, "SERV", "9999");
                 }
         }
 
@@ -1146,15 +1146,15 @@ namespace IxvaTo
         /// Backup events may come from another thread. Update() repaints the status strip at once
         /// instead of waiting for the next paint.
         /// </summary>
-        private void OnBackupStatus(string str)
+        private void OnBackupStatus(string status)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new StringDelegate(this.OnBackupStatus), new object[] { str });
+                this.Invoke(new StringDelegate(this.OnBackupStatus), new object[] { status });
                 return;
             }
             backupStatusLabel.ForeColor = Color.Green;
-            backupStatusLabel.Text = str;
+            backupStatusLabel.Text = status;
             statusStrip.Update();
         }
 
@@ -1162,16 +1162,16 @@ namespace IxvaTo
         /// Marks the backup label red, shows the error to the user, and passes it to
         /// Helper.PrzeslijBlad.
         /// </summary>
-        private void OnBackupError(string str)
+        private void OnBackupError(string message)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new StringDelegate(this.OnBackupError), new object[] { str });
+                this.Invoke(new StringDelegate(this.OnBackupError), new object[] { message });
                 return;
             }
             backupStatusLabel.ForeColor = Color.Red;
-            MessageBox.Show(str);
-            Helper.PrzeslijBlad(StringDecoder02.DecryptString(1949524222, 1255272065, 1346641289), str, StringDecoder02.DecryptString(775721747, 1255272065, 1346641301));
+            MessageBox.Show(message);
+            Helper.PrzeslijBlad(StringDecoder02.DecryptString(1949524222, 1255272065, 1346641289), message, StringDecoder02.DecryptString(775721747, 1255272065, 1346641301));
         }
 
         #endregion
