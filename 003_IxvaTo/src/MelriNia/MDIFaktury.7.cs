@@ -44,14 +44,14 @@ namespace IxvaTo.MelriNia
                 // Sums the gross column over the rows the filter currently leaves visible. Each
                 // cell is unboxed straight to decimal, so a null or non-decimal value in that
                 // column would throw here.
-                decimal num = new decimal(0L);
+                decimal total = new decimal(0L);
                 for (int i = 0; i < this.documentBinding.Count; i++)
                 {
-                    num += (decimal)(((DataRowView)this.documentBinding[i])[MaskedResourceTextLoader.DecodeMaskedResourceText(224308430, 2051756080, 1021342324)]);
+                    total += (decimal)(((DataRowView)this.documentBinding[i])[MaskedResourceTextLoader.DecodeMaskedResourceText(224308430, 2051756080, 1021342324)]);
                 }
                 // The format string is taken from another label's text, so the wording of the
                 // total lives in the designer or resources and must contain a {0} placeholder.
-                this.totalLabel.Text = string.Format(this.totalFormatLabel.Text, num);
+                this.totalLabel.Text = string.Format(this.totalFormatLabel.Text, total);
             }
             // Remembers the cleared state so the next call can tell whether the filter actually
             // changed.
@@ -94,25 +94,25 @@ namespace IxvaTo.MelriNia
             {
                 return;
             }
-            string str = this.documentTree.SelectedNode.Name;
-            if (str == null)
+            string nodeName = this.documentTree.SelectedNode.Name;
+            if (nodeName == null)
             {
                 return;
             }
-            if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(2020902441, 2051759736, 1021342316))
+            if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(2020902441, 2051759736, 1021342316))
             {
                 CDokument.ColorDataGridView(this.documentGrid, CDokument.DokumentTyp.Faktura);
             }
-            else if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(888792306, 2051759720, 1021342322))
+            else if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(888792306, 2051759720, 1021342322))
             {
                 CDokument.ColorDataGridView(this.documentGrid, CDokument.DokumentTyp.Proforma);
             }
-            else if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(268379484, 2051760024, 1021342322))
+            else if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(268379484, 2051760024, 1021342322))
             {
                 CDokument.ColorDataGridView(this.documentGrid, CDokument.DokumentTyp.Rachunek);
             }
-            else if (str != MaskedResourceTextLoader.DecodeMaskedResourceText(1765021256, 2051760054, 1021342328)
-                && str == MaskedResourceTextLoader.DecodeMaskedResourceText(783336342, 2051760038, 1021342322))
+            else if (nodeName != MaskedResourceTextLoader.DecodeMaskedResourceText(1765021256, 2051760054, 1021342328)
+                && nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(783336342, 2051760038, 1021342322))
             {
                 CDokument.ColorDataGridView(this.documentGrid, CDokument.DokumentTyp.Paragon);
             }
@@ -155,23 +155,23 @@ namespace IxvaTo.MelriNia
         {
             CDokument.DokumentTyp dokumentTyp = CDokument.DokumentTyp.Null;
             // Unlike the colouring method, this assumes a node is selected.
-            string str = this.documentTree.SelectedNode.Name;
-            if (str != null)
+            string nodeName = this.documentTree.SelectedNode.Name;
+            if (nodeName != null)
             {
-                if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(1226398885, 2051759066, 1021342316))
+                if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(1226398885, 2051759066, 1021342316))
                 {
                     dokumentTyp = CDokument.DokumentTyp.Faktura;
                 }
-                else if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(872759757, 2051759050, 1021342322))
+                else if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(872759757, 2051759050, 1021342322))
                 {
                     dokumentTyp = CDokument.DokumentTyp.Proforma;
                 }
-                else if (str == MaskedResourceTextLoader.DecodeMaskedResourceText(2047351857, 2051759098, 1021342322))
+                else if (nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(2047351857, 2051759098, 1021342322))
                 {
                     dokumentTyp = CDokument.DokumentTyp.Rachunek;
                 }
-                else if (str != MaskedResourceTextLoader.DecodeMaskedResourceText(88790975, 2051758864, 1021342328)
-                    && str == MaskedResourceTextLoader.DecodeMaskedResourceText(1284603810, 2051758848, 1021342322))
+                else if (nodeName != MaskedResourceTextLoader.DecodeMaskedResourceText(88790975, 2051758864, 1021342328)
+                    && nodeName == MaskedResourceTextLoader.DecodeMaskedResourceText(1284603810, 2051758848, 1021342322))
                 {
                     dokumentTyp = CDokument.DokumentTyp.Paragon;
                 }
