@@ -555,9 +555,9 @@ namespace IxvaTo.MelriNia.Optima
         /// point. Given separator s, "12s345" becomes "12.34". Input without a separator, or with
         /// fewer than two characters after it, throws.
         /// </summary>
-        private string decodePaymentMethodRTG(string str)
+        private string decodePaymentMethodRTG(string wartosc)
         {
-            string[] tablica = str.Split(Helper.ZnakUlamka);
+            string[] tablica = wartosc.Split(Helper.ZnakUlamka);
             string odp = tablica[1].Substring(0, 2);
             return tablica[0] + '.' + odp;
         }
@@ -566,10 +566,10 @@ namespace IxvaTo.MelriNia.Optima
         /// pozycja is zero-based. When iPowyzej is true, the requested piece and all later ones are
         /// joined with ';'.
         /// </summary>
-        private string decodeVats(object obj, int pozycja, bool iPowyzej)
+        private string decodeVats(object kwoty, int pozycja, bool iPowyzej)
         {
             // Kwoty dla elementu rozdzielone są znakiem '\r'
-            string dodanieElementsowNaPozycji = obj.ToString();
+            string dodanieElementsowNaPozycji = kwoty.ToString();
             // Amounts for one element are stored as a single string separated by '\r'. For
             // example, "10,00\r2,30\r12,30" gives "2,30" at position 1. With iPowyzej true,
             // position 1 gives "2,30;12,30": the requested piece and every later one, joined with
