@@ -33,14 +33,14 @@ namespace IxvaTo.mod_api
 
         public static void WriteOrders(string id)
         {
-            int num = 0;
+            int affected = 0;
 
             try
             {
                 Basic.ExecuteNonQuery(new Command("DELETE FROM ORDERS_SAX"));
                 Command command = new Command("INSERT INTO ORDERS_SAX (ORDERID) VALUES (@ID)");
                 command.AddParameter("ID", SqlDbType.NVarChar, id);
-                num = Basic.ExecuteNonQuery(command);
+                affected = Basic.ExecuteNonQuery(command);
             }
             catch
             {
@@ -48,11 +48,11 @@ namespace IxvaTo.mod_api
 
             // ORD is updated only after the ORDERS_SAX insert reports affected rows; a failed
             // insert leaves ORD untouched.
-            if(num != 0)
+            if(affected != 0)
             {
-                Command command2 = new Command("UPDATE ORD SET ORDERID = @ID");
-                command2.AddParameter("ID", SqlDbType.NVarChar, id);
-                num = Basic.ExecuteNonQuery(command2);
+                Command updateCommand = new Command("UPDATE ORD SET ORDERID = @ID");
+                updateCommand.AddParameter("ID", SqlDbType.NVarChar, id);
+                affected = Basic.ExecuteNonQuery(updateCommand);
             }
         }
     }
