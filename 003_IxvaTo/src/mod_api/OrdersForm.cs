@@ -320,9 +320,9 @@ namespace IxvaTo.mod_api
                         foreach (DataRow dr in drs)
                         {
                             bool Add = false;
-                            foreach (DataRow dr2 in tabFreeCheck.Rows)
+                            foreach (DataRow checkRow in tabFreeCheck.Rows)
                             {
-                                if ((int)dr2["POKID"] == (int)dr["POKOJ_ID"])
+                                if ((int)checkRow["POKID"] == (int)dr["POKOJ_ID"])
                                 {
                                     Add = true;     // Pokój już jest wybrany
                                     break;
@@ -332,10 +332,10 @@ namespace IxvaTo.mod_api
                             if (!Add)
                             {
                                 dr["WYSTAWIONY"] = 1;
-                                DataRow dr3 = tabFreeCheck.NewRow();
-                                dr3["RRID"] = (int)drvAr["RR_ID"];
-                                dr3["POKID"] = dr["POKOJ_ID"];
-                                tabFreeCheck.Rows.Add(dr3);
+                                DataRow newCheckRow = tabFreeCheck.NewRow();
+                                newCheckRow["RRID"] = (int)drvAr["RR_ID"];
+                                newCheckRow["POKID"] = dr["POKOJ_ID"];
+                                tabFreeCheck.Rows.Add(newCheckRow);
                             }
                         }
                     }
@@ -424,13 +424,13 @@ namespace IxvaTo.mod_api
                 if (drvr == null) return;
 
                 int RRID = (int)drvr["RR_ID"];
-                foreach (DataRow dr2 in tabFree.Rows)
+                foreach (DataRow freeRow in tabFree.Rows)
                 {
                     foreach (DataRow dr in tabFreeCheck.Rows)
                     {
-                        if ((int)dr["RRID"] == RRID && (int)dr2["POKOJ_ID"] == (int)dr["POKID"])
+                        if ((int)dr["RRID"] == RRID && (int)freeRow["POKOJ_ID"] == (int)dr["POKID"])
                         {
-                            dr2["WYSTAWIONY"] = true;
+                            freeRow["WYSTAWIONY"] = true;
                             break;
                         }
                     }
