@@ -210,20 +210,20 @@ namespace IxvaTo.mod_camping
             char[] trimChars = new char[] { '\r', ' ', '\n', Convert.ToChar(8206) };
             nazwisko = nazwisko.TrimEnd(trimChars);
             tabliczka = tabliczka.TrimEnd(trimChars);
-            string str = "";
-            // When both surname and plate are given, str ends with " WHERE ... AND ...".
+            string whereClause = "";
+            // When both surname and plate are given, whereClause ends with " WHERE ... AND ...".
             // Either one or both filters yield one WHERE clause.
             if (nazwisko != "")
             {
-                str = str + " WHERE klient.nazwisko like @nazwisko";
+                whereClause = whereClause + " WHERE klient.nazwisko like @nazwisko";
             }
             if ((nazwisko != "") && (tabliczka != ""))
             {
-                str = str + " AND pole_samochody.tabliczka like @tabliczka";
+                whereClause = whereClause + " AND pole_samochody.tabliczka like @tabliczka";
             }
             if ((nazwisko == "") && (tabliczka != ""))
             {
-                str = str + " WHERE pole_samochody.tabliczka like @tabliczka";
+                whereClause = whereClause + " WHERE pole_samochody.tabliczka like @tabliczka";
             }
             if (rez_id == 0)
             {
@@ -231,11 +231,11 @@ namespace IxvaTo.mod_camping
                 // breaks.
                 if (DataBase.Basic.ToString() != "MSSQL")
                 {
-                    command = new Command("SELECT TOP 200 pole_rez.rez_id, pole_rez.status, pole_rez.oblozenie, pole_rez.cena_brutto, pole_rez.wplata, pole_rez.zaliczka, pole_rez.data_wplaty, pole_rez.pole_rez_id, pole_rez.pole_sam_id, pole_rez.uwagi, CONCAT(klient.imie, ' ', klient.nazwisko) AS klient, CONCAT(users.imie, ' ', users.nazwisko) AS pracownik, pole_rez.data, pole_rez.data_od, pole_rez.data_do, pole_rez.liczba1, pole_rez.liczba2, pole_rez.liczba3, pole_rez.liczba4, pole_rez.liczba5, pole_samochody.tabliczka, pole_rez.pobyt_id, pole_rez.dzialka_id, pole_rez.sektor_id, pole_rez.ryczalt FROM pole_rez INNER JOIN klient ON pole_rez.klient_id = klient.klient_id INNER JOIN users ON pole_rez.user_id = users.user_id LEFT OUTER JOIN pole_samochody ON pole_rez.pole_sam_id = pole_samochody.pole_sam_id" + str + " ORDER BY pole_rez.data DESC, pole_rez.rez_id DESC");
+                    command = new Command("SELECT TOP 200 pole_rez.rez_id, pole_rez.status, pole_rez.oblozenie, pole_rez.cena_brutto, pole_rez.wplata, pole_rez.zaliczka, pole_rez.data_wplaty, pole_rez.pole_rez_id, pole_rez.pole_sam_id, pole_rez.uwagi, CONCAT(klient.imie, ' ', klient.nazwisko) AS klient, CONCAT(users.imie, ' ', users.nazwisko) AS pracownik, pole_rez.data, pole_rez.data_od, pole_rez.data_do, pole_rez.liczba1, pole_rez.liczba2, pole_rez.liczba3, pole_rez.liczba4, pole_rez.liczba5, pole_samochody.tabliczka, pole_rez.pobyt_id, pole_rez.dzialka_id, pole_rez.sektor_id, pole_rez.ryczalt FROM pole_rez INNER JOIN klient ON pole_rez.klient_id = klient.klient_id INNER JOIN users ON pole_rez.user_id = users.user_id LEFT OUTER JOIN pole_samochody ON pole_rez.pole_sam_id = pole_samochody.pole_sam_id" + whereClause + " ORDER BY pole_rez.data DESC, pole_rez.rez_id DESC");
                 }
                 else
                 {
-                    command = new Command("    SELECT TOP 200 pole_rez.rez_id, pole_rez.status, pole_rez.oblozenie, pole_rez.cena_brutto, pole_rez.wplata," + " pole_rez.zaliczka, pole_rez.data_wplaty, pole_rez.pole_rez_id, pole_rez.pole_sam_id, pole_rez.uwagi," + " CONCAT(klient.imie, ' ', klient.nazwisko) AS klient," + " CONCAT(users.imie, ' ', users.nazwisko) AS pracownik," + " pole_rez.data, pole_rez.data_od, pole_rez.data_do," + " pole_rez.liczba1, pole_rez.liczba2, pole_rez.liczba3, pole_rez.liczba4, pole_rez.liczba5" + ", pole_samochody.tabliczka" + ", pole_rez.pobyt_id" + ", pole_rez.dzialka_id" + ", pole_rez.sektor_id" + ", pole_rez.ryczalt" + " FROM pole_rez INNER JOIN" + "      klient ON pole_rez.klient_id = klient.klient_id INNER JOIN" + "      users ON pole_rez.user_id = users.user_id LEFT OUTER JOIN" + "      pole_samochody ON pole_rez.pole_sam_id = pole_samochody.pole_sam_id" + str + " ORDER BY pole_rez.data DESC, pole_rez.rez_id DESC");
+                    command = new Command("    SELECT TOP 200 pole_rez.rez_id, pole_rez.status, pole_rez.oblozenie, pole_rez.cena_brutto, pole_rez.wplata," + " pole_rez.zaliczka, pole_rez.data_wplaty, pole_rez.pole_rez_id, pole_rez.pole_sam_id, pole_rez.uwagi," + " CONCAT(klient.imie, ' ', klient.nazwisko) AS klient," + " CONCAT(users.imie, ' ', users.nazwisko) AS pracownik," + " pole_rez.data, pole_rez.data_od, pole_rez.data_do," + " pole_rez.liczba1, pole_rez.liczba2, pole_rez.liczba3, pole_rez.liczba4, pole_rez.liczba5" + ", pole_samochody.tabliczka" + ", pole_rez.pobyt_id" + ", pole_rez.dzialka_id" + ", pole_rez.sektor_id" + ", pole_rez.ryczalt" + " FROM pole_rez INNER JOIN" + "      klient ON pole_rez.klient_id = klient.klient_id INNER JOIN" + "      users ON pole_rez.user_id = users.user_id LEFT OUTER JOIN" + "      pole_samochody ON pole_rez.pole_sam_id = pole_samochody.pole_sam_id" + whereClause + " ORDER BY pole_rez.data DESC, pole_rez.rez_id DESC");
                 }
             }
             else
