@@ -165,8 +165,8 @@ namespace IxvaTo.mod_camping
             {
                 // The new id is read back as the highest id for this registration. It depends on
                 // that registration's newest row being the one just inserted.
-                string str2 = "SELECT MAX(przyczepa_id) AS new_id FROM przyczepa WHERE rejestracja = @rejestracja";
-                command = new Command(str2);
+                string sql = "SELECT MAX(przyczepa_id) AS new_id FROM przyczepa WHERE rejestracja = @rejestracja";
+                command = new Command(sql);
                 command.AddParameter("@rejestracja", SqlDbType.NVarChar, this.rejestracja);
                 this.przyczepa_id = int.Parse(DataBase.Basic.ExecuteScalar(command).ToString());
             }
