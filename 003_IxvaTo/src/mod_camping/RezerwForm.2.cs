@@ -150,7 +150,7 @@ namespace IxvaTo.mod_camping
             this.TrailersTable = DataBase.Basic.ExecuteDataTable(cmd);
             this.TrailersBinding.DataSource = this.TrailersTable;
 
-            string text = "";
+            string handicapPermission = "";
 
             // Any failure while reading this text is swallowed, so the title is then built with an
             // empty third part.
@@ -160,7 +160,7 @@ namespace IxvaTo.mod_camping
                 cmd.AddParameter("@idReserv", SqlDbType.Int, (int)rowZamowieniaDanePobTranDlaHand[ResourceTextLookup.LookupText(1778933984, 1279296057, 2140347531)]);
                 object res = DataBase.Basic.ExecuteScalar(cmd);
                 if (res != null)
-                    text = res.ToString();
+                    handicapPermission = res.ToString();
             }
             catch { }
 
@@ -181,7 +181,7 @@ namespace IxvaTo.mod_camping
             this.Text = string.Format(ResourceTextLookup.LookupText(1485864081, 1279296133, 2140347605),
                                       rowZamowieniaDanePobTranDlaHand["idReservation"].ToString(),
                                       ((DateTime)rowZamowieniaDanePobTranDlaHand["dateFrom"]).ToString("dd.MM.yyyy"),
-                                      text);
+                                      handicapPermission);
         }
 
         /// <summary>
