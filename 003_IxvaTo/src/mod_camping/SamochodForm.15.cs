@@ -262,8 +262,8 @@ namespace IxvaTo.mod_camping
                     // sprawdzenie czy taki samochód istnieje
                     Command command3 = new Command(ResourceTextLoader.FetchText(1414904943, 1589813699, 848838590));
                     command3.AddParameter(ResourceTextLoader.FetchText(2045272563, 1589813803, 848838462), SqlDbType.NVarChar, textRejSam.Text);
-                    object obj = DataBase.Basic.ExecuteScalar(command3);
-                    if (obj != null)
+                    object existing = DataBase.Basic.ExecuteScalar(command3);
+                    if (existing != null)
                     {
                         MessageBox.Show(ResourceTextLoader.FetchText(820742600, 1589814003, 848838558));
                         return false;
@@ -630,8 +630,8 @@ namespace IxvaTo.mod_camping
         {
             Command command = new Command(ResourceTextLoader.FetchText(1769862771, 1589818471, 848838590));
             command.AddParameter(ResourceTextLoader.FetchText(2147065656, 1589818447, 848838462), SqlDbType.Int, samochod_id);
-            int num = Convert.ToInt32(DataBase.Basic.ExecuteScalar(command));
-            if (num > 0)
+            int stayCount = Convert.ToInt32(DataBase.Basic.ExecuteScalar(command));
+            if (stayCount > 0)
             {
                 MessageBox.Show(ResourceTextLoader.FetchText(1893440682, 1589818749, 848838644));
                 return false;
