@@ -131,18 +131,18 @@ namespace IxvaTo.mod_rezerwacje
         {
             get
             {
-                DateTime tmp = new DateTime();
+                DateTime earliest = new DateTime();
                 // With no rows, DataOd stays at the default DateTime and the loop does nothing. A
                 // null table passes the check but then fails in the foreach.
                 if (_TabRezerwacje != null && _TabRezerwacje.Rows.Count > 0)
                 {
-                    tmp = (DateTime)_TabRezerwacje.Rows[0]["dat_zad"];
+                    earliest = (DateTime)_TabRezerwacje.Rows[0]["dat_zad"];
                 }
                 foreach (DataRow row in _TabRezerwacje.Rows)
                 {
-                    if (tmp > (DateTime)row["dat_zad"]) tmp = (DateTime)row["dat_zad"];
+                    if (earliest > (DateTime)row["dat_zad"]) earliest = (DateTime)row["dat_zad"];
                 }
-                return tmp;
+                return earliest;
             }
         }
         public DateTime DataDo
@@ -151,18 +151,18 @@ namespace IxvaTo.mod_rezerwacje
             {
                 // DataDo uses the latest dat_max across all rows, so the group spans from its
                 // earliest arrival to its latest departure.
-                DateTime tmp = new DateTime();
+                DateTime latest = new DateTime();
                 if (_TabRezerwacje != null && _TabRezerwacje.Rows.Count > 0)
                 {
-                    tmp = (DateTime)_TabRezerwacje.Rows[0]["dat_max"];
+                    latest = (DateTime)_TabRezerwacje.Rows[0]["dat_max"];
                 }
                 foreach (DataRow row in _TabRezerwacje.Rows)
                 {
-                    if (tmp < (DateTime)row["dat_max"]) tmp = (DateTime)row["dat_max"];
+                    if (latest < (DateTime)row["dat_max"]) latest = (DateTime)row["dat_max"];
                 }
                 // dat_max holds the day after the last night, so one day is taken off to give the
                 // last occupied date.
-                return tmp.AddDays(-1);
+                return latest.AddDays(-1);
             }
         }
         public int SumaDob
