@@ -638,15 +638,15 @@ namespace IxvaTo.mod_rezerwacje
         /// <param name="args"></param>
 		private void grafikView1_ResolveReservations(object sender, ResolveRezerwacjeEventArgs args)
 		{
-			List<global::EvneRel.Rezerwacja> tmp = new List<global::EvneRel.Rezerwacja>();
+			List<global::EvneRel.Rezerwacja> visible = new List<global::EvneRel.Rezerwacja>();
 			foreach (Rezerwacja rez in rezerwacjeCache)
 			{
 				if (rez.EndDate >= args.StartDate && rez.StartDate <= args.EndDate)
 				{
-					tmp.Add(rez);
+					visible.Add(rez);
 				}
 			}
-			args.Rezerwacje = tmp;
+			args.Rezerwacje = visible;
 		}
 
         /// <summary>
