@@ -99,33 +99,33 @@ namespace IxvaTo.mod_rezerwacje
             this.reportViewer.LocalReport.DataSources.Add(source2);
             // The label text is used when rowFirma is null. Otherwise the text is built from
             // rowObiekt if it is set, and from rowFirma if it is not.
-            string text = this.defaultLocationLabel.Text;
+            string companyText = this.defaultLocationLabel.Text;
             if (CDaneObiektu.rowFirma != null)
             {
                 DataRow rowFirma = CDaneObiektu.rowFirma;
-                DataRow row2 = CDaneObiektu.rowFirma;
+                DataRow addressRow = CDaneObiektu.rowFirma;
                 if (CDaneObiektu.rowObiekt != null)
                 {
-                    row2 = CDaneObiektu.rowObiekt;
+                    addressRow = CDaneObiektu.rowObiekt;
                 }
                 string format = ManifestStringDecoder.GetManifestString(1506314431, 430144147, 2142429400);
-                object[] args = new object[] { row2[ManifestStringDecoder.GetManifestString(1646890979, 430144157, 2142429418)].ToString(), row2[ManifestStringDecoder.GetManifestString(665926871, 430144135, 2142429418)].ToString(), row2[ManifestStringDecoder.GetManifestString(1135186735, 430144189, 2142429430)].ToString(), row2[ManifestStringDecoder.GetManifestString(1296764055, 430144211, 2142429430)].ToString(), row2[ManifestStringDecoder.GetManifestString(1353975802, 430144193, 2142429422)].ToString(), row2[ManifestStringDecoder.GetManifestString(849238648, 430144203, 2142429418)].ToString() };
-                text = string.Format(format, args);
-                // These flags are read from rowFirma, but the appended values come from row2. When
+                object[] args = new object[] { addressRow[ManifestStringDecoder.GetManifestString(1646890979, 430144157, 2142429418)].ToString(), addressRow[ManifestStringDecoder.GetManifestString(665926871, 430144135, 2142429418)].ToString(), addressRow[ManifestStringDecoder.GetManifestString(1135186735, 430144189, 2142429430)].ToString(), addressRow[ManifestStringDecoder.GetManifestString(1296764055, 430144211, 2142429430)].ToString(), addressRow[ManifestStringDecoder.GetManifestString(1353975802, 430144193, 2142429422)].ToString(), addressRow[ManifestStringDecoder.GetManifestString(849238648, 430144203, 2142429418)].ToString() };
+                companyText = string.Format(format, args);
+                // These flags are read from rowFirma, but the appended values come from addressRow. When
                 // rowObiekt is set, the two rows differ.
                 if (rowFirma[ManifestStringDecoder.GetManifestString(312510462, 430144243, 2142429416)].ToString() != ManifestStringDecoder.GetManifestString(131237101, 430144243, 2142429408))
                 {
-                    text = text + ManifestStringDecoder.GetManifestString(520250536, 430144247, 2142429412) + row2[ManifestStringDecoder.GetManifestString(147759051, 430144255, 2142429416)].ToString();
+                    companyText = companyText + ManifestStringDecoder.GetManifestString(520250536, 430144247, 2142429412) + addressRow[ManifestStringDecoder.GetManifestString(147759051, 430144255, 2142429416)].ToString();
                 }
                 if (rowFirma[ManifestStringDecoder.GetManifestString(1154965964, 430144287, 2142429376)].ToString() != ManifestStringDecoder.GetManifestString(1533590617, 430144287, 2142429408))
                 {
-                    text = text + ManifestStringDecoder.GetManifestString(1548807726, 430144259, 2142429412) + row2[ManifestStringDecoder.GetManifestString(60825039, 430144291, 2142429376)].ToString();
+                    companyText = companyText + ManifestStringDecoder.GetManifestString(1548807726, 430144259, 2142429412) + addressRow[ManifestStringDecoder.GetManifestString(60825039, 430144291, 2142429376)].ToString();
                 }
             }
             // This is the default closing sentence. A file for the chosen variant replaces it when
             // the file exists and can be read. Any read error is swallowed, so the default or the
             // last value stays.
-            string str3 = ManifestStringDecoder.GetManifestString(2011060252, 430144293, 2142429410);
+            string closingSentence = ManifestStringDecoder.GetManifestString(2011060252, 430144293, 2142429410);
             if (_bookPrw == 1)
             {
                 try
@@ -134,7 +134,7 @@ namespace IxvaTo.mod_rezerwacje
                     if (File.Exists(path))
                     {
                         TextReader reader = new StreamReader(path);
-                        str3 = reader.ReadToEnd();
+                        closingSentence = reader.ReadToEnd();
                         reader.Close();
                     }
                 }
@@ -146,11 +146,11 @@ namespace IxvaTo.mod_rezerwacje
             {
                 try
                 {
-                    string str5 = Settings.Pozostale.pathDoc + ManifestStringDecoder.GetManifestString(1200469972, 430144331, 2142429428);
-                    if (File.Exists(str5))
+                    string sentencePath = Settings.Pozostale.pathDoc + ManifestStringDecoder.GetManifestString(1200469972, 430144331, 2142429428);
+                    if (File.Exists(sentencePath))
                     {
-                        TextReader reader2 = new StreamReader(str5);
-                        str3 = reader2.ReadToEnd();
+                        TextReader reader2 = new StreamReader(sentencePath);
+                        closingSentence = reader2.ReadToEnd();
                         reader2.Close();
                     }
                 }
@@ -159,9 +159,9 @@ namespace IxvaTo.mod_rezerwacje
                 }
             }
             // The sentence read from the file is replaced when it equals this value.
-            if (str3 == ManifestStringDecoder.GetManifestString(30797941, 430144331, 2142429408))
+            if (closingSentence == ManifestStringDecoder.GetManifestString(30797941, 430144331, 2142429408))
             {
-                str3 = ManifestStringDecoder.GetManifestString(218365993, 430144333, 2142429410);
+                closingSentence = ManifestStringDecoder.GetManifestString(218365993, 430144333, 2142429410);
             }
             try
             {
@@ -175,7 +175,7 @@ namespace IxvaTo.mod_rezerwacje
                 // The body is a format string with nine slots, {0} to {8}. Rows[0] needs at least
                 // one description row. If the format or that row fails, the exception is swallowed
                 // and emailBody keeps what it held before the call.
-                this.emailBody = string.Format(this.emailBody, new object[] { this.booking.RezID.ToString() + ManifestStringDecoder.GetManifestString(989949859, 430144385, 2142429414) + DateTime.Today.Year.ToString(), this.booking.CKlient.nazwisko + ManifestStringDecoder.GetManifestString(70135402, 430144389, 2142429412) + this.booking.CKlient.adres, this.booking.Osob0.ToString(), (this.booking.Osob1 + this.booking.Osob2 + this.booking.Osob3).ToString(), this.booking.Cena.ToString(ManifestStringDecoder.GetManifestString(1044913501, 430144391, 2142429410)), this.booking.WplataZal.ToString(ManifestStringDecoder.GetManifestString(1724456534, 430144393, 2142429410)), this.descriptionTable.Rows[0][ManifestStringDecoder.GetManifestString(217625394, 430144435, 2142429418)], this.descriptionTable.Rows[0][ManifestStringDecoder.GetManifestString(1926708367, 430144445, 2142429418)], text });
+                this.emailBody = string.Format(this.emailBody, new object[] { this.booking.RezID.ToString() + ManifestStringDecoder.GetManifestString(989949859, 430144385, 2142429414) + DateTime.Today.Year.ToString(), this.booking.CKlient.nazwisko + ManifestStringDecoder.GetManifestString(70135402, 430144389, 2142429412) + this.booking.CKlient.adres, this.booking.Osob0.ToString(), (this.booking.Osob1 + this.booking.Osob2 + this.booking.Osob3).ToString(), this.booking.Cena.ToString(ManifestStringDecoder.GetManifestString(1044913501, 430144391, 2142429410)), this.booking.WplataZal.ToString(ManifestStringDecoder.GetManifestString(1724456534, 430144393, 2142429410)), this.descriptionTable.Rows[0][ManifestStringDecoder.GetManifestString(217625394, 430144435, 2142429418)], this.descriptionTable.Rows[0][ManifestStringDecoder.GetManifestString(1926708367, 430144445, 2142429418)], companyText });
             }
             catch
             {
@@ -185,53 +185,53 @@ namespace IxvaTo.mod_rezerwacje
             this.fieldComboBox.DataSource = this.descriptionTable;
             this.fieldComboBox.DisplayMember = ManifestStringDecoder.GetManifestString(1847035159, 430144423, 2142429418);
             this.fieldComboBox.ValueMember = ManifestStringDecoder.GetManifestString(1963664287, 430144465, 2142429418);
-            this.sentenceTextBox.Text = str3;
-            string str4 = this.booking.RezID.ToString();
+            this.sentenceTextBox.Text = closingSentence;
+            string bookingNumber = this.booking.RezID.ToString();
             // The suffix is added only when more than one item row exists.
             if (this.descriptionTable.Rows.Count > 1)
             {
-                str4 = this.booking.RezID.ToString() + ManifestStringDecoder.GetManifestString(1444873741, 430144471, 2142429414) + CRezerwacja.Translate(ManifestStringDecoder.GetManifestString(1494773404, 430144507, 2142429380));
+                bookingNumber = this.booking.RezID.ToString() + ManifestStringDecoder.GetManifestString(1444873741, 430144471, 2142429414) + CRezerwacja.Translate(ManifestStringDecoder.GetManifestString(1494773404, 430144507, 2142429380));
             }
-            string str6 = ManifestStringDecoder.GetManifestString(1787686591, 430144507, 2142429408);
-            string str7 = ManifestStringDecoder.GetManifestString(1990668926, 430144507, 2142429408);
-            // With one part, the whole name goes to str6 and str7 keeps its default. With several
-            // parts, all but the last are joined into str6, each followed by the separator, and
-            // the last part goes to str7. For example, parts a, b and c give str6 = a+sep+b+sep
-            // and str7 = c.
-            string[] strArray = this.booking.CKlient.nazwisko.Split(new char[] { char.Parse(ManifestStringDecoder.GetManifestString(1383987887, 430144509, 2142429410)) });
-            switch (strArray.Length)
+            string nameStart = ManifestStringDecoder.GetManifestString(1787686591, 430144507, 2142429408);
+            string nameEnd = ManifestStringDecoder.GetManifestString(1990668926, 430144507, 2142429408);
+            // With one part, the whole name goes to nameStart and nameEnd keeps its default. With several
+            // parts, all but the last are joined into nameStart, each followed by the separator, and
+            // the last part goes to nameEnd. For example, parts a, b and c give nameStart = a+sep+b+sep
+            // and nameEnd = c.
+            string[] nameParts = this.booking.CKlient.nazwisko.Split(new char[] { char.Parse(ManifestStringDecoder.GetManifestString(1383987887, 430144509, 2142429410)) });
+            switch (nameParts.Length)
             {
                 case 1:
-                    str6 = this.booking.CKlient.nazwisko;
+                    nameStart = this.booking.CKlient.nazwisko;
                     break;
 
                 case 0:
                     break;
 
                 default:
-                    for (int i = 0; i < (strArray.Length - 1); i++)
+                    for (int i = 0; i < (nameParts.Length - 1); i++)
                     {
-                        str6 = str6 + strArray[i] + ManifestStringDecoder.GetManifestString(2038159772, 430144511, 2142429410);
+                        nameStart = nameStart + nameParts[i] + ManifestStringDecoder.GetManifestString(2038159772, 430144511, 2142429410);
                     }
-                    str7 = strArray[strArray.Length - 1];
+                    nameEnd = nameParts[nameParts.Length - 1];
                     break;
             }
-            string str8 = ManifestStringDecoder.GetManifestString(159425264, 430144511, 2142429408);
+            string depositDeadline = ManifestStringDecoder.GetManifestString(159425264, 430144511, 2142429408);
             DateTime? terminZal = this.booking.TerminZal;
             DateTime? nullable = this.booking.TerminZal;
             DateTime minValue = new DateTime();
-            // str8 is replaced only when TerminZal has a value that is not default(DateTime). A
+            // depositDeadline is replaced only when TerminZal has a value that is not default(DateTime). A
             // null date and DateTime.MinValue both keep the default text.
             if ((terminZal.HasValue ? (!nullable.HasValue ? 0 : ((nullable.GetValueOrDefault() == minValue) ? 1 : 0)) : 1) == 0)
             {
                 DateTime? nullable2 = this.booking.TerminZal;
-                DateTime time2 = nullable2.Value;
-                str8 = time2.ToShortDateString();
+                DateTime deadlineDate = nullable2.Value;
+                depositDeadline = deadlineDate.ToShortDateString();
             }
-            string str9 = ManifestStringDecoder.GetManifestString(1819689216, 430144511, 2142429408);
+            string title = ManifestStringDecoder.GetManifestString(1819689216, 430144511, 2142429408);
             if (this.booking.CzyGrupowa)
             {
-                str9 = ManifestStringDecoder.GetManifestString(1449494900, 430144483, 2142429412);
+                title = ManifestStringDecoder.GetManifestString(1449494900, 430144483, 2142429412);
             }
             if (this.booking != null)
             {
@@ -241,9 +241,9 @@ namespace IxvaTo.mod_rezerwacje
                 try
                 {
                     ReportParameter[] parameters = new ReportParameter[] {
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(1854866529, 430144539, 2142429432), str9 + ManifestStringDecoder.GetManifestString(792561861, 430144541, 2142429410) + this.booking.RezID + ManifestStringDecoder.GetManifestString(1571581359, 430144515, 2142429414) + this.booking.DataOd.Year.ToString()),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(1854866529, 430144539, 2142429432), title + ManifestStringDecoder.GetManifestString(792561861, 430144541, 2142429410) + this.booking.RezID + ManifestStringDecoder.GetManifestString(1571581359, 430144515, 2142429414) + this.booking.DataOd.Year.ToString()),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1184770439, 430144523, 2142429416), DateTime.Today.ToShortDateString()),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(1310009646, 430144567, 2142429420), text),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(1310009646, 430144567, 2142429420), companyText),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1909634130, 430144547, 2142429420), this.booking.DataOd.ToShortDateString()),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1098795644, 430144559, 2142429420), this.booking.DataDo.ToShortDateString()),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1481105628, 430144605, 2142429422), this.booking.SumaDob.ToString()),
@@ -263,13 +263,13 @@ namespace IxvaTo.mod_rezerwacje
                         new ReportParameter(ManifestStringDecoder.GetManifestString(351136009, 430144841, 2142429420), (this.booking.Wplata + this.booking.WplataZal).ToString(ManifestStringDecoder.GetManifestString(1985228568, 430144845, 2142429412))),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1289596537, 430144895, 2142429426), this.booking.WplataZal.ToString(ManifestStringDecoder.GetManifestString(1892229236, 430144867, 2142429412))),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(676606840, 430144917, 2142429426), this.booking.WplataDof.ToString(ManifestStringDecoder.GetManifestString(175672660, 430144921, 2142429412))),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(416831473, 430144949, 2142429436), str8),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(416831473, 430144949, 2142429436), depositDeadline),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(605348736, 430144937, 2142429428), this.booking.StatusName),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(2121651967, 430144989, 2142429428), this.booking.PakietName),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(806901822, 430144967, 2142429418), ManifestStringDecoder.GetManifestString(1114743605, 430144967, 2142429408)),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(421018361, 430145017, 2142429426), str3),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(2029306923, 430145001, 2142429424), str6),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(1922747727, 430145041, 2142429416), str7),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(421018361, 430145017, 2142429426), closingSentence),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(2029306923, 430145001, 2142429424), nameStart),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(1922747727, 430145041, 2142429416), nameEnd),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(2119322943, 430145051, 2142429418), this.booking.CKlient.adres),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(776720677, 430145039, 2142429428), this.booking.CKlient.Narodowosc),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1004057641, 430145087, 2142429424), this.booking.CKlient.nrDowodu),
@@ -295,9 +295,9 @@ namespace IxvaTo.mod_rezerwacje
                 if (this.booking.WplataDof == decimal.Zero)
                 {
                     ReportParameter[] parameters = new ReportParameter[] {
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(379195271, 430145155, 2142429420), text),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(379195271, 430145155, 2142429420), companyText),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1349778861, 430145163, 2142429416), DateTime.Today.ToShortDateString()),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(499257872, 430145187, 2142429432), str4 + ManifestStringDecoder.GetManifestString(1071180593, 430145193, 2142429414) + DateTime.Today.Year.ToString()),
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(499257872, 430145187, 2142429432), bookingNumber + ManifestStringDecoder.GetManifestString(1071180593, 430145193, 2142429414) + DateTime.Today.Year.ToString()),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1299650902, 430145247, 2142429430), this.booking.CKlient.nazwisko + ManifestStringDecoder.GetManifestString(1956877904, 430145219, 2142429412) + this.booking.CKlient.adres),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(190303274, 430145229, 2142429418), this.booking.CKlient.adres),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(549871239, 430145269, 2142429416), this.booking.Osob0.ToString()),
@@ -305,14 +305,14 @@ namespace IxvaTo.mod_rezerwacje
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1753681029, 430145257, 2142429416), this.booking.Cena.ToString(ManifestStringDecoder.GetManifestString(847513403, 430145261, 2142429412))),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(1839033830, 430145309, 2142429424), (this.booking.Wplata + this.booking.WplataZal).ToString(ManifestStringDecoder.GetManifestString(1735052271, 430145281, 2142429412))),
                         new ReportParameter(ManifestStringDecoder.GetManifestString(575642734, 430145331, 2142429426), imagePath),
-                        new ReportParameter(ManifestStringDecoder.GetManifestString(1034104705, 430145317, 2142429426), str3) };
+                        new ReportParameter(ManifestStringDecoder.GetManifestString(1034104705, 430145317, 2142429426), closingSentence) };
                     this.reportViewer.LocalReport.SetParameters(parameters);
                     return;
                 }
                 ReportParameter[] parameters2 = new ReportParameter[] {
-                    new ReportParameter(ManifestStringDecoder.GetManifestString(128450140, 430145361, 2142429420), text),
+                    new ReportParameter(ManifestStringDecoder.GetManifestString(128450140, 430145361, 2142429420), companyText),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(1763996625, 430145369, 2142429416), DateTime.Today.ToShortDateString()),
-                    new ReportParameter(ManifestStringDecoder.GetManifestString(1435945740, 430145393, 2142429432), str4 + ManifestStringDecoder.GetManifestString(517492305, 430145399, 2142429414) + DateTime.Today.Year.ToString()),
+                    new ReportParameter(ManifestStringDecoder.GetManifestString(1435945740, 430145393, 2142429432), bookingNumber + ManifestStringDecoder.GetManifestString(517492305, 430145399, 2142429414) + DateTime.Today.Year.ToString()),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(1299228762, 430145389, 2142429430), this.booking.CKlient.nazwisko + ManifestStringDecoder.GetManifestString(1389924169, 430145425, 2142429412) + this.booking.CKlient.adres),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(1339735310, 430145435, 2142429418), this.booking.CKlient.adres),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(641446857, 430145411, 2142429416), this.booking.Osob0.ToString()),
@@ -320,7 +320,7 @@ namespace IxvaTo.mod_rezerwacje
                     new ReportParameter(ManifestStringDecoder.GetManifestString(168152441, 430145463, 2142429416), this.booking.Cena.ToString(ManifestStringDecoder.GetManifestString(1650877439, 430145467, 2142429412))),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(806494798, 430145451, 2142429424), (this.booking.Wplata + this.booking.WplataZal).ToString(ManifestStringDecoder.GetManifestString(875346868, 430145455, 2142429412))),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(50563103, 430145473, 2142429426), imagePath),
-                    new ReportParameter(ManifestStringDecoder.GetManifestString(473944955, 430145523, 2142429426), str3),
+                    new ReportParameter(ManifestStringDecoder.GetManifestString(473944955, 430145523, 2142429426), closingSentence),
                     new ReportParameter(ManifestStringDecoder.GetManifestString(1970877305, 430145507, 2142429424), this.booking.WplataDof.ToString(ManifestStringDecoder.GetManifestString(1992373300, 430145511, 2142429412))) };
                 this.reportViewer.LocalReport.SetParameters(parameters2);
             }
