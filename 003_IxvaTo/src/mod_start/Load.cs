@@ -442,10 +442,10 @@ namespace IxvaTo.mod_start
 			return false;
 		}
 
-        private void AddStep(string str)
+        private void AddStep(string step)
 		{
 			// The item's number is its position in the list.
-			Item item = new Item(str,listBox_Step.Items.Count);
+			Item item = new Item(step,listBox_Step.Items.Count);
 			listBox_Step.Items.Add(item);	
 
 			// Selecting the last item keeps the newest step in view. Update and Refresh repaint it
@@ -455,11 +455,11 @@ namespace IxvaTo.mod_start
 			this.Refresh();
 		}
 
-        private void ReplaceStep(string str)
+        private void ReplaceStep(string step)
 		{
 			// Replaces the last step, so the list must not be empty.
 			listBox_Step.Items.RemoveAt(listBox_Step.Items.Count -1);
-			Item item = new Item(str,listBox_Step.Items.Count);
+			Item item = new Item(step,listBox_Step.Items.Count);
 			listBox_Step.Items.Add(item);
 
 			listBox_Step.SelectedIndex = listBox_Step.Items.Count -1;
@@ -741,8 +741,8 @@ namespace IxvaTo.mod_start
 		{
 			// Returns the text after the last backslash. With no backslash the whole string is
 			// returned.
-			string[] str = filePath.Split(new char[] { char.Parse("\\") });
-			return str[str.Length-1];
+			string[] parts = filePath.Split(new char[] { char.Parse("\\") });
+			return parts[parts.Length-1];
 		}
 
         private void webPageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
