@@ -72,16 +72,16 @@ namespace PluginAgroBooking
             // The same document object is reused for the reply, so after this point doc no longer
             // holds the request.
             string str_resp = CHttpWeb.PostXml(_url, doc.InnerXml);
-            string str = str_resp;
+            string reply = str_resp;
             try
             {
-                doc.LoadXml(str);
+                doc.LoadXml(reply);
                 // Only a userToken root whose whole text equals "True" counts as success; any
                 // other root or text falls through to the generic error below.
                 if (doc.DocumentElement.Name == "userToken")
                 {
-                    str = doc.SelectSingleNode("userToken").InnerText;
-                    if (str != null && str == "True") return true;
+                    reply = doc.SelectSingleNode("userToken").InnerText;
+                    if (reply != null && reply == "True") return true;
                 }
             }
             catch (Exception ex)
@@ -149,16 +149,16 @@ namespace PluginAgroBooking
             doc.XmlResolver = null;
             doc.LoadXml(xml);
             string str_resp = CHttpWeb.PostXml(_url, doc.InnerXml);
-            string str = str_resp;
+            string reply = str_resp;
             try
             {
-                doc.LoadXml(str);
+                doc.LoadXml(reply);
                 // The reply root must match the request name; its text is trimmed, so "True" with
                 // surrounding whitespace still counts.
                 if (doc.DocumentElement.Name == "SetAllotment")
                 {
-                    str = doc.SelectSingleNode("SetAllotment").InnerText.Trim();
-                    if (str != null && str == "True") return true;
+                    reply = doc.SelectSingleNode("SetAllotment").InnerText.Trim();
+                    if (reply != null && reply == "True") return true;
                 }
             }
             catch (Exception ex)
@@ -193,14 +193,14 @@ namespace PluginAgroBooking
             doc.XmlResolver = null;
             doc.LoadXml(xml);
             string str_resp = CHttpWeb.PostXml(_url, doc.InnerXml);
-            string str = str_resp;
+            string reply = str_resp;
             try
             {
-                doc.LoadXml(str);
+                doc.LoadXml(reply);
                 if (doc.DocumentElement.Name == "SetPrice")
                 {
-                    str = doc.SelectSingleNode("SetPrice").InnerText.Trim();
-                    if (str != null && str == "True") return true;
+                    reply = doc.SelectSingleNode("SetPrice").InnerText.Trim();
+                    if (reply != null && reply == "True") return true;
                 }
             }
             catch (Exception ex)
@@ -244,10 +244,10 @@ namespace PluginAgroBooking
             doc.XmlResolver = null;
             doc.LoadXml(xml);
             string str_resp = CHttpWeb.PostXml(_url, doc.InnerXml);
-            string str = str_resp;
+            string reply = str_resp;
             try
             {
-                doc.LoadXml(str);
+                doc.LoadXml(reply);
                 if (doc.DocumentElement.Name == "Orders")
                 {
                     // The reply is converted back to bytes with UTF-8 before ReadXml, so
