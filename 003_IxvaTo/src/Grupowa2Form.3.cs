@@ -15,16 +15,16 @@ namespace IxvaTo
 		{
             int nr = ++activeRequest;
             this.Update();
-            this.bindingSource.Filter = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1371634560, 519997412, 1887299087);
+            this.bindingSource.Filter = MenuTableReader.GetString(1371634560, 519997412, 1887299087);
             System.DateTime dateFrom = this.startDatePicker.Value;
             // The end picker holds the departure day, so the last night charged is the day before
             // it. For a stay of 1st to 5th, dateTo is the 4th and the loop prices four nights.
             System.DateTime dateTo = this.endDatePicker.Value.AddDays(-1);
-            string sql = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1619868228, 519996860, 1887298583);
+            string sql = MenuTableReader.GetString(1619868228, 519996860, 1887298583);
             KwSql.Command command = new KwSql.Command(sql);
-            command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1131032620, 519996846, 1887299105), System.Data.SqlDbType.DateTime, dateFrom);
-            command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1455275718, 519996504, 1887299105), System.Data.SqlDbType.DateTime, dateTo);
-            command.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1690296417, 519996494, 1887299133), System.Data.SqlDbType.Int, CDaneObiektu.HotelID);
+            command.AddParameter(MenuTableReader.GetString(1131032620, 519996846, 1887299105), System.Data.SqlDbType.DateTime, dateFrom);
+            command.AddParameter(MenuTableReader.GetString(1455275718, 519996504, 1887299105), System.Data.SqlDbType.DateTime, dateTo);
+            command.AddParameter(MenuTableReader.GetString(1690296417, 519996494, 1887299133), System.Data.SqlDbType.Int, CDaneObiektu.HotelID);
             System.Data.DataTable dtempsyear = DataBase.Basic.ExecuteDataTable(command);
             foreach (System.Data.DataRow row in this.dataTable.Rows)
             {
@@ -239,22 +239,22 @@ namespace IxvaTo
 				{
 					if (!notDaily && optimized)
 					{
-						decimal factorPln = System.Convert.ToDecimal(row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(730396076, 519997882, 1887299111)]);
-						decimal factorEur = System.Convert.ToDecimal(row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(875993427, 519997860, 1887299105)]);
-						decimal factorPersonPln = System.Convert.ToDecimal(row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1007743729, 519997526, 1887299105)]);
-						decimal factorPersonEur = System.Convert.ToDecimal(row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(910400871, 519997504, 1887299105)]);
+						decimal factorPln = System.Convert.ToDecimal(row[MenuTableReader.GetString(730396076, 519997882, 1887299111)]);
+						decimal factorEur = System.Convert.ToDecimal(row[MenuTableReader.GetString(875993427, 519997860, 1887299105)]);
+						decimal factorPersonPln = System.Convert.ToDecimal(row[MenuTableReader.GetString(1007743729, 519997526, 1887299105)]);
+						decimal factorPersonEur = System.Convert.ToDecimal(row[MenuTableReader.GetString(910400871, 519997504, 1887299105)]);
 						decimal perNight = (factorPln * pricePln + factorEur * priceEur + factorPersonPln * personPln + factorPersonEur * personEur) / nights;
-						row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1417922242, 519997512, 1887299111)] = perNight.ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1049201789, 519997516, 1887299115));
-						row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1821332279, 519997542, 1887299129)] = (factorPln * pricePln + factorEur * priceEur + factorPersonPln * personPln + factorPersonEur * personEur + personExtra).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1653592671, 519997546, 1887299115));
+						row[MenuTableReader.GetString(1417922242, 519997512, 1887299111)] = perNight.ToString(MenuTableReader.GetString(1049201789, 519997516, 1887299115));
+						row[MenuTableReader.GetString(1821332279, 519997542, 1887299129)] = (factorPln * pricePln + factorEur * priceEur + factorPersonPln * personPln + factorPersonEur * personEur + personExtra).ToString(MenuTableReader.GetString(1653592671, 519997546, 1887299115));
 						if (guests != 0m)
 						{
-							row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(825868319, 519997460, 1887299105)] = (pricePln / guests / nights).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1727130311, 519997464, 1887299115));
+							row[MenuTableReader.GetString(825868319, 519997460, 1887299105)] = (pricePln / guests / nights).ToString(MenuTableReader.GetString(1727130311, 519997464, 1887299115));
 						}
 						else
 						{
-							row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1275124490, 519997450, 1887299105)] = (pricePln / nights).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1680624491, 519997454, 1887299115));
+							row[MenuTableReader.GetString(1275124490, 519997450, 1887299105)] = (pricePln / nights).ToString(MenuTableReader.GetString(1680624491, 519997454, 1887299115));
 						}
-						row[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1549436912, 519997496, 1887299105)] = (pricePln / nights).ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1027193062, 519997500, 1887299115));
+						row[MenuTableReader.GetString(1549436912, 519997496, 1887299105)] = (pricePln / nights).ToString(MenuTableReader.GetString(1027193062, 519997500, 1887299115));
 						return;
 					}
 					if (notDaily && !optimized)

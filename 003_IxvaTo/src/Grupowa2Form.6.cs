@@ -44,7 +44,7 @@ namespace IxvaTo
                     return true;
 
                 com = new KwSql.Command(
-                    MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(125085018, 520023050, 1887299241)
+                    MenuTableReader.GetString(125085018, 520023050, 1887299241)
                     );
                 com.AddParameter("rezID", System.Data.SqlDbType.Int, this.reservationId);
 
@@ -57,31 +57,31 @@ namespace IxvaTo
                 foreach (System.Data.DataRow r in t.Rows)
                 {
                     com = new KwSql.Command(
-                        MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1528825815, 520023226, 1887299247)
+                        MenuTableReader.GetString(1528825815, 520023226, 1887299247)
                         );
                     com.AddParameter("daty_id", System.Data.SqlDbType.Int, (int)r["daty_id"]);
                     DataBase.Basic.ExecuteNonQuery(com);
 
                     com = new KwSql.Command(
-                        MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(336822365, 520022986, 1887299153)
+                        MenuTableReader.GetString(336822365, 520022986, 1887299153)
                         );
                     com.AddParameter("daty_id", System.Data.SqlDbType.Int, (int)r["daty_id"]);
                     DataBase.Basic.ExecuteNonQuery(com);
 
                     com = new KwSql.Command(
-                        MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1058837752, 520022558, 1887299245)
+                        MenuTableReader.GetString(1058837752, 520022558, 1887299245)
                         );
                     com.AddParameter("daty_id", System.Data.SqlDbType.Int, (int)r["daty_id"]);
                     DataBase.Basic.ExecuteNonQuery(com);
 
                     com = new KwSql.Command(
-                        MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(542923227, 520022352, 1887299243)
+                        MenuTableReader.GetString(542923227, 520022352, 1887299243)
                         );
                     com.AddParameter("daty_id", System.Data.SqlDbType.Int, (int)r["daty_id"]);
                     DataBase.Basic.ExecuteNonQuery(com);
 
                     com = new KwSql.Command(
-                        MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(2083963499, 520022496, 1887299153)
+                        MenuTableReader.GetString(2083963499, 520022496, 1887299153)
                         );
                     com.AddParameter("daty_id", System.Data.SqlDbType.Int, (int)r["daty_id"]);
                     DataBase.Basic.ExecuteNonQuery(com);
@@ -258,17 +258,17 @@ namespace IxvaTo
                 int usunDodatki = 0;
                 foreach (System.Data.DataRow r3 in dataTable.Rows)
                 {
-                    if ((bool)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(4565345, 520020646, 1887299109)])
+                    if ((bool)r3[MenuTableReader.GetString(4565345, 520020646, 1887299109)])
                     {
                         naliczane++;
                         // The end date is moved back one day before the availability check, so the
                         // departure day itself is not checked.
                         if (!CheckRoomAvailability(
-                            (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1848569812, 520020304, 1887299105)],
-                            (System.DateTime)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(579488134, 520020316, 1887299107)],
-                            ((System.DateTime)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(363564441, 520020296, 1887299107)]).AddDays(-1),
-                            (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(997714500, 520020320, 1887299127)],
-                            r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(512103696, 520020332, 1887299107)].ToString()))
+                            (int)r3[MenuTableReader.GetString(1848569812, 520020304, 1887299105)],
+                            (System.DateTime)r3[MenuTableReader.GetString(579488134, 520020316, 1887299107)],
+                            ((System.DateTime)r3[MenuTableReader.GetString(363564441, 520020296, 1887299107)]).AddDays(-1),
+                            (int)r3[MenuTableReader.GetString(997714500, 520020320, 1887299127)],
+                            r3[MenuTableReader.GetString(512103696, 520020332, 1887299107)].ToString()))
                         {
                             suppressEvents = false;
                             return false;
@@ -288,21 +288,21 @@ namespace IxvaTo
                         }
                         else
                         {
-                            cenaPok = ((decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(824659355, 520020230, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1822236870, 520020280, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(929841582, 520020268, 1887299131)]) * shareDeposit;
-                            zaliczkaPok = ((decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(290341475, 520020422, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(305815548, 520020472, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1936077574, 520020460, 1887299131)]) * shareAdvance;
-                            dofinPok = ((decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1125547760, 520020358, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1958635380, 520020408, 1887299129)]
-                                + (decimal)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(385132561, 520020396, 1887299131)]) * shareGrant;
+                            cenaPok = ((decimal)r3[MenuTableReader.GetString(824659355, 520020230, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(1822236870, 520020280, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(929841582, 520020268, 1887299131)]) * shareDeposit;
+                            zaliczkaPok = ((decimal)r3[MenuTableReader.GetString(290341475, 520020422, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(305815548, 520020472, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(1936077574, 520020460, 1887299131)]) * shareAdvance;
+                            dofinPok = ((decimal)r3[MenuTableReader.GetString(1125547760, 520020358, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(1958635380, 520020408, 1887299129)]
+                                + (decimal)r3[MenuTableReader.GetString(385132561, 520020396, 1887299131)]) * shareGrant;
                             // Each room amount is rounded through a format string before it is
                             // added to the running sum, so the remainder contains exactly the
                             // rounding difference.
-                            cenaPok = System.Convert.ToDecimal(cenaPok.ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(263290376, 520020048, 1887299115)));
-                            zaliczkaPok = System.Convert.ToDecimal(zaliczkaPok.ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1282034988, 520020052, 1887299115)));
-                            dofinPok = System.Convert.ToDecimal(dofinPok.ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(2030176365, 520020056, 1887299115)));
+                            cenaPok = System.Convert.ToDecimal(cenaPok.ToString(MenuTableReader.GetString(263290376, 520020048, 1887299115)));
+                            zaliczkaPok = System.Convert.ToDecimal(zaliczkaPok.ToString(MenuTableReader.GetString(1282034988, 520020052, 1887299115)));
+                            dofinPok = System.Convert.ToDecimal(dofinPok.ToString(MenuTableReader.GetString(2030176365, 520020056, 1887299115)));
                             accumulatedDeposit += cenaPok;
                             accumulatedAdvance += zaliczkaPok;
                             accumulatedGrant += dofinPok;
@@ -313,22 +313,22 @@ namespace IxvaTo
                             dodatkiPok = wn_DofPlus - accumulatedExtra;
                         else
                         {
-                            int liczba1 = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(111526855, 520020032, 1887299111)];
-                            int liczba2 = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(175878631, 520020082, 1887299105)];
-                            int liczba3 = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(255805289, 520020092, 1887299105)];
-                            int liczba4 = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1252161410, 520020078, 1887299105)];
-                            int dni = ((System.DateTime)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1921457936, 520019994, 1887299107)]
-                                - (System.DateTime)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1137455999, 520019974, 1887299107)]).Days;
+                            int liczba1 = (int)r3[MenuTableReader.GetString(111526855, 520020032, 1887299111)];
+                            int liczba2 = (int)r3[MenuTableReader.GetString(175878631, 520020082, 1887299105)];
+                            int liczba3 = (int)r3[MenuTableReader.GetString(255805289, 520020092, 1887299105)];
+                            int liczba4 = (int)r3[MenuTableReader.GetString(1252161410, 520020078, 1887299105)];
+                            int dni = ((System.DateTime)r3[MenuTableReader.GetString(1921457936, 520019994, 1887299107)]
+                                - (System.DateTime)r3[MenuTableReader.GetString(1137455999, 520019974, 1887299107)]).Days;
                             // The per-person base prices times the counts, over the inclusive
                             // nights minus the discounted days. Example: two people at 50 for 3
                             // days with 1 discounted day gives 100 × 3 = 300.
                             decimal wartosc = (liczba1 * basePriceOne + liczba2 * basePriceTwo + liczba3 * basePriceThree + liczba4 * basePriceFour) * (dni + 1 - daysDiscount);
                             dodatkiPok = wartosc * paidRatio;
-                            dodatkiPok = System.Convert.ToDecimal(dodatkiPok.ToString(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1469159454, 520019978, 1887299115)));
+                            dodatkiPok = System.Convert.ToDecimal(dodatkiPok.ToString(MenuTableReader.GetString(1469159454, 520019978, 1887299115)));
                             accumulatedExtra += dodatkiPok;
                         }
 
-                        int datyId = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(806332643, 520020002, 1887299127)];
+                        int datyId = (int)r3[MenuTableReader.GetString(806332643, 520020002, 1887299127)];
                         // A zero daty_id marks a room that has no stay record yet, so one is
                         // inserted; otherwise the existing one is updated.
                         if (datyId == 0)
@@ -339,22 +339,22 @@ namespace IxvaTo
                             // otherwise the user sees the room name.
                             if (datyId != 0 && DeleteReservation(datyId))
                             {
-                                r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(358699045, 520020186, 1887299127)] = datyId;
-                                cmd = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1357854285, 520003434, 1887299231);
+                                r3[MenuTableReader.GetString(358699045, 520020186, 1887299127)] = datyId;
+                                cmd = MenuTableReader.GetString(1357854285, 520003434, 1887299231);
                                 com = new KwSql.Command(cmd);
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(873435118, 520003354, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(406364068, 520003376, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com.AddParameter(MenuTableReader.GetString(873435118, 520003354, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
+                                com.AddParameter(MenuTableReader.GetString(406364068, 520003376, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
                             }
                             else
-                                System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(811432407, 520003382, 1887299117) + r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(304177073, 520003362, 1887299107)].ToString());
+                                System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(811432407, 520003382, 1887299117) + r3[MenuTableReader.GetString(304177073, 520003362, 1887299107)].ToString());
                         }
                         else if (!UpdateReservation(r3, cenaPok, zaliczkaPok, dofinPok, dodatkiPok, pakiet_id) || !ValidateReservation(datyId))
-                            System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(956557258, 520003360, 1887299117) + r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1299269522, 520003372, 1887299107)].ToString());
+                            System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(956557258, 520003360, 1887299117) + r3[MenuTableReader.GetString(1299269522, 520003372, 1887299107)].ToString());
                     }
                     else
                     {
-                        int datyId = (int)r3[MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1893444196, 520003524, 1887299127)];
+                        int datyId = (int)r3[MenuTableReader.GetString(1893444196, 520003524, 1887299127)];
                         if (datyId != 0)
                         {
                             // The delete-extras question appears once, at the first stored room
@@ -367,36 +367,36 @@ namespace IxvaTo
                                     usunDodatki = 2;
                             }
                             // The room is unlinked from the group whatever the answer was.
-                            cmd = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(837761605, 520003102, 1887299225);
+                            cmd = MenuTableReader.GetString(837761605, 520003102, 1887299225);
                             com = new KwSql.Command(cmd);
-                            com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(2023920399, 520003086, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
-                            com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1099634979, 520003108, 1887299125), System.Data.SqlDbType.Int, datyId);
+                            com.AddParameter(MenuTableReader.GetString(2023920399, 520003086, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
+                            com.AddParameter(MenuTableReader.GetString(1099634979, 520003108, 1887299125), System.Data.SqlDbType.Int, datyId);
                             DataBase.Basic.ExecuteNonQuery(com);
 
                             // Only after a Yes are the unlinked stay's dependent records removed
                             // as well.
                             if (usunDodatki == 1)
                             {
-                                com = new KwSql.Command(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(720413359, 520003236, 1887299247));
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1689154574, 520002882, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com = new KwSql.Command(MenuTableReader.GetString(720413359, 520003236, 1887299247));
+                                com.AddParameter(MenuTableReader.GetString(1689154574, 520002882, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
 
-                                com = new KwSql.Command(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1648472507, 520003036, 1887299153));
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(369970358, 520003066, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com = new KwSql.Command(MenuTableReader.GetString(1648472507, 520003036, 1887299153));
+                                com.AddParameter(MenuTableReader.GetString(369970358, 520003066, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
 
-                                com = new KwSql.Command(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1654568873, 520002680, 1887299245));
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(808440075, 520002582, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com = new KwSql.Command(MenuTableReader.GetString(1654568873, 520002680, 1887299245));
+                                com.AddParameter(MenuTableReader.GetString(808440075, 520002582, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
 
-                                com = new KwSql.Command(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(449395703, 520002704, 1887299153));
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(338246300, 520002702, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com = new KwSql.Command(MenuTableReader.GetString(449395703, 520002704, 1887299153));
+                                com.AddParameter(MenuTableReader.GetString(338246300, 520002702, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
                             }
                             else if (pokCount != 0)
                             {
-                                com = new KwSql.Command(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(836781648, 520002136, 1887299329));
-                                com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1902044675, 520002166, 1887299125), System.Data.SqlDbType.Int, datyId);
+                                com = new KwSql.Command(MenuTableReader.GetString(836781648, 520002136, 1887299329));
+                                com.AddParameter(MenuTableReader.GetString(1902044675, 520002166, 1887299125), System.Data.SqlDbType.Int, datyId);
                                 DataBase.Basic.ExecuteNonQuery(com);
                             }
                         }
@@ -406,14 +406,14 @@ namespace IxvaTo
                 // With fewer than two charged rooms the group header gets two more commands.
                 if (pokCount < 2 && this.reservationId != 0)
                 {
-                    cmd = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(644823301, 520002250, 1887299163);
+                    cmd = MenuTableReader.GetString(644823301, 520002250, 1887299163);
                     com = new KwSql.Command(cmd);
-                    com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(449527843, 520002298, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
+                    com.AddParameter(MenuTableReader.GetString(449527843, 520002298, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
                     DataBase.Basic.ExecuteNonQuery(com);
 
-                    cmd = MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(16950657, 520001882, 1887299151);
+                    cmd = MenuTableReader.GetString(16950657, 520001882, 1887299151);
                     com = new KwSql.Command(cmd);
-                    com.AddParameter(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28(1503950022, 520001866, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
+                    com.AddParameter(MenuTableReader.GetString(1503950022, 520001866, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
                     DataBase.Basic.ExecuteNonQuery(com);
                 }
 

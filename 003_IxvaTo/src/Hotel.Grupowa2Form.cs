@@ -12,7 +12,7 @@ public partial class Grupowa2Form: Form
 /// </summary>
 DataTable BuildBookingTable()
 {
-var text = new Func<int, int, int, string>(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28);
+var text = new Func<int, int, int, string>(MenuTableReader.GetString);
 var table = new DataTable(text(589764498, 519996056, 1887299107));
 var columns = new DataColumn[31];
 columns[0] = new DataColumn(text(1031416867, 519996042, 1887299105), Type.GetType(text(1756763081, 519996066, 1887299127)));
@@ -120,7 +120,7 @@ return table;
 /// </summary>
 void LoadPricesAndVisibility()
 {
-var text = new Func<int, int, int, string>(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28);
+var text = new Func<int, int, int, string>(MenuTableReader.GetString);
 basePriceOne = Settings.StaleBazy.ConstCeny(text(410321806, 519995916, 1887299129));
 basePriceTwo = Settings.StaleBazy.ConstCeny(text(489280224, 519995940, 1887299127));
 basePriceThree = Settings.StaleBazy.ConstCeny(text(439876293, 519996124, 1887299127));
@@ -136,7 +136,7 @@ this.commentLabel.Visible = this.MealsBox.Visible = this.detailLabelOne.Visible 
 /// </summary>
 void ApplyViewMode()
 {
-var text = new Func<int, int, int, string>(MenuTableReader.A4968a282d6fc46e3adf3ad8fa2fbfd28);
+var text = new Func<int, int, int, string>(MenuTableReader.GetString);
 decimal total;
 if (this.dailyRadio.Checked)
 {

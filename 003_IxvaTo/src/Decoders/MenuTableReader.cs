@@ -8,6 +8,5 @@ namespace IxvaTo
     {
         internal static string Read(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(MenuTableReader)); }
         internal static string GetString(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(MenuTableReader)); }
-        internal static string A4968a282d6fc46e3adf3ad8fa2fbfd28(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(MenuTableReader)); }
     }
 }

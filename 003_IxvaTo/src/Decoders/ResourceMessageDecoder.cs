@@ -6,6 +6,6 @@ namespace IxvaTo
 {
     internal static class ResourceMessageDecoder
     {
-        internal static string A4f0264bde22e4fc0b6a2aa2dc2cde7cb(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(ResourceMessageDecoder)); }
+        internal static string GetString(int Key, int Start, int Length) { throw new MissingManifestResourceException(nameof(ResourceMessageDecoder)); }
     }
 }

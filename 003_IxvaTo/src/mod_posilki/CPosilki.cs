@@ -31,36 +31,36 @@ namespace IxvaTo.Mod_Posilki
                 // and duplicate daily records.
                 if (nowa == false)
                 {
-                    command = new KwSql.Command(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1536654436, 157544578, 1395275044));
-                    command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(2142611154, 157544616, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
+                    command = new KwSql.Command(ResourceMessageDecoder.GetString(1536654436, 157544578, 1395275044));
+                    command.AddParameter(ResourceMessageDecoder.GetString(2142611154, 157544616, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
                     DataBase.Basic.ExecuteNonQuery(command);
 
-                    command = new KwSql.Command(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(939313589, 157544490, 1395275226));
-                    command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1460835807, 157544528, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
+                    command = new KwSql.Command(ResourceMessageDecoder.GetString(939313589, 157544490, 1395275226));
+                    command.AddParameter(ResourceMessageDecoder.GetString(1460835807, 157544528, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
                     DataBase.Basic.ExecuteNonQuery(command);
                 }
 
-                String Zapytanie = ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1002608520, 157546052, 1395275688);
+                String Zapytanie = ResourceMessageDecoder.GetString(1002608520, 157546052, 1395275688);
                 command = new KwSql.Command(Zapytanie);
 
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(205475187, 157546090, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(280364770, 157546398, 1395275176), SqlDbType.Decimal, 0);
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1499213183, 157546386, 1395275176), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(205475187, 157546090, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
+                command.AddParameter(ResourceMessageDecoder.GetString(280364770, 157546398, 1395275176), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(1499213183, 157546386, 1395275176), SqlDbType.Decimal, 0);
 
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1650813583, 157546374, 1395275176), SqlDbType.Decimal, 0);
-                 command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1026034109, 157546424, 1395275178), SqlDbType.Decimal, 0);
-                  command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(193081640, 157546410, 1395275178), SqlDbType.Decimal, 0);
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1247767134, 157546460, 1395275178), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(1650813583, 157546374, 1395275176), SqlDbType.Decimal, 0);
+                 command.AddParameter(ResourceMessageDecoder.GetString(1026034109, 157546424, 1395275178), SqlDbType.Decimal, 0);
+                  command.AddParameter(ResourceMessageDecoder.GetString(193081640, 157546410, 1395275178), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(1247767134, 157546460, 1395275178), SqlDbType.Decimal, 0);
                 // This is the adult total for the whole stay. With 3 days and 2 adults it is 6.
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(185859309, 157546448, 1395275176), SqlDbType.Decimal, liczbaDni*cRez.Osob);
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(2217701, 157546436, 1395275176), SqlDbType.Decimal, 0);
-                 command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(640869988, 157546488, 1395275176), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(185859309, 157546448, 1395275176), SqlDbType.Decimal, liczbaDni*cRez.Osob);
+                command.AddParameter(ResourceMessageDecoder.GetString(2217701, 157546436, 1395275176), SqlDbType.Decimal, 0);
+                 command.AddParameter(ResourceMessageDecoder.GetString(640869988, 157546488, 1395275176), SqlDbType.Decimal, 0);
 
                 // This is the child total over all three child groups. With 3 days and 1 + 1 + 0
                 // children it is 6.
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(2043496808, 157546472, 1395275188), SqlDbType.Decimal, liczbaDni*(cRez.Dzieci1+cRez.Dzieci2+cRez.Dzieci3));
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(994481085, 157546264, 1395275188), SqlDbType.Decimal, 0);
-                command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1748633516, 157546248, 1395275188), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(2043496808, 157546472, 1395275188), SqlDbType.Decimal, liczbaDni*(cRez.Dzieci1+cRez.Dzieci2+cRez.Dzieci3));
+                command.AddParameter(ResourceMessageDecoder.GetString(994481085, 157546264, 1395275188), SqlDbType.Decimal, 0);
+                command.AddParameter(ResourceMessageDecoder.GetString(1748633516, 157546248, 1395275188), SqlDbType.Decimal, 0);
 
                 // When no row is inserted, false is returned before any daily records are written.
                 // Rows already deleted above stay deleted.
@@ -74,16 +74,16 @@ namespace IxvaTo.Mod_Posilki
                     // priority over the child record.
                     if (cRez.Osob > 0)
                     {
-                        Zapytanie = ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1171578361, 157545498, 1395275082);
+                        Zapytanie = ResourceMessageDecoder.GetString(1171578361, 157545498, 1395275082);
                         command = new KwSql.Command(Zapytanie);
 
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(523057503, 157545472, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
+                        command.AddParameter(ResourceMessageDecoder.GetString(523057503, 157545472, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
                         // Dates start one day after DataOd, so for a 3-day stay from the 1st the
                         // records fall on the 2nd, 3rd and 4th. DataOd itself never gets a record.
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(2032886288, 157545526, 1395275182), SqlDbType.DateTime, cRez.DataOd.AddDays(i + 1));
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1187494061, 157545512, 1395275178), SqlDbType.TinyInt, cRez.Osob);
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1366272905, 157545566, 1395275182), SqlDbType.Bit, true);
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1305155128, 157545556, 1395275182), SqlDbType.TinyInt, 1);
+                        command.AddParameter(ResourceMessageDecoder.GetString(2032886288, 157545526, 1395275182), SqlDbType.DateTime, cRez.DataOd.AddDays(i + 1));
+                        command.AddParameter(ResourceMessageDecoder.GetString(1187494061, 157545512, 1395275178), SqlDbType.TinyInt, cRez.Osob);
+                        command.AddParameter(ResourceMessageDecoder.GetString(1366272905, 157545566, 1395275182), SqlDbType.Bit, true);
+                        command.AddParameter(ResourceMessageDecoder.GetString(1305155128, 157545556, 1395275182), SqlDbType.TinyInt, 1);
 
 
                         // If one day's insert fails, the method stops there. Records for earlier
@@ -94,14 +94,14 @@ namespace IxvaTo.Mod_Posilki
 
                     else if ((cRez.Dzieci1 + cRez.Dzieci2 + cRez.Dzieci3) > 0)
                     {
-                        Zapytanie = ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1670206008, 157545766, 1395275082);
+                        Zapytanie = ResourceMessageDecoder.GetString(1670206008, 157545766, 1395275082);
                         command = new KwSql.Command(Zapytanie);
 
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1057416193, 157545804, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(397600298, 157545794, 1395275182), SqlDbType.DateTime, cRez.DataOd.AddDays(i + 1));
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(1857593958, 157545844, 1395275178), SqlDbType.TinyInt, (cRez.Dzieci1 + cRez.Dzieci2 + cRez.Dzieci3));
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(359746976, 157545834, 1395275182), SqlDbType.Bit, false);
-                        command.AddParameter(ResourceMessageDecoder.A4f0264bde22e4fc0b6a2aa2dc2cde7cb(769247084, 157545824, 1395275182), SqlDbType.TinyInt, 1);
+                        command.AddParameter(ResourceMessageDecoder.GetString(1057416193, 157545804, 1395275198), SqlDbType.Int, cRez.RezerwacjaID);
+                        command.AddParameter(ResourceMessageDecoder.GetString(397600298, 157545794, 1395275182), SqlDbType.DateTime, cRez.DataOd.AddDays(i + 1));
+                        command.AddParameter(ResourceMessageDecoder.GetString(1857593958, 157545844, 1395275178), SqlDbType.TinyInt, (cRez.Dzieci1 + cRez.Dzieci2 + cRez.Dzieci3));
+                        command.AddParameter(ResourceMessageDecoder.GetString(359746976, 157545834, 1395275182), SqlDbType.Bit, false);
+                        command.AddParameter(ResourceMessageDecoder.GetString(769247084, 157545824, 1395275182), SqlDbType.TinyInt, 1);
 
 
                         if (DataBase.Basic.ExecuteNonQuery(command) == 0)
