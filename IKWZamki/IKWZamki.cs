@@ -1,4 +1,4 @@
-// The maker's door-lock interface IKWZamki, written here from its callers (MDIParent, ZamkiForm, RezerwacjeForm.10).
+// The maker's door-lock interface IKWZamki, written here from its callers (MDIParent, ZamkiForm, RezerwacjeForm.ClientFields).
 using System;
 
 namespace IKWZamki

@@ -247,7 +247,7 @@ CREATE TABLE RezFaktura (RezID int, FakturaID int);
 CREATE TABLE xxx_ustawienia (xx_id INTEGER PRIMARY KEY, xx_RachunekTytul nvarchar(255), xx_RachunekFirma nvarchar(255),
   xx_RachunekAdres nvarchar(255), xx_RachunekMiejsc nvarchar(100), xx_RachunekNip nvarchar(20), xx_RachunekNumerVAT nvarchar(50),
   xx_RachunekTelefon nvarchar(50), xx_RachunekKonto nvarchar(50), xx_RachunekBank nvarchar(100));
--- The document browser's other lists (MDIFaktury.3-5) over the documents, their buyers and the VAT rates.
+-- The document browser's other lists (MDIFaktury.ElementList, NetList, DocumentNumbers) over the documents, their buyers and the VAT rates.
 CREATE VIEW DokumentInfo AS SELECT d.dok_nrpelny AS NumerDokumentu, d.dok_typ AS Typ, d.dok_wbrutto1 + d.dok_wbrutto2 AS Suma,
   d.dok_datawyst AS DataDokumentu, CASE WHEN d.dok_typ >= 100 THEN 1 ELSE 0 END AS Umorzony, d.dok_nr AS naczastke,
   d.dok_platnosc1 AS IdPlatnosc, k.nazwisko AS Nazwa, k.nazwisko AS NazwaObiektu FROM Dokumenty d LEFT JOIN kw_klienci k ON k.klient_id = d.dok_klient_id;

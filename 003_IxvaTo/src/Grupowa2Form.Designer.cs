@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace IxvaTo
 {
     /// <summary>
-    /// Pola formatki Grupowa2Form: kontrolki tworzone w InitializeComponent (Grupowa2Form.11.cs) i stan formatki.
+    /// Pola formatki Grupowa2Form: kontrolki tworzone w InitializeComponent (Grupowa2Form.Layout.cs) i stan formatki.
     /// </summary>
     public partial class Grupowa2Form : Form
     {
