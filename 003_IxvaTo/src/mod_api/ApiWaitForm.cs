@@ -1260,19 +1260,13 @@ namespace IxvaTo.mod_api
             // more than 5 minutes old by the database clock, order fetching is reset. The status-3
             // row stores the time of the last daily check.
             DataTable tab = DataBase.Basic.ExecuteDataTable("SELECT apw_date, GETDATE() AS teraz, apw_status FROM kwh_apiwait ORDER BY apw_date");
-            DataRow[] rows = tab.Select("apw_status<>3");
-            if (rows.Length != 0)
-            {
-                DateTime dtPierwszy = (DateTime)rows[0][0];
-                DateTime dtTeraz = (DateTime)rows[0][1];
-            }
             if (tab.Rows.Count != 0)
             {
                 DateTime dtOstatni = (DateTime)tab.Rows[0][0];
                 if (dtOstatni.AddMinutes(5) < (DateTime)tab.Rows[0][1])
                     linkPoprawSendView_LinkClicked(null, null);
             }
-            rows = tab.Select("apw_status=3");
+            DataRow[] rows = tab.Select("apw_status=3");
             if (rows.Length != 0)
             {
                 DateTime dtSprawdzenie = (DateTime)rows[0][0];
