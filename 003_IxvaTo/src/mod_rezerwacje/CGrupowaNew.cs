@@ -1037,7 +1037,7 @@ WHERE rez_id = @rez_id";
             dtE = dtE.Date;
 
             DataTable tab = IxvaTo.mod_pokoje.CPokoje.GetDataTableLic;
-            DataTable tab0 = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
+            DataTable tabGrupy = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
 
             DataRow rrez = _TabRezerwacje.NewRow();
 
@@ -1076,7 +1076,7 @@ WHERE rez_id = @rez_id";
             rrez["rez_dziec3"] = 0;
             // The room-type name is looked up only when the room has a type. A room without one
             // leaves this column unset.
-            if (q["pok_typ"] != System.DBNull.Value) rrez["rez_rabat"] = tab0.Rows.Find((int)q["pok_typ"])["pok_typ_nazwa"].ToString();
+            if (q["pok_typ"] != System.DBNull.Value) rrez["rez_rabat"] = tabGrupy.Rows.Find((int)q["pok_typ"])["pok_typ_nazwa"].ToString();
             rrez["rez_czOdwCeny"] = 0;
             rrez["rez_czOdwCenyAuto"] = 0;
             rrez["rez_pok"] = q["pok_symbol"];
@@ -1089,16 +1089,16 @@ WHERE rez_id = @rez_id";
             // If the group already has a row with the same package and identical dates, its
             // per-person prices are copied over and the default pricing is skipped. The method
             // returns right after adding the row.
-            foreach (DataRow r1 in _TabRezerwacje.Rows)
+            foreach (DataRow rezIstniejaca in _TabRezerwacje.Rows)
             {
-                if (r1["rez_pakiet_id"] != System.DBNull.Value && q["pok_cenaWgPakietu"] != System.DBNull.Value)
+                if (rezIstniejaca["rez_pakiet_id"] != System.DBNull.Value && q["pok_cenaWgPakietu"] != System.DBNull.Value)
                 {
-                    if ((int)r1["rez_pakiet_id"] == (int)q["pok_cenaWgPakietu"] && (DateTime)r1["dat_zad"] == (DateTime)rrez["dat_zad"] && (DateTime)r1["dat_max"] == (DateTime)rrez["dat_max"])
+                    if ((int)rezIstniejaca["rez_pakiet_id"] == (int)q["pok_cenaWgPakietu"] && (DateTime)rezIstniejaca["dat_zad"] == (DateTime)rrez["dat_zad"] && (DateTime)rezIstniejaca["dat_max"] == (DateTime)rrez["dat_max"])
                     {
-                        rrez["rez_pakiet_id"] = r1["rez_pakiet_id"];
-                        rrez["rez_cenaZaOsobe"] = r1["rez_cenaZaOsobe"];
-                        rrez["rez_cenaTowar"] = r1["rez_cenaTowar"];
-                        rrez["rez_cenaZaOsobePakiet"] = r1["rez_cenaZaOsobePakiet"];
+                        rrez["rez_pakiet_id"] = rezIstniejaca["rez_pakiet_id"];
+                        rrez["rez_cenaZaOsobe"] = rezIstniejaca["rez_cenaZaOsobe"];
+                        rrez["rez_cenaTowar"] = rezIstniejaca["rez_cenaTowar"];
+                        rrez["rez_cenaZaOsobePakiet"] = rezIstniejaca["rez_cenaZaOsobePakiet"];
                         rrez["rez_cenaZaOsobeTowar"] = rrez["rez_cenaZaOsobe"];
                         rrez["rez_cenaKlimaTMP"] = rrez["rez_cenaZaOsobe"];
                         rrez["rez_cenaKlima"] = rrez["rez_cenaZaOsobe"];
@@ -1123,7 +1123,7 @@ WHERE rez_id = @rez_id";
         public void DodajRez(DataRow rowRez)
         {
             DataTable tab = IxvaTo.mod_pokoje.CPokoje.GetDataTableLic;
-            DataTable tab0 = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
+            DataTable tabGrupy = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
 
             DataRow rrez;
             DataRow k;
@@ -1161,7 +1161,7 @@ WHERE rez_id = @rez_id";
             rrez["rez_wplaty"] = (decimal)rowRez["rez_wplaty"];
             rrez["rez_doplata"] = (decimal)rowRez["rez_doplata"];
             rrez["rez_wplataMie"] = (decimal)rowRez["rez_wplataMie"];
-            rrez["rez_rabat"] = tab0.Rows.Find((int)k["pok_typ"])["pok_typ_nazwa"].ToString();
+            rrez["rez_rabat"] = tabGrupy.Rows.Find((int)k["pok_typ"])["pok_typ_nazwa"].ToString();
             rrez["rez_cenaKlima"] = 0;
             rrez["rez_cenaZaOsobe"] = 0;
             rrez["rez_pok"] = k["pok_symbol"];
@@ -1230,23 +1230,23 @@ WHERE rez_id = @rez_id";
             // The current totals are saved before PrzeliczZRezerwacji overwrites them with the
             // sums of the rows. The edited totals are compared with those sums to see which group
             // totals changed and need spreading back onto the rows.
-            decimal got1 = _Cena;
-            decimal got2 = _Wplata;
-            decimal got3 = _WplataZal;
-            decimal got4 = _WplataDof;
-            decimal got5 = _CenaKli;
-            decimal got6 = WplataMie;
+            decimal cenaWpisana = _Cena;
+            decimal wplataWpisana = _Wplata;
+            decimal wplataZalWpisana = _WplataZal;
+            decimal wplataDofWpisana = _WplataDof;
+            decimal cenaKliWpisana = _CenaKli;
+            decimal wplataMieWpisana = WplataMie;
             PrzeliczZRezerwacji();
 
             // This block runs only when the group price was edited and person-nights exist.
             // Payment-only edits skip it, so the per-row night amounts are left alone.
-            if (got1 != _Cena && _OsobDni != 0)//dostosowanie za dobe
+            if (cenaWpisana != _Cena && _OsobDni != 0)//dostosowanie za dobe
             {
                 // The price per person-night is the new total minus the accommodation and goods
                 // parts, divided by the person-nights counted in PrzeliczZRezerwacji. For example,
                 // (1200 - 100 - 100) / 20 person-nights = 50. With no guests or no nights the
                 // block is skipped.
-                decimal mnoz = (got1 - _CenaPos - _CenaTow) / _OsobDni;
+                decimal mnoz = (cenaWpisana - _CenaPos - _CenaTow) / _OsobDni;
                 CenaOsoby = Decimal.Parse(mnoz.ToString(ResourceStringDecoder3.Decode(783998904, 1457971844, 2044102820)));
                 decimal sumator = 0;
                 DataRow r;
@@ -1272,7 +1272,7 @@ WHERE rez_id = @rez_id";
                 // example, a target of 100.00 over three rows of 33.33 leaves ost = 0.01, so the
                 // first row becomes 33.34. The loop stops as soon as ost reaches zero, so at most
                 // one cent is added to or taken from each row per call.
-                decimal ost = (got1 - _CenaPos - _CenaTow) - sumator;
+                decimal ost = (cenaWpisana - _CenaPos - _CenaTow) - sumator;
                 for (int i = 0; i < _TabRezerwacje.Rows.Count; i++)
                 {
                     r = _TabRezerwacje.Rows[i];
@@ -1294,34 +1294,34 @@ WHERE rez_id = @rez_id";
             }
             // This block runs when any of the three payment totals was edited. Each row gets a
             // share proportional to its own amount against the group price.
-            if (got2 != _Wplata || got3 != _WplataZal || got4 != _WplataDof)//dostosowanie za doplaty do noclegu
+            if (wplataWpisana != _Wplata || wplataZalWpisana != _WplataZal || wplataDofWpisana != _WplataDof)//dostosowanie za doplaty do noclegu
             {
-                // The ratios use the edited totals (got1..got4), not the recomputed ones. When the
-                // price is zero they stay zero, so every row receives zero instead of dividing by
-                // zero.
-                decimal m1, m2, m3;
-                m1 = 0;
-                if (got1 > 0)
-                    m1 = got3 / got1;
-                m2 = 0;
-                if (got1 > 0)
-                    m2 = got4 / got1;
-                m3 = 0;
-                if (got1 > 0)
-                    m3 = (got2 + got3 + got4) / got1;
-                decimal q = got2;
-                decimal w = got3;
-                decimal e = got4;
-                decimal r = got1;
+                // The ratios use the edited totals (the ...Wpisana values), not the recomputed ones.
+                // When the price is zero they stay zero, so every row receives zero instead of dividing
+                // by zero.
+                decimal udzialMie, udzialNoclegu, udzialNieodwo;
+                udzialMie = 0;
+                if (cenaWpisana > 0)
+                    udzialMie = wplataZalWpisana / cenaWpisana;
+                udzialNoclegu = 0;
+                if (cenaWpisana > 0)
+                    udzialNoclegu = wplataDofWpisana / cenaWpisana;
+                udzialNieodwo = 0;
+                if (cenaWpisana > 0)
+                    udzialNieodwo = (wplataWpisana + wplataZalWpisana + wplataDofWpisana) / cenaWpisana;
+                decimal q = wplataWpisana;
+                decimal w = wplataZalWpisana;
+                decimal e = wplataDofWpisana;
+                decimal r = cenaWpisana;
                 DataRow row;
                 decimal val;
                 for (int i = 0; i < _TabRezerwacje.Rows.Count; i++)
                 {
                     row = _TabRezerwacje.Rows[i];
                     val = (decimal)row["rez_wplataNoclegu"] + (decimal)row["rez_wplataMie"] + (decimal)row["rez_wplataNieodwo"];
-                    row["rez_wplataNieodwo"] = Decimal.Parse((m3 * val).ToString(ResourceStringDecoder3.Decode(550009778, 1457972440, 2044102820)));
-                    row["rez_wplataMie"] = Decimal.Parse((m1 * val).ToString(ResourceStringDecoder3.Decode(454596112, 1457972466, 2044102820)));
-                    row["rez_wplataNoclegu"] = Decimal.Parse((m2 * val).ToString(ResourceStringDecoder3.Decode(859428907, 1457972364, 2044102820)));
+                    row["rez_wplataNieodwo"] = Decimal.Parse((udzialNieodwo * val).ToString(ResourceStringDecoder3.Decode(550009778, 1457972440, 2044102820)));
+                    row["rez_wplataMie"] = Decimal.Parse((udzialMie * val).ToString(ResourceStringDecoder3.Decode(454596112, 1457972466, 2044102820)));
+                    row["rez_wplataNoclegu"] = Decimal.Parse((udzialNoclegu * val).ToString(ResourceStringDecoder3.Decode(859428907, 1457972364, 2044102820)));
                     // The remaining totals are reduced by what has already been handed out, and
                     // the ratios are recomputed from what is left. Rounding errors therefore land
                     // on the later rows, and the shares still add up to the edited total.
@@ -1329,29 +1329,29 @@ WHERE rez_id = @rez_id";
                     w = w - (decimal)row["rez_wplataMie"];
                     e = e - (decimal)row["rez_wplataNoclegu"];
                     r = r - val;
-                    m1 = 0;
+                    udzialMie = 0;
                     if (r > 0)
-                        m1 = w / r;
-                    m2 = 0;
+                        udzialMie = w / r;
+                    udzialNoclegu = 0;
                     if (r > 0)
-                        m2 = e / r;
-                    m3 = 0;
+                        udzialNoclegu = e / r;
+                    udzialNieodwo = 0;
                     if (r > 0)
-                        m3 = (q + w + e) / r;
+                        udzialNieodwo = (q + w + e) / r;
                 }
             }
             // This block runs only when the on-site payment total changed. It is spread in
             // proportion to each row's rez_wplataDof against the saved _CenaKli total.
-            if (got6 != _WplataMie)//dostosowanie za na miejscu
+            if (wplataMieWpisana != _WplataMie)//dostosowanie za na miejscu
             {
-                decimal m1;
-                m1 = 0;
-                if (got5 > 0)
+                decimal udzialMie;
+                udzialMie = 0;
+                if (cenaKliWpisana > 0)
                 {
-                    m1 = got6 / got5;
+                    udzialMie = wplataMieWpisana / cenaKliWpisana;
                 }
-                decimal q = got6;
-                decimal w = got5;
+                decimal q = wplataMieWpisana;
+                decimal w = cenaKliWpisana;
                 DataRow row;
                 decimal val;
                 for (int i = 0; i < _TabRezerwacje.Rows.Count; i++)
@@ -1360,24 +1360,24 @@ WHERE rez_id = @rez_id";
                     // The running remainder works as above, so the last rows absorb the rounding.
                     // A zero remaining base leaves the ratio at zero for the rows after it.
                     val = (decimal)row["rez_wplataDof"];
-                    row["rez_wplataMie"] = Decimal.Parse((m1 * val).ToString(ResourceStringDecoder3.Decode(1752506356, 1457972226, 2044102820)));
+                    row["rez_wplataMie"] = Decimal.Parse((udzialMie * val).ToString(ResourceStringDecoder3.Decode(1752506356, 1457972226, 2044102820)));
                     q = q - (decimal)row["rez_wplataMie"];
                     w = w - val;
-                    m1 = 0;
+                    udzialMie = 0;
                     if (w > 0)
                     {
-                        m1 = q / w;
+                        udzialMie = q / w;
                     }
                 }
             }
             // The totals the user entered are put back after the rows have been adjusted. The
             // group then shows the edited figures, not the row sums, which can differ by rounding.
-            _Cena = got1;
-            _Wplata = got2;
-            _WplataZal = got3;
-            _WplataDof = got4;
-            _CenaKli = got5;
-            WplataMie = got6;
+            _Cena = cenaWpisana;
+            _Wplata = wplataWpisana;
+            _WplataZal = wplataZalWpisana;
+            _WplataDof = wplataDofWpisana;
+            _CenaKli = cenaKliWpisana;
+            WplataMie = wplataMieWpisana;
         }
         public void PrzeliczZOsob()
         {
@@ -1505,7 +1505,7 @@ WHERE rez_id = @rez_id";
         {
             DataTable tabTMP = UtworzTabPokoje();
             DataTable tab = IxvaTo.mod_pokoje.CPokoje.GetDataTableLic;
-            DataTable tab0 = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
+            DataTable tabGrupy = IxvaTo.mod_pokoje.CPokojeGrupy.GetTable(false);
 
             // The overlap test treats dat_max as exclusive. A booking blocks the range when it
             // starts on or before dtE and ends after dtS, so a stay ending on the day another starts
@@ -1541,23 +1541,23 @@ WHERE rez_id = @rez_id";
                 // booking for it.
                 if (jestwGrupa.Length == 0 && jestwRaport.Length == 0)
                 {
-                    DataRow r1 = tabTMP.NewRow();
-                    r1["pok_id"] = r["pok_id"];
-                    r1["pok_symbol"] = r["pok_symbol"];
-                    r1["dat_zad"] = dtS.Date;
+                    DataRow rowWolny = tabTMP.NewRow();
+                    rowWolny["pok_id"] = r["pok_id"];
+                    rowWolny["pok_symbol"] = r["pok_symbol"];
+                    rowWolny["dat_zad"] = dtS.Date;
                     // Free rooms are returned with an exclusive end date, one day after dtE, like
                     // the other booking rows.
-                    r1["dat_max"] = dtE.AddDays(1).Date;
-                    r1["status_id"] = 0;
+                    rowWolny["dat_max"] = dtE.AddDays(1).Date;
+                    rowWolny["status_id"] = 0;
                     if (r["pok_typ"] != System.DBNull.Value)
                     {
-                        r1["typ_pok"] = tab0.Rows.Find((int)r["pok_typ"])["pok_typ_nazwa"].ToString();
+                        rowWolny["typ_pok"] = tabGrupy.Rows.Find((int)r["pok_typ"])["pok_typ_nazwa"].ToString();
                     }
-                    r1["pok_miejsca"] = r["pok_miejsca"];
-                    r1["pok_dodLozka"] = r["pok_dodLozka"];
-                    r1["pok_pakiet"] = r["pok_pakiet"];
+                    rowWolny["pok_miejsca"] = r["pok_miejsca"];
+                    rowWolny["pok_dodLozka"] = r["pok_dodLozka"];
+                    rowWolny["pok_pakiet"] = r["pok_pakiet"];
 
-                    tabTMP.Rows.Add(r1);
+                    tabTMP.Rows.Add(rowWolny);
                 }
             }
             return tabTMP;
