@@ -197,27 +197,27 @@ namespace IxvaTo.mod_start
                             // Line numbers start at 1 again for every parent document, because the
                             // counter is declared inside the outer loop.
                             lp++;
-                            System.Data.DataRow r2 = dtPoz.NewRow();
-                            r2[ManifestStringDecoder.FetchResourceText(1742842111, 1530938613, 132522282)] = rTBZAPPOZ[ManifestStringDecoder.FetchResourceText(30136530, 1530938617, 132522288)];
-                            r2[ManifestStringDecoder.FetchResourceText(1562384045, 1530938655, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(323531623, 1530938679, 132522276)];
-                            r2[ManifestStringDecoder.FetchResourceText(700766625, 1530938681, 132522290)] = lp;
-                            r2[ManifestStringDecoder.FetchResourceText(1392778587, 1530938709, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1107744277, 1530938715, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(955755507, 1530938743, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1007256582, 1530938749, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(1975559324, 1530938761, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1577478014, 1530938783, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(573420054, 1530938797, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(1226069448, 1530938811, 132522286)];
-                            r2[ManifestStringDecoder.FetchResourceText(341671169, 1530938839, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(91499520, 1530938845, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(1994993744, 1530938871, 132522282)] = decimal.Parse((System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1568978671, 1530938877, 132522294)]) * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1327661248, 1530944007, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(141592674, 1530944003, 132522296)));
-                            r2[ManifestStringDecoder.FetchResourceText(459532929, 1530944031, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1242712894, 1530944037, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(765909961, 1530944053, 132522284)] = zRow[ManifestStringDecoder.FetchResourceText(1522846647, 1530944063, 132522298)];
+                            System.Data.DataRow positionRow = dtPoz.NewRow();
+                            positionRow[ManifestStringDecoder.FetchResourceText(1742842111, 1530938613, 132522282)] = rTBZAPPOZ[ManifestStringDecoder.FetchResourceText(30136530, 1530938617, 132522288)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1562384045, 1530938655, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(323531623, 1530938679, 132522276)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(700766625, 1530938681, 132522290)] = lp;
+                            positionRow[ManifestStringDecoder.FetchResourceText(1392778587, 1530938709, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1107744277, 1530938715, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(955755507, 1530938743, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1007256582, 1530938749, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1975559324, 1530938761, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1577478014, 1530938783, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(573420054, 1530938797, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(1226069448, 1530938811, 132522286)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(341671169, 1530938839, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(91499520, 1530938845, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1994993744, 1530938871, 132522282)] = decimal.Parse((System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1568978671, 1530938877, 132522294)]) * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1327661248, 1530944007, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(141592674, 1530944003, 132522296)));
+                            positionRow[ManifestStringDecoder.FetchResourceText(459532929, 1530944031, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1242712894, 1530944037, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(765909961, 1530944053, 132522284)] = zRow[ManifestStringDecoder.FetchResourceText(1522846647, 1530944063, 132522298)];
                             decimal dRaz1 = System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1035393604, 1530944069, 132522294)]) * System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1822505882, 1530944075, 132522294)]) * (1 - System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(139058162, 1530944081, 132522294)]) / 100);
                             // These variables are overwritten for each item, not accumulated. Each
                             // item row receives only its own net and gross values.
                             net = decimal.Parse(dRaz1.ToString(ManifestStringDecoder.FetchResourceText(1180071523, 1530944093, 132522296)));
                             gross = decimal.Parse((dRaz1 * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1314808981, 1530944103, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(260392355, 1530944099, 132522296)));
-                            r2[ManifestStringDecoder.FetchResourceText(1512421726, 1530944125, 132522282)] = net;
-                            r2[ManifestStringDecoder.FetchResourceText(703544433, 1530944149, 132522276)] = gross;
-                            r2[ManifestStringDecoder.FetchResourceText(1984225913, 1530944153, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(2093435397, 1530944195, 132522266)];
-                            dtPoz.Rows.Add(r2);
+                            positionRow[ManifestStringDecoder.FetchResourceText(1512421726, 1530944125, 132522282)] = net;
+                            positionRow[ManifestStringDecoder.FetchResourceText(703544433, 1530944149, 132522276)] = gross;
+                            positionRow[ManifestStringDecoder.FetchResourceText(1984225913, 1530944153, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(2093435397, 1530944195, 132522266)];
+                            dtPoz.Rows.Add(positionRow);
                         }
                 }
             if(DataBase.Basic.UpdateDataTable(dtPoz, oDataAdapterp) == -1)
@@ -326,28 +326,28 @@ namespace IxvaTo.mod_start
                     foreach(System.Data.DataRow zRow in zR)
                         {
                             lp++;
-                            System.Data.DataRow r2 = positions.NewRow();
-                            r2[ManifestStringDecoder.FetchResourceText(1595246458, 1530941513, 132522282)] = sourceRow[ManifestStringDecoder.FetchResourceText(12736042, 1530941533, 132522288)];
-                            r2[ManifestStringDecoder.FetchResourceText(1850493734, 1530941555, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(424014600, 1530941579, 132522276)];
+                            System.Data.DataRow positionRow = positions.NewRow();
+                            positionRow[ManifestStringDecoder.FetchResourceText(1595246458, 1530941513, 132522282)] = sourceRow[ManifestStringDecoder.FetchResourceText(12736042, 1530941533, 132522288)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1850493734, 1530941555, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(424014600, 1530941579, 132522276)];
                             // Line numbers restart at 1 for each parent, just as in the first
                             // stage.
-                            r2[ManifestStringDecoder.FetchResourceText(15381533, 1530941597, 132522290)] = lp;
-                            r2[ManifestStringDecoder.FetchResourceText(1838030173, 1530941609, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1529400230, 1530941631, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(949470421, 1530941643, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(848349966, 1530941649, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(804851284, 1530941677, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1706802233, 1530941683, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(1222327890, 1530941697, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(88303552, 1530941727, 132522286)];
-                            r2[ManifestStringDecoder.FetchResourceText(636924879, 1530941739, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1299468832, 1530941759, 132522288)];
-                            r2[ManifestStringDecoder.FetchResourceText(1405005865, 1530941769, 132522282)] = zRow[ManifestStringDecoder.FetchResourceText(1975737787, 1530941789, 132522288)];
-                            r2[ManifestStringDecoder.FetchResourceText(2015339053, 1530941801, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(845946193, 1530941823, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(15381533, 1530941597, 132522290)] = lp;
+                            positionRow[ManifestStringDecoder.FetchResourceText(1838030173, 1530941609, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1529400230, 1530941631, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(949470421, 1530941643, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(848349966, 1530941649, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(804851284, 1530941677, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1706802233, 1530941683, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1222327890, 1530941697, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(88303552, 1530941727, 132522286)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(636924879, 1530941739, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1299468832, 1530941759, 132522288)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1405005865, 1530941769, 132522282)] = zRow[ManifestStringDecoder.FetchResourceText(1975737787, 1530941789, 132522288)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(2015339053, 1530941801, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(845946193, 1530941823, 132522294)];
                             // This column is set to 0 for every item in this stage.
-                            r2[ManifestStringDecoder.FetchResourceText(328699440, 1530941839, 132522284)] = 0;
+                            positionRow[ManifestStringDecoder.FetchResourceText(328699440, 1530941839, 132522284)] = 0;
                             decimal dRaz1 = System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(823791404, 1530941845, 132522294)]) * System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1820885092, 1530941849, 132522288)]) * (1 - System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1023336248, 1530941871, 132522294)]) / 100);
                             net = decimal.Parse(dRaz1.ToString(ManifestStringDecoder.FetchResourceText(562958679, 1530941867, 132522296)));
                             gross = decimal.Parse(net.ToString(ManifestStringDecoder.FetchResourceText(1784392137, 1530941879, 132522296)));
-                            r2[ManifestStringDecoder.FetchResourceText(1855089240, 1530941889, 132522282)] = net;
-                            r2[ManifestStringDecoder.FetchResourceText(14349263, 1530941913, 132522276)] = gross;
-                            r2[ManifestStringDecoder.FetchResourceText(600139272, 1530941933, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(11769435, 1530942997, 132522260)];
-                            positions.Rows.Add(r2);
+                            positionRow[ManifestStringDecoder.FetchResourceText(1855089240, 1530941889, 132522282)] = net;
+                            positionRow[ManifestStringDecoder.FetchResourceText(14349263, 1530941913, 132522276)] = gross;
+                            positionRow[ManifestStringDecoder.FetchResourceText(600139272, 1530941933, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(11769435, 1530942997, 132522260)];
+                            positions.Rows.Add(positionRow);
                         }
                 }
             if(DataBase.Basic.UpdateDataTable(positions, oDataAdapterp) == -1)
@@ -476,28 +476,28 @@ namespace IxvaTo.mod_start
                     foreach(System.Data.DataRow zRow in zR)
                         {
                             lp++;
-                            System.Data.DataRow r2 = positions.NewRow();
-                            r2[ManifestStringDecoder.FetchResourceText(334919541, 1530932307, 132522282)] = sourceRow[ManifestStringDecoder.FetchResourceText(2005696248, 1530932327, 132522288)];
-                            r2[ManifestStringDecoder.FetchResourceText(1753519835, 1530932349, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(1957328868, 1530932373, 132522276)];
-                            r2[ManifestStringDecoder.FetchResourceText(1373101928, 1530932391, 132522290)] = lp;
-                            r2[ManifestStringDecoder.FetchResourceText(1265843795, 1530932403, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1218883766, 1530932409, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(989816663, 1530932437, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(2071106694, 1530932443, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(1193379362, 1530932471, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1285919514, 1530932477, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(1069355811, 1530932491, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(1968114214, 1530932505, 132522286)];
-                            r2[ManifestStringDecoder.FetchResourceText(1163685020, 1530932533, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(2097252287, 1530932539, 132522294)];
+                            System.Data.DataRow positionRow = positions.NewRow();
+                            positionRow[ManifestStringDecoder.FetchResourceText(334919541, 1530932307, 132522282)] = sourceRow[ManifestStringDecoder.FetchResourceText(2005696248, 1530932327, 132522288)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1753519835, 1530932349, 132522278)] = zRow[ManifestStringDecoder.FetchResourceText(1957328868, 1530932373, 132522276)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1373101928, 1530932391, 132522290)] = lp;
+                            positionRow[ManifestStringDecoder.FetchResourceText(1265843795, 1530932403, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1218883766, 1530932409, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(989816663, 1530932437, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(2071106694, 1530932443, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1193379362, 1530932471, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(1285919514, 1530932477, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1069355811, 1530932491, 132522286)] = zRow[ManifestStringDecoder.FetchResourceText(1968114214, 1530932505, 132522286)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(1163685020, 1530932533, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(2097252287, 1530932539, 132522294)];
                             // The unit gross price is the unit price raised by the percentage
                             // rate, then passed through the format. For example, 50.00 × (1 +
                             // 8/100) gives 54.00.
-                            r2[ManifestStringDecoder.FetchResourceText(2137962294, 1530932565, 132522282)] = decimal.Parse((System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(611425239, 1530932571, 132522294)]) * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(439876000, 1530932581, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(2085088982, 1530932577, 132522296)));
-                            r2[ManifestStringDecoder.FetchResourceText(975683225, 1530932605, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(875166690, 1530932611, 132522294)];
-                            r2[ManifestStringDecoder.FetchResourceText(771870798, 1530932627, 132522284)] = zRow[ManifestStringDecoder.FetchResourceText(1179880150, 1530932637, 132522298)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(2137962294, 1530932565, 132522282)] = decimal.Parse((System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(611425239, 1530932571, 132522294)]) * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(439876000, 1530932581, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(2085088982, 1530932577, 132522296)));
+                            positionRow[ManifestStringDecoder.FetchResourceText(975683225, 1530932605, 132522280)] = zRow[ManifestStringDecoder.FetchResourceText(875166690, 1530932611, 132522294)];
+                            positionRow[ManifestStringDecoder.FetchResourceText(771870798, 1530932627, 132522284)] = zRow[ManifestStringDecoder.FetchResourceText(1179880150, 1530932637, 132522298)];
                             decimal dRaz1 = System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1286956971, 1530932643, 132522294)]) * System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1906161033, 1530932649, 132522294)]) * (1 - System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(1443984036, 1530932671, 132522294)]) / 100);
                             net = decimal.Parse(dRaz1.ToString(ManifestStringDecoder.FetchResourceText(1617250732, 1530932667, 132522296)));
                             gross = decimal.Parse((dRaz1 * (1 + System.Convert.ToDecimal(zRow[ManifestStringDecoder.FetchResourceText(430048121, 1530932677, 132522298)]) / 100)).ToString(ManifestStringDecoder.FetchResourceText(367648309, 1530932673, 132522296)));
-                            r2[ManifestStringDecoder.FetchResourceText(717633835, 1530932699, 132522282)] = net;
-                            r2[ManifestStringDecoder.FetchResourceText(411241175, 1530932723, 132522276)] = gross;
-                            r2[ManifestStringDecoder.FetchResourceText(1486825277, 1530929671, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(1760157193, 1530929711, 132522260)];
-                            positions.Rows.Add(r2);
+                            positionRow[ManifestStringDecoder.FetchResourceText(717633835, 1530932699, 132522282)] = net;
+                            positionRow[ManifestStringDecoder.FetchResourceText(411241175, 1530932723, 132522276)] = gross;
+                            positionRow[ManifestStringDecoder.FetchResourceText(1486825277, 1530929671, 132522288)] = zRow[ManifestStringDecoder.FetchResourceText(1760157193, 1530929711, 132522260)];
+                            positions.Rows.Add(positionRow);
                         }
                 }
             if(DataBase.Basic.UpdateDataTable(positions, oDataAdapterp) == -1)
