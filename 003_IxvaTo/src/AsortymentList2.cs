@@ -747,12 +747,12 @@ namespace IxvaTo
             if (poprawneDane != StringDecoder03.DecryptString(1106105669, 620284531, 1385645532))
             {
                 DataRowView row = (DataRowView)bsDokPoz.Current;
-                // Outside the correction view, row2 is the current row itself.
-                DataRowView row2 = (DataRowView)bsDokPoz.Current;
+                // Outside the correction view, rowTarget is the current row itself.
+                DataRowView rowTarget = (DataRowView)bsDokPoz.Current;
                 if (widokKorekta)
                 {
                     bsDokPoz.MoveNext();
-                    row2 = (DataRowView)bsDokPoz.Current;
+                    rowTarget = (DataRowView)bsDokPoz.Current;
                 }
                 // Moves back one and forward two to reach the neighbours. In the correction view
                 // the current row is expected in the middle of a triple.
@@ -775,26 +775,26 @@ namespace IxvaTo
                     row[StringDecoder03.DecryptString(1331334755, 620284353, 1385645510)] = (int)wiersze[index][StringDecoder03.DecryptString(973187920, 620284329, 1385645508)];
                     tabDokPoz.Columns[StringDecoder03.DecryptString(1311090413, 620284343, 1385645510)].ReadOnly = true;
                     row[StringDecoder03.DecryptString(1957808183, 620284315, 1385645512)] = wiersze[index][StringDecoder03.DecryptString(1093886306, 620284305, 1385645526)].ToString();
-                    row2[StringDecoder03.DecryptString(728963308, 620284261, 1385645512)] = wiersze[index][StringDecoder03.DecryptString(1613744100, 620284275, 1385645526)].ToString();
-                    row2[StringDecoder03.DecryptString(209635898, 620284231, 1385645512)] = 1;
-                    row2[StringDecoder03.DecryptString(1060436786, 620284245, 1385645518)] = wiersze[index][StringDecoder03.DecryptString(1089971999, 620284219, 1385645518)].ToString();
+                    rowTarget[StringDecoder03.DecryptString(728963308, 620284261, 1385645512)] = wiersze[index][StringDecoder03.DecryptString(1613744100, 620284275, 1385645526)].ToString();
+                    rowTarget[StringDecoder03.DecryptString(209635898, 620284231, 1385645512)] = 1;
+                    rowTarget[StringDecoder03.DecryptString(1060436786, 620284245, 1385645518)] = wiersze[index][StringDecoder03.DecryptString(1089971999, 620284219, 1385645518)].ToString();
 
                     decimal cena = (decimal)wiersze[index][StringDecoder03.DecryptString(320947621, 620284209, 1385645526)];
                     decimal vat = Convert.ToDecimal(wiersze[index][StringDecoder03.DecryptString(385222649, 620284171, 1385645530)]) / 100 + 1;
                     // Example: net price 100.00 at 23 % gives a gross price of 123.00.
                     decimal cenaBrutto = decimal.Parse((cena * vat).ToString(StringDecoder03.DecryptString(32360627, 620284175, 1385645528)));
 
-                    row2[StringDecoder03.DecryptString(2079548723, 620284179, 1385645512)] = decimal.Parse(cena.ToString(rp));
-                    row2[StringDecoder03.DecryptString(1560675714, 620284133, 1385645514)] = decimal.Parse(cenaBrutto.ToString(rp));
-                    row2[StringDecoder03.DecryptString(449745181, 620284105, 1385645512)] = 0;
-                    row2[StringDecoder03.DecryptString(1709748792, 620284115, 1385645514)] = decimal.Parse(cena.ToString(rp));
-                    row2[StringDecoder03.DecryptString(1897540096, 620284067, 1385645516)] = wiersze[index][StringDecoder03.DecryptString(1470234433, 620284069, 1385645530)].ToString();
+                    rowTarget[StringDecoder03.DecryptString(2079548723, 620284179, 1385645512)] = decimal.Parse(cena.ToString(rp));
+                    rowTarget[StringDecoder03.DecryptString(1560675714, 620284133, 1385645514)] = decimal.Parse(cenaBrutto.ToString(rp));
+                    rowTarget[StringDecoder03.DecryptString(449745181, 620284105, 1385645512)] = 0;
+                    rowTarget[StringDecoder03.DecryptString(1709748792, 620284115, 1385645514)] = decimal.Parse(cena.ToString(rp));
+                    rowTarget[StringDecoder03.DecryptString(1897540096, 620284067, 1385645516)] = wiersze[index][StringDecoder03.DecryptString(1470234433, 620284069, 1385645530)].ToString();
                     tabDokPoz.Columns[StringDecoder03.DecryptString(1322714989, 620284043, 1385645518)].ReadOnly = false;
                     // The VAT value is the formatted gross minus the net price, with quantity 1
                     // and no discount.
-                    row2[StringDecoder03.DecryptString(1401380952, 620284057, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(2007447566, 620284053, 1385645520), cena * vat)) - cena;
+                    rowTarget[StringDecoder03.DecryptString(1401380952, 620284057, 1385645518)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(2007447566, 620284053, 1385645520), cena * vat)) - cena;
                     tabDokPoz.Columns[StringDecoder03.DecryptString(1187402960, 620284027, 1385645518)].ReadOnly = true;
-                    row2[StringDecoder03.DecryptString(280926869, 620283971, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(969651978, 620283999, 1385645520), cena * vat));
+                    rowTarget[StringDecoder03.DecryptString(280926869, 620283971, 1385645508)] = decimal.Parse(string.Format(StringDecoder03.DecryptString(969651978, 620283999, 1385645520), cena * vat));
 
                     if (widokKorekta)
                     {
@@ -1486,8 +1486,8 @@ namespace IxvaTo
         public System.Collections.Generic.List<long> UsunieteID { get { return usunieteID; } }
 
         /// <summary>
-        /// Loads an edited line into the correction view. An existing line updates its triple (row,
-        /// row2, row3) in place. A new line appends a fresh triple.
+        /// Loads an edited line into the correction view. An existing line updates its triple
+        /// (rowBefore, rowDiff, rowAfter) in place. A new line appends a fresh triple.
         /// </summary>
         public void PoprawAsortyment(System.Data.DataRow rowA)
         {
@@ -1507,29 +1507,29 @@ namespace IxvaTo
                 int indexer = bsDokPoz.Find(StringDecoder03.DecryptString(1805720399, 620291503, 1385645522), dpoz_id);
 
                 bsDokPoz.Position = indexer;
-                DataRowView row = (DataRowView)bsDokPoz.Current;
+                DataRowView rowBefore = (DataRowView)bsDokPoz.Current;
                 bsDokPoz.Position = indexer+1;
-                DataRowView row2 = (DataRowView)bsDokPoz.Current;
+                DataRowView rowDiff = (DataRowView)bsDokPoz.Current;
                 bsDokPoz.Position = indexer+2;
-                DataRowView row3 = (DataRowView)bsDokPoz.Current;
+                DataRowView rowAfter = (DataRowView)bsDokPoz.Current;
 
-                if (row != null && row2 != null && row3 != null)
+                if (rowBefore != null && rowDiff != null && rowAfter != null)
                 {
-                    row3[StringDecoder03.DecryptString(549995757, 620291513, 1385645522)] = rowA[StringDecoder03.DecryptString(323980691, 620291467, 1385645522)];
-                    row3[StringDecoder03.DecryptString(614179095, 620291475, 1385645508)] = rowA[StringDecoder03.DecryptString(356788371, 620291451, 1385645508)];
-                    row3[StringDecoder03.DecryptString(1218299763, 620291407, 1385645512)] = rowA[StringDecoder03.DecryptString(1793039568, 620291411, 1385645512)];
+                    rowAfter[StringDecoder03.DecryptString(549995757, 620291513, 1385645522)] = rowA[StringDecoder03.DecryptString(323980691, 620291467, 1385645522)];
+                    rowAfter[StringDecoder03.DecryptString(614179095, 620291475, 1385645508)] = rowA[StringDecoder03.DecryptString(356788371, 620291451, 1385645508)];
+                    rowAfter[StringDecoder03.DecryptString(1218299763, 620291407, 1385645512)] = rowA[StringDecoder03.DecryptString(1793039568, 620291411, 1385645512)];
                    
-                    row2[StringDecoder03.DecryptString(633044805, 620291367, 1385645512)] = rowA[StringDecoder03.DecryptString(989953986, 620291339, 1385645512)];
+                    rowDiff[StringDecoder03.DecryptString(633044805, 620291367, 1385645512)] = rowA[StringDecoder03.DecryptString(989953986, 620291339, 1385645512)];
                     
-                    row3[StringDecoder03.DecryptString(1848622886, 620291353, 1385645518)] = rowA[StringDecoder03.DecryptString(613604471, 620291311, 1385645518)];
-                    row2[StringDecoder03.DecryptString(1301164366, 620291325, 1385645518)] = rowA[StringDecoder03.DecryptString(2122823573, 620291267, 1385645518)];
-                    row3[StringDecoder03.DecryptString(1673894492, 620291287, 1385645512)] = rowA[StringDecoder03.DecryptString(517992957, 620291259, 1385645512)];
-                    // Difference row = after row (row3) minus before row (row).
-                    row2[StringDecoder03.DecryptString(5015660, 620291215, 1385645512)] = (decimal)row3[StringDecoder03.DecryptString(1014694870, 620291219, 1385645512)] - (decimal)row[StringDecoder03.DecryptString(541396893, 620291175, 1385645512)];
-                    row3[StringDecoder03.DecryptString(2108431576, 620291147, 1385645512)] = rowA[StringDecoder03.DecryptString(724473652, 620291167, 1385645512)];
-                    row2[StringDecoder03.DecryptString(1974039701, 620291107, 1385645512)] = rowA[StringDecoder03.DecryptString(1108901596, 620291127, 1385645512)];
-                    row3[StringDecoder03.DecryptString(1042936550, 620291079, 1385645516)] = Convert.ToDecimal(rowA[StringDecoder03.DecryptString(606732714, 620291095, 1385645516)]);
-                    row2[StringDecoder03.DecryptString(582892908, 620288999, 1385645516)] = Convert.ToDecimal(rowA[StringDecoder03.DecryptString(1652141247, 620289015, 1385645516)]);
+                    rowAfter[StringDecoder03.DecryptString(1848622886, 620291353, 1385645518)] = rowA[StringDecoder03.DecryptString(613604471, 620291311, 1385645518)];
+                    rowDiff[StringDecoder03.DecryptString(1301164366, 620291325, 1385645518)] = rowA[StringDecoder03.DecryptString(2122823573, 620291267, 1385645518)];
+                    rowAfter[StringDecoder03.DecryptString(1673894492, 620291287, 1385645512)] = rowA[StringDecoder03.DecryptString(517992957, 620291259, 1385645512)];
+                    // Difference row = rowAfter minus rowBefore.
+                    rowDiff[StringDecoder03.DecryptString(5015660, 620291215, 1385645512)] = (decimal)rowAfter[StringDecoder03.DecryptString(1014694870, 620291219, 1385645512)] - (decimal)rowBefore[StringDecoder03.DecryptString(541396893, 620291175, 1385645512)];
+                    rowAfter[StringDecoder03.DecryptString(2108431576, 620291147, 1385645512)] = rowA[StringDecoder03.DecryptString(724473652, 620291167, 1385645512)];
+                    rowDiff[StringDecoder03.DecryptString(1974039701, 620291107, 1385645512)] = rowA[StringDecoder03.DecryptString(1108901596, 620291127, 1385645512)];
+                    rowAfter[StringDecoder03.DecryptString(1042936550, 620291079, 1385645516)] = Convert.ToDecimal(rowA[StringDecoder03.DecryptString(606732714, 620291095, 1385645516)]);
+                    rowDiff[StringDecoder03.DecryptString(582892908, 620288999, 1385645516)] = Convert.ToDecimal(rowA[StringDecoder03.DecryptString(1652141247, 620289015, 1385645516)]);
                             
                     decimal ilosc = (decimal)rowA[StringDecoder03.DecryptString(1498532555, 620288987, 1385645512)];
                     decimal rabat = new decimal(1) - Convert.ToDecimal(rowA[StringDecoder03.DecryptString(931380739, 620288943, 1385645512)]) / 100,
@@ -1551,16 +1551,16 @@ namespace IxvaTo
                     
                     decimal wVat = f_obliczWartoscVat(wBrutto, wNetto);
 
-                    row3[StringDecoder03.DecryptString(769277774, 620288875, 1385645512)] = jm;
-                    row2[StringDecoder03.DecryptString(1173386398, 620288895, 1385645512)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1776749339, 620288881, 1385645530) + rp + StringDecoder03.DecryptString(1014633734, 620288887, 1385645534), ((decimal)row3[StringDecoder03.DecryptString(685930501, 620288859, 1385645512)] - (decimal)row[StringDecoder03.DecryptString(1426118735, 620288815, 1385645512)])));
-                    row3[StringDecoder03.DecryptString(430242102, 620288817, 1385645514)] = bruttoCena;
-                    row2[StringDecoder03.DecryptString(1749192117, 620288795, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1529418595, 620288791, 1385645520), ((decimal)row3[StringDecoder03.DecryptString(1717138680, 620288761, 1385645514)] - (decimal)row[StringDecoder03.DecryptString(1989523599, 620288707, 1385645514)])));
-                    row3[StringDecoder03.DecryptString(1727363236, 620288725, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(423830596, 620288687, 1385645530) + rp + StringDecoder03.DecryptString(936444357, 620288685, 1385645534), wNetto));
-                    row2[StringDecoder03.DecryptString(1851270415, 620288695, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(916847304, 620288649, 1385645530) + rp + StringDecoder03.DecryptString(561609508, 620288655, 1385645534), ((decimal)row3[StringDecoder03.DecryptString(263243858, 620288657, 1385645514)] - (decimal)row[StringDecoder03.DecryptString(2107079469, 620288635, 1385645514)])));
-                    row3[StringDecoder03.DecryptString(805148928, 620288585, 1385645518)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1282883352, 620288581, 1385645520), wVat));
-                    row2[StringDecoder03.DecryptString(1341530284, 620288555, 1385645518)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(368604557, 620288551, 1385645520), ((decimal)row3[StringDecoder03.DecryptString(425547485, 620288565, 1385645518)] - (decimal)row[StringDecoder03.DecryptString(420616095, 620288539, 1385645518)])));
-                    row3[StringDecoder03.DecryptString(1520805433, 620288483, 1385645508)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(2002341673, 620288511, 1385645520), wBrutto));
-                    row2[StringDecoder03.DecryptString(1330217236, 620288455, 1385645508)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(210886430, 620288467, 1385645520), ((decimal)row3[StringDecoder03.DecryptString(314438060, 620288443, 1385645508)] - (decimal)row[StringDecoder03.DecryptString(1110436482, 620288387, 1385645508)])));
+                    rowAfter[StringDecoder03.DecryptString(769277774, 620288875, 1385645512)] = jm;
+                    rowDiff[StringDecoder03.DecryptString(1173386398, 620288895, 1385645512)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1776749339, 620288881, 1385645530) + rp + StringDecoder03.DecryptString(1014633734, 620288887, 1385645534), ((decimal)rowAfter[StringDecoder03.DecryptString(685930501, 620288859, 1385645512)] - (decimal)rowBefore[StringDecoder03.DecryptString(1426118735, 620288815, 1385645512)])));
+                    rowAfter[StringDecoder03.DecryptString(430242102, 620288817, 1385645514)] = bruttoCena;
+                    rowDiff[StringDecoder03.DecryptString(1749192117, 620288795, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1529418595, 620288791, 1385645520), ((decimal)rowAfter[StringDecoder03.DecryptString(1717138680, 620288761, 1385645514)] - (decimal)rowBefore[StringDecoder03.DecryptString(1989523599, 620288707, 1385645514)])));
+                    rowAfter[StringDecoder03.DecryptString(1727363236, 620288725, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(423830596, 620288687, 1385645530) + rp + StringDecoder03.DecryptString(936444357, 620288685, 1385645534), wNetto));
+                    rowDiff[StringDecoder03.DecryptString(1851270415, 620288695, 1385645514)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(916847304, 620288649, 1385645530) + rp + StringDecoder03.DecryptString(561609508, 620288655, 1385645534), ((decimal)rowAfter[StringDecoder03.DecryptString(263243858, 620288657, 1385645514)] - (decimal)rowBefore[StringDecoder03.DecryptString(2107079469, 620288635, 1385645514)])));
+                    rowAfter[StringDecoder03.DecryptString(805148928, 620288585, 1385645518)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(1282883352, 620288581, 1385645520), wVat));
+                    rowDiff[StringDecoder03.DecryptString(1341530284, 620288555, 1385645518)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(368604557, 620288551, 1385645520), ((decimal)rowAfter[StringDecoder03.DecryptString(425547485, 620288565, 1385645518)] - (decimal)rowBefore[StringDecoder03.DecryptString(420616095, 620288539, 1385645518)])));
+                    rowAfter[StringDecoder03.DecryptString(1520805433, 620288483, 1385645508)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(2002341673, 620288511, 1385645520), wBrutto));
+                    rowDiff[StringDecoder03.DecryptString(1330217236, 620288455, 1385645508)] = decimal.Parse(String.Format(StringDecoder03.DecryptString(210886430, 620288467, 1385645520), ((decimal)rowAfter[StringDecoder03.DecryptString(314438060, 620288443, 1385645508)] - (decimal)rowBefore[StringDecoder03.DecryptString(1110436482, 620288387, 1385645508)])));
 
                 }
             }
