@@ -211,43 +211,43 @@ namespace IxvaTo
 		{
 			KwSql.Command command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(87187710, 1649816792, 1681689817));
 			command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(282639231, 1649816772, 1681689785), SqlDbType.Int, groupId);
-			DataTable dataTable = DataBase.Basic.ExecuteDataTable(command);
+			DataTable groupTable = DataBase.Basic.ExecuteDataTable(command);
 			command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(797474145, 1649816650, 1681689655));
 			command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(475301129, 1649817526, 1681689785), SqlDbType.Int, groupId);
-			DataTable dataTable2 = DataBase.Basic.ExecuteDataTable(command);
-			textBoxName.Text = dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(2104613802, 1649817532, 1681689791)].ToString();
+			DataTable groupRoomsTable = DataBase.Basic.ExecuteDataTable(command);
+			textBoxName.Text = groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(2104613802, 1649817532, 1681689791)].ToString();
 			// NumericUpDown.Value throws ArgumentOutOfRangeException if the stored capacity lies
 			// outside the control's designer range.
-			numericCapacity1.Value = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(206728343, 1649817518, 1681689787)]);
-			numericCapacity2.Value = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1876709089, 1649817496, 1681689787)]);
-			numericCapacity3.Value = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(395909435, 1649817482, 1681689787)]);
-			checkBoxUpdateRooms.Checked = Convert.ToBoolean(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(706101226, 1649817570, 1681689773)]);
-			textBoxDescription.Text = dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1113155141, 1649817578, 1681689789)].ToString();
+			numericCapacity1.Value = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(206728343, 1649817518, 1681689787)]);
+			numericCapacity2.Value = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1876709089, 1649817496, 1681689787)]);
+			numericCapacity3.Value = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(395909435, 1649817482, 1681689787)]);
+			checkBoxUpdateRooms.Checked = Convert.ToBoolean(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(706101226, 1649817570, 1681689773)]);
+			textBoxDescription.Text = groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1113155141, 1649817578, 1681689789)].ToString();
 			// A false flag means per-room pricing. The same bit is written in SaveGroup as the
 			// negation of the per-room radio button.
-			if (!Convert.ToBoolean(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1960662239, 1649817564, 1681689763)]))
+			if (!Convert.ToBoolean(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1960662239, 1649817564, 1681689763)]))
 			{
 				radioButtonPerRoom.Checked = true;
-				textBoxRoomPrice.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(92003280, 1649817550, 1681689787)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(223681599, 1649817394, 1681689777));
+				textBoxRoomPrice.Text = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(92003280, 1649817550, 1681689787)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(223681599, 1649817394, 1681689777));
 			}
 			else
 			{
 				radioButtonPerPerson.Checked = true;
-				textBoxPersonPrice.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1525156897, 1649817402, 1681689789)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(347250335, 1649817406, 1681689777));
+				textBoxPersonPrice.Text = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1525156897, 1649817402, 1681689789)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(347250335, 1649817406, 1681689777));
 			}
-			textBoxExtraPrice1.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1347849966, 1649817380, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1934827726, 1649817384, 1681689777));
-			textBoxExtraPrice2.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1000719064, 1649817366, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1732475038, 1649817370, 1681689777));
-			textBoxExtraPrice3.Text = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1958075929, 1649817344, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(498152195, 1649817348, 1681689777));
-			numericAdditionalPrice.Value = Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(172690118, 1649817462, 1681689787)]);
+			textBoxExtraPrice1.Text = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1347849966, 1649817380, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1934827726, 1649817384, 1681689777));
+			textBoxExtraPrice2.Text = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1000719064, 1649817366, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(1732475038, 1649817370, 1681689777));
+			textBoxExtraPrice3.Text = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1958075929, 1649817344, 1681689791)]).ToString(BackupResourceStringDecoder.DecodeBackupResourceString(498152195, 1649817348, 1681689777));
+			numericAdditionalPrice.Value = Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(172690118, 1649817462, 1681689787)]);
 			// Each assigned room is matched by id against roomsTable. The index roomIndex works because
 			// the Load handler added the list items in the same row order as roomsTable.
 			// Reordering either one breaks the check marks.
-			foreach (DataRow dataRow in dataTable2.Rows)
+			foreach (DataRow groupRoomRow in groupRoomsTable.Rows)
 			{
 				int roomIndex = 0;
-				foreach (DataRow dataRow2 in roomsTable.Rows)
+				foreach (DataRow roomRow in roomsTable.Rows)
 				{
-					if ((int)dataRow[BackupResourceStringDecoder.DecodeBackupResourceString(1195404531, 1649817452, 1681689775)] == (int)dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(87244105, 1649817418, 1681689775)])
+					if ((int)groupRoomRow[BackupResourceStringDecoder.DecodeBackupResourceString(1195404531, 1649817452, 1681689775)] == (int)roomRow[BackupResourceStringDecoder.DecodeBackupResourceString(87244105, 1649817418, 1681689775)])
 					{
 						checkedListBoxRooms.SetItemChecked(roomIndex, true);
 					}
@@ -257,15 +257,15 @@ namespace IxvaTo
 			// This runs after the room check marks are set. The option flags, offset and category
 			// are loaded after it.
 			LoadSeasonalPrices();
-			checkBoxOption1.Checked = Convert.ToBoolean(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(751436798, 1649817278, 1681689761)]);
-			checkBoxOption2.Checked = Convert.ToBoolean(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(152022458, 1649817232, 1681689763)]);
-			checkBoxOption3.Checked = Convert.ToBoolean(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1679007509, 1649817224, 1681689773)]);
+			checkBoxOption1.Checked = Convert.ToBoolean(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(751436798, 1649817278, 1681689761)]);
+			checkBoxOption2.Checked = Convert.ToBoolean(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(152022458, 1649817232, 1681689763)]);
+			checkBoxOption3.Checked = Convert.ToBoolean(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(1679007509, 1649817224, 1681689773)]);
 			// The offset is stored with the opposite sign to the one the user sees. A stored 30
 			// shows as -30, and SaveGroup negates it back before writing. The designer limits the
 			// control to -500..500, so the negated value always fits the Int16 conversion used on
 			// save.
-			numericOffset.Value = -Convert.ToDecimal(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(879793327, 1649817322, 1681689771)]);
-			comboBoxCategory.SelectedValue = Convert.ToByte(dataTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(603449984, 1649817306, 1681689765)]);
+			numericOffset.Value = -Convert.ToDecimal(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(879793327, 1649817322, 1681689771)]);
+			comboBoxCategory.SelectedValue = Convert.ToByte(groupTable.Rows[0][BackupResourceStringDecoder.DecodeBackupResourceString(603449984, 1649817306, 1681689765)]);
 		}
 
 		private void LoadSeasonalPrices()
@@ -589,12 +589,12 @@ namespace IxvaTo
 					DataBase.Basic.ExecuteNonQuery(command);
 					command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(793235439, 1649814760, 1681689795));
 					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(148756524, 1649814744, 1681689765), SqlDbType.Int, groupId);
-					DataTable dataTable2 = DataBase.Basic.ExecuteDataTable(command);
-					foreach (DataRow dataRow2 in dataTable2.Rows)
+					DataTable groupQueryTable = DataBase.Basic.ExecuteDataTable(command);
+					foreach (DataRow groupQueryRow in groupQueryTable.Rows)
 					{
 						command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(1219086626, 1649815442, 1681689603));
 						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1352412031, 1649815438, 1681689769), SqlDbType.Int, (int)roomsTable.Rows[i][BackupResourceStringDecoder.DecodeBackupResourceString(1914164105, 1649815524, 1681689775)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(274522971, 1649815508, 1681689765), SqlDbType.Int, (int)dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1499356941, 1649815494, 1681689787)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(274522971, 1649815508, 1681689765), SqlDbType.Int, (int)groupQueryRow[BackupResourceStringDecoder.DecodeBackupResourceString(1499356941, 1649815494, 1681689787)]);
 						DataBase.Basic.ExecuteNonQuery(command);
 					}
 					// This skips the insert branch below, since the room has just been unlinked.
@@ -611,12 +611,12 @@ namespace IxvaTo
 					DataBase.Basic.ExecuteNonQuery(command);
 					command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(413157696, 1649815114, 1681689795));
 					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(328641435, 1649811898, 1681689765), SqlDbType.Int, groupId);
-					DataTable dataTable3 = DataBase.Basic.ExecuteDataTable(command);
-					foreach (DataRow dataRow3 in dataTable3.Rows)
+					DataTable groupQueryTable = DataBase.Basic.ExecuteDataTable(command);
+					foreach (DataRow groupQueryRow in groupQueryTable.Rows)
 					{
 						command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(495494004, 1649811824, 1681689615));
 						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1769967794, 1649811820, 1681689769), SqlDbType.Int, (int)roomsTable.Rows[i][BackupResourceStringDecoder.DecodeBackupResourceString(525618990, 1649811786, 1681689775)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(339635612, 1649811642, 1681689765), SqlDbType.Int, (int)dataRow3[BackupResourceStringDecoder.DecodeBackupResourceString(2076834714, 1649811620, 1681689787)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(339635612, 1649811642, 1681689765), SqlDbType.Int, (int)groupQueryRow[BackupResourceStringDecoder.DecodeBackupResourceString(2076834714, 1649811620, 1681689787)]);
 						DataBase.Basic.ExecuteNonQuery(command);
 					}
 				}
@@ -633,56 +633,56 @@ namespace IxvaTo
 			}
 			KwSql.Command command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(1035383235, 1649808834, 1681689795));
 			command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(213119859, 1649808690, 1681689765), SqlDbType.Int, groupId);
-			DataTable dataTable = DataBase.Basic.ExecuteDataTable(command);
+			DataTable groupQueryTable = DataBase.Basic.ExecuteDataTable(command);
 			// Before rebuilding, the per-row delete runs once for each row of the query result,
 			// and then the group-level delete runs. The loop below then writes every remaining row
 			// of the grid table again.
-			foreach (DataRow dataRow in dataTable.Rows)
+			foreach (DataRow groupQueryRow in groupQueryTable.Rows)
 			{
 				command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(712242169, 1649808720, 1681689815));
-				command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1386778956, 1649808704, 1681689765), SqlDbType.Int, (int)dataRow[BackupResourceStringDecoder.DecodeBackupResourceString(1264787200, 1649808562, 1681689787)]);
+				command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1386778956, 1649808704, 1681689765), SqlDbType.Int, (int)groupQueryRow[BackupResourceStringDecoder.DecodeBackupResourceString(1264787200, 1649808562, 1681689787)]);
 				DataBase.Basic.ExecuteNonQuery(command);
 			}
 			command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(472897297, 1649808578, 1681689797));
 			command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1542705971, 1649808434, 1681689765), SqlDbType.Int, groupId);
 			DataBase.Basic.ExecuteNonQuery(command);
-			foreach (DataRow dataRow2 in seasonalPricesTable.Rows)
+			foreach (DataRow priceRow in seasonalPricesTable.Rows)
 			{
 				// Rows removed through buttonDeletePrice are still in the table in the Deleted
 				// state. Reading their columns would throw, so they are skipped.
-				if (dataRow2.RowState != DataRowState.Deleted)
+				if (priceRow.RowState != DataRowState.Deleted)
 				{
 					// Each seasonal price is inserted once for every row of the earlier query
 					// result, using that row's id. It is then inserted once more at group level
 					// below.
-					foreach (DataRow dataRow3 in dataTable.Rows)
+					foreach (DataRow groupQueryRow in groupQueryTable.Rows)
 					{
 						command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(1501314612, 1649809052, 1681689883));
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1723744645, 1649809036, 1681689765), SqlDbType.Int, (int)dataRow3[BackupResourceStringDecoder.DecodeBackupResourceString(2061389444, 1649809150, 1681689787)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(2066178750, 1649809128, 1681689787), SqlDbType.DateTime, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1263874032, 1649809108, 1681689785)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(199208028, 1649809094, 1681689787), SqlDbType.DateTime, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1868507297, 1649808946, 1681689785)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(833391306, 1649808952, 1681689791), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1332766212, 1649808928, 1681689789)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1775906271, 1649808940, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1546608788, 1649808922, 1681689791)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1990958259, 1649808902, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(2069300494, 1649808908, 1681689791)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1721023383, 1649809016, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(577103968, 1649808998, 1681689791)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(375963596, 1649808982, 1681689765), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(136220919, 1649808960, 1681689787)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(996015238, 1649808974, 1681689791), SqlDbType.TinyInt, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(836090274, 1649813942, 1681689789)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(60638649, 1649813930, 1681689761), SqlDbType.Bit, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(922730078, 1649813912, 1681689767)]);
-						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1742755302, 1649813898, 1681689787), SqlDbType.TinyInt, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1746355399, 1649814006, 1681689785)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1723744645, 1649809036, 1681689765), SqlDbType.Int, (int)groupQueryRow[BackupResourceStringDecoder.DecodeBackupResourceString(2061389444, 1649809150, 1681689787)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(2066178750, 1649809128, 1681689787), SqlDbType.DateTime, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1263874032, 1649809108, 1681689785)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(199208028, 1649809094, 1681689787), SqlDbType.DateTime, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1868507297, 1649808946, 1681689785)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(833391306, 1649808952, 1681689791), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1332766212, 1649808928, 1681689789)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1775906271, 1649808940, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1546608788, 1649808922, 1681689791)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1990958259, 1649808902, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(2069300494, 1649808908, 1681689791)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1721023383, 1649809016, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(577103968, 1649808998, 1681689791)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(375963596, 1649808982, 1681689765), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(136220919, 1649808960, 1681689787)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(996015238, 1649808974, 1681689791), SqlDbType.TinyInt, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(836090274, 1649813942, 1681689789)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(60638649, 1649813930, 1681689761), SqlDbType.Bit, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(922730078, 1649813912, 1681689767)]);
+						command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1742755302, 1649813898, 1681689787), SqlDbType.TinyInt, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1746355399, 1649814006, 1681689785)]);
 						DataBase.Basic.ExecuteNonQuery(command);
 					}
 					command = new KwSql.Command(BackupResourceStringDecoder.DecodeBackupResourceString(943558621, 1649814450, 1681689865));
 					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1499504408, 1649814434, 1681689765), SqlDbType.Int, groupId);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1687413294, 1649814444, 1681689787), SqlDbType.DateTime, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(144915334, 1649814424, 1681689785)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(872534888, 1649814410, 1681689787), SqlDbType.DateTime, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1143818331, 1649814518, 1681689785)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(227821023, 1649814524, 1681689791), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(2045323202, 1649814500, 1681689789)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1592933482, 1649814480, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(96484054, 1649814494, 1681689791)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1001507568, 1649814474, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1686490357, 1649814320, 1681689791)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1689626609, 1649814332, 1681689785), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(48318221, 1649814314, 1681689791)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(600654500, 1649814298, 1681689765), SqlDbType.Decimal, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(458321173, 1649814276, 1681689787)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(683404056, 1649814386, 1681689791), SqlDbType.TinyInt, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1278038093, 1649814394, 1681689789)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(350048400, 1649814382, 1681689761), SqlDbType.Bit, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1326551198, 1649814364, 1681689767)]);
-					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(608065896, 1649814350, 1681689787), SqlDbType.TinyInt, dataRow2[BackupResourceStringDecoder.DecodeBackupResourceString(1209992462, 1649814202, 1681689785)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1687413294, 1649814444, 1681689787), SqlDbType.DateTime, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(144915334, 1649814424, 1681689785)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(872534888, 1649814410, 1681689787), SqlDbType.DateTime, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1143818331, 1649814518, 1681689785)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(227821023, 1649814524, 1681689791), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(2045323202, 1649814500, 1681689789)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1592933482, 1649814480, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(96484054, 1649814494, 1681689791)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1001507568, 1649814474, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1686490357, 1649814320, 1681689791)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(1689626609, 1649814332, 1681689785), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(48318221, 1649814314, 1681689791)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(600654500, 1649814298, 1681689765), SqlDbType.Decimal, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(458321173, 1649814276, 1681689787)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(683404056, 1649814386, 1681689791), SqlDbType.TinyInt, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1278038093, 1649814394, 1681689789)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(350048400, 1649814382, 1681689761), SqlDbType.Bit, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1326551198, 1649814364, 1681689767)]);
+					command.AddParameter(BackupResourceStringDecoder.DecodeBackupResourceString(608065896, 1649814350, 1681689787), SqlDbType.TinyInt, priceRow[BackupResourceStringDecoder.DecodeBackupResourceString(1209992462, 1649814202, 1681689785)]);
 					DataBase.Basic.ExecuteNonQuery(command);
 				}
 			}
