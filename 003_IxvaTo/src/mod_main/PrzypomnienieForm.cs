@@ -189,47 +189,33 @@ namespace IxvaTo.mod_main
             switch (ckwComboBoxOdloz.SelectedIndex)
             {
                 case 0:
-                    DateTime dt1 = DateTime.Now;
-                    return dt1.AddMinutes(5);
+                    return DateTime.Now.AddMinutes(5);
                 case 1:
-                    DateTime dt2 = DateTime.Now;
-                    return dt2.AddMinutes(10);
+                    return DateTime.Now.AddMinutes(10);
                 case 2:
-                    DateTime dt3 = DateTime.Now;
-                    return dt3.AddMinutes(15);
+                    return DateTime.Now.AddMinutes(15);
                 case 3:
-                    DateTime dt4 = DateTime.Now;
-                    return dt4.AddMinutes(30);
+                    return DateTime.Now.AddMinutes(30);
                 case 4:
-                    DateTime dt5 = DateTime.Now;
-                    return dt5.AddHours(1);
+                    return DateTime.Now.AddHours(1);
                 case 5:
-                    DateTime dt6 = DateTime.Now;
-                    return dt6.AddHours(2);
+                    return DateTime.Now.AddHours(2);
                 case 6:
-                    DateTime dt7 = DateTime.Now;
-                    return dt7.AddHours(4);
+                    return DateTime.Now.AddHours(4);
                 case 7:
-                    DateTime dt8 = DateTime.Now;
-                    return dt8.AddHours(8);
+                    return DateTime.Now.AddHours(8);
                 case 8:
-                    DateTime dt9 = DateTime.Now;
-                    return dt9.AddHours(12);
+                    return DateTime.Now.AddHours(12);
                 case 9:
-                    DateTime dt10 = DateTime.Now;
-                    return dt10.AddDays(1);
+                    return DateTime.Now.AddDays(1);
                 case 10:
-                    DateTime dt11 = DateTime.Now;
-                    return dt11.AddDays(2);
+                    return DateTime.Now.AddDays(2);
                 case 11:
-                    DateTime dt12 = DateTime.Now;
-                    return dt12.AddDays(3);
+                    return DateTime.Now.AddDays(3);
                 case 12:
-                    DateTime dt13 = DateTime.Now;
-                    return dt13.AddDays(4);
+                    return DateTime.Now.AddDays(4);
                 case 13:
-                    DateTime dt14 = DateTime.Now;
-                    return dt14.AddDays(7);
+                    return DateTime.Now.AddDays(7);
                 case 14:
                     return DateTime.Now.AddDays(14);
                 default:
