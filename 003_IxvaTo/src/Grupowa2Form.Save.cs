@@ -134,8 +134,8 @@ namespace IxvaTo
             // Number of charged rooms. It decides which room takes the rounding remainder and
             // whether the group is reduced to a single room.
             int pokCount = 0;
-            foreach (System.Data.DataRow r2 in dataTable.Rows)
-                if ((bool)r2["NALICZAJ"])
+            foreach (System.Data.DataRow row in dataTable.Rows)
+                if ((bool)row["NALICZAJ"])
                     pokCount++;
             string cmd;
             if (this.reservationId == 0)
@@ -256,19 +256,19 @@ namespace IxvaTo
                 // 0 means the user has not been asked yet, 1 means delete the extras of removed
                 // rooms, 2 means keep them. The question is asked at most once per save.
                 int usunDodatki = 0;
-                foreach (System.Data.DataRow r3 in dataTable.Rows)
+                foreach (System.Data.DataRow row in dataTable.Rows)
                 {
-                    if ((bool)r3[MenuTableReader.GetString(4565345, 520020646, 1887299109)])
+                    if ((bool)row[MenuTableReader.GetString(4565345, 520020646, 1887299109)])
                     {
                         naliczane++;
                         // The end date is moved back one day before the availability check, so the
                         // departure day itself is not checked.
                         if (!CheckRoomAvailability(
-                            (int)r3[MenuTableReader.GetString(1848569812, 520020304, 1887299105)],
-                            (System.DateTime)r3[MenuTableReader.GetString(579488134, 520020316, 1887299107)],
-                            ((System.DateTime)r3[MenuTableReader.GetString(363564441, 520020296, 1887299107)]).AddDays(-1),
-                            (int)r3[MenuTableReader.GetString(997714500, 520020320, 1887299127)],
-                            r3[MenuTableReader.GetString(512103696, 520020332, 1887299107)].ToString()))
+                            (int)row[MenuTableReader.GetString(1848569812, 520020304, 1887299105)],
+                            (System.DateTime)row[MenuTableReader.GetString(579488134, 520020316, 1887299107)],
+                            ((System.DateTime)row[MenuTableReader.GetString(363564441, 520020296, 1887299107)]).AddDays(-1),
+                            (int)row[MenuTableReader.GetString(997714500, 520020320, 1887299127)],
+                            row[MenuTableReader.GetString(512103696, 520020332, 1887299107)].ToString()))
                         {
                             suppressEvents = false;
                             return false;
@@ -288,15 +288,15 @@ namespace IxvaTo
                         }
                         else
                         {
-                            cenaPok = ((decimal)r3[MenuTableReader.GetString(824659355, 520020230, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(1822236870, 520020280, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(929841582, 520020268, 1887299131)]) * shareDeposit;
-                            zaliczkaPok = ((decimal)r3[MenuTableReader.GetString(290341475, 520020422, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(305815548, 520020472, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(1936077574, 520020460, 1887299131)]) * shareAdvance;
-                            dofinPok = ((decimal)r3[MenuTableReader.GetString(1125547760, 520020358, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(1958635380, 520020408, 1887299129)]
-                                + (decimal)r3[MenuTableReader.GetString(385132561, 520020396, 1887299131)]) * shareGrant;
+                            cenaPok = ((decimal)row[MenuTableReader.GetString(824659355, 520020230, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(1822236870, 520020280, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(929841582, 520020268, 1887299131)]) * shareDeposit;
+                            zaliczkaPok = ((decimal)row[MenuTableReader.GetString(290341475, 520020422, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(305815548, 520020472, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(1936077574, 520020460, 1887299131)]) * shareAdvance;
+                            dofinPok = ((decimal)row[MenuTableReader.GetString(1125547760, 520020358, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(1958635380, 520020408, 1887299129)]
+                                + (decimal)row[MenuTableReader.GetString(385132561, 520020396, 1887299131)]) * shareGrant;
                             // Each room amount is rounded through a format string before it is
                             // added to the running sum, so the remainder contains exactly the
                             // rounding difference.
@@ -313,12 +313,12 @@ namespace IxvaTo
                             dodatkiPok = wn_DofPlus - accumulatedExtra;
                         else
                         {
-                            int liczba1 = (int)r3[MenuTableReader.GetString(111526855, 520020032, 1887299111)];
-                            int liczba2 = (int)r3[MenuTableReader.GetString(175878631, 520020082, 1887299105)];
-                            int liczba3 = (int)r3[MenuTableReader.GetString(255805289, 520020092, 1887299105)];
-                            int liczba4 = (int)r3[MenuTableReader.GetString(1252161410, 520020078, 1887299105)];
-                            int dni = ((System.DateTime)r3[MenuTableReader.GetString(1921457936, 520019994, 1887299107)]
-                                - (System.DateTime)r3[MenuTableReader.GetString(1137455999, 520019974, 1887299107)]).Days;
+                            int liczba1 = (int)row[MenuTableReader.GetString(111526855, 520020032, 1887299111)];
+                            int liczba2 = (int)row[MenuTableReader.GetString(175878631, 520020082, 1887299105)];
+                            int liczba3 = (int)row[MenuTableReader.GetString(255805289, 520020092, 1887299105)];
+                            int liczba4 = (int)row[MenuTableReader.GetString(1252161410, 520020078, 1887299105)];
+                            int dni = ((System.DateTime)row[MenuTableReader.GetString(1921457936, 520019994, 1887299107)]
+                                - (System.DateTime)row[MenuTableReader.GetString(1137455999, 520019974, 1887299107)]).Days;
                             // The per-person base prices times the counts, over the inclusive
                             // nights minus the discounted days. Example: two people at 50 for 3
                             // days with 1 discounted day gives 100 × 3 = 300.
@@ -328,18 +328,18 @@ namespace IxvaTo
                             accumulatedExtra += dodatkiPok;
                         }
 
-                        int datyId = (int)r3[MenuTableReader.GetString(806332643, 520020002, 1887299127)];
+                        int datyId = (int)row[MenuTableReader.GetString(806332643, 520020002, 1887299127)];
                         // A zero daty_id marks a room that has no stay record yet, so one is
                         // inserted; otherwise the existing one is updated.
                         if (datyId == 0)
                         {
-                            datyId = InsertReservation(r3, cenaPok, zaliczkaPok, dofinPok, dodatkiPok, pakiet_id);
+                            datyId = InsertReservation(row, cenaPok, zaliczkaPok, dofinPok, dodatkiPok, pakiet_id);
                             // The new stay is linked to the group and its id written back to the
                             // row only if the insert gave an id and the follow-up step succeeded;
                             // otherwise the user sees the room name.
                             if (datyId != 0 && DeleteReservation(datyId))
                             {
-                                r3[MenuTableReader.GetString(358699045, 520020186, 1887299127)] = datyId;
+                                row[MenuTableReader.GetString(358699045, 520020186, 1887299127)] = datyId;
                                 cmd = MenuTableReader.GetString(1357854285, 520003434, 1887299231);
                                 com = new KwSql.Command(cmd);
                                 com.AddParameter(MenuTableReader.GetString(873435118, 520003354, 1887299135), System.Data.SqlDbType.Int, this.reservationId);
@@ -347,14 +347,14 @@ namespace IxvaTo
                                 DataBase.Basic.ExecuteNonQuery(com);
                             }
                             else
-                                System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(811432407, 520003382, 1887299117) + r3[MenuTableReader.GetString(304177073, 520003362, 1887299107)].ToString());
+                                System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(811432407, 520003382, 1887299117) + row[MenuTableReader.GetString(304177073, 520003362, 1887299107)].ToString());
                         }
-                        else if (!UpdateReservation(r3, cenaPok, zaliczkaPok, dofinPok, dodatkiPok, pakiet_id) || !ValidateReservation(datyId))
-                            System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(956557258, 520003360, 1887299117) + r3[MenuTableReader.GetString(1299269522, 520003372, 1887299107)].ToString());
+                        else if (!UpdateReservation(row, cenaPok, zaliczkaPok, dofinPok, dodatkiPok, pakiet_id) || !ValidateReservation(datyId))
+                            System.Windows.Forms.MessageBox.Show(roomNameLabel.Text + MenuTableReader.GetString(956557258, 520003360, 1887299117) + row[MenuTableReader.GetString(1299269522, 520003372, 1887299107)].ToString());
                     }
                     else
                     {
-                        int datyId = (int)r3[MenuTableReader.GetString(1893444196, 520003524, 1887299127)];
+                        int datyId = (int)row[MenuTableReader.GetString(1893444196, 520003524, 1887299127)];
                         if (datyId != 0)
                         {
                             // The delete-extras question appears once, at the first stored room
