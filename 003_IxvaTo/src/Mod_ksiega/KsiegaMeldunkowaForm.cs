@@ -150,10 +150,8 @@ namespace IxvaTo.Mod_ksiega
 
             // Rebuilding each date from year, month and day drops the time of day. For example,
             // 14:35 on 10 May becomes 00:00 on 10 May.
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -222,10 +220,8 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(1929240627, 1046196047, 1917379356);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -282,14 +278,12 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(2031985170, 1046190541, 1917379356);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
             if (dt < DateTime.Today)
             {
                 dt = DateTime.Today;
             }
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -346,10 +340,8 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(304568139, 1046193953, 1917379392);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -405,10 +397,8 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(1887113894, 1046199931, 1917379398);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -453,10 +443,8 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(176681885, 1046192291, 1917379398);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
@@ -516,10 +504,8 @@ namespace IxvaTo.Mod_ksiega
             }
             hh += ResourceStringCache.GetResourceString(1427232323, 1046188373, 1917379330);
 
-            DateTime dt1 = dtpDataDzienPoprzedni.Value;
-            DateTime dt = new DateTime(dt1.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
-            DateTime dt2 = dtpDateTo.Value;
-            DateTime dtDo = new DateTime(dt2.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
+            DateTime dt = new DateTime(dtpDataDzienPoprzedni.Value.Year, dtpDataDzienPoprzedni.Value.Month, dtpDataDzienPoprzedni.Value.Day);
+            DateTime dtDo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day);
 
             KwSql.Command c = new Command(hh);
 
