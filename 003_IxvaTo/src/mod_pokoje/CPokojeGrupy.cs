@@ -9,8 +9,8 @@ using System.Resources;
 namespace IxvaTo.mod_pokoje
 {
   /// <summary>
-  /// Static helpers over the pok_grupy table, keeping two separate caches: table1 for the sorted
-  /// list with a placeholder row, and table2 for the full table keyed by IdGrupa.
+  /// Static helpers over the pok_grupy table, keeping two separate caches: tabLista for the sorted
+  /// list with a placeholder row, and tabPelna for the full table keyed by IdGrupa.
   /// </summary>
   class CPokojeGrupy
   {
@@ -36,13 +36,13 @@ namespace IxvaTo.mod_pokoje
 
     private static ResourceManager resources;
 
-    private static DataTable table1 = null;
-    private static DataTable table2 = null;
+    private static DataTable tabLista = null;
+    private static DataTable tabPelna = null;
     static CPokojeGrupy()
     {
       resources = new ResourceManager("RESOURCE_BASE_NAME", typeof(CPokojeGrupy).Assembly);
-      table1 = null;
-      table2 = null;
+      tabLista = null;
+      tabPelna = null;
     }
 
     /// <summary>
@@ -55,7 +55,7 @@ namespace IxvaTo.mod_pokoje
 
     /// <summary>
     /// A grupaID of 0 inserts a new group; any other value updates that row. It returns true only
-    /// when exactly one row is affected, and then reloads table2. table1 is not reloaded here.
+    /// when exactly one row is affected, and then reloads tabPelna. tabLista is not reloaded here.
     /// </summary>
     public static bool Zapisz(int grupaID, String nazwa, String opis, byte lozkaSD, byte lozkaDB, byte lozkaEB, Boolean stalaLpLozek, Decimal cena, Decimal cena1, Decimal cena2, Decimal cena3, Boolean sposRozlicz, Boolean apartament, Boolean widocznyWWW, Boolean widocznyStat, int RabatWeekendowy, int RoomTypeId, Decimal cenamin)
     {
@@ -126,15 +126,15 @@ namespace IxvaTo.mod_pokoje
 
     public static void ClearTab()
     {
-      table1 = null;
+      tabLista = null;
     }
 
     public static DataTable GetTable(int GrupaID, bool wymus)
     {
       // The cache is used only for the full list (GrupaID 0). Asking for one group always queries
-      // again and replaces table1 with that single-group result.
-      if ((!wymus) && (table1 != null) && GrupaID == 0)
-        return table1;
+      // again and replaces tabLista with that single-group result.
+      if ((!wymus) && (tabLista != null) && GrupaID == 0)
+        return tabLista;
 
       string idgrupa = "";
 
@@ -148,29 +148,29 @@ namespace IxvaTo.mod_pokoje
         sql = String.Format(sql, idgrupa);
 
       
-      table1 = DataBase.Basic.ExecuteDataTable(sql);
+      tabLista = DataBase.Basic.ExecuteDataTable(sql);
 
       // A "no group" row with IdGrupa 0 is appended after loading. Only the first three columns
       // are set, so the rest follow the column defaults.
-      table1.Rows.Add(new Object[] { 0, "- BRAK GRUPY - ", 0 });
-      table1.DefaultView.Sort = "nazwa";
-      // A copy is returned, so callers can change it without touching the cached table. table1
+      tabLista.Rows.Add(new Object[] { 0, "- BRAK GRUPY - ", 0 });
+      tabLista.DefaultView.Sort = "nazwa";
+      // A copy is returned, so callers can change it without touching the cached table. tabLista
       // itself keeps the placeholder row.
-      return table1.Copy();
+      return tabLista.Copy();
     }
 
     public static DataTable GetTable(bool wymus)
     {
       // The copy returned on a cache hit lets callers add rows (as FillComboBox does) without
-      // altering table2.
-      if ((!wymus) && (table2 != null))
-        return table2.Copy();
+      // altering tabPelna.
+      if ((!wymus) && (tabPelna != null))
+        return tabPelna.Copy();
       String sql = "SELECT * FROM pok_grupy";
-      table2 = DataBase.Basic.ExecuteDataTable(sql);
-      DataColumn[] colIds1 = null;
-      colIds1 = new DataColumn[] { table2.Columns["IdGrupa"] };
-      table2.PrimaryKey = colIds1;
-      return table2.Copy();
+      tabPelna = DataBase.Basic.ExecuteDataTable(sql);
+      DataColumn[] colIds = null;
+      colIds = new DataColumn[] { tabPelna.Columns["IdGrupa"] };
+      tabPelna.PrimaryKey = colIds;
+      return tabPelna.Copy();
     }
 
     public static BindingSource FillComboBox(ComboBox cbspa_uslugi, int GrupaID)
