@@ -86,11 +86,11 @@ namespace IxvaTo.Mod_Statystyki
             {
                 // Each booking adds to every day from Data to DataS, but only days inside the
                 // chart range are counted.
-                for (DateTime dt1 = (DateTime)row["Data"]; dt1 <= (DateTime)row["DataS"]; dt1 = dt1.AddDays(1.0))
+                for (DateTime dzien = (DateTime)row["Data"]; dzien <= (DateTime)row["DataS"]; dzien = dzien.AddDays(1.0))
                 {
-                    if (dt1 >= startDate && dt1 <= endDate)
+                    if (dzien >= startDate && dzien <= endDate)
                     {
-                        timeSpan = (dt1 - startDate);
+                        timeSpan = (dzien - startDate);
                         timeIndex = timeSpan.Days;
                         // A booking with more than one person goes to the group series, any other
                         // to the single series. In people mode it adds its adult count, otherwise
@@ -199,14 +199,14 @@ namespace IxvaTo.Mod_Statystyki
 
             // This holds the capacity of each month in the range, in order from dtPocz. For
             // example, a 31-day month with a capacity of 40 gives 1240.
-            var list1 = new List<double>();
+            var pojemnoscMiesiecy = new List<double>();
             for (DateTime dtMiesiac = dtPocz; dtMiesiac <= dtKon; dtMiesiac = dtMiesiac.AddMonths(1))
             {
-                TimeSpan ts1 = dtMiesiac.AddMonths(1) - dtMiesiac;
+                TimeSpan dlugoscMiesiaca = dtMiesiac.AddMonths(1) - dtMiesiac;
 
-                var dniWM = ts1.Days * ileOsob;
+                var dniWM = dlugoscMiesiaca.Days * ileOsob;
                 
-                list1.Add(dniWM);
+                pojemnoscMiesiecy.Add(dniWM);
             }
 
             sql = "SELECT [Data], [DataS], [IloscOsob], [Dorosle], [Dzieci], [KategoriaGrupySymbol] FROM [Rezerwacja_Rzeczywista] WHERE [Data]>=@parDataOd AND [DataS]<=@parDataDo AND [IDObiektu]=@parIDObiektu";
@@ -230,18 +230,18 @@ namespace IxvaTo.Mod_Statystyki
             {
                 if (Convert.ToByte(row["IloscOsob"]) > 1)
                 {
-                    for (DateTime dt1 = (DateTime)row["Data"]; dt1 <= (DateTime)row["DataS"]; dt1 = dt1.AddDays(1.0))
+                    for (DateTime dzien = (DateTime)row["Data"]; dzien <= (DateTime)row["DataS"]; dzien = dzien.AddDays(1.0))
                     {
-                        if (dt1 >= dtPocz && dt1 <= dtKon)
+                        if (dzien >= dtPocz && dzien <= dtKon)
                         {
                             // A day more than two years after the start year ends the day loop for
                             // that booking.
-                            if (year == dt1.Year)
-                                pointPair = list[dt1.Month - 1];
-                            else if (year == dt1.Year - 1)
-                                pointPair = listRokPoprzedni[dt1.Month - 1];
-                            else if (year == dt1.Year - 2)
-                                pointPair = listWczorajszy[dt1.Month - 1];
+                            if (year == dzien.Year)
+                                pointPair = list[dzien.Month - 1];
+                            else if (year == dzien.Year - 1)
+                                pointPair = listRokPoprzedni[dzien.Month - 1];
+                            else if (year == dzien.Year - 2)
+                                pointPair = listWczorajszy[dzien.Month - 1];
                             else
                                 break;
                             
@@ -257,7 +257,7 @@ namespace IxvaTo.Mod_Statystyki
             if (percentRadio.Checked)
             {
                 // Month i runs from the start month through 36 months, three years back to back.
-                // It maps to its year's list, and i - curMonth is its offset into list1. Months
+                // It maps to its year's list, and i - curMonth is its offset into pojemnoscMiesiecy. Months
                 // beyond the range get 0.
                 for (int i = curMonth; i <= 36; i++)
                 {
@@ -274,8 +274,8 @@ namespace IxvaTo.Mod_Statystyki
                         pointPair = listWczorajszy[i-25];
                     }
 
-                    if (list1.Count >(i-curMonth))
-                        pointPair.Y = (pointPair.Y*100)/ list1[i-curMonth];
+                    if (pojemnoscMiesiecy.Count >(i-curMonth))
+                        pointPair.Y = (pointPair.Y*100)/ pojemnoscMiesiecy[i-curMonth];
                     else pointPair.Y = 0;
                 }
             }
