@@ -1164,31 +1164,31 @@ namespace IxvaTo.MelriNia
                 default:
                     if ((dokTyp == DokumentTyp.Proforma) || (dokTyp == DokumentTyp.ProformaZal))
                     {
-                        foreach (DataGridViewRow row2 in dgv.Rows)
+                        foreach (DataGridViewRow row in dgv.Rows)
                         {
                             // Pro-formas are coloured blue when paid, pink when not yet linked to
                             // another document, and green when linked. For the pink ones, a buyer
                             // cell is marked red once overdue and lilac when due within two days.
-                            if (Convert.ToBoolean(row2.Cells["dok_status"].Value))
+                            if (Convert.ToBoolean(row.Cells["dok_status"].Value))
                             {
-                                row2.Cells["dok_nrpelny"].Style.BackColor = row2.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.CornflowerBlue;
-                                row2.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
+                                row.Cells["dok_nrpelny"].Style.BackColor = row.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.CornflowerBlue;
+                                row.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
                             }
-                            else if (row2.Cells["dok_dodok_id"].Value.ToString() == "")
+                            else if (row.Cells["dok_dodok_id"].Value.ToString() == "")
                             {
-                                row2.Cells["dok_nrpelny"].Style.BackColor = row2.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.MistyRose;
-                                row2.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
+                                row.Cells["dok_nrpelny"].Style.BackColor = row.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.MistyRose;
+                                row.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
                                 try
                                 {
-                                    if ((DateTime)row2.Cells["dok_dataplat"].Value < DateTime.Today)
+                                    if ((DateTime)row.Cells["dok_dataplat"].Value < DateTime.Today)
                                     {
-                                        row2.Cells["nazwa_firmy"].Style.BackColor = row2.Cells["nazwa_firmy"].Style.SelectionBackColor = Color.Red;
+                                        row.Cells["nazwa_firmy"].Style.BackColor = row.Cells["nazwa_firmy"].Style.SelectionBackColor = Color.Red;
                                     }
-                                    else if ((DateTime)row2.Cells["dok_dataplat"].Value < DateTime.Today.AddDays(2.0))
+                                    else if ((DateTime)row.Cells["dok_dataplat"].Value < DateTime.Today.AddDays(2.0))
                                     {
-                                        row2.Cells["nazwa_firmy"].Style.BackColor = row2.Cells["nazwa_firmy"].Style.SelectionBackColor = Color.FromArgb(0xff, 210, 0xff);
+                                        row.Cells["nazwa_firmy"].Style.BackColor = row.Cells["nazwa_firmy"].Style.SelectionBackColor = Color.FromArgb(0xff, 210, 0xff);
                                     }
-                                    row2.Cells["nazwa_firmy"].Style.SelectionForeColor = Color.Black;
+                                    row.Cells["nazwa_firmy"].Style.SelectionForeColor = Color.Black;
                                 }
                                 catch (Exception)
                                 {
@@ -1196,8 +1196,8 @@ namespace IxvaTo.MelriNia
                             }
                             else
                             {
-                                row2.Cells["dok_nrpelny"].Style.BackColor = row2.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.LightGreen;
-                                row2.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
+                                row.Cells["dok_nrpelny"].Style.BackColor = row.Cells["dok_nrpelny"].Style.SelectionBackColor = Color.LightGreen;
+                                row.Cells["dok_nrpelny"].Style.SelectionForeColor = Color.Black;
                             }
                         }
                     }
