@@ -415,18 +415,18 @@ namespace IxvaTo.mod_camping
         /// wstawia nową pozycję rezerwacji lub uaktualnia istniejącą wraz z jej wartością
         /// </summary>
         /// <param name="tabStara"></param>
-        /// <param name="r2"></param>
+        /// <param name="pozycja"></param>
         /// <param name="podst"></param>
         /// <param name="rabat"></param>
         /// <returns></returns>
-        private int SaveExtraRow(DataTable tabStara, DataRow r2, bool podst, int rabat)
+        private int SaveExtraRow(DataTable tabStara, DataRow pozycja, bool podst, int rabat)
         {
             // The position is updated when its id is already among the stored rows, and inserted
             // otherwise.
             bool istnieje = false;
             foreach (DataRow stara in tabStara.Rows)
             {
-                if ((int)stara[ResourceTextLookup.LookupText(449549584, 1279308253, 2140347543)] == (int)r2[ResourceTextLookup.LookupText(1246941111, 1279308259, 2140347543)])
+                if ((int)stara[ResourceTextLookup.LookupText(449549584, 1279308253, 2140347543)] == (int)pozycja[ResourceTextLookup.LookupText(1246941111, 1279308259, 2140347543)])
                 {
                     istnieje = true;
                 }
@@ -438,18 +438,18 @@ namespace IxvaTo.mod_camping
 
             KwSql.Command cmd = new KwSql.Command(sql);
             cmd.AddParameter(ResourceTextLookup.LookupText(1692080543, 1279307435, 2140347531), SqlDbType.Int, reservationId);
-            cmd.AddParameter(ResourceTextLookup.LookupText(190577936, 1279307455, 2140347537), SqlDbType.Int, (int)r2[ResourceTextLookup.LookupText(767460375, 1279307469, 2140347543)]);
-            cmd.AddParameter(ResourceTextLookup.LookupText(447295649, 1279307461, 2140347533), SqlDbType.Int, (int)r2[ResourceTextLookup.LookupText(1074809797, 1279307487, 2140347523)]);
-            cmd.AddParameter(ResourceTextLookup.LookupText(568922830, 1279307499, 2140347529), SqlDbType.Int, (int)r2[ResourceTextLookup.LookupText(894848411, 1279307489, 2140347535)]);
-            cmd.AddParameter(ResourceTextLookup.LookupText(1021456967, 1279307019, 2140347539), SqlDbType.Decimal, (decimal)r2[ResourceTextLookup.LookupText(396685154, 1279307039, 2140347537)]);
-            cmd.AddParameter(ResourceTextLookup.LookupText(2057404038, 1279307053, 2140347543), SqlDbType.TinyInt, Convert.ToByte(r2[ResourceTextLookup.LookupText(64971505, 1279307069, 2140347541)]));
+            cmd.AddParameter(ResourceTextLookup.LookupText(190577936, 1279307455, 2140347537), SqlDbType.Int, (int)pozycja[ResourceTextLookup.LookupText(767460375, 1279307469, 2140347543)]);
+            cmd.AddParameter(ResourceTextLookup.LookupText(447295649, 1279307461, 2140347533), SqlDbType.Int, (int)pozycja[ResourceTextLookup.LookupText(1074809797, 1279307487, 2140347523)]);
+            cmd.AddParameter(ResourceTextLookup.LookupText(568922830, 1279307499, 2140347529), SqlDbType.Int, (int)pozycja[ResourceTextLookup.LookupText(894848411, 1279307489, 2140347535)]);
+            cmd.AddParameter(ResourceTextLookup.LookupText(1021456967, 1279307019, 2140347539), SqlDbType.Decimal, (decimal)pozycja[ResourceTextLookup.LookupText(396685154, 1279307039, 2140347537)]);
+            cmd.AddParameter(ResourceTextLookup.LookupText(2057404038, 1279307053, 2140347543), SqlDbType.TinyInt, Convert.ToByte(pozycja[ResourceTextLookup.LookupText(64971505, 1279307069, 2140347541)]));
 
             // The value is the product of the two integer columns and the decimal column, raised
             // by the percentage column. For example, 2 × 3 × 50 × (8/100 + 1) = 324.
-            decimal wartosc = (decimal)(int)r2[ResourceTextLookup.LookupText(49122982, 1279307063, 2140347523)]
-                * (decimal)(int)r2[ResourceTextLookup.LookupText(1749275752, 1279307085, 2140347535)]
-                * Convert.ToDecimal(r2[ResourceTextLookup.LookupText(176425590, 1279307089, 2140347537)])
-                * (Convert.ToDecimal(r2[ResourceTextLookup.LookupText(845424545, 1279307105, 2140347541)]) / 100m + 1m);
+            decimal wartosc = (decimal)(int)pozycja[ResourceTextLookup.LookupText(49122982, 1279307063, 2140347523)]
+                * (decimal)(int)pozycja[ResourceTextLookup.LookupText(1749275752, 1279307085, 2140347535)]
+                * Convert.ToDecimal(pozycja[ResourceTextLookup.LookupText(176425590, 1279307089, 2140347537)])
+                * (Convert.ToDecimal(pozycja[ResourceTextLookup.LookupText(845424545, 1279307105, 2140347541)]) / 100m + 1m);
             // When podst is false the value is reduced by rabat percent. With rabat 10, 324
             // becomes 324 × 0.9 = 291.6.
             if (!podst)
