@@ -260,9 +260,9 @@ namespace IxvaTo.mod_camping
                 if (_sam_id == 0)
                 {
                     // sprawdzenie czy taki samochód istnieje
-                    Command command3 = new Command(ResourceTextLoader.FetchText(1414904943, 1589813699, 848838590));
-                    command3.AddParameter(ResourceTextLoader.FetchText(2045272563, 1589813803, 848838462), SqlDbType.NVarChar, textRejSam.Text);
-                    object existing = DataBase.Basic.ExecuteScalar(command3);
+                    Command checkCommand = new Command(ResourceTextLoader.FetchText(1414904943, 1589813699, 848838590));
+                    checkCommand.AddParameter(ResourceTextLoader.FetchText(2045272563, 1589813803, 848838462), SqlDbType.NVarChar, textRejSam.Text);
+                    object existing = DataBase.Basic.ExecuteScalar(checkCommand);
                     if (existing != null)
                     {
                         MessageBox.Show(ResourceTextLoader.FetchText(820742600, 1589814003, 848838558));
@@ -272,21 +272,21 @@ namespace IxvaTo.mod_camping
                 }
 
                 string command = (_sam_id != 0) ? ResourceTextLoader.FetchText(760636045, 1589814697, 848838306) : ResourceTextLoader.FetchText(1645476826, 1589814325, 848838240);
-                Command command2 = new Command(command);
-                command2.AddParameter(ResourceTextLoader.FetchText(1234888069, 1589814673, 848838462), SqlDbType.Int, _sam_id);
-                command2.AddParameter(ResourceTextLoader.FetchText(2046972315, 1589814659, 848838440), SqlDbType.Int, (int)comboTyp.SelectedValue);
-                command2.AddParameter(ResourceTextLoader.FetchText(2016630934, 1589814775, 848838450), SqlDbType.Int, _klient_id);
-                command2.AddParameter(ResourceTextLoader.FetchText(420045641, 1589814755, 848838442), SqlDbType.NVarChar, textMarka.Text);
-                command2.AddParameter(ResourceTextLoader.FetchText(1283889783, 1589814731, 848838462), SqlDbType.NVarChar, textRejSam.Text);
-                if (DataBase.Basic.ExecuteNonQuery(command2) > 0)
+                Command saveCommand = new Command(command);
+                saveCommand.AddParameter(ResourceTextLoader.FetchText(1234888069, 1589814673, 848838462), SqlDbType.Int, _sam_id);
+                saveCommand.AddParameter(ResourceTextLoader.FetchText(2046972315, 1589814659, 848838440), SqlDbType.Int, (int)comboTyp.SelectedValue);
+                saveCommand.AddParameter(ResourceTextLoader.FetchText(2016630934, 1589814775, 848838450), SqlDbType.Int, _klient_id);
+                saveCommand.AddParameter(ResourceTextLoader.FetchText(420045641, 1589814755, 848838442), SqlDbType.NVarChar, textMarka.Text);
+                saveCommand.AddParameter(ResourceTextLoader.FetchText(1283889783, 1589814731, 848838462), SqlDbType.NVarChar, textRejSam.Text);
+                if (DataBase.Basic.ExecuteNonQuery(saveCommand) > 0)
                 {
                     if (_sam_id == 0)
                     {
                         // The new id is read back by registration, which relies on registrations
                         // being unique; the duplicate check above is what keeps them so.
-                        Command command4 = new Command(ResourceTextLoader.FetchText(1322690479, 1589814953, 848838532));
-                        command4.AddParameter(ResourceTextLoader.FetchText(1071253139, 1589814929, 848838462), SqlDbType.NVarChar, textRejSam.Text);
-                        _sam_id = Convert.ToInt32(DataBase.Basic.ExecuteScalar(command4));
+                        Command idCommand = new Command(ResourceTextLoader.FetchText(1322690479, 1589814953, 848838532));
+                        idCommand.AddParameter(ResourceTextLoader.FetchText(1071253139, 1589814929, 848838462), SqlDbType.NVarChar, textRejSam.Text);
+                        _sam_id = Convert.ToInt32(DataBase.Basic.ExecuteScalar(idCommand));
                     }
 
                     _typ = comboTyp.Text;
