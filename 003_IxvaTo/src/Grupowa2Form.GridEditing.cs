@@ -103,15 +103,15 @@ namespace IxvaTo
 					{
 						this.isFetching = true;
 					}
-					foreach (DataRow dataRow1 in this.dataTable.Rows)
+					foreach (DataRow row in this.dataTable.Rows)
 					{
-						if (!(bool)dataRow1[MenuTableReader.GetString(471580592, 519999634, 1887299109)])
+						if (!(bool)row[MenuTableReader.GetString(471580592, 519999634, 1887299109)])
 						{
 							continue;
 						}
-						dataRow1[MenuTableReader.GetString(896564776, 519999646, 1887299107)] = this.startDatePicker.Value;
-						dataRow1[MenuTableReader.GetString(973896909, 519999626, 1887299107)] = this.endDatePicker.Value;
-						this.CalculatePrices(dataRow1);
+						row[MenuTableReader.GetString(896564776, 519999646, 1887299107)] = this.startDatePicker.Value;
+						row[MenuTableReader.GetString(973896909, 519999626, 1887299107)] = this.endDatePicker.Value;
+						this.CalculatePrices(row);
 					}
 					if (this.DailyTable.Rows.Count > 0)
 					{
@@ -125,10 +125,10 @@ namespace IxvaTo
 					{
 						// The current grid record is matched back to its table row through the
 						// primary key, because grid order can differ from table order.
-						DataRow dataRow2 = this.dataTable.Rows.Find((int)current[MenuTableReader.GetString(1586253395, 519999668, 1887299105)]);
-						dataRow2[MenuTableReader.GetString(1592620528, 519999648, 1887299107)] = this.startDatePicker.Value;
-						dataRow2[MenuTableReader.GetString(1458758416, 519999660, 1887299107)] = this.endDatePicker.Value;
-						this.CalculatePrices(dataRow2);
+						DataRow currentRow = this.dataTable.Rows.Find((int)current[MenuTableReader.GetString(1586253395, 519999668, 1887299105)]);
+						currentRow[MenuTableReader.GetString(1592620528, 519999648, 1887299107)] = this.startDatePicker.Value;
+						currentRow[MenuTableReader.GetString(1458758416, 519999660, 1887299107)] = this.endDatePicker.Value;
+						this.CalculatePrices(currentRow);
 					}
 				}
 				// Occupancy must be rebuilt before totals, since totals read the rows that were
