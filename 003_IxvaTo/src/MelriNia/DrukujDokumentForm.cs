@@ -610,8 +610,8 @@ namespace IxvaTo.MelriNia
             this.reportViewer.LocalReport.ReportPath = this.reportPath;
             this.reportViewer.LocalReport.EnableExternalImages = true;
             string logoPath = "file:///" + Settings.Pozostale.pathDoc + @"\Logo.bmp";
-            DataTable table2 = table.Copy();
-            foreach (DataRow elementRow in table2.Rows)
+            DataTable elementsTable = table.Copy();
+            foreach (DataRow elementRow in elementsTable.Rows)
             {
                 if (elementRow.RowState != DataRowState.Deleted)
                 {
@@ -622,7 +622,7 @@ namespace IxvaTo.MelriNia
             }
             this.elementsSource = new ReportDataSource();
             this.elementsSource.Name = "IxvaToDataSet_DokElement";
-            this.elementsSource.Value = table2;
+            this.elementsSource.Value = elementsTable;
             this.reportViewer.LocalReport.DataSources.Add(this.elementsSource);
             this.vatSource = new ReportDataSource();
             this.vatSource.Name = "IxvaToDataSet_SumaVat";
@@ -633,8 +633,8 @@ namespace IxvaTo.MelriNia
             if ((cDok.dok_typ >= CDokument.DokumentTyp.FakturaKor) && (cDok.dok_typ < CDokument.DokumentTyp.KwitFiskalny))
             {
                 dokOpisy = CDokument.Translate("FAKTURA DO") + " " + this.correctedDocument.dok_nrpelny;
-                DataTable table3 = new DataTable("DokOpisy");
-                table3.Columns.AddRange(new DataColumn[] { new DataColumn("opis1", System.Type.GetType("System.String")), new DataColumn("opis2", System.Type.GetType("System.String")), new DataColumn("opis3", System.Type.GetType("System.Decimal")), new DataColumn("opis4", System.Type.GetType("System.Decimal")) });
+                DataTable descriptionsTable = new DataTable("DokOpisy");
+                descriptionsTable.Columns.AddRange(new DataColumn[] { new DataColumn("opis1", System.Type.GetType("System.String")), new DataColumn("opis2", System.Type.GetType("System.String")), new DataColumn("opis3", System.Type.GetType("System.Decimal")), new DataColumn("opis4", System.Type.GetType("System.Decimal")) });
                 int index = 0;
                 decimal nettoNetto = 0M;
                 decimal nettoVat = 0M;
@@ -661,11 +661,11 @@ namespace IxvaTo.MelriNia
                     }
                     index++;
                 }
-                table3.Rows.Add(new object[] { "NETTO:", nettoNetto, nettoVat, nettoBrutto });
-                table3.Rows.Add(new object[] { "BRUTTO:", bruttoNetto, bruttoVat, bruttoBrutto });
+                descriptionsTable.Rows.Add(new object[] { "NETTO:", nettoNetto, nettoVat, nettoBrutto });
+                descriptionsTable.Rows.Add(new object[] { "BRUTTO:", bruttoNetto, bruttoVat, bruttoBrutto });
                 this.descriptionsSource = new ReportDataSource();
                 this.descriptionsSource.Name = "IxvaToDataSet_DokOpisy";
-                this.descriptionsSource.Value = table3;
+                this.descriptionsSource.Value = descriptionsTable;
                 this.reportViewer.LocalReport.DataSources.Add(this.descriptionsSource);
             }
             string slownie = this.inWordsLabel.Text + ": " + KwotaSlownie.LSlownie(cDok.dok_wbrutto1 + cDok.dok_wbrutto2);
