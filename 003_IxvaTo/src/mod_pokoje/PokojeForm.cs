@@ -532,9 +532,9 @@ namespace IxvaTo.mod_pokoje
             foreach (DataRow row in foundRows)
             {
                 j = 0;
-                foreach (DataRow row2 in kategoriaTable.Rows)
+                foreach (DataRow kategoriaRow in kategoriaTable.Rows)
                 {
-                    if ((int)row[ResourceStringDecoder.DecodeString(1384368482, 1083042336, 1786016008)] == (int)row2[ResourceStringDecoder.DecodeString(272570808, 1083042374, 1786016008)])
+                    if ((int)row[ResourceStringDecoder.DecodeString(1384368482, 1083042336, 1786016008)] == (int)kategoriaRow[ResourceStringDecoder.DecodeString(272570808, 1083042374, 1786016008)])
                     {
                         chlGrupy.SetItemChecked(j, true);
                     }
@@ -850,9 +850,9 @@ namespace IxvaTo.mod_pokoje
                 foreach (DataRow row in foundRows)
                 {
                     brak = true;
-                    foreach (DataRow row2 in cenyTable.Rows)
+                    foreach (DataRow cenaRow in cenyTable.Rows)
                     {
-                        if ((int)row[ResourceStringDecoder.DecodeString(1107608741, 1083047088, 1786016030)] == (int)row2[ResourceStringDecoder.DecodeString(1257592451, 1083047076, 1786016030)])
+                        if ((int)row[ResourceStringDecoder.DecodeString(1107608741, 1083047088, 1786016030)] == (int)cenaRow[ResourceStringDecoder.DecodeString(1257592451, 1083047076, 1786016030)])
                         {
                             brak = false;
                             break;
@@ -876,9 +876,9 @@ namespace IxvaTo.mod_pokoje
                 if ((int)row[ResourceStringDecoder.DecodeString(1731369572, 1083047256, 1786016030)] != 0)
                 {
                     DataRow[] foundRows = rodzajCenyTable.Select(filterString);
-                    foreach (DataRow row2 in foundRows)
+                    foreach (DataRow rodzajCenyRow in foundRows)
                     {
-                        if ((int)row[ResourceStringDecoder.DecodeString(600544503, 1083047244, 1786016030)] == (int)row2[ResourceStringDecoder.DecodeString(1381902544, 1083047232, 1786016030)])
+                        if ((int)row[ResourceStringDecoder.DecodeString(600544503, 1083047244, 1786016030)] == (int)rodzajCenyRow[ResourceStringDecoder.DecodeString(1381902544, 1083047232, 1786016030)])
                         {
                             brak = false;
                             break;
