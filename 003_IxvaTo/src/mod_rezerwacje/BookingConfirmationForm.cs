@@ -149,9 +149,9 @@ namespace IxvaTo.mod_rezerwacje
                     string sentencePath = Settings.Pozostale.pathDoc + ManifestStringDecoder.GetManifestString(1200469972, 430144331, 2142429428);
                     if (File.Exists(sentencePath))
                     {
-                        TextReader reader2 = new StreamReader(sentencePath);
-                        closingSentence = reader2.ReadToEnd();
-                        reader2.Close();
+                        TextReader reader = new StreamReader(sentencePath);
+                        closingSentence = reader.ReadToEnd();
+                        reader.Close();
                     }
                 }
                 catch
@@ -168,9 +168,9 @@ namespace IxvaTo.mod_rezerwacje
                 string filename = Settings.Pozostale.pathDoc + ManifestStringDecoder.GetManifestString(393333439, 430144411, 2142429390);
                 if (File.Exists(filename))
                 {
-                    TextReader reader3 = new StreamReader(filename);
-                    this.emailBody = reader3.ReadToEnd();
-                    reader3.Close();
+                    TextReader reader = new StreamReader(filename);
+                    this.emailBody = reader.ReadToEnd();
+                    reader.Close();
                 }
                 // The body is a format string with nine slots, {0} to {8}. Rows[0] needs at least
                 // one description row. If the format or that row fails, the exception is swallowed
@@ -224,8 +224,7 @@ namespace IxvaTo.mod_rezerwacje
             // null date and DateTime.MinValue both keep the default text.
             if ((terminZal.HasValue ? (!nullable.HasValue ? 0 : ((nullable.GetValueOrDefault() == minValue) ? 1 : 0)) : 1) == 0)
             {
-                DateTime? nullable2 = this.booking.TerminZal;
-                DateTime deadlineDate = nullable2.Value;
+                DateTime deadlineDate = this.booking.TerminZal.Value;
                 depositDeadline = deadlineDate.ToShortDateString();
             }
             string title = ManifestStringDecoder.GetManifestString(1819689216, 430144511, 2142429408);
