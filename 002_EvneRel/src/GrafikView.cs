@@ -264,9 +264,9 @@ namespace EvneRel
 
             if (SelectionRow > 0 && !ZaznzczonyPokoj)
             {
-                int r1 = AllowMultiSelection && SelectionRowEnd > 0 ? Math.Min(SelectionRow, SelectionRowEnd) : SelectionRow;
-                int r2 = AllowMultiSelection && SelectionRowEnd > 0 ? Math.Max(SelectionRow, SelectionRowEnd) : SelectionRow;
-                Rectangle sel = Rectangle.FromLTRB(DzienX(SelectionStart), WierszY(r1), DzienX(SelectionEnd) + dw, WierszY(r2) + rowHeight);
+                int firstRow = AllowMultiSelection && SelectionRowEnd > 0 ? Math.Min(SelectionRow, SelectionRowEnd) : SelectionRow;
+                int lastRow = AllowMultiSelection && SelectionRowEnd > 0 ? Math.Max(SelectionRow, SelectionRowEnd) : SelectionRow;
+                Rectangle sel = Rectangle.FromLTRB(DzienX(SelectionStart), WierszY(firstRow), DzienX(SelectionEnd) + dw, WierszY(lastRow) + rowHeight);
                 using (Brush b = new SolidBrush(renderer.SelectionColor))
                     g.FillRectangle(b, Rectangle.Intersect(sel, dane));
             }
