@@ -435,15 +435,15 @@ namespace IxvaTo.MelriNia.Optima
                     // Clone copies only the schema. Rows are added through ItemArray because a
                     // DataRow can belong to only one table. This gives CDokument.SumaVat a table
                     // holding just this reservation's rows.
-                    DataTable dt2 = dokVatRTG.Clone();
+                    DataTable dokVatRezerwacji = dokVatRTG.Clone();
                     for (int cr = 0; cr < rows.Length; cr++)
                     {
-                        dt2.Rows.Add(rows[cr].ItemArray);
+                        dokVatRezerwacji.Rows.Add(rows[cr].ItemArray);
                     }
 
                     // This yields one row per VAT rate for the reservation. Each row becomes one
                     // itemValue element below.
-                    DataTable rezerwacjaVat = CDokument.SumaVat(dt2, false, false);
+                    DataTable rezerwacjaVat = CDokument.SumaVat(dokVatRezerwacji, false, false);
 
                     XmlElement VatElement = XmlOptima.CreateElement("vatValue");
                     Document.AppendChild(VatElement);
