@@ -1108,19 +1108,19 @@ namespace IxvaTo.mod_api
                             tabTmp.Rows.Add(new object[] { minOld.AddDays(i) });
                         foreach (DataRow dr in tabOld1)
                         {
-                            DateTime dt = (DateTime)dr["apw_date"];
-                            DateTime dt1 = (DateTime)dr["apw_date1"];
+                            DateTime dtOd = (DateTime)dr["apw_date"];
+                            DateTime dtDo = (DateTime)dr["apw_date1"];
                             int allotment = (int)dr["apw_int"];
-                            for (int i = 0; i <= (dt1 - dt).Days; i++)
-                                tabTmp.Rows[(dt.AddDays(i) - minOld).Days]["old"] = allotment;
+                            for (int i = 0; i <= (dtDo - dtOd).Days; i++)
+                                tabTmp.Rows[(dtOd.AddDays(i) - minOld).Days]["old"] = allotment;
                         }
                         foreach (DataRow dr in tabNew1)
                         {
-                            DateTime dt = (DateTime)dr["apw_date"];
-                            DateTime dt1 = (DateTime)dr["apw_date1"];
+                            DateTime dtOd = (DateTime)dr["apw_date"];
+                            DateTime dtDo = (DateTime)dr["apw_date1"];
                             int allotment = (int)dr["apw_int"];
-                            for (int i = 0; i <= (dt1 - dt).Days; i++)
-                                tabTmp.Rows[(dt.AddDays(i) - minOld).Days]["new"] = allotment;
+                            for (int i = 0; i <= (dtDo - dtOd).Days; i++)
+                                tabTmp.Rows[(dtOd.AddDays(i) - minOld).Days]["new"] = allotment;
                         }
                         DateTime? runStart = null;
                         // Each run of changed days becomes one task. For example, if days 2–4
