@@ -123,10 +123,10 @@ namespace IxvaTo.mod_api
 
             KwSql.Command cKWSQLCommand = new KwSql.Command(sql);
             cKWSQLCommand.AddParameter("@api_id", SqlDbType.Int, api_id);
-            DataTable tab1 = DataBase.Basic.ExecuteDataTable(cKWSQLCommand);
+            DataTable tabDzisiaj = DataBase.Basic.ExecuteDataTable(cKWSQLCommand);
             decimal kwota = 0;
 
-            foreach (DataRow row in tab1.Rows)
+            foreach (DataRow row in tabDzisiaj.Rows)
             {
                 // A Sposob of 0 means procent is used directly as the amount. Any other Sposob
                 // multiplies Kwota by three times procent. For example, Kwota 100 and procent 5
@@ -151,13 +151,13 @@ namespace IxvaTo.mod_api
             cKWSQLCommand = new KwSql.Command(sql);
             cKWSQLCommand.AddParameter("@api_id", SqlDbType.Int, api_id);
 
-            DataTable tab22 = DataBase.Basic.ExecuteDataTable(cKWSQLCommand);
+            DataTable tabPrzyszle = DataBase.Basic.ExecuteDataTable(cKWSQLCommand);
             {
                 // The amount is worked out again for every row, so this reset has no effect on the
                 // result.
                 kwota = 0;
 
-                foreach (DataRow row in tab22.Rows)
+                foreach (DataRow row in tabPrzyszle.Rows)
                 {
                     if (Convert.ToByte(row["Sposob"]) == 0)
                     {
