@@ -22,13 +22,13 @@ namespace IxvaTo.mod_camping
             dtOd = Helper.ToShortDateString(dtOd);
             dtDo = Helper.ToShortDateString(dtDo);
             string s = StringDecoder05.DecodeString(287863878, 1029713870, 189670560);
-            Command command2 = new Command(s);
-            command2.AddParameter(StringDecoder05.DecodeString(602455161, 1029713880, 189669422), SqlDbType.DateTime, dtOd);
+            Command command = new Command(s);
+            command.AddParameter(StringDecoder05.DecodeString(602455161, 1029713880, 189669422), SqlDbType.DateTime, dtOd);
             // This is bound as the day after dtDo, so a comparison against it still takes in
             // bookings that touch the last day of the period.
-            command2.AddParameter(StringDecoder05.DecodeString(135232829, 1029713874, 189669422), SqlDbType.DateTime, dtDo.AddDays(1.0));
+            command.AddParameter(StringDecoder05.DecodeString(135232829, 1029713874, 189669422), SqlDbType.DateTime, dtDo.AddDays(1.0));
 
-            DataTable dtResult = DataBase.Basic.ExecuteDataTable2(command2);
+            DataTable dtResult = DataBase.Basic.ExecuteDataTable2(command);
             // These computed columns are added after the query so that dws can write its results
             // into every returned row.
             dtResult.Columns.Add(StringDecoder05.DecodeString(602353398, 1029713896, 189669410), Type.GetType(StringDecoder05.DecodeString(1424180887, 1029713904, 189669436)));
