@@ -716,14 +716,14 @@ namespace PluginPririLio
                   }
                   else if (doc1.DocumentElement.Name == "Return" && doc1.SelectSingleNode("//Return").InnerText == "EMPTY")
                   {
-                      DataSet ds1= new DataSet();//pusty
+                      DataSet dsPusty= new DataSet();//pusty
                       // The empty result still carries an "Order" table, so callers can read
                       // Tables["Order"] without a null check.
-                      ds1.Tables.Add(new DataTable("Order"));
+                      dsPusty.Tables.Add(new DataTable("Order"));
                      
 
                               
-                                  return ds1;
+                                  return dsPusty;
                   }
 
                
