@@ -1387,32 +1387,32 @@ WHERE rez_id = @rez_id";
             }
             // The edited head counts are saved before they are replaced by the row sums. Only the
             // categories whose totals differ are redistributed.
-            int os0 = _Osob0;
-            int os1 = _Osob1;
-            int os2 = _Osob2;
-            int os3 = _Osob3;
+            int osob0Wpisane = _Osob0;
+            int osob1Wpisane = _Osob1;
+            int osob2Wpisane = _Osob2;
+            int osob3Wpisane = _Osob3;
             PrzeliczZRezerwacji();
-            if (os0 != _Osob0)
+            if (osob0Wpisane != _Osob0)
             {
-                RozdzielOsoby(0, os0, _Osob0);
+                RozdzielOsoby(0, osob0Wpisane, _Osob0);
             }
-            if (os1 != _Osob1)
+            if (osob1Wpisane != _Osob1)
             {
-                RozdzielOsoby(1, os1, _Osob1);
+                RozdzielOsoby(1, osob1Wpisane, _Osob1);
             }
-            if (os2 != _Osob2)
+            if (osob2Wpisane != _Osob2)
             {
-                RozdzielOsoby(2, os2, _Osob2);
+                RozdzielOsoby(2, osob2Wpisane, _Osob2);
             }
-            if (os3 != _Osob3)
+            if (osob3Wpisane != _Osob3)
             {
-                RozdzielOsoby(3, os3, _Osob3);
+                RozdzielOsoby(3, osob3Wpisane, _Osob3);
             }
             // The edited counts are restored as the group totals once the rows have been adjusted.
-            _Osob0 = os0;
-            _Osob1 = os1;
-            _Osob2 = os2;
-            _Osob3 = os3;
+            _Osob0 = osob0Wpisane;
+            _Osob1 = osob1Wpisane;
+            _Osob2 = osob2Wpisane;
+            _Osob3 = osob3Wpisane;
             PrzeliczTabRezZOsob();
         }
         /// <summary>
