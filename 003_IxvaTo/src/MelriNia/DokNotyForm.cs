@@ -46,13 +46,7 @@ namespace IxvaTo.MelriNia
 
         private void Drukuj_Click(object sender, System.EventArgs e)
         {
-			bool lZapis = bZapisz.Enabled;
-			if (lZapis && !PolaPoprawne())
-				return;
-			if (lZapis)
-				SetValues();
-
-            if (!lZapis || cNotaObciazeniowa.Zapis())
+            if (ZapiszEdytowalna())
             {
                 InfoWczytujeForm infoWczytuje = new InfoWczytujeForm();
                 infoWczytuje.Show();
@@ -71,13 +65,7 @@ namespace IxvaTo.MelriNia
 
 		private void bPreview_Click(object sender, EventArgs e)
 		{
-			bool lZapis = bZapisz.Enabled;
-			if (lZapis && !PolaPoprawne())
-				return;
-			if (lZapis)
-				SetValues();
-
-            if (!lZapis || cNotaObciazeniowa.Zapis())
+            if (ZapiszEdytowalna())
             {
                 InfoWczytujeForm infoWczytuje = new InfoWczytujeForm();
                 infoWczytuje.Show();
@@ -107,6 +95,20 @@ namespace IxvaTo.MelriNia
 				DialogResult = DialogResult.OK;
 				base.Dispose();
 			}
+		}
+
+		/// <summary>
+		/// Checks and saves the note as the save button does before it is printed or previewed. A note
+		/// locked in Load is neither changed nor saved.
+		/// </summary>
+		private bool ZapiszEdytowalna()
+		{
+			if (!bZapisz.Enabled)
+				return true;
+			if (!PolaPoprawne())
+				return false;
+			SetValues();
+			return cNotaObciazeniowa.Zapis();
 		}
 
 		private bool PolaPoprawne()
