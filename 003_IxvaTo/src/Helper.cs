@@ -853,7 +853,7 @@ namespace IxvaTo
                 blad += "\nhelper.PrzeslijBlad:" + e.StackTrace;
             }
             // Send failures are swallowed, so reporting an error never throws to the caller.
-            try { szablon.SendMail(emailTo, "raport", Tytul, blad, Kmail.SMTP.Mailer.MailFormat.Html, "smtp.vendor.example", "office@vendor.example", "SMTP_PASSWORD_PLACEHOLDER", 587); }
+            try { szablon.SendMail(emailTo, "raport", Tytul, blad, Kmail.SMTP.Mailer.MailFormat.Html, "smtp.vendor.example", "office@vendor.example", new IniFile(Application.StartupPath + "\\config.ini").ReadValue("PrzeslijBlad", "SMTPPaswd", ""), 587); }
             catch { }
         }
 

@@ -70,7 +70,7 @@ namespace IxvaTo
                 // Errors are routed to the string overload, so the user sees the failure text
                 // instead of the success text.
                 mailclient.Client_Error += new KMail2.KMail2.EventHandler2(mail_Client_SendCompleted);
-                mailclient.SendMail("reports@mailhost.example", adr, adr, tytul, a, false, msg.Attachments, "mailhost.example", "reports@mailhost.example", "<SMTP_PASSWORD>", 587, false);
+                mailclient.SendMail("reports@mailhost.example", adr, adr, tytul, a, false, msg.Attachments, "mailhost.example", "reports@mailhost.example", new IniFile(Application.StartupPath + "\\config.ini").ReadValue("RaportowanieBledow", "SMTPPaswd", ""), 587, false);
 
             }
             catch (Exception e)
