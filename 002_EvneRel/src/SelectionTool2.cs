@@ -42,9 +42,9 @@ namespace EvneRel
 
         public void MouseMove(MouseEventArgs e)
         {
-        	// Only the most recent move event decides whether MouseUp reports a period change.
+        	// Any move of the drag that changed the dates makes MouseUp report a period change;
+        	// MouseDown clears the flag.
         	selectionMM = null;
-        	isReservationPeriodChanged = false;
 
             selectionMM = grafikView.SelectedReservation;
 
@@ -193,6 +193,7 @@ namespace EvneRel
 
             // Length is cleared so the first Move event re-captures the start and length.
             length = TimeSpan.Zero;
+            isReservationPeriodChanged = false;
         }
 
         public void MouseWheel(MouseEventArgs e)

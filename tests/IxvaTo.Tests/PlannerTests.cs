@@ -76,5 +76,26 @@ namespace IxvaTo.Tests
             Assert.Equal(new DateTime(2024, 5, 8), rez.EndDate);
             Assert.Equal(3, rez.IDRow);
         }
+
+        [Fact]
+        public void SelectionTool2DragEndingBelowTheRowsStillRaisesPeriodChange()
+        {
+            Rezerwacja rez = Rez();
+            Grafik g = Rozlozony(rez, new List<ResolveRezerwacjeEventArgs>());
+            g.AllowNoShiftMove = true;
+            g.ActiveTool = new SelectionTool2();
+            Rezerwacja zmieniona = null;
+            g.ReservationPeriodChange += (s, e) => zmieniona = e.Rezerwacja;
+
+            // Drag to 7 May, then the last move before release lands below the rows.
+            g.Mysz("down", 130 + 3 * 50 + 10, 24 + 30);
+            g.Mysz("move", 130 + 3 * 50 + 10, 24 + 30);
+            g.Mysz("move", 130 + 6 * 50 + 10, 24 + 30);
+            g.Mysz("move", 130 + 6 * 50 + 10, 24 + 3 * 20 + 5);
+            g.Mysz("up", 130 + 6 * 50 + 10, 24 + 3 * 20 + 5);
+
+            Assert.Equal(new DateTime(2024, 5, 6), rez.StartDate);
+            Assert.Same(rez, zmieniona);
+        }
     }
 }
