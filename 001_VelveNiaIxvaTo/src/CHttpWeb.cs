@@ -48,10 +48,10 @@ namespace VelveNia.IxvaTo
 
             //Ten proces wyśle plik XML
             _readThread = new Thread(new ThreadStart(PostXml));
-            _readThread.Start();
-
             // flag the thread as a background thread
             _readThread.IsBackground = true;
+
+            _readThread.Start();
 	    }
 
         /// <summary>
