@@ -125,14 +125,15 @@ namespace VelveNia.IxvaTo
             PostXmlError = "";
             byte[] dataBytes = Encoding.UTF8.GetBytes(xml);
 
-            HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
-
-            httpReq.Method = "POST";
-            httpReq.ContentLength = dataBytes.Length;
-            httpReq.ContentType = "text/xml";
+            HttpWebRequest httpReq;
 
             try
             {
+                // An address that is not a URI is reported here too, not thrown to the caller.
+                httpReq = (HttpWebRequest)WebRequest.Create(url);
+                httpReq.Method = "POST";
+                httpReq.ContentLength = dataBytes.Length;
+                httpReq.ContentType = "text/xml";
                 using (System.IO.Stream stream = httpReq.GetRequestStream())
                 {
                     stream.Write(dataBytes, 0, dataBytes.Length);

@@ -18,6 +18,15 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void PostXml_AddressWithoutScheme_ReturnsEmptyAndSetsError()
+        {
+            // A channel's URL typed without "http://".
+            string answer = CHttpWeb.PostXml("127.0.0.1:1/api", "<a/>");
+            Assert.Equal("", answer);
+            Assert.StartsWith("POST failed", CHttpWeb.PostXmlError);
+        }
+
+        [Fact]
         public void SendXML_QuickFailure_RunsInBackgroundAndDoesNotThrow()
         {
             // The licence endpoint's shipped address ("*****") fails at once, often before SendXML returns.
