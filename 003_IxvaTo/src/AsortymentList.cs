@@ -176,7 +176,7 @@ namespace IxvaTo
             // seen until Start is called again.
             S_IDFaktury = fakturaID;
             KwSql.Command komenda =
-                    new KwSql.Command("SELECT Nazwa, PKWiU, Netto, Jednostka FROM IxvaTo.dbo.asortyment");
+                    new KwSql.Command("SELECT ID, Nazwa, PKWiU, Netto, Jednostka, stawkaVixAT AS VAT FROM IxvaTo.dbo.asortyment");
             pomocnicza = DataBase.Basic.ExecuteDataTable(komenda);
             pomocniczaBS.DataSource = pomocnicza;
             pAsortymentList_ctor();
