@@ -106,10 +106,9 @@ namespace IxvaTo
             // above, makes the method return 0, which callers receive as "no id".
             if (dbv == 1)
             {
-                // The new id is taken as the highest RezerwacjaId in the table, not one tied to
-                // this insert, so a row added by another session in between would be returned
-                // instead.
-                sql = "select MAX(RezerwacjaId) from Rezerwacje";
+                // The new id is the identity this connection's insert made, so a row added by
+                // another session in between is not returned instead.
+                sql = "SELECT @@IDENTITY";
                 object dws = DataBase.Basic.ExecuteScalar(sql);
                 if (dws != null && Convert.ToInt32(dws) != 0)
                     return Convert.ToInt32(dws);
