@@ -227,12 +227,12 @@ namespace IxvaTo.MelriNia
 			DataBase.Basic.ExecuteNonQuery(cmd);
 
 
-			// After an insert, the new id is taken as the highest id in the table and written back
-			// into the row.
+			// After an insert, the new id is the identity this connection's insert made, written
+			// back into the row.
 			if (_addMode)
 			{
-				cmd = new Command("SELECT TOP (1) id FROM Ewid.Asortyment ORDER BY id DESC");
-				_editedDRV["id"] = (int)DataBase.Basic.ExecuteScalar(cmd);
+				cmd = new Command("SELECT @@IDENTITY");
+				_editedDRV["id"] = Convert.ToInt32(DataBase.Basic.ExecuteScalar(cmd));
 			}
 
 			// Setting DialogResult before Dispose lets the caller see OK after the form closes.
