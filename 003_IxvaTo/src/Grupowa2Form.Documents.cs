@@ -251,8 +251,8 @@ namespace IxvaTo
                 return;
             }
 
-            // Each part ends in "and ", which leaves a trailing "and" that the DataView filter
-            // parser rejects. The empty catch keeps the old filter when the text is invalid.
+            // Each part ends in "and ", and the trailing "and" is cut off before the filter is set.
+            // The empty catch keeps the old filter when the text is invalid.
             // Single quotes are doubled so that a name cannot end the LIKE literal.
             String Filter = "";
             if (SearchBox.Text != String.Empty)
@@ -264,6 +264,11 @@ namespace IxvaTo
             if ((int)groupFilterCombo.SelectedValue > 0)
             {
                 Filter += String.Format("pok_typ = {0} and ", groupFilterCombo.SelectedValue.ToString());
+            }
+
+            if (Filter.EndsWith("and "))
+            {
+                Filter = Filter.Remove(Filter.Length - 4);
             }
 
             try
