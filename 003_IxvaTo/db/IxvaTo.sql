@@ -435,7 +435,9 @@ CREATE TABLE t_rezerwacje (rez_id INTEGER PRIMARY KEY, rez_data_od datetime, rez
   rez_mobil1 nvarchar(10), rez_id_pokoju int, rez_typ int, rez_data datetime, rez_data_wyjazdu datetime, rez_cecha nvarchar(50), rez_user int,
   rez_expense decimal(18,2), rez_gotowka bit, rez_oplata decimal(18,2), rez_rabat decimal(18,2), rez_waluta_ceny nvarchar(10),
   rez_kurs decimal(18,4), rez_pickup nvarchar(100), rez_dropoff nvarchar(100), rez_warunki nvarchar(255), rez_vat decimal(18,2),
-  rez_vat_60 decimal(18,2), rez_typ_pokoju int, rez_sezon int, rez_cennik int, rez_wyzywienie decimal(18,2), rez_status tinyint);
+  rez_vat_60 decimal(18,2), rez_typ_pokoju int, rez_sezon int, rez_cennik int, rez_wyzywienie decimal(18,2), rez_status tinyint,
+  rez_grupa nvarchar(255), rez_zaliczka datetime, rez_dzien_arch bit, rez_gr_paket nvarchar(255), rez_dzis bit, rez_vip bit, rez_id_kraj int,
+  rez_firma_faktura int);
 CREATE TABLE t_pokoje (pok_id INTEGER PRIMARY KEY, pok_nr nvarchar(20));
 CREATE TABLE t_sezony (sez_id INTEGER PRIMARY KEY, sez_cennik int, sez_nazwa nvarchar(50));
 CREATE TABLE t_ceny (cen_cennik int, cen_sezon int, cen_pok_rodzaj int, cen_poz_czas int, cen_czyZmienna bit, cen_cena decimal(18,2));

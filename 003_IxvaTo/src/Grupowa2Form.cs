@@ -24,7 +24,7 @@ namespace IxvaTo
 			decimal platnosc = 0;
 
 			client = new CKlient(0);
-			String SqlString = "SELECT rez_data_od, rez_data_do, rez_id_klienta, rez_id_firmy, rez_dopa, rez_email, rez_waluta, rez_faktura, rez_uwagi, rez_paket, rez_nr_prev, rez_grupa_platna, rez_anulowana, rez_grupa_platna_ostrzezenie, rez_grupa_ostrzezenie,rez_mobil1, rez_gotowka FROM t_rezerwacje WHERE rez_id = @NrAkcji";
+			String SqlString = "SELECT rez_data_od, rez_data_do, rez_id_klienta, rez_id_firmy, rez_dopa, rez_email, rez_waluta, rez_faktura, rez_uwagi, rez_paket, rez_nr_prev, rez_grupa_platna, rez_anulowana, rez_grupa_platna_ostrzezenie, rez_grupa_ostrzezenie,rez_mobil1, rez_gotowka, rez_grupa, rez_zaliczka, rez_dzien_arch, rez_gr_paket, rez_dzis, rez_vip, rez_id_kraj, rez_data FROM t_rezerwacje WHERE rez_id = @NrAkcji";
 			Command cmd = new Command(SqlString);
 			cmd.AddParameter("@NrAkcji", SqlDbType.Int, reservationId);
 			DataTable dt = Basic.ExecuteDataTable(cmd);
