@@ -81,6 +81,19 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Settling_a_reservation_deducts_its_advance_once()
+        {
+            int zal = Convert.ToInt32(Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_rez_id, dok_hotel_id) VALUES (22, 'FZ 1/2024', @p0, 7, 1); SELECT @@IDENTITY", new DateTime(2024, 5, 6)));
+            Sql("INSERT INTO KWMGD_pozycja (poz_id, dok_id, nazwa, ilosc, podatek, netto, razem_brutto, dp_cenanetto, dp_cenabrutto, dp_rabat) VALUES (0, @p0, 'Zaliczka', 1, 23, 81.30, 100, 81.30, 100, 0)", zal);
+            CDokument dok = new CDokument(CDokument.DokumentTyp.Faktura);
+            dok.dok_rez_id = 7;
+            decimal wplatyOld = 0m, wplataNocleg = 0m;
+            DataTable zaliczki = dok.AsortZaliczek(ref wplatyOld, ref wplataNocleg);
+            Assert.Equal(-100m, (decimal)zaliczki.Rows[0]["dp_wbrutto"]);
+            Assert.Equal(0m, wplatyOld);
+        }
+
+        [Fact]
         public void Year_list_of_invoices_takes_advances_and_sums_gross_but_leaves_other_types_and_years_out()
         {
             foreach (object[] d in new[] { new object[] { 2, 2024, 123m }, new object[] { 22, 2024, 50m }, new object[] { 1, 2024, 10m }, new object[] { 102, 2024, 7m }, new object[] { 2, 2023, 99m } })

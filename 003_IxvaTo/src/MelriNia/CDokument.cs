@@ -1284,9 +1284,9 @@ namespace IxvaTo.MelriNia
                         row["dp_cenanetto"] = -((decimal)row["dp_cenanetto"]);
                         row["dp_wnetto"] = -((decimal)row["dp_wnetto"]);
                         row["dp_wbrutto"] = -((decimal)row["dp_wbrutto"]);
-                        // This flips the value back to positive and adds the discount, e.g. 100
-                        // becomes -100 and then 100 + 5 = 105.
-                        row["dp_wbrutto"] = -((decimal)row["dp_wbrutto"]) + ((decimal)row["dp_rabat"]);
+                        // This adds the discount to the negated value, e.g. 100 becomes -100 and
+                        // then -100 + 5 = -95.
+                        row["dp_wbrutto"] = ((decimal)row["dp_wbrutto"]) + ((decimal)row["dp_rabat"]);
                         wplatyOld += (decimal)row["dp_wbrutto"];
                         if (row["dok_klient_id"] == System.DBNull.Value)
                         {
