@@ -229,6 +229,13 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Shift_report_of_a_shift_still_open_appears()
+        {
+            Assert.True(ShiftRecord.ZapisNew(1, 500m));
+            Assert.Equal(500m, decimal.Parse(Raport(() => ShiftRecord.RaportZmianowy(1, true)).Parameters["kwotaS"]));
+        }
+
+        [Fact]
         public void Lines_saved_under_the_warehouse_names_are_read_as_invoice_lines_and_summed_by_item_and_group()
         {
             int dok = Convert.ToInt32(Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_user_id, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_hotel_id) VALUES (2, 'F 1/2024', @p0, 1, 200, 216, 0, 1, @p1); SELECT @@IDENTITY", DateTime.Today, CDaneObiektu.HotelID));

@@ -62,7 +62,8 @@ namespace IxvaTo.MelriNia
                 dzm_user_id = (int)dt.Rows[0]["dzm_user_id"];
                 dzm_hotel_id = Convert.ToByte(dt.Rows[0]["dzm_hotel_id"]);
                 dzm_dataS = (DateTime)dt.Rows[0]["dzm_dataS"];
-                dzm_dataE = (DateTime)dt.Rows[0]["dzm_dataE"];
+                // An open shift has no end yet (NULL), so it is taken as running until now.
+                dzm_dataE = dt.Rows[0]["dzm_dataE"] == System.DBNull.Value ? DateTime.Now : (DateTime)dt.Rows[0]["dzm_dataE"];
                 dzm_kwotaS = (decimal)dt.Rows[0]["dzm_kwotaS"];
                 dzm_kwotaE = (decimal)dt.Rows[0]["dzm_kwotaE"];
                 dzm_kwotaZ = (decimal)dt.Rows[0]["dzm_kwotaZ"];
