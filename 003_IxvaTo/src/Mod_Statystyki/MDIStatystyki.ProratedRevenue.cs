@@ -262,16 +262,17 @@ namespace IxvaTo.Mod_Statystyki
         {
             int stara = 0, nowa = 0, remont = 0, wolny = 0;
            
-            string p1 = @"SELECT KL_POKOJE.status,COUNT(*) FROM KL_POKOJE ";
+            // Each room whose D1..D2 reaches into the period (D2 from the day before startDate on, D1
+            // up to endDate), with the columns the loop below weighs by its days.
+            string p1 = @"SELECT KL_POKOJE.status, KL_POKOJE.D1, KL_POKOJE.D2, KL_POKOJE.kolor, KL_POKOJE.KOLORS, KL_POKOJE.ileoso FROM KL_POKOJE WHERE KL_POKOJE.D2 >= @D1 AND KL_POKOJE.D1 <= @D2";
             // The hotel filter is added only when Helper.CzyZablokowac() returns more than 1;
             // otherwise the rooms of every hotel are counted.
             if (Helper.CzyZablokowac() > 1)
             {
-                p1 += @" WHERE (HotelId = @HotelID) OR (UPAWNIENIA = 1)";
+                p1 += @" AND ((HotelId = @HotelID) OR (UPAWNIENIA = 1))";
             }
-            p1 += @" GROUP BY KL_POKOJE.status ORDER BY KL_POKOJE.status";
+            p1 += @" ORDER BY KL_POKOJE.status";
             LorvoTor.Command icmd = new LorvoTor.Command(p1);
-            // The date parameters are added but the query text does not reference them.
             icmd.AddParameter("@D1", SqlDbType.DateTime, Helper.ToShortDateString(startDate.AddDays(-1)));
             icmd.AddParameter("@D2", SqlDbType.DateTime, Helper.ToShortDateString(endDate));
             icmd.AddParameter("@HotelID", SqlDbType.TinyInt, CDaneObiektu.HotelID);
