@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using KwSql;
 using static IxvaTo.DataBase;
@@ -80,8 +81,8 @@ namespace IxvaTo.Mod_Statystyki
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
 				// Each grouped date is shown one day later than data_od; "data" must be writable
-				// first, and it is locked again after the loop.
-				dataRow["data"] = ((DateTime)dataRow["data"]).AddDays(1.0);
+				// first, and it is locked again after the loop. The query gives it as dd.mm.yyyy text.
+				dataRow["data"] = DateTime.ParseExact(dataRow["data"].ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture).AddDays(1.0).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
 			}
 			dataTable.Columns["data"].ReadOnly = true;
 			CRezerwacja.MakeDataGreadViewExport3(this.dataGrid);
@@ -107,7 +108,7 @@ namespace IxvaTo.Mod_Statystyki
 			dataTable.Columns["data"].ReadOnly = false;
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				dataRow["data"] = ((DateTime)dataRow["data"]).AddDays(1.0);
+				dataRow["data"] = DateTime.ParseExact(dataRow["data"].ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture).AddDays(1.0).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
 			}
 			dataTable.Columns["data"].ReadOnly = true;
 			CRezerwacja.MakeDataGreadViewExport(this.dataGrid);
