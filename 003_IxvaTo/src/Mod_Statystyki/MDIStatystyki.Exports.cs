@@ -129,7 +129,7 @@ namespace IxvaTo.Mod_Statystyki
 		private void ExportDatesReport(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			string tytul = string.Format("Lista za okres od {0} do {1}", this.startDate.ToShortDateString(), this.endDate.ToShortDateString());
-			string zapytanie = "select ilosc_osob,zrodlo_rezerwacji,f.nazwa as firma from mieszkanie v join firma f on f.firma_id = v.firma_id and ilosc_osob is not null and data_od=@data_od group by ilosc_osob,zrodlo_rezerwacji,f.nazwa";
+			string zapytanie = "select ilosc_osob,zrodlo_rezerwacji,f.nazwa as firma,v.data_od as data from mieszkanie v join firma f on f.firma_id = v.firma_id and ilosc_osob is not null and data_od=@data_od group by ilosc_osob,zrodlo_rezerwacji,f.nazwa,v.data_od";
 			Command command = new Command(zapytanie);
 			// The date is shifted one day back to match the one-day shift the loop adds to "data".
 			command.AddParameter("@data_od", SqlDbType.DateTime, Helper.ToShortDateString(this.dateFromPicker.Value.AddDays(-1.0)));
