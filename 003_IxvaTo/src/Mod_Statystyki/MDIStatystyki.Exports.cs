@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using KwSql;
 using static IxvaTo.DataBase;
@@ -80,8 +81,8 @@ namespace IxvaTo.Mod_Statystyki
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
 				// Each grouped date is shown one day later than data_od; "data" must be writable
-				// first, and it is locked again after the loop.
-				dataRow["data"] = ((DateTime)dataRow["data"]).AddDays(1.0);
+				// first, and it is locked again after the loop. The query gives it as dd.mm.yyyy text.
+				dataRow["data"] = DateTime.ParseExact(dataRow["data"].ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture).AddDays(1.0).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
 			}
 			dataTable.Columns["data"].ReadOnly = true;
 			CRezerwacja.MakeDataGreadViewExport3(this.dataGrid);
@@ -96,7 +97,7 @@ namespace IxvaTo.Mod_Statystyki
 			// Each date in the range, taken from dziennik_sprzedazy rows with ilosc_rez set,
 			// becomes one row; the four revenue subqueries match that row's day by comparing dates
 			// as dd.mm.yyyy text.
-			string zapytanie = "select convert(varchar,data,104) as Data,ilosc as 'Ilość noclegów',((select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna=1 and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1)+ (select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna in (2,3,4) and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1)) as 'Przychód łącznie' ,(select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna=1 and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1) as 'Przych. noclegi',(select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna in (2,3,4) and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1) 'Przych. pozostałe' from dziennik_sprzedazy where data>= cast(@data_od as datetime) and data<cast(@data_do as datetime) and ilosc_rez is not null order by data";
+			string zapytanie = "select convert(varchar,data,104) as Data,ilosc as 'Ilość noclegów',(coalesce((select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna=1 and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1),0)+ coalesce((select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna in (2,3,4) and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1),0)) as 'Przychód łącznie' ,(select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna=1 and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1) as 'Przych. noclegi',(select sum(coalesce(cenabrutto,0)) from dzienniksprzedazyvw where rozliczony=1 and kolumna in (2,3,4) and id<11111 and convert(varchar,data,104)=convert(varchar,dziennik_sprzedazy.data,104)and hotel_id=1) 'Przych. pozostałe' from dziennik_sprzedazy where data>= cast(@data_od as datetime) and data<cast(@data_do as datetime) and ilosc_rez is not null order by data";
 			Command command = new Command(zapytanie);
 			// The lower bound is moved one day back, and the loop below adds one day to every
 			// returned date, so the displayed dates line up with the picker range.
@@ -107,7 +108,7 @@ namespace IxvaTo.Mod_Statystyki
 			dataTable.Columns["data"].ReadOnly = false;
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				dataRow["data"] = ((DateTime)dataRow["data"]).AddDays(1.0);
+				dataRow["data"] = DateTime.ParseExact(dataRow["data"].ToString(), "dd.MM.yyyy", CultureInfo.InvariantCulture).AddDays(1.0).ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
 			}
 			dataTable.Columns["data"].ReadOnly = true;
 			CRezerwacja.MakeDataGreadViewExport(this.dataGrid);
@@ -128,7 +129,7 @@ namespace IxvaTo.Mod_Statystyki
 		private void ExportDatesReport(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			string tytul = string.Format("Lista za okres od {0} do {1}", this.startDate.ToShortDateString(), this.endDate.ToShortDateString());
-			string zapytanie = "select ilosc_osob,zrodlo_rezerwacji,f.nazwa as firma from mieszkanie v join firma f on f.firma_id = v.firma_id and ilosc_osob is not null and data_od=@data_od group by ilosc_osob,zrodlo_rezerwacji,f.nazwa";
+			string zapytanie = "select ilosc_osob,zrodlo_rezerwacji,f.nazwa as firma,v.data_od as data from mieszkanie v join firma f on f.firma_id = v.firma_id and ilosc_osob is not null and data_od=@data_od group by ilosc_osob,zrodlo_rezerwacji,f.nazwa,v.data_od";
 			Command command = new Command(zapytanie);
 			// The date is shifted one day back to match the one-day shift the loop adds to "data".
 			command.AddParameter("@data_od", SqlDbType.DateTime, Helper.ToShortDateString(this.dateFromPicker.Value.AddDays(-1.0)));
