@@ -163,11 +163,8 @@ CREATE TABLE PokojTypCeny (ID INTEGER PRIMARY KEY, TypCenyId int, DataCenyOd dat
   CenaZaPokoj decimal(18,2), CenaBezSniadania decimal(18,2), CenaZeSniadaniem decimal(18,2), CenaZObiadem decimal(18,2), CenaZKolacja decimal(18,2));
 CREATE TABLE basic_oplata (oplata_id INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, stawka decimal(18,2), procent_stawki decimal(5,2),
   id_procent_stawki tinyint, ilosc_naliczen int, oplata_podstawowa bit);
--- A new caravan is written with przyczepa_id 0 (CPrzyczepa.Zapisz): the row's own rowid becomes its id.
-CREATE TABLE przyczepa (przyczepa_id int, typ_id int, klient_id int, nr_nadwozia nvarchar(50),
+CREATE TABLE przyczepa (przyczepa_id INTEGER PRIMARY KEY, typ_id int, klient_id int, nr_nadwozia nvarchar(50),
   rejestracja nvarchar(20) COLLATE NOCASE, dlugosc int, szerokosc int, rezerwacja_c_id int);
-CREATE TRIGGER przyczepa_id AFTER INSERT ON przyczepa WHEN IFNULL(NEW.przyczepa_id, 0) = 0
-BEGIN UPDATE przyczepa SET przyczepa_id = NEW.rowid WHERE rowid = NEW.rowid; END;
 CREATE TABLE PLANER_SEKTOR (PlanerSektorID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, CID int, konto nvarchar(50),
   nazwa nvarchar(100) COLLATE NOCASE, alias decimal(18,0), nrKonta decimal(18,0), domyslny int);
 CREATE TABLE PLANER_DZIALKA (PlanerDzialkaID INTEGER PRIMARY KEY, LocalizationID int, tabOrder int, Konto nvarchar(50), CID int,

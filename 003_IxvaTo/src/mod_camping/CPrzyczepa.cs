@@ -143,12 +143,12 @@ namespace IxvaTo.mod_camping
             }
             if (this.przyczepa_id == 0)
             {
-                // przyczepa_id is inserted explicitly with the value 0.
-                commandText = "INSERT INTO przyczepa (przyczepa_id,typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@przyczepa_id,@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
+                // przyczepa_id is left to the database, which gives the new row its id.
+                commandText = "INSERT INTO przyczepa (typ_id,klient_id,nr_nadwozia,rejestracja,dlugosc,szerokosc) VALUES (@typ_id,@klient_id,@nr_nadwozia,@rejestracja,@dlugosc,@szerokosc)";
             }
             else
             {
-                commandText = "UPDATE przyczepa SET przyczepa_id=@przyczepa_id,typ_id=@typ_id,klient_id=@klient_id,nr_nadwozia=@nr_nadwozia,rejestracja=@rejestracja,dlugosc=@dlugosc,szerokosc=@szerokosc WHERE przyczepa_id=@przyczepa_id";
+                commandText = "UPDATE przyczepa SET typ_id=@typ_id,klient_id=@klient_id,nr_nadwozia=@nr_nadwozia,rejestracja=@rejestracja,dlugosc=@dlugosc,szerokosc=@szerokosc WHERE przyczepa_id=@przyczepa_id";
             }
             command = new Command(commandText);
             command.AddParameter("@przyczepa_id", SqlDbType.Int, this.przyczepa_id);
