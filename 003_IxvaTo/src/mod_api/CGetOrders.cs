@@ -255,7 +255,7 @@ namespace IxvaTo.mod_api
                                             arrival = DateTime.ParseExact(reservation["reservations_list_arrival"].ToString(), "yyyy-MM-dd", culture);
                                         }
                                         DataRow newOrder = orders.NewRow();
-                                        newOrder["OrderID"] = this.plugin.ID;
+                                        newOrder["OrderID"] = reservation["reservations_list_identification_number"].ToString();
                                         newOrder["TicketNo"] = reservation["reservations_list_id"].ToString();
                                         newOrder["Arrival"] = arrival;
                                         newOrder["Departure"] = departure;
