@@ -267,7 +267,7 @@ public class Settings {
             if (bazaOpisowDecimal == null)
                 return false;
             try {
-                return Convert.ToBoolean(bazaOpisowDecimal.Rows.Find(nazwa)["bit"]);
+                return Convert.ToBoolean(bazaOpisowBool.Rows.Find(nazwa)["bit"]);
             } catch (Exception) {
                 return false;
             }

@@ -75,5 +75,14 @@ namespace IxvaTo.Tests
                 Settings.Pozostale.country = kraj;
             }
         }
+
+        [Fact]
+        public void The_upgrade_steps_read_an_old_on_off_constant_as_stored()
+        {
+            // BazaDanych's billing migration reads its flags through OldStaleBazy.
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Const_Bool (nazwa, bit) VALUES ('ZMonth', 1)");
+            Settings.OldStaleBazy.ConstOpis_Read();
+            Assert.True(Settings.OldStaleBazy.ConstBoolean("ZMonth"));
+        }
     }
 }
