@@ -45,10 +45,10 @@ namespace IxvaTo.mod_camping
 			// DivideByZeroException.
 			if (Convert.ToDecimal(countLabel.Text) != 0)
 			{
-				// Discount percent is recovered from the accommodation part only: the extras total
-				// is subtracted before dividing by the undiscounted accommodation sum. Example:
-				// accommodation 200.00, extras 50.00, total 230.00 gives (1 - 180/200) * 100 = 10.
-				CenaJest = ( 1 - (Convert.ToDecimal(totalTextBox.Text) - cenaCalkowitaAttr) / cenaCalkowita) * 100;
+				// Discount percent is recovered from the total, which holds the discounted
+				// accommodation sum only (extras are not in it), divided by the undiscounted one.
+				// Example: accommodation 200.00, total 180.00 gives (1 - 180/200) * 100 = 10.
+				CenaJest = ( 1 - Convert.ToDecimal(totalTextBox.Text) / cenaCalkowita) * 100;
 			}
 
 			// A fractional percentage means the typed total cannot be reached with a whole-number
