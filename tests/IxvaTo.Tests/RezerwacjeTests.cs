@@ -22,6 +22,22 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Reading_extra_data_finds_the_row_of_a_reservation_and_of_a_group()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_rez_id) VALUES (3, 5)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_gru_id) VALUES (4, 7)");
+            CRezInne rez = null, gru = null;
+            // The empty test fields do not decrypt; their message box is closed.
+            Odpowiadaj(f => { if (Komunikat(f) != null) f.Close(); }, () =>
+            {
+                rez = new CRezInne("", "", 5, false, true);
+                gru = new CRezInne("", "", 7, true, true);
+            });
+            Assert.Equal(new int?[] { 3, 5, null }, new int?[] { rez.DetailId, rez.ReservationId, rez.GroupId });
+            Assert.Equal(new int?[] { 4, null, 7 }, new int?[] { gru.DetailId, gru.ReservationId, gru.GroupId });
+        }
+
+        [Fact]
         public void Comapre_counts_a_fall_in_payment_as_a_change_but_not_a_rise()
         {
             CRezerwacja stara = new CRezerwacja(0, 5) { _Wplata = 100, _WplataZaliczka = 50 };

@@ -52,11 +52,11 @@ namespace IxvaTo.mod_rezerwacje
             KwSql.Command com;
             if (!grupowa)
             {
-                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id");
+                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id");
             }
             else
             {
-                com = new KwSql.Command("SELECT rin_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id");
+                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id");
             }
             com.AddParameter("@rin_rez_id", SqlDbType.Int, rin_rez_id);
             DataTable data=DataBase.Basic.ExecuteDataTable(com);
@@ -69,7 +69,7 @@ namespace IxvaTo.mod_rezerwacje
                 }
                 if (data.Rows[0]["rin_gru_id"] != DBNull.Value)
                 {
-                    this.ReservationId= (int)data.Rows[0]["rin_gru_id"];
+                    this.GroupId= (int)data.Rows[0]["rin_gru_id"];
                 }
                 if (data.Rows[0]["rin_kli_id"] != DBNull.Value)
                 {
