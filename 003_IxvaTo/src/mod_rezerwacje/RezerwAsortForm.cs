@@ -86,9 +86,9 @@ namespace IxvaTo.mod_rezerwacje
         {
             string sql;
             if (isGroup == false)
-                sql = "select ID, RezerwacjaID, grupaID, asortymentID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni from Rezerwacja_Asortyment where RezerwacjaID=@RezerwacjaID";
+                sql = "select ID, RezerwacjaID, grupaID, asortymentID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni, odwolane from Rezerwacja_Asortyment where RezerwacjaID=@RezerwacjaID";
             else
-                sql = "select ID, grupaID,osoba_id, asortymentID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni from Asortyment_Grupy where grupaID=@RezerwacjaID";
+                sql = "select ID, grupaID,osoba_id, asortymentID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni, 0 AS odwolane from Asortyment_Grupy where grupaID=@RezerwacjaID";
 
             KwSql.Command cmd = new KwSql.Command(sql);
             cmd.AddParameter("RezerwacjaID", SqlDbType.Int, this.rezerwID);
