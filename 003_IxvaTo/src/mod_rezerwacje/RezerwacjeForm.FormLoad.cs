@@ -50,7 +50,7 @@ namespace IxvaTo.mod_rezerwacje
 			try
 			{
 
-				KwSql.Command cmd = new KwSql.Command(@"SELECT toid, [ToDescription], ToPrior, [ToNumric]
+				KwSql.Command cmd = new KwSql.Command(@"SELECT toid, [ToDescription], ToPrior, [ToNumric], isDefault
                 FROM dbo.TypesOfRoom Z
                 WHERE Z.hotelID = @hotelID AND Z.isVisible =1
                 ORDER BY ToPrior, ToDescription");
