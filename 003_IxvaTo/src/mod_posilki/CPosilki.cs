@@ -69,9 +69,8 @@ namespace IxvaTo.Mod_Posilki
 
                 for (int i = 0; i < liczbaDni; i++)
                 {
-                    // Each day gets one record at most. When adults are present, children get no
-                    // daily record of their own, so for the same day the adult record takes
-                    // priority over the child record.
+                    // Each day gets an adult record when adults are present and a child record
+                    // when children are, matching the totals stored above.
                     if (cRez.Osob > 0)
                     {
                         Zapytanie = ResourceMessageDecoder.GetString(1171578361, 157545498, 1395275082);
@@ -92,7 +91,7 @@ namespace IxvaTo.Mod_Posilki
                             return false;
                     }
 
-                    else if ((cRez.Dzieci1 + cRez.Dzieci2 + cRez.Dzieci3) > 0)
+                    if ((cRez.Dzieci1 + cRez.Dzieci2 + cRez.Dzieci3) > 0)
                     {
                         Zapytanie = ResourceMessageDecoder.GetString(1670206008, 157545766, 1395275082);
                         command = new KwSql.Command(Zapytanie);
