@@ -129,7 +129,7 @@ namespace IxvaTo.mod_main
             // makes it active again.
             insertComm.AddParameter("@done", SqlDbType.Bit, false);
             insertComm.AddParameter("@data", SqlDbType.DateTime, start);
-            insertComm.AddParameter("@id_user", SqlDbType.Int, true);
+            insertComm.AddParameter("@id_user", SqlDbType.Int, IxvaTo.mod_user.UserLoginForm.UserID);
             insertComm.AddParameter("@co", SqlDbType.NVarChar, ckwTextBoxTekstPrzypomnienia.Text);
 
             DataBase.Basic.ExecuteNonQuery(insertComm);
