@@ -29,6 +29,15 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_saved_room_group_is_seen_in_the_already_loaded_full_table()
+        {
+            Assert.True(CPokojeGrupy.Zapisz(0, "Dwójka", "", 1, 1, 0, false, 100, 60, 100, 120, false, false, true, true, 0, 2, 0));
+            CPokojeGrupy.GetTable(true);
+            Assert.True(CPokojeGrupy.Zapisz(1, "Dwójka Lux", "", 1, 1, 0, false, 100, 60, 100, 120, false, false, true, true, 0, 2, 0));
+            Assert.Equal("Dwójka Lux", CPokojeGrupy.GetTable(false).Rows.Find(1)["nazwa"]);
+        }
+
+        [Fact]
         public void A_package_in_use_is_zeroed_instead_of_deleted()
         {
             int wUzyciu = CPakietyCenowe.AddYieldPlanet();

@@ -112,7 +112,7 @@ namespace IxvaTo.mod_pokoje
       }
       if (DataBase.Basic.ExecuteNonQuery(com) == 1)
       { 
-        GetTable(false);
+        GetTable(true);
         return true;
       }
       else
