@@ -38,6 +38,17 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Saved_extra_data_of_a_reservation_reads_back()
+        {
+            CRezInne zap = new CRezInne("k1", "k2", 0, false, false) { ReservationId = 5, kart = 2, rin_pole1 = "4111", rin_pole2 = "Jan Nowak", rin_pole3 = "12/30" };
+            Assert.True(zap.Zapis(DateTime.Today));
+            CRezInne rez = null;
+            // A read that cannot decrypt shows a message box, which is closed.
+            Odpowiadaj(f => { if (Komunikat(f) != null) f.Close(); }, () => rez = new CRezInne("k1", "k2", 5, false, true));
+            Assert.Equal(new object[] { 2, "4111", "Jan Nowak", "12/30" }, new object[] { rez.kart, rez.rin_pole1, rez.rin_pole2, rez.rin_pole3 });
+        }
+
+        [Fact]
         public void Comapre_counts_a_fall_in_payment_as_a_change_but_not_a_rise()
         {
             CRezerwacja stara = new CRezerwacja(0, 5) { _Wplata = 100, _WplataZaliczka = 50 };

@@ -86,16 +86,16 @@ namespace IxvaTo.mod_rezerwacje
 
                     rin_pole1 = CryptographyString.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
 
-                    rin_pole1 = EncDec.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl1);
+                    rin_pole1 = EncDec.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
 
                     this.kart = int.Parse(rin_pole1[0].ToString());
                     rin_pole1 = rin_pole1.Substring(1);
 
                     rin_pole2 = EncDec.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
 
-                    rin_pole2 = CryptographyString.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
+                    rin_pole2 = CryptographyString.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
 
-                    rin_pole3 = CryptographyString.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
+                    rin_pole3 = CryptographyString.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString(), kl1);
 
                     rin_pole3 = EncDec.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
                 }
