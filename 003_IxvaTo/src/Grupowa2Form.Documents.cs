@@ -660,7 +660,7 @@ namespace IxvaTo
 
         private void OnRemoveOtherClick(object sender, EventArgs e)
         {
-            if (mod_rezerwacje.CRezInne.Usun(currentGroup.GrupaID))
+            if (mod_rezerwacje.CRezInne.Usun(currentGroup.GrupaID, true))
             {
                 keyLabel.Visible = false;
                 firstKeyBox.Visible = false;

@@ -38,6 +38,16 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Removing_a_groups_extra_data_keeps_the_reservation_of_the_same_number()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_rez_id) VALUES (3, 7)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_gru_id) VALUES (4, 7)");
+            Assert.True(CRezInne.Usun(7, true));
+            Assert.Equal(3, CRezInne.CzyIstnieje(7, false).DetailId);
+            Assert.Null(CRezInne.CzyIstnieje(7, true));
+        }
+
+        [Fact]
         public void Saved_extra_data_of_a_reservation_reads_back()
         {
             CRezInne zap = new CRezInne("k1", "k2", 0, false, false) { ReservationId = 5, kart = 2, rin_pole1 = "4111", rin_pole2 = "Jan Nowak", rin_pole3 = "12/30" };

@@ -220,11 +220,13 @@ namespace IxvaTo.mod_rezerwacje
             return false;  
         }
 
-        public static bool Usun(int rin_rez_id)
+        public static bool Usun(int rin_rez_id, bool grupowa)
         {
             while (true)
             {
                 string query = "DELETE dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id";
+                if (grupowa)
+                    query = "DELETE dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id";
                 KwSql.Command com = new KwSql.Command(query);
                 com.AddParameter("@rin_rez_id", SqlDbType.Int, rin_rez_id);
 

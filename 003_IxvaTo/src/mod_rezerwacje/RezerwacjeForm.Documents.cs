@@ -512,7 +512,7 @@ namespace IxvaTo.mod_rezerwacje
 
         private void OnDeleteOtherDataClick(object sender, System.EventArgs e)
         {
-            if (CRezInne.Usun(reservation.RezerwacjaID))
+            if (CRezInne.Usun(reservation.RezerwacjaID, false))
             {
                 CaptionLabel106.Visible = false;
                 InputBox13.Visible = false;
