@@ -22,6 +22,43 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Reading_extra_data_finds_the_row_of_a_reservation_and_of_a_group()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_rez_id) VALUES (3, 5)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_gru_id) VALUES (4, 7)");
+            CRezInne rez = null, gru = null;
+            // The empty test fields do not decrypt; their message box is closed.
+            Odpowiadaj(f => { if (Komunikat(f) != null) f.Close(); }, () =>
+            {
+                rez = new CRezInne("", "", 5, false, true);
+                gru = new CRezInne("", "", 7, true, true);
+            });
+            Assert.Equal(new int?[] { 3, 5, null }, new int?[] { rez.DetailId, rez.ReservationId, rez.GroupId });
+            Assert.Equal(new int?[] { 4, null, 7 }, new int?[] { gru.DetailId, gru.ReservationId, gru.GroupId });
+        }
+
+        [Fact]
+        public void Removing_a_groups_extra_data_keeps_the_reservation_of_the_same_number()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_rez_id) VALUES (3, 7)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO recepcja_rezerwacje_inne (rin_id, rin_gru_id) VALUES (4, 7)");
+            Assert.True(CRezInne.Usun(7, true));
+            Assert.Equal(3, CRezInne.CzyIstnieje(7, false).DetailId);
+            Assert.Null(CRezInne.CzyIstnieje(7, true));
+        }
+
+        [Fact]
+        public void Saved_extra_data_of_a_reservation_reads_back()
+        {
+            CRezInne zap = new CRezInne("k1", "k2", 0, false, false) { ReservationId = 5, kart = 2, rin_pole1 = "4111", rin_pole2 = "Jan Nowak", rin_pole3 = "12/30" };
+            Assert.True(zap.Zapis(DateTime.Today));
+            CRezInne rez = null;
+            // A read that cannot decrypt shows a message box, which is closed.
+            Odpowiadaj(f => { if (Komunikat(f) != null) f.Close(); }, () => rez = new CRezInne("k1", "k2", 5, false, true));
+            Assert.Equal(new object[] { 2, "4111", "Jan Nowak", "12/30" }, new object[] { rez.kart, rez.rin_pole1, rez.rin_pole2, rez.rin_pole3 });
+        }
+
+        [Fact]
         public void Comapre_counts_a_fall_in_payment_as_a_change_but_not_a_rise()
         {
             CRezerwacja stara = new CRezerwacja(0, 5) { _Wplata = 100, _WplataZaliczka = 50 };

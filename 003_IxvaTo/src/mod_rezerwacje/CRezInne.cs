@@ -52,11 +52,11 @@ namespace IxvaTo.mod_rezerwacje
             KwSql.Command com;
             if (!grupowa)
             {
-                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id");
+                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id");
             }
             else
             {
-                com = new KwSql.Command("SELECT rin_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id");
+                com = new KwSql.Command("SELECT rin_id,rin_rez_id,rin_gru_id,rin_kli_id,rin_pole1,rin_pole2,rin_pole3 FROM dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id");
             }
             com.AddParameter("@rin_rez_id", SqlDbType.Int, rin_rez_id);
             DataTable data=DataBase.Basic.ExecuteDataTable(com);
@@ -69,7 +69,7 @@ namespace IxvaTo.mod_rezerwacje
                 }
                 if (data.Rows[0]["rin_gru_id"] != DBNull.Value)
                 {
-                    this.ReservationId= (int)data.Rows[0]["rin_gru_id"];
+                    this.GroupId= (int)data.Rows[0]["rin_gru_id"];
                 }
                 if (data.Rows[0]["rin_kli_id"] != DBNull.Value)
                 {
@@ -86,16 +86,16 @@ namespace IxvaTo.mod_rezerwacje
 
                     rin_pole1 = CryptographyString.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
 
-                    rin_pole1 = EncDec.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl1);
+                    rin_pole1 = EncDec.Decrypt(rin_pole1, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
 
                     this.kart = int.Parse(rin_pole1[0].ToString());
                     rin_pole1 = rin_pole1.Substring(1);
 
                     rin_pole2 = EncDec.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
 
-                    rin_pole2 = CryptographyString.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
+                    rin_pole2 = CryptographyString.Decrypt(rin_pole2, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
 
-                    rin_pole3 = CryptographyString.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString(), kl1);
+                    rin_pole3 = CryptographyString.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_01_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString(), kl1);
 
                     rin_pole3 = EncDec.Decrypt(rin_pole3, IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl2 + IxvaTo.mod_start.CKonfiguracja.var_02_id.ToString() + kl1);
                 }
@@ -220,11 +220,13 @@ namespace IxvaTo.mod_rezerwacje
             return false;  
         }
 
-        public static bool Usun(int rin_rez_id)
+        public static bool Usun(int rin_rez_id, bool grupowa)
         {
             while (true)
             {
                 string query = "DELETE dbo.recepcja_rezerwacje_inne WHERE rin_rez_id=@rin_rez_id";
+                if (grupowa)
+                    query = "DELETE dbo.recepcja_rezerwacje_inne WHERE rin_gru_id=@rin_rez_id";
                 KwSql.Command com = new KwSql.Command(query);
                 com.AddParameter("@rin_rez_id", SqlDbType.Int, rin_rez_id);
 
