@@ -29,7 +29,7 @@ namespace IxvaTo.Tests
         [Fact]
         public void SendXML_QuickFailure_RunsInBackgroundAndDoesNotThrow()
         {
-            // The licence endpoint's shipped address ("*****") fails at once, often before SendXML returns.
+            // An address that is not a URI fails at once, often before SendXML returns.
             CHttpWeb web = new CHttpWeb();
             int zgloszone = 0, naPierwszymPlanie = 0;
             web.StatusError = s => { if (!Thread.CurrentThread.IsBackground) Interlocked.Increment(ref naPierwszymPlanie); Interlocked.Increment(ref zgloszone); };
