@@ -645,8 +645,9 @@ namespace IxvaTo
         private void LoadOtherReservation(object sender, EventArgs e)
         {
             // The extra booking data is loaded only when both keys pass the check for a saved
-            // group.
-            if (client != null && currentGroup.GrupaID != 0 && otherReservation.CheckKeys(firstKeyBox.Text, reservationPinBox.Text) )
+            // group. Before the lookup has run (or when it found nothing) the keys are checked on
+            // a fresh object, as the save does.
+            if (client != null && currentGroup.GrupaID != 0 && (otherReservation ?? new mod_rezerwacje.CRezInne(firstKeyBox.Text, reservationPinBox.Text, 0, true, false)).CheckKeys(firstKeyBox.Text, reservationPinBox.Text) )
             {
                 otherReservation = new mod_rezerwacje.CRezInne(firstKeyBox.Text, reservationPinBox.Text, currentGroup.GrupaID, true, true);
                 field1Box.Text = otherReservation.rin_pole1;

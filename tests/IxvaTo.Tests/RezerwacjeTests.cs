@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using IxvaTo.mod_rezerwacje;
 using KwSql;
 using Xunit;
@@ -108,6 +109,22 @@ namespace IxvaTo.Tests
             drugi.cena = 500;
             Assert.True(drugi.Zapisz());
             Assert.Equal(300m, new IxvaTo.mod_pokoje.CPakietyCenowe(pierwszy.pakiet_id).cena);
+        }
+
+        [Fact]
+        public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
+        {
+            Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;
+            var f = (Grupowa2Form)pusty(typeof(Grupowa2Form));
+            GC.SuppressFinalize(f);
+            var pola = new (string, object)[] { ("client", pusty(typeof(IxvaTo.mod_klienci.CKlient))), ("currentGroup", new CGrupowa { GrupaID = 7 }),
+                ("firstKeyBox", new System.Windows.Forms.TextBox()), ("reservationPinBox", new System.Windows.Forms.TextBox()) };
+            foreach (var (n, v) in pola) typeof(Grupowa2Form).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            var komunikaty = new System.Collections.Generic.List<string>();
+            // No key file on this machine: the key check says so instead of the handler failing.
+            Odpowiadaj(o => { if (Komunikat(o) != null) { komunikaty.Add(Komunikat(o)); o.Close(); } },
+                () => typeof(Grupowa2Form).GetMethod("LoadOtherReservation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+            Assert.Equal(new[] { "|Błąd odczytu pliku licencji rezerwacji" }, komunikaty);
         }
     }
 }

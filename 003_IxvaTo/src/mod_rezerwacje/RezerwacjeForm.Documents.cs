@@ -494,7 +494,7 @@ namespace IxvaTo.mod_rezerwacje
         private void OnSaveOtherDataClick(object sender, System.EventArgs e)
         {
             System.Data.DataRowView client = (System.Data.DataRowView)ReservationBindings.Current;
-            if (client != null && reservation.RezerwacjaID != 0 && OtherReservation.CheckKeys(InputBox13.Text, InputBox12.Text))
+            if (client != null && reservation.RezerwacjaID != 0 && (OtherReservation ?? new CRezInne(InputBox13.Text, InputBox12.Text, 0, false, false)).CheckKeys(InputBox13.Text, InputBox12.Text))
             {
                 OtherReservation = new CRezInne(InputBox13.Text, InputBox12.Text, reservation.RezerwacjaID, false, true);
                 Field1MaskBox.Text = OtherReservation.rin_pole1;
