@@ -38,6 +38,16 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Asking_for_one_room_group_leaves_the_cached_full_list()
+        {
+            Assert.True(CPokojeGrupy.Zapisz(0, "Dwójka", "", 1, 1, 0, false, 100, 60, 100, 120, false, false, true, true, 0, 2, 0));
+            Assert.True(CPokojeGrupy.Zapisz(0, "Apartament", "", 2, 1, 0, false, 300, 200, 300, 350, false, true, true, true, 10, 3, 0));
+            CPokojeGrupy.GetTable(0, true);
+            CPokojeGrupy.GetTable(2, false);
+            Assert.Equal(3, CPokojeGrupy.GetTable(0, false).Rows.Count);
+        }
+
+        [Fact]
         public void A_package_in_use_is_zeroed_instead_of_deleted()
         {
             int wUzyciu = CPakietyCenowe.AddYieldPlanet();

@@ -132,7 +132,7 @@ namespace IxvaTo.mod_pokoje
     public static DataTable GetTable(int GrupaID, bool wymus)
     {
       // The cache is used only for the full list (GrupaID 0). Asking for one group always queries
-      // again and replaces tabLista with that single-group result.
+      // again and leaves tabLista as it was.
       if ((!wymus) && (tabLista != null) && GrupaID == 0)
         return tabLista;
 
@@ -148,15 +148,17 @@ namespace IxvaTo.mod_pokoje
         sql = String.Format(sql, idgrupa);
 
       
-      tabLista = DataBase.Basic.ExecuteDataTable(sql);
+      DataTable tab = DataBase.Basic.ExecuteDataTable(sql);
 
       // A "no group" row with IdGrupa 0 is appended after loading. Only the first three columns
       // are set, so the rest follow the column defaults.
-      tabLista.Rows.Add(new Object[] { 0, "- BRAK GRUPY - ", 0 });
-      tabLista.DefaultView.Sort = "nazwa";
+      tab.Rows.Add(new Object[] { 0, "- BRAK GRUPY - ", 0 });
+      tab.DefaultView.Sort = "nazwa";
+      if (GrupaID <= 0)
+        tabLista = tab;
       // A copy is returned, so callers can change it without touching the cached table. tabLista
       // itself keeps the placeholder row.
-      return tabLista.Copy();
+      return tab.Copy();
     }
 
     public static DataTable GetTable(bool wymus)
