@@ -88,7 +88,7 @@ namespace IxvaTo.MelriNia
 				if (!_lockEvents)
 				{
 					_lockEvents = true;
-					numCNB_brutChanged();
+					tbCennik_CnbChanged();
 					_lockEvents = false;
 				}
 
