@@ -50,7 +50,7 @@ namespace IxvaTo.MelriNia
             // Document numbers are shown with '~' turned into '/'. Rows are ordered by naczastke,
             // then by the integer between the last '_' and the 10 characters before it, and then
             // by IdPlatnosc descending.
-            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma FROM DokumentInfo WHERE DataDokumentu > @datapocz AND DataDokumentu < @datakon AND Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
+            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma, DataDokumentu, naczastke, IdPlatnosc, Nazwa, NazwaObiektu, NazwaObiektu AS NazwaFaktury FROM DokumentInfo WHERE DataDokumentu > @datapocz AND DataDokumentu < @datakon AND Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
             QuerySql.Command cmd = new QuerySql.Command(zapytanie);
             cmd.AddParameter("@datapocz", SqlDbType.DateTime, new DateTime((int)yearPicker.Value, 1, 1));
             // The range stops before 1 January of the next year, so only documents dated in the
@@ -133,7 +133,7 @@ namespace IxvaTo.MelriNia
             documentGrid.Columns[i++].Name = "IdKontrahenta";
             documentGrid.Columns["IdKontrahenta"].Visible = false;
             documentGrid.Columns[i++].Name = "Klient";
-            documentGrid.Columns["id_konta_kontrahenta"].Visible = false;
+            documentGrid.Columns["Klient"].Visible = false;
             documentGrid.Columns[i++].Name = "IdBilKon";
             documentGrid.Columns["IdBilKon"].Visible = false;
             // Each column binds to the table field with the same name, so the names set above must
