@@ -332,7 +332,7 @@ namespace IxvaTo.Mod_Statystyki
             int days = td.Days + 1;
 
 
-            sql = "SELECT [DataOd], [IloscOsob], [IloscDoroslych], [IloscDzieci] FROM [Rezerwacja_Szczegoly] INNER JOIN [Rezerwacja_Rzeczywista] " +
+            sql = "SELECT [Rezerwacja_Szczegoly].[ID], [DataOd], [IloscOsob], [IloscDoroslych], [IloscDzieci] FROM [Rezerwacja_Szczegoly] INNER JOIN [Rezerwacja_Rzeczywista] " +
                 "ON [Rezerwacja_Szczegoly].[IDRezerwacji]=[Rezerwacja_Rzeczywista].[IDRezerwacji] WHERE [Rezerwacja_Szczegoly].[Aktywny]=1 AND [DataOd]>=@parDataOd AND " +
                 "[DataDo]<=@parDataDo AND [Rezerwacja_Szczegoly].[IDObiektu]=@parIDObiektu";
             Command cmd = new Command(sql);
@@ -356,12 +356,12 @@ namespace IxvaTo.Mod_Statystyki
             }
 
             DataColumn[] keyColumn = new DataColumn[1];
-            keyColumn[0] = ds.Columns["DataOd"];
-            // DataOd becomes the key so that entries can be looked up by start date. Setting the
-            // key throws if two rows share the same DataOd.
+            keyColumn[0] = ds.Columns["ID"];
+            // The entry's ID becomes the key so that each entry can be looked up, also when two
+            // entries start on the same day.
             ds.PrimaryKey = keyColumn;
 
-            sql = "SELECT [DataOd], [DataDo], [IloscOsob], [IloscDoroslych] FROM [Rezerwacja_Szczegoly] INNER JOIN [Rezerwacja_Rzeczywista] ON " +
+            sql = "SELECT [Rezerwacja_Szczegoly].[ID], [DataOd], [DataDo], [IloscOsob], [IloscDoroslych] FROM [Rezerwacja_Szczegoly] INNER JOIN [Rezerwacja_Rzeczywista] ON " +
                 "[Rezerwacja_Szczegoly].[IDRezerwacji]=[Rezerwacja_Rzeczywista].[IDRezerwacji] WHERE [Rezerwacja_Szczegoly].[Aktywny]=1 AND [DataOd]>=@parDataOd AND [DataDo]<=@parDataDo" +
                 " AND [Rezerwacja_Szczegoly].[IDObiektu]=@parIDObiektu";
             if(Helper.CzyZablokowac() >1)
@@ -392,7 +392,7 @@ namespace IxvaTo.Mod_Statystyki
                     var d = ts.Days + 1;
                     if (priceRadio.Checked)
                         d = Convert.ToInt32(row["IloscDoroslych"]) * d;
-                    var r = ds.Rows.Find(row["DataOd"]);
+                    var r = ds.Rows.Find(row["ID"]);
                     r["Ilosc"] = (double)r["Ilosc"] + d;
                 }
             }
