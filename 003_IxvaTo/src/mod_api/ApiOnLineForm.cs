@@ -23,7 +23,7 @@ namespace IxvaTo.mod_api
         /// intermediate changes.
         /// </summary>
         private bool filling;
-        Thread sendThread;
+        CSetAllotment sendThread;
         /// <summary>
         /// The rate plans last fetched for the selected hotel. Connect clears them, and they are
         /// passed to the save.
@@ -303,10 +303,10 @@ namespace IxvaTo.mod_api
         {
             // While a send thread is running, Cancel stops the thread and keeps the form open. A
             // second press then closes the form.
-            if (sendThread != null && sendThread.IsAlive)
+            if (sendThread != null && sendThread.IsAlive())
             {
                 allotmentProgressBar.Visible = false;
-                sendThread.Abort();
+                sendThread.StopAbord();
 
             }
             else
@@ -336,6 +336,7 @@ namespace IxvaTo.mod_api
             ab.StatusError += DataSendError;
             ab.DataReceived += DataSendEnd;
             ab.NextStep += DataSendNext;
+            sendThread = ab;
             ab.Start();
         }
         #endregion
