@@ -308,7 +308,7 @@ namespace IxvaTo.mod_api
                             var sentRoomsAdapter = DataBase.Basic.FillDataTable("select * from reservations_sent_to_api", sentRooms);
                             foreach (int reservationId in newReservationIds)
                             {
-                                DataRow[] listRows = reservationsList.Select("reservations_list_id=" + reservationId.ToString());
+                                DataRow[] listRows = reservationsList.Select("reservations_list_rez_id=" + reservationId.ToString());
                                 decimal reservationPrice = (decimal)listRows[0]["reservations_list_reservation_price"];
                                 DataRow[] containers = roomContainers.Select(EncodedStringLookup.DecodeEncodedString(1591818948, 922734123, 1567897893) + reservationId.ToString());
                                 int roomsContainerId = (int)containers[0][0];
