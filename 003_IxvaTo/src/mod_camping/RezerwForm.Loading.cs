@@ -78,9 +78,9 @@ namespace IxvaTo.mod_camping
                         // Rounds to two places by way of text, so the column keeps the same figure
                         // the grid shows.
                         rowPokoiRezerw["Net"] = decimal.Parse(_value.ToString("F2"));
-                        // discountPercent multiplies the taxed value directly and is not divided
-                        // by 100, unlike taxPercent above.
-                        decimal _disc = _value * Convert.ToDecimal(rowZamowieniaOpc["discountPercent"]);
+                        // discountPercent takes its share off the taxed value, as the save does;
+                        // e.g. 108.00 at 10 percent gives 97.20.
+                        decimal _disc = _value * (1 - Convert.ToDecimal(rowZamowieniaOpc["discountPercent"]) / 100);
                         // Amount is stored as text with two decimals, while Net is stored as a
                         // decimal.
                         rowPokoiRezerw["Amount"] = (_disc * Convert.ToDecimal(rowZamowieniaOpc["factor"])).ToString("F2");
@@ -97,7 +97,7 @@ namespace IxvaTo.mod_camping
                         rowOpcjeCampingwaReserw["Total"] = rowZamowieniaOpc["total"];
                         decimal _value = (decimal)rowZamowieniaOpc["total"] * (1 + Convert.ToDecimal(rowZamowieniaOpc["taxPercent"]) / 100);
                         rowOpcjeCampingwaReserw["Net"] = decimal.Parse(_value.ToString("F2"));
-                        decimal _disc = _value * Convert.ToDecimal(rowZamowieniaOpc["discountPercent"]);
+                        decimal _disc = _value * (1 - Convert.ToDecimal(rowZamowieniaOpc["discountPercent"]) / 100);
                         rowOpcjeCampingwaReserw["Amount"] = (_disc * Convert.ToDecimal(rowZamowieniaOpc["factor"])).ToString("F2");
                     }
                 }
