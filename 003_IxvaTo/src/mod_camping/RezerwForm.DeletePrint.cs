@@ -15,9 +15,9 @@ namespace IxvaTo.mod_camping
 			int w = ClientLookup.SelectedIndex;
 			
 			System.Data.DataRowView q = (System.Data.DataRowView)sectorBindings[w];
-			// Plot id 1 is always hidden; only plots whose id_zona equals the chosen sector id
-			// remain.
-			plotBinding.Filter = "id <> 1 AND id_zona =" + q["id"].ToString();
+			// Plot id 1 is always hidden; only plots whose GRUPA equals the chosen sector id (the
+			// first column of its row) remain.
+			plotBinding.Filter = "id <> 1 AND GRUPA =" + q[0].ToString();
 		}
 
 		private void DeleteReservationClick(object sender, System.EventArgs e)

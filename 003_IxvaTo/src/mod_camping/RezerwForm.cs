@@ -397,9 +397,9 @@ namespace IxvaTo.mod_camping
             this.TrailerLookup.DataSource = (object)this.plotBinding;
             this.TrailerLookup.DisplayMember = ResourceTextLookup.LookupText(915325786, 1279295497, 2140347529);
             this.TrailerLookup.ValueMember = ResourceTextLookup.LookupText(1016862169, 1279295517, 2140347537);
-            // Filters plots by the id in the first row of statusTable. An empty result set throws
-            // here on Rows[0].
-            this.plotBinding.Filter = "POKOJ_ID = " + this.statusTable.Rows[0][0].ToString();
+            // Shows the plots whose GRUPA is the sector the sector list (ClientLookup) has selected,
+            // as FilterPlotsBySector does when the selection changes. An empty sector list throws here.
+            this.plotBinding.Filter = "GRUPA = " + this.ClientLookup.SelectedValue.ToString();
             this.FillServiceGrids();
             // Both clones take only the schema of AccommodationTable, which FillServiceGrids must
             // have created first. Calling it earlier would make AccommodationTable null.
