@@ -86,7 +86,8 @@ namespace IxvaTo.mod_start
                 return;
             }
             // Two room groups are saved before the rooms, then 2 rows of 5 rooms each: room number
-            // is row*5+column, so 1..5 on floor 1 and 6..10 on floor 2.
+            // is row*5+column, so 1..5 on floor 1 in the first group and 6..10 on floor 2 in the
+            // second.
             new CPokojeGrupy(0);
             
             CPokojeGrupy.Zapisz(0, "Standardowy dla dwóch osób", "Pokoje z jednym łóżkiem dwuosobowym i czajnikiem bezprzewodowym.",
@@ -94,6 +95,7 @@ namespace IxvaTo.mod_start
 
             CPokojeGrupy.Zapisz(0, "Luksusowy dla dwóch osób", "Pokoje z dwoma pojedynczymi łóżkami i czajnikiem bezprzewodowym.",
                2, 0, 0, false, 10, 10, 10, 10, false, false, true, true, 0, 0, 0);
+            DataTable Grupy = DataBase.Basic.ExecuteDataTable("Select IdGrupa from pok_grupy Order By IdGrupa Desc");
             pbWykonano.Value = 0;
             // The maximum covers one row of 5 while 10 rooms are added, so the bar fills during
             // the first row and stays full through the second.
@@ -105,6 +107,7 @@ namespace IxvaTo.mod_start
                     KwSql.Command Komenda = new KwSql.Command("insert into [pokoje] (nrpokoju,pietro,id_grupy) values (@nrpokoju,@pietro,@id_grupy)");
                     Komenda.AddParameter("nrpokoju", System.Data.SqlDbType.NVarChar, ((wiersz * ilek + kolumna).ToString()));
                     Komenda.AddParameter("pietro", System.Data.SqlDbType.Int, (wiersz + 1));
+                    Komenda.AddParameter("id_grupy", System.Data.SqlDbType.Int, Grupy.Rows[ilew - 1 - wiersz][0]);
                     DataBase.Basic.ExecuteNonQuery(Komenda);
                     pbWykonano.Increment(1);
                 }
