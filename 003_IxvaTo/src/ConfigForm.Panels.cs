@@ -23,9 +23,9 @@ namespace IxvaTo
     {
       // The "0.00" format always shows two decimals, with the current culture's separator: 85
       // becomes "85.00", and 85.5 becomes "85.50".
-      this.postCodeUpDown.Text = Settings.StaleBazy.ConstCeny("Cena_noc_pojedyncza")
+      this.postCodeUpDown.Text = Settings.StaleBazy.ConstCeny("Pojazd_cena")
         .ToString("0.00");
-      this.addressNumberUpDown.Text = Settings.StaleBazy.ConstCeny("Cena_noc_podwojna")
+      this.addressNumberUpDown.Text = Settings.StaleBazy.ConstCeny("Cena_nocleg_ulg_student")
         .ToString("0.00");
       // The child price is kept at 30 or more. A lower stored value is raised to 30 and saved
       // before it is shown, so 25 becomes 30 both on screen and in storage.
@@ -119,7 +119,7 @@ namespace IxvaTo
       Settings.StaleBazy.ConstOpis(
         "MiastoWyst", this.taxIdTextBox.Text);
       Settings.StaleBazy.ConstCeny(
-        "Pojazd_cena", this.numberingUpDown.Value);
+        "Pojazd_cena", this.postCodeUpDown.Value);
       Settings.StaleBazy.ConstBoolean(
         "liczenie_doby", this.billingYesRadioButton.Checked);
       Settings.StaleBazy.ConstBoolean(
