@@ -465,7 +465,7 @@ CREATE TABLE hotel_reservations (ID INTEGER PRIMARY KEY, jest_ixvato bit);
 CREATE TABLE LOCALIZATION (LocalizationID INTEGER PRIMARY KEY, Nazwa nvarchar(100) COLLATE NOCASE, tabOrder int, [Default] int);
 CREATE TABLE KOLOR_PLANNER (DKP INTEGER PRIMARY KEY, Opis nvarchar(255), tabOrder int, PlanerTypeUslugaID int);
 CREATE TABLE MIEJSCE_POSTOJOWE (LocalizationID INTEGER PRIMARY KEY, nazwa nvarchar(100) COLLATE NOCASE, NRsector int, tabOrder int);
-CREATE VIEW PLANER_VIEW_CAMPING_SEKTOR AS SELECT PlanerSektorID, nazwa AS Sektor, alias AS Skrot FROM PLANER_SEKTOR;
+CREATE VIEW PLANER_VIEW_CAMPING_SEKTOR AS SELECT PlanerSektorID, nazwa AS Sektor, alias AS Skrot, domyslny FROM PLANER_SEKTOR;
 -- Cars (CSamochod, RezerwForm's cars of a booking: rezerwacja_c_id), read as samochod too; vehicle types (1: the car
 -- RezerwForm writes).
 CREATE TABLE Samochody (samochod_id INTEGER PRIMARY KEY, typ_id int, klient_id int, marka nvarchar(50),

@@ -317,13 +317,14 @@ namespace IxvaTo
         {
             // ROW_NUMBER numbers the rows 1..n in Skrot order and shows that count in the Lp
             // column. The outer ORDER BY keeps the displayed order the same as the numbering.
-            string sql = "SELECT ROW_NUMBER() OVER(ORDER BY Skrot) AS Lp, PlanerSektorID, Sektor, Skrot FROM PLANER_VIEW_CAMPING_SEKTOR ORDER BY Skrot";
+            string sql = "SELECT ROW_NUMBER() OVER(ORDER BY Skrot) AS Lp, PlanerSektorID, Sektor, Skrot, domyslny FROM PLANER_VIEW_CAMPING_SEKTOR ORDER BY Skrot";
             KwSql.Command command = new KwSql.Command(sql);
             bindingSource = new BindingSource();
             dataTable = DataBase.Basic.ExecuteDataTable(command);
             bindingSource.DataSource = dataTable;
             dataGridView.DataSource = bindingSource;
             dataGridView.Columns["PlanerSektorID"].Visible = false;
+            dataGridView.Columns["domyslny"].Visible = false;
             dataGridView.Columns["Skrot"].HeaderText = label31.Text;
         }
 
