@@ -84,15 +84,14 @@ namespace IxvaTo
 			Command cmd = new Command("DELETE FROM dbo.SlownikKlient WHERE KlientID = @KlientID");
 			cmd.AddParameter("@KlientID", SqlDbType.Int, klientID);
 			// A delete that fails here is treated as a possible sign that other rows still
-			// reference this client. The invoice lookup below then decides the result.
+			// reference this client, which then stays in the database and in the grid.
 			if (!DataBase.Basic.ExecuteNonQueryTry(cmd))
 			{
 				cmd = new Command("SELECT TOP(1) FakturaID  from (select FakturaID from FakturaNag WHERE KlientID = @KlientID UNION ALL SELECT FakturaID FROM dbo.FakturaNag_Archiwum WHERE KlientID = @KlientID)l");
 				cmd.AddParameter("@KlientID", SqlDbType.Int, klientID);
-				// ExecuteNonQuery is used here for its returned object. A null or empty result
-				// means no invoice, current or archived, references the client, and the method
-				// returns false.
-				object idC = DataBase.Basic.ExecuteNonQuery(cmd);
+				// A null or empty result means no invoice, current or archived, references the
+				// client. The row is still in the database either way, so the method returns false.
+				object idC = DataBase.Basic.ExecuteScalar(cmd);
 				// A false result makes the caller offer to switch off mail import instead of
 				// removing the row.
 				if (idC == null || idC.ToString() == "")
@@ -101,13 +100,13 @@ namespace IxvaTo
 				}
 				else
 				{
-					return true;
+					return false;
 				}
 			}
 			else
 			{
-				// The row is removed from the grid only when this returns true, and it returns
-				// true also when an invoice is found although the DELETE failed.
+				// The row is removed from the grid only when this returns true, that is only when
+				// the DELETE succeeded.
 				return true;
 			}
 		}
@@ -162,10 +161,13 @@ namespace IxvaTo
 				}
 				else
 				{
-					if (MessageBox.Show(drv["opis"].ToString() + " " + lblCaptionBlokadaUzuwania3.Text, lblCaptionBlokadaUzuwania4.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					if (MessageBox.Show(drv["Nazwa"].ToString() + " " + lblCaptionBlokadaUzuwania3.Text, lblCaptionBlokadaUzuwania4.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						// This only clears the flag on the in-memory row, which the mail-import
-						// view filters on (ImportujDoMaila = 1).
+						// The flag is cleared in the database and on the in-memory row; the mail-import
+						// view filters on it (ImportujDoMaila = 1).
+						Command cmd = new Command("UPDATE dbo.SlownikKlient SET ImportujDoMaila = 0 WHERE KlientID = @KlientID");
+						cmd.AddParameter("@KlientID", SqlDbType.Int, (int)drv["KlientID"]);
+						DataBase.Basic.ExecuteNonQuery(cmd);
 						drv["importujDoMaila"] = false;
 						this.bs.EndEdit();
 					}
@@ -203,7 +205,8 @@ namespace IxvaTo
 				KlientTelefon, ImieOjca,
 				KodNadania, gmlCompanyID,
 				SerKarty, RozliczacVAT,
-				gminaID, gminaPowiat, gminaWojewodztwo
+				gminaID, gminaPowiat, gminaWojewodztwo,
+				kl.ImportujDoMaila
 				FROM SlownikKlient kl ";
 			string sql2 = @" SELECT 
 				KlientID, kl.OsobaFizyczna, 
@@ -213,7 +216,8 @@ namespace IxvaTo
 				KlientTelefon, ImieOjca,
 				KodNadania, gmlCompanyID,
 				SerKarty, RozliczacVAT,
-				gminaID, gminaPowiat, gminaWojewodztwo
+				gminaID, gminaPowiat, gminaWojewodztwo,
+				kl.ImportujDoMaila
 				FROM SlownikKlient_WieleKlientow kl ";
 			// The old source is detached before the grid columns are cleared and rebuilt. This
 			// stops the grid from binding to a table that is about to be replaced.
@@ -282,6 +286,7 @@ namespace IxvaTo
 			dgPokoje.DataSource = bs;
 			dgPokoje.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
 			dgPokoje.Columns["OsobaFizyczna"].Visible = false;
+			dgPokoje.Columns["ImportujDoMaila"].Visible = false;
 			dgPokoje.Columns["Nazwa"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 			dgPokoje.Columns["Pesel"].HeaderText = CKlient.Translate("Klienci:grid:Pesel");
 			dgPokoje.Columns["Nazwa"].HeaderText = lblNazwaDlaKLienta.Text;

@@ -190,6 +190,19 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_client_that_an_invoice_holds_is_not_reported_deleted()
+        {
+            Wykonaj("INSERT INTO SlownikKlient (KlientID, Nazwa) VALUES (4, 'Nowak')");
+            Wykonaj("INSERT INTO Dokumenty (dok_id, dok_typ, dok_klient_id) VALUES (1, 2, 4)");
+            // Stands for the invoices' foreign key, which refuses the delete.
+            Wykonaj("CREATE TRIGGER fk BEFORE DELETE ON SlownikKlient BEGIN SELECT RAISE(ABORT, 'FakturaNag'); END");
+            // MDIKlienci stops in InitializeComponent (no .resx); DeleteKlient uses no field.
+            var f = (MDIKlienci)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MDIKlienci));
+            GC.SuppressFinalize(f);
+            Assert.False((bool)typeof(MDIKlienci).GetMethod("DeleteKlient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { 4 }));
+        }
+
+        [Fact]
         public void A_closed_entry_stays_with_its_booking()
         {
             Assert.True(CPoleHisWjazd.Zapis(7, 3, null, ""));
