@@ -173,13 +173,13 @@ namespace IxvaTo.mod_rezerwacje
             string insertAsortymentGrupaSql;
             string insertAsortymentRezerwacjaSql;
             string unassignFromGroupSql;
-            // For a single reservation removed IDs are deleted from Asortyment_Grupy; for a group
-            // they are deleted from Rezerwacja_Asortyment.
+            // Removed IDs are deleted from Rezerwacja_Asortyment, for a single reservation and for
+            // a group alike.
             if (isGroup == false)
             {
                 insertAsortymentRezerwacjaSql = "insert into Rezerwacja_Asortyment(RezerwacjaID, AsortymentID, Ilosc, Nazwa, JednostkaMiary, Cena, Vat, Operator, DataOprt, RodzajID,Odwolane,Dni) values(@RezerwacjaID, @AsortymentID, @Ilosc, @Nazwa, @JednostkaMiary, @Cena, @Vat, @Operator, @DataOprt, @RodzajID,@Odwolane,@Dni)";
                 insertAsortymentGrupaSql = "insert into Asortyment_Grupy(osoba_id,grupaID,AsortymentID,ilosc,nazwa,jednostkaMiary,rodzajID,cena,dni) values(@osoba_id, @grupaID,@AsortymentID,@ilosc,@nazwa,@JednostkaMiary,@RodzajID,@cena,@dni)";
-                unassignFromGroupSql = "DELETE FROM Asortyment_Grupy WHERE ID = @ID";
+                unassignFromGroupSql = "DELETE FROM Rezerwacja_Asortyment WHERE ID = @ID";
             }
             else
             {
@@ -207,13 +207,16 @@ namespace IxvaTo.mod_rezerwacje
             for (int i = 0; i < asortymentList1.AsortymentDataTable.Rows.Count; i++)
             {
                 // Column 0 decides the target: zero inserts into Rezerwacja_Asortyment for this
-                // reservation, any other value inserts into Asortyment_Grupy with that value as
+                // reservation; for a single reservation any other value is a line already stored
+                // and is skipped, for a group it inserts into Asortyment_Grupy with that value as
                 // grupaID.
-                if ((int)(asortymentList1.AsortymentDataTable.Rows[i][0])==0)
+                if (Convert.ToInt32(asortymentList1.AsortymentDataTable.Rows[i][0])==0)
                 {
                     cmd = new KwSql.Command(insertAsortymentRezerwacjaSql);
                     cmd.AddParameter("RezerwacjaID", SqlDbType.Int, this.rezerwID);
                 }
+                else if (isGroup == false)
+                    continue;
                 else
                 {
                     cmd = new KwSql.Command(insertAsortymentGrupaSql);
@@ -232,11 +235,15 @@ namespace IxvaTo.mod_rezerwacje
 
                 cmd.AddParameter("Nazwa", SqlDbType.NVarChar, asortymentList1.AsortymentDataTable.Rows[i][3]);
                 cmd.AddParameter("JednostkaMiary", SqlDbType.NVarChar, asortymentList1.AsortymentDataTable.Rows[i][4]);
-                cmd.AddParameter("Cena", SqlDbType.Decimal, asortymentList1.AsortymentDataTable.Rows[i][5]);
-                cmd.AddParameter("Operator", SqlDbType.NVarChar, asortymentList1.AsortymentDataTable.Rows[i][6]);
+                cmd.AddParameter("Cena", SqlDbType.Decimal, asortymentList1.AsortymentDataTable.Rows[i][7]);
+                cmd.AddParameter("Operator", SqlDbType.NVarChar, UserLoginForm.UserName);
                 cmd.AddParameter("Vat", SqlDbType.TinyInt, asortymentList1.AsortymentDataTable.Rows[i][8]);
-                cmd.AddParameter("Ilosc", SqlDbType.Decimal, asortymentList1.AsortymentDataTable.Rows[i][7]);
+                cmd.AddParameter("Ilosc", SqlDbType.Decimal, asortymentList1.AsortymentDataTable.Rows[i][5]);
                 cmd.AddParameter("RodzajID", SqlDbType.TinyInt, asortymentList1.AsortymentDataTable.Rows[i][10]);
+                // A new line is recorded now, not cancelled, and charged once, as the list sums it.
+                cmd.AddParameter("DataOprt", SqlDbType.DateTime, DateTime.Now);
+                cmd.AddParameter("Odwolane", SqlDbType.Bit, false);
+                cmd.AddParameter("Dni", SqlDbType.Int, 1);
 
                 int result = DataBase.Basic.ExecuteNonQuery(cmd);
                 if (result != 1)
