@@ -161,7 +161,7 @@ namespace IxvaTo.mod_rezerwacje
         {
             if (reservation == null)
             {
-                reservation = new CRezerwacja(reservationId, reservation.PokojID);
+                reservation = new CRezerwacja(reservationId, (int)roomComboBox.SelectedValue);
             }
             else
             {

@@ -266,8 +266,7 @@ namespace IxvaTo.mod_rezerwacje
             query = StringResourceDecoder.GetResourceString(1768009526, 902683977, 432899693);
             command = new KwSql.Command(query);
             // Only the first row of MealsTable supplies the twelve meal price parameters. When
-            // MealsTable is empty, no meal or service rows are written at all, even if
-            // ServicesTable has rows.
+            // MealsTable is empty, no meal row is written; the services are written either way.
             if (this.MealsTable.Rows.Count > 0)
             {
                 command.AddParameter(StringResourceDecoder.GetResourceString(95883153, 902684067, 432899195), System.Data.SqlDbType.Int, this.reservationId);
@@ -288,24 +287,24 @@ namespace IxvaTo.mod_rezerwacje
                     System.Windows.Forms.MessageBox.Show(this.CaptionLabel51.Text, this.CaptionLabel.Text);
                     return false;
                 }
+            }
 
-                // Services are written only after the meal row succeeds. The first service whose
-                // command affects nothing stops the method, and the services before it stay
-                // written.
-                foreach (System.Data.DataRow dr in this.ServicesTable.Rows)
+            // Services are written after the meal row, if any, succeeds. The first service whose
+            // command affects nothing stops the method, and the services before it stay
+            // written.
+            foreach (System.Data.DataRow dr in this.ServicesTable.Rows)
+            {
+                query = StringResourceDecoder.GetResourceString(780811847, 902684573, 432899215);
+                command = new KwSql.Command(query);
+                command.AddParameter(StringResourceDecoder.GetResourceString(1224061607, 902684663, 432899195), System.Data.SqlDbType.Int, this.reservationId);
+                command.AddParameter(StringResourceDecoder.GetResourceString(1959272116, 902684641, 432899179), System.Data.SqlDbType.DateTime, dr[StringResourceDecoder.GetResourceString(2059345945, 902684649, 432899177)]);
+                command.AddParameter(StringResourceDecoder.GetResourceString(805991123, 902684631, 432899183), System.Data.SqlDbType.TinyInt, dr[StringResourceDecoder.GetResourceString(1559269579, 902684611, 432899181)]);
+                command.AddParameter(StringResourceDecoder.GetResourceString(1368379729, 902684621, 432899179), System.Data.SqlDbType.Bit, dr[StringResourceDecoder.GetResourceString(266020350, 902682677, 432899177)]);
+                command.AddParameter(StringResourceDecoder.GetResourceString(2097122000, 902682687, 432899179), System.Data.SqlDbType.TinyInt, dr[StringResourceDecoder.GetResourceString(756355253, 902682663, 432899177)]);
+                if (DataBase.Basic.ExecuteNonQuery(command) == 0)
                 {
-                    query = StringResourceDecoder.GetResourceString(780811847, 902684573, 432899215);
-                    command = new KwSql.Command(query);
-                    command.AddParameter(StringResourceDecoder.GetResourceString(1224061607, 902684663, 432899195), System.Data.SqlDbType.Int, this.reservationId);
-                    command.AddParameter(StringResourceDecoder.GetResourceString(1959272116, 902684641, 432899179), System.Data.SqlDbType.DateTime, dr[StringResourceDecoder.GetResourceString(2059345945, 902684649, 432899177)]);
-                    command.AddParameter(StringResourceDecoder.GetResourceString(805991123, 902684631, 432899183), System.Data.SqlDbType.TinyInt, dr[StringResourceDecoder.GetResourceString(1559269579, 902684611, 432899181)]);
-                    command.AddParameter(StringResourceDecoder.GetResourceString(1368379729, 902684621, 432899179), System.Data.SqlDbType.Bit, dr[StringResourceDecoder.GetResourceString(266020350, 902682677, 432899177)]);
-                    command.AddParameter(StringResourceDecoder.GetResourceString(2097122000, 902682687, 432899179), System.Data.SqlDbType.TinyInt, dr[StringResourceDecoder.GetResourceString(756355253, 902682663, 432899177)]);
-                    if (DataBase.Basic.ExecuteNonQuery(command) == 0)
-                    {
-                        System.Windows.Forms.MessageBox.Show(this.CaptionLabel51.Text, this.CaptionLabel.Text);
-                        return false;
-                    }
+                    System.Windows.Forms.MessageBox.Show(this.CaptionLabel51.Text, this.CaptionLabel.Text);
+                    return false;
                 }
             }
 
