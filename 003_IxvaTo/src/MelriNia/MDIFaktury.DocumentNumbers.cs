@@ -50,11 +50,11 @@ namespace IxvaTo.MelriNia
             // Document numbers are shown with '~' turned into '/'. Rows are ordered by naczastke,
             // then by the integer between the last '_' and the 10 characters before it, and then
             // by IdPlatnosc descending.
-            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma, DataDokumentu, naczastke, IdPlatnosc, Nazwa, NazwaObiektu, NazwaObiektu AS NazwaFaktury FROM DokumentInfo WHERE DataDokumentu > @datapocz AND DataDokumentu < @datakon AND Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
+            string zapytanie = "SELECT REPLACE(REPLACE(REPLACE(NumerDokumentu, '~', '/'), 'RPSZA', 'ZALICZKA RPSZA'), 'RP', 'REJ. PARAGON') AS Numer, Typ, Suma, DataDokumentu, naczastke, IdPlatnosc, Nazwa, NazwaObiektu, NazwaObiektu AS NazwaFaktury FROM DokumentInfo WHERE DataDokumentu >= @datapocz AND DataDokumentu < @datakon AND Umorzony = 0 ORDER BY CONVERT(NUMERIC(9),naczastke), cast(reverse(substring(reverse(NumerDokumentu),CHARINDEX('_',reverse(NumerDokumentu))+1,10)) as int), IdPlatnosc DESC";
             QuerySql.Command cmd = new QuerySql.Command(zapytanie);
             cmd.AddParameter("@datapocz", SqlDbType.DateTime, new DateTime((int)yearPicker.Value, 1, 1));
-            // The range stops before 1 January of the next year, so only documents dated in the
-            // chosen year match.
+            // The range takes 1 January from midnight on and stops before 1 January of the next
+            // year, so only documents dated in the chosen year match.
             cmd.AddParameter("@datakon", SqlDbType.DateTime, new DateTime((int)yearPicker.Value + 1, 1, 1));
             documentTable = DataBase.Basic.ExecuteDataTable(cmd);
 
