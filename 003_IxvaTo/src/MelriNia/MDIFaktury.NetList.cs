@@ -107,7 +107,7 @@ namespace IxvaTo.MelriNia
             {
                 string select = "SELECT rd.id as id2, Number as Nr_faktury, f.ID as id, Numer_indeksu, Data_s as Wystawiono_dnia, Dla_Pana, Dla_Firmy, rd.TypDokumentu, c.Cena_Netto, pv.Stawka as VAT "
                               + "FROM   RegistrationDetails as rd, Faktura as f, Cennik as c, Procent_VAT as pv "
-                              + "WHERE rd.IDKwitu = f.ID AND rd.TypDokumentu = 3 AND ((Data_s >= @dt_p AND Data_s < @dt_k) OR (rd.Data = '2012-01-01 00:00:00.000' AND rd.CreateTimeStamp > @dt_p AND rd.CreateTimeStamp < @dt_k)) AND Cennik.ID = c.ID AND pv.ID = Cennik.IDVAT";
+                              + "WHERE rd.IDKwitu = f.ID AND rd.TypDokumentu = 3 AND ((Data_s >= @dt_p AND Data_s < @dt_k) OR (rd.Data = '2012-01-01 00:00:00.000' AND rd.CreateTimeStamp >= @dt_p AND rd.CreateTimeStamp < @dt_k)) AND Cennik.ID = c.ID AND pv.ID = Cennik.IDVAT";
 
                 Command cmd = new Command(select);
                 cmd.AddParameter("dt_p", SqlDbType.DateTime, new DateTime((int)yearPicker.Value, 1, 1));
