@@ -175,19 +175,21 @@ namespace IxvaTo.MelriNia
 			decimal cnb = Decimal.Parse(numCNB.Text);
 			decimal pvat = numCB.Value;
 			decimal cb = cnb * (1 + (pvat / 100));
-			// Any value above the control Maximum of 99999 makes the Value setter throw.
+			// The gross control's Maximum of 199998 holds the gross of any net up to 99999 at any
+			// rate up to numCB's 100.
 			numCenaBrutto.Value = cb;
 		}
 
 		/// <summary>
-		/// Derives net from gross; for example, a gross of 123 at 23 gives a net of 100.00.
+		/// Derives net from gross; for example, a gross of 123 at 23 gives a net of 100.00. A net
+		/// above the net control's Maximum of 99999 is cut to it, as the control cuts a typed one.
 		/// </summary>
 		private void numCNB_brutChanged()
 		{
 			decimal cb = Decimal.Parse(numCenaBrutto.Text);
 			decimal pvat = numCB.Value;
 			decimal cnb =  cb / (1 + (pvat / 100));
-			numCNB.Value = cnb;
+			numCNB.Value = Math.Min(cnb, numCNB.Maximum);
 		}
 
 		/// <summary>
@@ -505,7 +507,7 @@ namespace IxvaTo.MelriNia
 			this.numCenaBrutto.DecimalPlaces = 2;
 			resources.ApplyResources(this.numCenaBrutto, StreamedResourceTextLoader.DecodeStreamedResourceText(481514344, 1046456840, 1957456484));
 			this.numCenaBrutto.Maximum = new decimal(new int[] {
-			99999,
+			199998,
 			0,
 			0,
 			0});
