@@ -115,6 +115,15 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Year_list_shows_the_issue_date_also_of_a_document_with_no_creation_time()
+        {
+            Sql("INSERT INTO Dokumenty (dok_typ, dok_nrpelny, dok_datawyst, dok_wnetto, dok_wbrutto1, dok_wbrutto2, dok_status, dok_fiskalny, dok_hotel_id) VALUES (2, 'X', @p0, 0, 10, 0, 1, 0, @p1)", new DateTime(2024, 3, 1, 10, 30, 0), CDaneObiektu.HotelID);
+            decimal brutto = 0m;
+            DataTable faktury = CDokument.GetTable(CDokument.DokumentTyp.Faktura, 2024, ref brutto, false);
+            Assert.Equal(new DateTime(2024, 3, 1), faktury.Rows[0]["dok_datawyst"]);
+        }
+
+        [Fact]
         public void CVAT_Popraw_takes_the_rate_from_the_edited_name_and_zw_as_101()
         {
             Assert.True(CVAT.Odczyt());

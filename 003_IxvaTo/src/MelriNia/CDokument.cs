@@ -936,8 +936,8 @@ namespace IxvaTo.MelriNia
             }
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                // The shown issue date is replaced by the date part of the creation time.
-                table.Rows[i]["dok_datawyst"] = Helper.ToShortDateString((DateTime)table.Rows[i]["dok_datautw"]);
+                // The shown issue date keeps only its date part.
+                table.Rows[i]["dok_datawyst"] = Helper.ToShortDateString((DateTime)table.Rows[i]["dok_datawyst"]);
                 sBrutto += (decimal)table.Rows[i]["BRUTTO"];
             }
             table.DefaultView.Sort = "dok_datawyst, dok_nrpelny";
