@@ -299,12 +299,11 @@ order by pozs.dok_id, pozs.dok_poz_nr";
             foreach (DataRow dr in dok_poz.Rows)
             {
                 // Runs only for rows whose dok_do_dok_id is exactly 62. Each such row is reduced
-                // by every row whose dok_id equals its own, and that includes the row itself, so
-                // after one pass it gets ilosc 0 and the same for the amounts. Example: ilosc 5
-                // minus its own 5 gives 0.
+                // by every row of that settling document (dok_id equal to its dok_do_dok_id).
+                // Example: ilosc 5 minus the settling document's 2 gives 3.
                 if (dr["dok_do_dok_id"].ToString() != "" && Convert.ToInt32(dr["dok_do_dok_id"]) == 62)
                 {
-                    int dok_id = (int)dr["dok_id"];
+                    int dok_id = Convert.ToInt32(dr["dok_do_dok_id"]);
                     foreach (DataRow drs in dok_poz.Rows)
                     {
                         if ((int)drs["dok_id"] == dok_id)
