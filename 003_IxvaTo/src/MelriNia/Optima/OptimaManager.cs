@@ -364,16 +364,16 @@ namespace IxvaTo.MelriNia.Optima
 				String constUdogodnieniaObiekt = Settings.StaleBazy.ConstOpis("UdogodnieniaGlowne").Split('{')[0];
 				String constSumaPosrednia = Settings.StaleBazy.ConstOpis("Posrednia" + CDaneObiektu.HotelID).Split('{')[0];
 
-				// && binds tighter than ||. A line is taken if NaleznoscPoSprzedazyUslugi is
+				// && binds tighter than ||. A line is taken if Naleznosc is
 				// DBNull, or if its name contains none of the three texts. IndexOf is
 				// culture-sensitive and case-sensitive here.
-				if (wara["NaleznoscPoSprzedazyUslugi"] == DBNull.Value || name.IndexOf(constUdogodnieniaPokoj) == -1 && name.IndexOf(constUdogodnieniaObiekt) == -1 && name.IndexOf(constSumaPosrednia) == -1)
+				if (wara["Naleznosc"] == DBNull.Value || name.IndexOf(constUdogodnieniaPokoj) == -1 && name.IndexOf(constUdogodnieniaObiekt) == -1 && name.IndexOf(constSumaPosrednia) == -1)
 				{
 					dr = wares.NewRow();
 					dr["Kod"] = wara["IdElementu"];
 					// Convert.ToDecimal of DBNull gives 0, so rows let in by the DBNull test get
 					// the second VAT text.
-					if (Convert.ToDecimal(wara["NaleznoscPoSprzedazyUslugi"]) > 0)
+					if (Convert.ToDecimal(wara["Naleznosc"]) > 0)
 					{
 						dr["Vat"] = "0.00";
 					}
@@ -778,7 +778,7 @@ namespace IxvaTo.MelriNia.Optima
 						// the first match wins, so a name containing both NRP and mivx gets "i".
 						// Unmatched names and lines with an amount get a letter prefix followed by
 						// the outflow value's text.
-						if (waraRow["NaleznoscPoSprzedazyUslugi"] == DBNull.Value)
+						if (waraRow["Naleznosc"] == DBNull.Value)
 						{
 							if (nazwausługi.IndexOf(NRP) != -1)
 							{
