@@ -124,15 +124,15 @@ namespace IxvaTo.mod_statystyki
                         dokument = doRaportu;
                     }
 
-                    // With no document suffix the number is just the invoice value, so no stray
-                    // slash is added.
+                    // With no document suffix the number is just the invoice value and a slash,
+                    // so the month or year below stays apart from it.
                     if (dokument != null && dokument != "")
                     {
-                        data = string.Format("{0}/{1}", sprzedazRow["faktura"].ToString(), dokument);
+                        data = string.Format("{0}/{1}/", sprzedazRow["faktura"].ToString(), dokument);
                     }
                     else
                     {
-                        data = string.Format("{0}", sprzedazRow["faktura"].ToString());
+                        data = string.Format("{0}/", sprzedazRow["faktura"].ToString());
                     }
 
                     // When RaportVATKoncowy is set, the month and a slash are added before the
