@@ -213,7 +213,8 @@ namespace IxvaTo.mod_api {
 
             while (true)
             {
-                a = "SELECT *,(SELECT COUNT(*) FROM api_book WHERE ab_arp_id=arp_id) as tu_uzywane " +
+                a = "SELECT *,(SELECT COUNT(*) FROM api_book WHERE ab_arp_id=arp_id) as tu_uzywane, " +
+                    "(SELECT MAX(arpd_till) FROM api_rate_plan_date WHERE arpd_arp_id=arp_id) as arp_till " +
                     "FROM api_rate_plan " +
                     "WHERE arp_active=1 AND arp_api_id>0 ORDER BY arp_nr";
 
@@ -237,7 +238,7 @@ namespace IxvaTo.mod_api {
         public static void GetTableView(DataGridView dgv)
         {
             int licznik = 0;
-            dgv.ColumnCount = 6;
+            dgv.ColumnCount = 8;
             dgv.AutoGenerateColumns = false;
             dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
@@ -263,6 +264,13 @@ namespace IxvaTo.mod_api {
 
              dgv.Columns[licznik].Name = dgv.Columns[licznik++].DataPropertyName = "tu_uzywane";
              dgv.Columns["tu_uzywane"].Visible = false;
+
+             dgv.Columns[licznik].Name = dgv.Columns[licznik++].DataPropertyName = "arp_active";
+             dgv.Columns["arp_active"].HeaderText = "Aktywny";
+             dgv.Columns["arp_active"].Width = 60;
+
+             dgv.Columns[licznik].Name = dgv.Columns[licznik++].DataPropertyName = "arp_till";
+             dgv.Columns["arp_till"].Visible = false;
 
             dgv.Update();
             dgv.Refresh();
