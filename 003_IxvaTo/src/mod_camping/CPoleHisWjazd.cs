@@ -113,11 +113,11 @@ namespace IxvaTo.mod_camping
             {
                 if (this.pole_his_id == 0)
                 {
-                    // Runs only after an INSERT, since pole_his_id is still 0 here. IDENT_CURRENT
-                    // returns the last identity issued for the table in any session, so another
-                    // insert made between the two statements could be returned instead. The
-                    // @pole_rez_id parameter is not used by this query.
-                    sqlQuery = "SELECT IDENT_CURRENT('pole_historia_wjazdu')";
+                    // Runs only after an INSERT, since pole_his_id is still 0 here. @@IDENTITY
+                    // is the identity this connection's insert made, so an insert by another
+                    // session in between is not returned instead. The @pole_rez_id parameter is
+                    // not used by this query.
+                    sqlQuery = "SELECT @@IDENTITY";
                     Commanda = new Command(sqlQuery);
                     Commanda.AddParameter("@pole_rez_id", SqlDbType.Int, this.pole_rez_id);
                     this.pole_his_id = int.Parse(DataBase.Basic.ExecuteScalar(Commanda).ToString());
