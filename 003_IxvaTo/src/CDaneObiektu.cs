@@ -88,9 +88,10 @@ namespace IxvaTo
             {
                 rowObiekt = tabObiekt.Rows[0];
             }
-            else if (tabObiekt.Rows.Count > hotelId)
+            else
             {
-                rowObiekt = tabObiekt.Rows[hotelId];
+                DataRow[] wybrany = tabObiekt.Select("IxvaToID = " + hotelId);
+                rowObiekt = wybrany.Length > 0 ? wybrany[0] : null;
             }
         }
 

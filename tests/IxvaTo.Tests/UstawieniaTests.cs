@@ -114,6 +114,27 @@ namespace IxvaTo.Tests
             UserLoginForm.StartUser();
         }
 
+        [Fact]
+        public void Property_table_reload_keeps_the_selected_property_by_its_id()
+        {
+            DataTable tab = CDaneObiektu.tabObiekt;
+            DataRow wybrany = CDaneObiektu.rowObiekt;
+            try
+            {
+                DataBase.Basic.ExecuteNonQuery("INSERT INTO OBIEKT (ObiektID, IxvaToID, Nazwa) VALUES (2, 2, 'Firma'), (3, 3, 'Hotel'), (4, 4, 'Firma 2'), (5, 5, 'Hotel 2')");
+                CDaneObiektu.Load(false);
+                CDaneObiektu.rowObiekt = CDaneObiektu.tabObiekt.Rows[1];
+                CDaneObiektu.Load(false);
+                Assert.Same(CDaneObiektu.tabObiekt.Rows[1], CDaneObiektu.rowObiekt);
+                Assert.Equal(3, CDaneObiektu.HotelID);
+            }
+            finally
+            {
+                CDaneObiektu.tabObiekt = tab;
+                CDaneObiektu.rowObiekt = wybrany;
+            }
+        }
+
         // MDISpisRezerw.FillRows' call and its rounding and filter (the form stops in InitializeComponent).
         private static DataTable Lista(string hotel)
         {
