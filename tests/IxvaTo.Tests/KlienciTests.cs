@@ -213,6 +213,25 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_closed_reminder_records_the_user_who_closed_it()
+        {
+            Wykonaj("INSERT INTO przypomnienia (przypomnienie_id, przypomnienie_nazwa) VALUES (5, 'Klucze')");
+            var tabela = new DataTable();
+            tabela.Columns.Add("przypomnienie_id", typeof(int));
+            tabela.Rows.Add(5);
+            // PrzypomnieniaForm stops in InitializeComponent (no .resx); closing reads the tab, the list and its grid.
+            var f = (IxvaTo.mod_main.PrzypomnieniaForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(IxvaTo.mod_main.PrzypomnieniaForm));
+            GC.SuppressFinalize(f);
+            var pola = new (string, object)[] { ("tabControl1", new System.Windows.Forms.TabControl()),
+                ("przypomnienia2BindingSource", new System.Windows.Forms.BindingSource { DataSource = tabela }), ("dGPrzypomnienia2", new System.Windows.Forms.DataGridView()) };
+            foreach (var (n, v) in pola) typeof(IxvaTo.mod_main.PrzypomnieniaForm).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, v);
+            IxvaTo.mod_user.UserLoginForm.UserID = 3;
+            typeof(IxvaTo.mod_main.PrzypomnieniaForm).GetMethod("LinkLdel_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            Assert.Equal(3L, Convert.ToInt64(DataBase.Basic.ExecuteScalar("SELECT przypomnienie_closed_user_id FROM przypomnienia WHERE przypomnienie_id = 5")));
+            Assert.Equal(0, tabela.Rows.Count);
+        }
+
+        [Fact]
         public void A_closed_entry_stays_with_its_booking()
         {
             Assert.True(CPoleHisWjazd.Zapis(7, 3, null, ""));

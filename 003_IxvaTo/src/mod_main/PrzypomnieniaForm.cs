@@ -291,6 +291,7 @@ namespace IxvaTo.mod_main
                 string sql = @"update przypomnienia set przypomnienie_closed_at = getdate(), przypomnienie_closed_user_id = @uzytkownik_id where przypomnienie_id = @przypomnienie_id";
                 var command = new Command(sql);
                 command.AddParameter("@przypomnienie_id", SqlDbType.Int, (int)row["przypomnienie_id"]);
+                command.AddParameter("@uzytkownik_id", SqlDbType.Int, IxvaTo.mod_user.UserLoginForm.UserID);
                 int rez = DataBase.Basic.ExecuteNonQuery(command);
                 // The row is removed from the list only when the update reported at least one
                 // affected row. If nothing matched, the list stays as it is.
