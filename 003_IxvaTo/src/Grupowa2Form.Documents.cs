@@ -469,7 +469,7 @@ namespace IxvaTo
         {
             if (emailBox.Text != string.Empty)
             {
-                System.Diagnostics.Process.Start("https://" + emailBox.Text);
+                System.Diagnostics.Process.Start("mailto:" + emailBox.Text);
             }
         }
 
