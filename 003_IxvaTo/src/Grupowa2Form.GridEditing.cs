@@ -382,18 +382,19 @@ namespace IxvaTo
 			{
 				// Column 11 is the total, so the rate is derived back from it. Daily mode uses
 				// total ÷ nights, e.g. 360 ÷ 3 = 120. Otherwise the total is also divided by the
-				// count, and the extra charge field is reset to 0.
+				// count, and the extra charge field is reset to 0. A row of no nights, or of no
+				// guests outside daily mode, has no rate to derive and keeps its current rates.
 				DateTime dateTime2 = (DateTime)dataRow[MenuTableReader.GetString(208235812, 519999936, 1887299107)];
 				DateTime dateTime3 = (DateTime)dataRow[MenuTableReader.GetString(1938767503, 519999948, 1887299107)];
 				TimeSpan timeSpan1 = dateTime3 - dateTime2;
 				decimal days1 = (decimal)timeSpan1.Days;
-				if (this.dailyRadio.Checked)
+				if (days1 != 0 && this.dailyRadio.Checked)
 				{
 					dataRow[MenuTableReader.GetString(1975703911, 519999988, 1887299111)] = ((decimal)dataRow[MenuTableReader.GetString(2093208864, 519999982, 1887299129)] / days1).
                         ToString(MenuTableReader.GetString(1016187700, 519999890, 1887299115));
 					dataRow[MenuTableReader.GetString(193223845, 519999878, 1887299131)] = 0.ToString(MenuTableReader.GetString(294631968, 519999882, 1887299115));
 				}
-				else
+				else if (days1 != 0 && Convert.ToDecimal(dataRow[MenuTableReader.GetString(1920026382, 519999916, 1887299111)]) != 0)
 				{
 					dataRow[MenuTableReader.GetString(589418444, 519999922, 1887299111)] = ((decimal)dataRow[MenuTableReader.GetString(1880743947, 519999908, 1887299129)] / Convert.ToDecimal(dataRow[MenuTableReader.GetString(1920026382, 519999916, 1887299111)]) / days1).
 						ToString(MenuTableReader.GetString(1703267499, 519999568, 1887299115));
