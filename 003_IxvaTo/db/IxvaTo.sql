@@ -347,7 +347,7 @@ ALTER TABLE pokoje ADD COLUMN pok_symbol nvarchar(20) GENERATED ALWAYS AS (nrpok
 ALTER TABLE pokoje ADD COLUMN EtażID int;
 CREATE TABLE Etaże (EtażID INTEGER PRIMARY KEY, BudynekID int);
 CREATE TABLE Budynki (BudynekID INTEGER PRIMARY KEY, Nazwa nvarchar(100));
-CREATE TABLE kw_lokalizacje (ID INTEGER PRIMARY KEY, Nazwa nvarchar(100) COLLATE NOCASE);
+CREATE TABLE kw_lokalizacje (ID INTEGER PRIMARY KEY, Nazwa nvarchar(100) COLLATE NOCASE, HotelID tinyint DEFAULT 1);
 CREATE TABLE kw_pokoje (ID INTEGER PRIMARY KEY, LocId int, Dlel char(1) DEFAULT 'N');
 CREATE TABLE Rooms (id INTEGER PRIMARY KEY, roomid int GENERATED ALWAYS AS (id), roomNumber nvarchar(20) COLLATE NOCASE, roomTypeID int,
   isHide bit DEFAULT 0, ljakosc tinyint DEFAULT 0);

@@ -98,6 +98,23 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void The_planner_offers_the_locations_of_the_current_hotel_and_the_choice_of_all()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_lokalizacje (ID, Nazwa, HotelID) VALUES (1, 'Dom', 1), (2, 'Willa', 2)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_pokoje (ID, LocId) VALUES (1, 1), (2, 2)");
+            // Grafik stops in InitializeComponent (no .resx); its load reads these controls.
+            var f = (Grafik)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Grafik));
+            GC.SuppressFinalize(f);
+            var lokalizacje = new System.Windows.Forms.BindingSource();
+            var pola = new (string, object)[] { ("lokalizacjeBindingSource", lokalizacje), ("label18", new System.Windows.Forms.Label { Text = "*" }),
+                ("cmbPokoje", new System.Windows.Forms.ComboBox()), ("pokojeBindingSource", new System.Windows.Forms.BindingSource()),
+                ("grafikView1", new EvneRel.GrafikView()), ("hScrollBar1", new System.Windows.Forms.HScrollBar()), ("checkBox1", new System.Windows.Forms.CheckBox()) };
+            foreach (var (n, v) in pola) typeof(Grafik).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            typeof(Grafik).GetMethod("grafikForm_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "*", "Dom" }, lokalizacje.Cast<DataRowView>().Select(r => r["Nazwa"].ToString()));
+        }
+
+        [Fact]
         public void A_new_package_named_like_an_existing_one_gets_its_own_id()
         {
             var pierwszy = new IxvaTo.mod_pokoje.CPakietyCenowe(0) { nazwa = "Weekend", cena = 300, osob = 2, dni = 3 };

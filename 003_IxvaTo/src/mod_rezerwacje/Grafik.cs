@@ -51,11 +51,11 @@ namespace IxvaTo.mod_rezerwacje
 
         private void grafikForm_Load(object sender, EventArgs e)
 		{
-            DataTable pokojeswDT = DataBase.Basic.ExecuteDataTable("SELECT kw_lokalizacje.[ID],[Nazwa] FROM [kw_lokalizacje], [kw_pokoje] where [kw_pokoje].[LocId] = [kw_lokalizacje].[ID] and [Dlel] = 'N'");
+            DataTable pokojeswDT = DataBase.Basic.ExecuteDataTable("SELECT kw_lokalizacje.[ID],[Nazwa],kw_lokalizacje.[HotelID] FROM [kw_lokalizacje], [kw_pokoje] where [kw_pokoje].[LocId] = [kw_lokalizacje].[ID] and [Dlel] = 'N'");
             
             // An extra row with ID 0 and the label18 text is added, for the choice that is
-            // not tied to one location.
-            pokojeswDT.Rows.Add(0, label18.Text);
+            // not tied to one location. It carries the current hotel, which the filter below keeps.
+            pokojeswDT.Rows.Add(0, label18.Text, CDaneObiektu.HotelID);
 
             lokalizacjeBindingSource.DataSource = pokojeswDT;
             
