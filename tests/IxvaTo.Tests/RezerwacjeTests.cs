@@ -129,6 +129,32 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_new_extra_of_a_group_is_stored_under_the_group()
+        {
+            // The list's columns by position: ID, ASID, Lp, Nazwa, Pkwiu (unit), Ilosc, Jednostka, Netto, RabatP (VAT), WNetto, VATP (kind).
+            var pozycje = new DataTable();
+            foreach (string n in "ID ASID Lp Nazwa Pkwiu Ilosc Jednostka Netto RabatP WNetto VATP".Split(' ')) pozycje.Columns.Add(n);
+            pozycje.Rows.Add(0, "", 1, "Parking", "szt", 2, "", 10, 23, 20, 1);
+            // RezerwAsortForm and AsortymentList stop in InitializeComponent (no .resx); saving reads the list and two labels.
+            Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;
+            var lista = (AsortymentList)pusty(typeof(AsortymentList));
+            var f = (RezerwAsortForm)pusty(typeof(RezerwAsortForm));
+            GC.SuppressFinalize(lista);
+            GC.SuppressFinalize(f);
+            typeof(AsortymentList).GetField("usunieteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lista, new System.Collections.Generic.List<long>());
+            lista.AsortymentDataTable = pozycje;
+            var pola = new (string, object)[] { ("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
+                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()) };
+            foreach (var (n, v) in pola) typeof(RezerwAsortForm).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            bool zapisano = false;
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); },
+                () => zapisano = (bool)typeof(RezerwAsortForm).GetMethod("Zapisz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+            Assert.True(zapisano);
+            DataRow r = DataBase.Basic.ExecuteDataTable("SELECT RezerwacjaID, GrupaID, Nazwa FROM Rezerwacja_Asortyment").Rows.Cast<DataRow>().Single();
+            Assert.Equal("|7|Parking", r["RezerwacjaID"] + "|" + r["GrupaID"] + "|" + r["Nazwa"]);
+        }
+
+        [Fact]
         public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
         {
             Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;

@@ -183,7 +183,7 @@ namespace IxvaTo.mod_rezerwacje
             }
             else
             {
-                insertAsortymentRezerwacjaSql = "insert into Rezerwacja_Asortyment(RezerwacjaID, AsortymentID, Ilosc, Nazwa, JednostkaMiary, Cena, Vat, Operator, DataOprt, RodzajID,Odwolane,Dni) values(@grupaID, @AsortymentID, @Ilosc, @Nazwa, @JednostkaMiary, @Cena, @Vat, @Operator, @DataOprt, @RodzajID,@Odwolane,@Dni)";
+                insertAsortymentRezerwacjaSql = "insert into Rezerwacja_Asortyment(GrupaID, AsortymentID, Ilosc, Nazwa, JednostkaMiary, Cena, Vat, Operator, DataOprt, RodzajID,Odwolane,Dni) values(@grupaID, @AsortymentID, @Ilosc, @Nazwa, @JednostkaMiary, @Cena, @Vat, @Operator, @DataOprt, @RodzajID,@Odwolane,@Dni)";
                 insertAsortymentGrupaSql = "insert into Asortyment_Grupy(ID,grupaID,AsortymentID,ilosc,nazwa,jednostkaMiary,rodzajID,cena,dni) values(@ID, @grupaID,@AsortymentID,@ilosc,@nazwa,@JednostkaMiary,@RodzajID,@cena,@dni)";
                 unassignFromGroupSql = "DELETE FROM Rezerwacja_Asortyment WHERE ID = @ID";
             }
@@ -207,13 +207,14 @@ namespace IxvaTo.mod_rezerwacje
             for (int i = 0; i < asortymentList1.AsortymentDataTable.Rows.Count; i++)
             {
                 // Column 0 decides the target: zero inserts into Rezerwacja_Asortyment for this
-                // reservation; for a single reservation any other value is a line already stored
-                // and is skipped, for a group it inserts into Asortyment_Grupy with that value as
-                // grupaID.
+                // reservation, or for this group under its GrupaID; for a single reservation any
+                // other value is a line already stored and is skipped, for a group it inserts into
+                // Asortyment_Grupy with that value as grupaID.
                 if (Convert.ToInt32(asortymentList1.AsortymentDataTable.Rows[i][0])==0)
                 {
                     cmd = new KwSql.Command(insertAsortymentRezerwacjaSql);
                     cmd.AddParameter("RezerwacjaID", SqlDbType.Int, this.rezerwID);
+                    cmd.AddParameter("grupaID", SqlDbType.Int, this.rezerwID);
                 }
                 else if (isGroup == false)
                     continue;
