@@ -100,7 +100,8 @@ namespace IxvaTo.Tests
         [Fact]
         public void The_planner_offers_the_locations_of_the_current_hotel_and_the_choice_of_all()
         {
-            DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_lokalizacje (ID, Nazwa, HotelID) VALUES (1, 'Dom', 1), (2, 'Willa', 2)");
+            int hotel = CDaneObiektu.HotelID;
+            DataBase.Basic.ExecuteNonQuery($"INSERT INTO kw_lokalizacje (ID, Nazwa, HotelID) VALUES (1, 'Dom', {hotel}), (2, 'Willa', {hotel + 1})");
             DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_pokoje (ID, LocId) VALUES (1, 1), (2, 2)");
             // Grafik stops in InitializeComponent (no .resx); its load reads these controls.
             var f = (Grafik)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Grafik));
