@@ -98,6 +98,24 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void The_planner_offers_the_locations_of_the_current_hotel_and_the_choice_of_all()
+        {
+            int hotel = CDaneObiektu.HotelID;
+            DataBase.Basic.ExecuteNonQuery($"INSERT INTO kw_lokalizacje (ID, Nazwa, HotelID) VALUES (1, 'Dom', {hotel}), (2, 'Willa', {hotel + 1})");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_pokoje (ID, LocId) VALUES (1, 1), (2, 2)");
+            // Grafik stops in InitializeComponent (no .resx); its load reads these controls.
+            var f = (Grafik)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Grafik));
+            GC.SuppressFinalize(f);
+            var lokalizacje = new System.Windows.Forms.BindingSource();
+            var pola = new (string, object)[] { ("lokalizacjeBindingSource", lokalizacje), ("label18", new System.Windows.Forms.Label { Text = "*" }),
+                ("cmbPokoje", new System.Windows.Forms.ComboBox()), ("pokojeBindingSource", new System.Windows.Forms.BindingSource()),
+                ("grafikView1", new EvneRel.GrafikView()), ("hScrollBar1", new System.Windows.Forms.HScrollBar()), ("checkBox1", new System.Windows.Forms.CheckBox()) };
+            foreach (var (n, v) in pola) typeof(Grafik).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            typeof(Grafik).GetMethod("grafikForm_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "*", "Dom" }, lokalizacje.Cast<DataRowView>().Select(r => r["Nazwa"].ToString()));
+        }
+
+        [Fact]
         public void A_new_package_named_like_an_existing_one_gets_its_own_id()
         {
             var pierwszy = new IxvaTo.mod_pokoje.CPakietyCenowe(0) { nazwa = "Weekend", cena = 300, osob = 2, dni = 3 };
@@ -109,6 +127,32 @@ namespace IxvaTo.Tests
             drugi.cena = 500;
             Assert.True(drugi.Zapisz());
             Assert.Equal(300m, new IxvaTo.mod_pokoje.CPakietyCenowe(pierwszy.pakiet_id).cena);
+        }
+
+        [Fact]
+        public void A_new_extra_of_a_group_is_stored_under_the_group()
+        {
+            // The list's columns by position: ID, ASID, Lp, Nazwa, Pkwiu (unit), Ilosc, Jednostka, Netto, RabatP (VAT), WNetto, VATP (kind).
+            var pozycje = new DataTable();
+            foreach (string n in "ID ASID Lp Nazwa Pkwiu Ilosc Jednostka Netto RabatP WNetto VATP".Split(' ')) pozycje.Columns.Add(n);
+            pozycje.Rows.Add(0, "", 1, "Parking", "szt", 2, "", 10, 23, 20, 1);
+            // RezerwAsortForm and AsortymentList stop in InitializeComponent (no .resx); saving reads the list and two labels.
+            Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;
+            var lista = (AsortymentList)pusty(typeof(AsortymentList));
+            var f = (RezerwAsortForm)pusty(typeof(RezerwAsortForm));
+            GC.SuppressFinalize(lista);
+            GC.SuppressFinalize(f);
+            typeof(AsortymentList).GetField("usunieteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lista, new System.Collections.Generic.List<long>());
+            lista.AsortymentDataTable = pozycje;
+            var pola = new (string, object)[] { ("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
+                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()) };
+            foreach (var (n, v) in pola) typeof(RezerwAsortForm).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            bool zapisano = false;
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); },
+                () => zapisano = (bool)typeof(RezerwAsortForm).GetMethod("Zapisz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+            Assert.True(zapisano);
+            DataRow r = DataBase.Basic.ExecuteDataTable("SELECT RezerwacjaID, GrupaID, Nazwa FROM Rezerwacja_Asortyment").Rows.Cast<DataRow>().Single();
+            Assert.Equal("|7|Parking", r["RezerwacjaID"] + "|" + r["GrupaID"] + "|" + r["Nazwa"]);
         }
 
         [Fact]
