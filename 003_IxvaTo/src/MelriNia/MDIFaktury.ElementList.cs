@@ -159,11 +159,12 @@ namespace IxvaTo.MelriNia
                 }
 
                 // With Number3 12 and chip "H", the result is "12 /H/". The month and year are
-                // added next, giving "12 /H/3/2024" in monthly mode or "12 /H/2024" otherwise.
+                // added next, giving "12 /H/3/2024" in monthly mode or "12 /H/2024" otherwise;
+                // with no prefix, "12/2024".
                 if (chip != null && chip != "0")
                     prefixResult = string.Format(@"{0} /{1}/", row["Number3"].ToString(), chip);
                 else
-                    prefixResult = string.Format(@"{0}", row["Number3"].ToString());
+                    prefixResult = string.Format(@"{0}/", row["Number3"].ToString());
 
                 // jeśli drukujemy w systemie miesięcznym to pokazujemy miesiąc w numerach dokumentów
                 if (showMonth)
