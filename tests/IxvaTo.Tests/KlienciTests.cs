@@ -207,9 +207,7 @@ namespace IxvaTo.Tests
             // Stands for the invoices' foreign key, which refuses the delete.
             Wykonaj("CREATE TRIGGER fk BEFORE DELETE ON SlownikKlient BEGIN SELECT RAISE(ABORT, 'FakturaNag'); END");
             // MDIKlienci stops in InitializeComponent (no .resx); DeleteKlient uses no field.
-            var f = (MDIKlienci)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MDIKlienci));
-            GC.SuppressFinalize(f);
-            Assert.False((bool)typeof(MDIKlienci).GetMethod("DeleteKlient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { 4 }));
+            Assert.False((bool)Wywolaj(BezKonstruktora<MDIKlienci>(), "DeleteKlient", 4));
         }
 
         [Fact]
@@ -220,13 +218,10 @@ namespace IxvaTo.Tests
             tabela.Columns.Add("przypomnienie_id", typeof(int));
             tabela.Rows.Add(5);
             // PrzypomnieniaForm stops in InitializeComponent (no .resx); closing reads the tab, the list and its grid.
-            var f = (IxvaTo.mod_main.PrzypomnieniaForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(IxvaTo.mod_main.PrzypomnieniaForm));
-            GC.SuppressFinalize(f);
-            var pola = new (string, object)[] { ("tabControl1", new System.Windows.Forms.TabControl()),
-                ("przypomnienia2BindingSource", new System.Windows.Forms.BindingSource { DataSource = tabela }), ("dGPrzypomnienia2", new System.Windows.Forms.DataGridView()) };
-            foreach (var (n, v) in pola) typeof(IxvaTo.mod_main.PrzypomnieniaForm).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, v);
+            var f = BezKonstruktora<IxvaTo.mod_main.PrzypomnieniaForm>(("tabControl1", new System.Windows.Forms.TabControl()),
+                ("przypomnienia2BindingSource", new System.Windows.Forms.BindingSource { DataSource = tabela }), ("dGPrzypomnienia2", new System.Windows.Forms.DataGridView()));
             IxvaTo.mod_user.UserLoginForm.UserID = 3;
-            typeof(IxvaTo.mod_main.PrzypomnieniaForm).GetMethod("LinkLdel_LinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            Wywolaj(f, "LinkLdel_LinkClicked", null, null);
             Assert.Equal(3L, Convert.ToInt64(DataBase.Basic.ExecuteScalar("SELECT przypomnienie_closed_user_id FROM przypomnienia WHERE przypomnienie_id = 5")));
             Assert.Equal(0, tabela.Rows.Count);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using IxvaTo.mod_rezerwacje;
 using KwSql;
 using Xunit;
@@ -104,14 +103,11 @@ namespace IxvaTo.Tests
             DataBase.Basic.ExecuteNonQuery($"INSERT INTO kw_lokalizacje (ID, Nazwa, HotelID) VALUES (1, 'Dom', {hotel}), (2, 'Willa', {hotel + 1})");
             DataBase.Basic.ExecuteNonQuery("INSERT INTO kw_pokoje (ID, LocId) VALUES (1, 1), (2, 2)");
             // Grafik stops in InitializeComponent (no .resx); its load reads these controls.
-            var f = (Grafik)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Grafik));
-            GC.SuppressFinalize(f);
             var lokalizacje = new System.Windows.Forms.BindingSource();
-            var pola = new (string, object)[] { ("lokalizacjeBindingSource", lokalizacje), ("label18", new System.Windows.Forms.Label { Text = "*" }),
+            var f = BezKonstruktora<Grafik>(("lokalizacjeBindingSource", lokalizacje), ("label18", new System.Windows.Forms.Label { Text = "*" }),
                 ("cmbPokoje", new System.Windows.Forms.ComboBox()), ("pokojeBindingSource", new System.Windows.Forms.BindingSource()),
-                ("grafikView1", new EvneRel.GrafikView()), ("hScrollBar1", new System.Windows.Forms.HScrollBar()), ("checkBox1", new System.Windows.Forms.CheckBox()) };
-            foreach (var (n, v) in pola) typeof(Grafik).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
-            typeof(Grafik).GetMethod("grafikForm_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                ("grafikView1", new EvneRel.GrafikView()), ("hScrollBar1", new System.Windows.Forms.HScrollBar()), ("checkBox1", new System.Windows.Forms.CheckBox()));
+            Wywolaj(f, "grafikForm_Load", null, EventArgs.Empty);
             Assert.Equal(new[] { "*", "Dom" }, lokalizacje.Cast<DataRowView>().Select(r => r["Nazwa"].ToString()));
         }
 
@@ -137,19 +133,12 @@ namespace IxvaTo.Tests
             foreach (string n in "ID ASID Lp Nazwa Pkwiu Ilosc Jednostka Netto RabatP WNetto VATP".Split(' ')) pozycje.Columns.Add(n);
             pozycje.Rows.Add(0, "", 1, "Parking", "szt", 2, "", 10, 23, 20, 1);
             // RezerwAsortForm and AsortymentList stop in InitializeComponent (no .resx); saving reads the list and two labels.
-            Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;
-            var lista = (AsortymentList)pusty(typeof(AsortymentList));
-            var f = (RezerwAsortForm)pusty(typeof(RezerwAsortForm));
-            GC.SuppressFinalize(lista);
-            GC.SuppressFinalize(f);
-            typeof(AsortymentList).GetField("usunieteID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lista, new System.Collections.Generic.List<long>());
+            var lista = BezKonstruktora<AsortymentList>(("usunieteID", new System.Collections.Generic.List<long>()));
             lista.AsortymentDataTable = pozycje;
-            var pola = new (string, object)[] { ("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
-                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()) };
-            foreach (var (n, v) in pola) typeof(RezerwAsortForm).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            var f = BezKonstruktora<RezerwAsortForm>(("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
+                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()));
             bool zapisano = false;
-            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); },
-                () => zapisano = (bool)typeof(RezerwAsortForm).GetMethod("Zapisz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); }, () => zapisano = (bool)Wywolaj(f, "Zapisz"));
             Assert.True(zapisano);
             DataRow r = DataBase.Basic.ExecuteDataTable("SELECT RezerwacjaID, GrupaID, Nazwa FROM Rezerwacja_Asortyment").Rows.Cast<DataRow>().Single();
             Assert.Equal("|7|Parking", r["RezerwacjaID"] + "|" + r["GrupaID"] + "|" + r["Nazwa"]);
@@ -158,16 +147,12 @@ namespace IxvaTo.Tests
         [Fact]
         public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
         {
-            Func<Type, object> pusty = System.Runtime.Serialization.FormatterServices.GetUninitializedObject;
-            var f = (Grupowa2Form)pusty(typeof(Grupowa2Form));
-            GC.SuppressFinalize(f);
-            var pola = new (string, object)[] { ("client", pusty(typeof(IxvaTo.mod_klienci.CKlient))), ("currentGroup", new CGrupowa { GrupaID = 7 }),
-                ("firstKeyBox", new System.Windows.Forms.TextBox()), ("reservationPinBox", new System.Windows.Forms.TextBox()) };
-            foreach (var (n, v) in pola) typeof(Grupowa2Form).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
+            var f = BezKonstruktora<Grupowa2Form>(("client", BezKonstruktora<IxvaTo.mod_klienci.CKlient>()), ("currentGroup", new CGrupowa { GrupaID = 7 }),
+                ("firstKeyBox", new System.Windows.Forms.TextBox()), ("reservationPinBox", new System.Windows.Forms.TextBox()));
             var komunikaty = new System.Collections.Generic.List<string>();
             // No key file on this machine: the key check says so instead of the handler failing.
             Odpowiadaj(o => { if (Komunikat(o) != null) { komunikaty.Add(Komunikat(o)); o.Close(); } },
-                () => typeof(Grupowa2Form).GetMethod("LoadOtherReservation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                () => Wywolaj(f, "LoadOtherReservation", null, EventArgs.Empty));
             Assert.Equal(new[] { "|Błąd odczytu pliku licencji rezerwacji" }, komunikaty);
         }
     }

@@ -42,6 +42,22 @@ namespace IxvaTo.Tests
             return tekst == null ? null : f.Text + "|" + tekst.GetValue(f);
         }
 
+        /// <summary>A form whose designer stops at hidden text or a missing .resx, made without its constructor and
+        /// given the private fields its handler reads.</summary>
+        protected static T BezKonstruktora<T>(params (string, object)[] pola)
+        {
+            T o = (T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T));
+            GC.SuppressFinalize(o);
+            foreach (var (n, v) in pola) typeof(T).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, v);
+            return o;
+        }
+
+        /// <summary>Calls a private method the way the form's event or save calls it.</summary>
+        protected static object Wywolaj(object o, string metoda, params object[] argumenty)
+        {
+            return o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
+        }
+
         public virtual void Dispose()
         {
             DataBase.Basic.Disconnect();
