@@ -71,9 +71,9 @@ public class Settings {
         Settings.Rezerwacje.textAdres = bool.Parse(ini.ReadValue("Rezerwacje", "textAdres", Settings.Rezerwacje.textAdres.ToString()));
         Settings.Rezerwacje.textUwagi = bool.Parse(ini.ReadValue("Rezerwacje", "textUwagi", Settings.Rezerwacje.textUwagi.ToString()));
 
-        // Rewrites occurrences of "Łoń" in the in-memory value. Write_1 applies the same
+        // Reads the stored place and rewrites occurrences of "Łoń" in it. Write_1 applies the same
         // replacement before saving.
-        Settings.Faktury.FakturaMiejsceWyst = Settings.Faktury.FakturaMiejsceWyst.Replace("Łoń", "Łódź");
+        Settings.Faktury.FakturaMiejsceWyst = ini.ReadValue("Faktury", "FakturaMiejsceWyst", Settings.Faktury.FakturaMiejsceWyst).Replace("Łoń", "Łódź");
         Settings.Faktury.PKWiU1 = ini.ReadValue("Faktury", "PKWiU1", Settings.Faktury.PKWiU1);
         Settings.Faktury.PKWiU2 = ini.ReadValue("Faktury", "PKWiU2", Settings.Faktury.PKWiU2);
 

@@ -85,6 +85,21 @@ namespace IxvaTo.Tests
             Assert.Equal("Wilk", new Booking3(b.BookingId).Surname);
         }
 
+        [Fact]
+        public void Settings_read_takes_the_saved_invoice_place()
+        {
+            string miejsce = Settings.Faktury.FakturaMiejsceWyst;
+            try
+            {
+                IniFile ini = new IniFile(System.IO.Path.Combine(katalog, "config.ini"));
+                ini.WriteValue("Faktury", "FakturaMiejsceWyst", "Gdańsk");
+                // Read's gated part (Read_1), as Read runs it on config.ini.
+                typeof(Settings).GetMethod("Read_1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { ini });
+                Assert.Equal("Gdańsk", Settings.Faktury.FakturaMiejsceWyst);
+            }
+            finally { Settings.Faktury.FakturaMiejsceWyst = miejsce; }
+        }
+
         // UserEditForm.bOk_Click's call (the form stops in InitializeComponent).
         private static bool Uzytkownik(string procedura, int id, string haslo)
         {
