@@ -127,12 +127,52 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
-        public void CApiWait_KeepsTheFirstDayOfAQueuedTask()
+        public void CApiWait_KeepsTheFirstDayOfAQueuedTaskUnderItsOwnKey()
         {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO API_WAIT (apw_api_id, apw_status, apw_date, apw_book, apw_night) VALUES (7, 10, '2030-01-01 00:00:00', '2030-01-01 00:00:00', 1)");
             CApiWait zadanie = new CApiWait(0) { apw_api_id = 7, apw_roomcode = "1", apw_date = DateTime.Now, apw_status = CApiWait.Status.SetAllotment,
                 apw_book = od, apw_night = 3, ExtraCount = 1, apw_dec = 1m, apw_str = "-" };
             Assert.True(zadanie.Zapis());
             Assert.Equal(od, new CApiWait(zadanie.Id).apw_book);
+        }
+
+        // The form's constructor, run until its designer stops at the missing .resx; the designer has made the controls by then.
+        private static T DoProjektanta<T>(T f, params object[] argumenty)
+        {
+            Assert.ThrowsAny<Exception>(() => typeof(T).GetConstructor(argumenty.Select(a => a.GetType()).ToArray()).Invoke(f, argumenty));
+            return f;
+        }
+
+        [Fact]
+        public void ChannelForms_SaveTheExtraNumberOfNewSettingsAndARatePlansNewName()
+        {
+            CApiOnLine api = new CApiOnLine();
+            ApiOnLineForm ustawienia = DoProjektanta(BezKonstruktora<ApiOnLineForm>(("api", api)));
+            ((System.Windows.Forms.NumericUpDown)typeof(ApiOnLineForm).GetField("extraIntNumericUpDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ustawienia)).Value = 5;
+            Wywolaj(ustawienia, "SaveData");
+            Assert.Equal(5, api.api_int);
+
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO api_rate_plan (arp_api_id, arp_nr, arp_name, arp_minstay, arp_week, arp_default, arp_active) VALUES (7, '1', 'Standard', 1, 127, 0, 0)");
+            CApiRatePlan plan = new CApiRatePlan(1);
+            RatePlanForm okno = DoProjektanta(BezKonstruktora<RatePlanForm>(("ratePlan", plan)), plan);
+            Wywolaj(okno, "LoadData");
+            ((System.Windows.Forms.TextBox)typeof(RatePlanForm).GetField("nameTextBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).Text = "Promocja";
+            Wywolaj(okno, "okButton_Click", null, EventArgs.Empty);
+            Assert.Equal("Promocja", DataBase.Basic.ExecuteScalar("SELECT arp_name FROM api_rate_plan WHERE arp_id = 1"));
+        }
+
+        [Fact]
+        public void ApiWaitForm_RunsTheDailyCheckThatIsDue()
+        {
+            KwSql.Command znacznik = new KwSql.Command("INSERT INTO kwh_apiwait (apw_api_id, apw_roomcode, apw_date, apw_status, apw_book, apw_night) VALUES (0, '-', @d, 3, @d, 0)");
+            znacznik.AddParameter("@d", SqlDbType.DateTime, DateTime.Now.AddDays(-3));
+            DataBase.Basic.ExecuteNonQuery(znacznik);
+            CApiStatic.ipis = new IPlugin[0];
+            ApiWaitForm f = BezKonstruktora<ApiWaitForm>(("dBinding", new System.Windows.Forms.BindingSource()),
+                ("timerPT", new System.Windows.Forms.Timer()), ("timerMain", new System.Windows.Forms.Timer()));
+            Wywolaj(f, "timerPT_Tick", null, EventArgs.Empty);
+            // The check stamps its marker row with the time it ran.
+            Assert.True((DateTime)DataBase.Basic.ExecuteScalar("SELECT apw_date FROM kwh_apiwait WHERE apw_status = 3") > DateTime.Now.AddDays(-1));
         }
 
         [Fact]

@@ -119,9 +119,7 @@ namespace IxvaTo.mod_api
             api.api_url = urlTextBox.Text;
             api.api_user = userTextBox.Text;
             api.api_pass = passwordTextBox.Text;
-            // The value is written back only if one was already stored, so a null stays null even
-            // when the box was edited.
-            if (api.api_int != null) api.api_int = (int)extraIntNumericUpDown.Value;
+            api.api_int = (int)extraIntNumericUpDown.Value;
             api.api_str = extraStringTextBox.Text;
             api.api_bool = extraBoolCheckBox.Checked;
             api.api_getorder = getOrdersCheckBox.Checked;

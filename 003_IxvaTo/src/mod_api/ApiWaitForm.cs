@@ -569,12 +569,13 @@ namespace IxvaTo.mod_api
             else if (System.Convert.ToInt32(drv["apw_status"]) == (int)CApiWait.Status.GetPriceAndAllotment)
             {
                 // The query returns the minutes elapsed since the start of yesterday, by the
-                // database clock. The price check runs only when that value is 0; otherwise the
-                // task is dropped and the daily check is rescheduled.
+                // database clock. The price check runs when that is a full day or more, as it is
+                // once the clock reads today; otherwise the task is dropped and the daily check
+                // is rescheduled.
                 KwSql.Command SQLdate = new KwSql.Command("SELECT DATEDIFF(MI, DATEADD(DAY, DATEDIFF(DAY, 0, GETDATE()) - 1, 0), GETDATE())");
                 int test = Convert.ToInt32(DataBase.Basic.ExecuteScalar(SQLdate));
 
-                if (test == 0)
+                if (test >= 24 * 60)
                 {
                     DateTime od = (DateTime)drv["apw_book"];
                     DateTime odc = (DateTime)drv["apw_book"];
@@ -1278,9 +1279,9 @@ namespace IxvaTo.mod_api
             KwSql.Command SQLdate = new KwSql.Command("SELECT DATEDIFF(MI, DATEADD(DAY, DATEDIFF(DAY, 0, GETDATE()) - 1, 0), GETDATE())");
             int test = Convert.ToInt32(DataBase.Basic.ExecuteScalar(SQLdate));
             // This uses the same minutes-since-start-of-yesterday test as Sender. The check runs
-            // only when the value is 0, and the status-3 row is created or stamped before any
-            // tasks are queued.
-            if (test == 0)
+            // when the value is a full day or more, and the status-3 row is created or stamped
+            // before any tasks are queued.
+            if (test >= 24 * 60)
             {
                 dBinding.MoveFirst();
                 if (rows.Length == 0)

@@ -112,10 +112,10 @@ namespace IxvaTo.mod_api
 		}
 		// Success means exactly one affected row; zero or several rows return false.
 		if (DataBase.Basic.ExecuteNonQuery( myComm) == 1) {
-			// Only an Id of exactly zero is refreshed from the table; a negative Id keeps its
-			// value after insert.
+			// Only an Id of exactly zero is refreshed from the table, with the newest key of the
+			// channel; a negative Id keeps its value after insert.
 			if (Id == 0) {
-				sSQL = "select apw_id from API_WAIT where apw_api_id = @apw_api_id";
+				sSQL = "select MAX(apw_id) from API_WAIT where apw_api_id = @apw_api_id";
 				KwSql.Command myComm2 = new KwSql.Command(sSQL);
 				myComm2.AddParameter("@apw_api_id" , System.Data.SqlDbType.Int , this.apw_api_id);
 				Id = int.Parse( DataBase.Basic.ExecuteScalar(myComm2).ToString());

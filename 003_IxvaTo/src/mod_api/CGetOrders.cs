@@ -136,7 +136,7 @@ namespace IxvaTo.mod_api
                             }
                             else
                             {
-                                departure = DateTime.ParseExact(reservation["reservations_list_datetoday"].ToString(), "yyyy-MM-dd hh:mm:ss", culture);
+                                departure = DateTime.ParseExact(reservation["reservations_list_datetoday"].ToString(), "yyyy-MM-dd HH:mm:ss", culture);
                             }
                             // A booking whose departure is before today is only reported back
                             // through SetOrders. It is never stored.

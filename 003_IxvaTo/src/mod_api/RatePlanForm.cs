@@ -16,6 +16,8 @@ namespace IxvaTo.mod_api
         private BindingSource bindingSource = new BindingSource();
         private byte originalWeek;
         private bool originalActive;
+        private string originalName;
+        private byte originalMinStay;
         private DateTime? originalDateFrom = null;
         private DateTime? originalDateTo = null;
         private bool periodsChanged = false;
@@ -27,6 +29,8 @@ namespace IxvaTo.mod_api
         {
             originalWeek = cRate.arp_week;
             originalActive = cRate.arp_active;
+            originalName = cRate.arp_name;
+            originalMinStay = cRate.arp_minstay;
 
             // The original range runs from the first row's start date to the last row's end date,
             // so it depends on the rows being ordered by date. For a new plan (arp_id 0) or a plan
@@ -113,9 +117,9 @@ namespace IxvaTo.mod_api
             {
                 SaveData();
 
-                // The plan is written only when the periods, weekdays or active flag changed. A
-                // change to name or minimum stay alone closes the form without calling Zapis.
-                if (periodsChanged || originalWeek != ratePlan.arp_week || originalActive != activeCheckBox.Checked)
+                // The plan is written only when the periods, weekdays, active flag, name or minimum
+                // stay changed.
+                if (periodsChanged || originalWeek != ratePlan.arp_week || originalActive != activeCheckBox.Checked || originalName != ratePlan.arp_name || originalMinStay != ratePlan.arp_minstay)
                 {
                     ratePlan.Zapis(false);
 
