@@ -145,6 +145,25 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_group_booking_row_is_stored_with_its_prices_and_the_groups_discount()
+        {
+            // A row of the types ZapiszRezerwacje casts to.
+            var t = new DataTable();
+            foreach (string n in "rez_id rez_pokJest rez_pokKlimId rez_pokPakID rez_czOdwCenyAuto rez_czOdwWplAuto rez_zadatek rez_zapadl".Split(' ')) t.Columns.Add(n, typeof(int));
+            foreach (string n in "rez_osob rez_czOdwCeny rez_dziec2 rez_dziec3 rez_cena rez_cenaPodst rez_cenaNocleg rez_cenaPoSni rez_cenaTowar rez_cenaKlima rez_cenaZaOsobe".Split(' ')) t.Columns.Add(n, typeof(decimal));
+            t.Columns.Add("rez_dziec1", typeof(byte));
+            t.Columns.Add("dat_zad", typeof(DateTime));
+            t.Columns.Add("dat_max", typeof(DateTime));
+            DataRow r = t.NewRow();
+            foreach (DataColumn c in t.Columns) r[c] = c.DataType == typeof(DateTime) ? (object)new DateTime(2024, 5, 3) : Convert.ChangeType(0, c.DataType);
+            r["rez_cena"] = 250m;
+            var grupa = new CGrupowaNew { cKlient = BezKonstruktora<IxvaTo.mod_klienci.CKlient>(), rabat = 10 };
+            int id = (int)Wywolaj(grupa, "ZapiszRezerwacje", r);
+            DataRow z = DataBase.Basic.ExecuteDataTable($"SELECT rez_cena, rez_rabat FROM RezerwacjaView WHERE rez_id = {id}").Rows[0];
+            Assert.Equal(new[] { 250m, 10m }, new[] { Convert.ToDecimal(z["rez_cena"]), Convert.ToDecimal(z["rez_rabat"]) });
+        }
+
+        [Fact]
         public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
         {
             var f = BezKonstruktora<Grupowa2Form>(("client", BezKonstruktora<IxvaTo.mod_klienci.CKlient>()), ("currentGroup", new CGrupowa { GrupaID = 7 }),

@@ -755,6 +755,21 @@ WHERE rez_id = @rez_id";
             cmd.AddParameter("@rez_nrOnLine", System.Data.SqlDbType.NVarChar, NrOnLine);
             cmd.AddParameter("@rez_oplLokalna", System.Data.SqlDbType.Bit, OplMiejscowa);
             cmd.AddParameter("@rez_v2", System.Data.SqlDbType.Bit, OplGwarant);
+            // The room's places and package and the row's prices, with the group's discount, rsk
+            // link and detailed-document choice; the group keeps no settlement-method id (NULL).
+            cmd.AddParameter("@rez_pokKlimId", System.Data.SqlDbType.Int, row["rez_pokKlimId"]);
+            cmd.AddParameter("@rez_pokPakID", System.Data.SqlDbType.Int, row["rez_pokPakID"]);
+            cmd.AddParameter("@rez_cena", System.Data.SqlDbType.Decimal, row["rez_cena"]);
+            cmd.AddParameter("@rez_cenaPodst", System.Data.SqlDbType.Decimal, row["rez_cenaPodst"]);
+            cmd.AddParameter("@rez_cenaNocleg", System.Data.SqlDbType.Decimal, row["rez_cenaNocleg"]);
+            cmd.AddParameter("@rez_cenaPoSni", System.Data.SqlDbType.Decimal, row["rez_cenaPoSni"]);
+            cmd.AddParameter("@rez_cenaTowar", System.Data.SqlDbType.Decimal, row["rez_cenaTowar"]);
+            cmd.AddParameter("@rez_cenaKlima", System.Data.SqlDbType.Decimal, row["rez_cenaKlima"]);
+            cmd.AddParameter("@rez_cenaZaOsobe", System.Data.SqlDbType.Decimal, row["rez_cenaZaOsobe"]);
+            cmd.AddParameter("@rez_rabat", System.Data.SqlDbType.TinyInt, rabat);
+            cmd.AddParameter("@rez_rsk_id", System.Data.SqlDbType.Int, rez_rsk_id);
+            cmd.AddParameter("@rez_dok_szczeg", System.Data.SqlDbType.Bit, bDokSzczegolowy);
+            cmd.AddParameter("@rez_spos_roz_id", System.Data.SqlDbType.Int, System.DBNull.Value);
             // Any count other than one makes the method return 0, which callers treat as failure.
             if (DataBase.Basic.ExecuteNonQuery(cmd) != 1)
             {
