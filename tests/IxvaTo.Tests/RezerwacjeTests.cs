@@ -145,6 +145,32 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_groups_stored_extra_is_not_saved_again_and_its_removal_deletes_only_it()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Asortyment_Grupy (ID, osoba_id, grupaID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni) VALUES (5, 2, 7, 'Kolacja', 1, 30, 'szt', 8, 1, 1)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Rezerwacja_Asortyment (ID, RezerwacjaID, Nazwa) VALUES (2, 9, 'Parking')");
+            var pozycje = new DataTable();
+            foreach (string n in "ID ASID Lp Nazwa Pkwiu Ilosc Jednostka Netto RabatP WNetto VATP WVAT WBrutto".Split(' ')) pozycje.Columns.Add(n);
+            var lista = BezKonstruktora<AsortymentList>(("usunieteID", new System.Collections.Generic.List<long>()), ("pAsortymentList", new System.Windows.Forms.DataGridView()));
+            lista.AsortymentDataTable = pozycje;
+            var f = BezKonstruktora<RezerwAsortForm>(("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
+                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()));
+            var zapisano = new bool[2];
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); }, () =>
+            {
+                Wywolaj(f, "PobierzAsortyment");
+                zapisano[0] = (bool)Wywolaj(f, "Zapisz");
+                // The list's removal link keeps a stored line's first value in UsunieteID.
+                lista.UsunieteID.Add(Convert.ToInt64(pozycje.Rows[0]["ID"]));
+                pozycje.Rows[0].Delete();
+                zapisano[1] = (bool)Wywolaj(f, "Zapisz");
+            });
+            Assert.Equal(new[] { true, true }, zapisano);
+            Assert.Equal(0, Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT COUNT(*) FROM Asortyment_Grupy")));
+            Assert.Equal("Parking", DataBase.Basic.ExecuteScalar("SELECT Nazwa FROM Rezerwacja_Asortyment"));
+        }
+
+        [Fact]
         public void A_group_booking_row_is_stored_with_its_prices_and_the_groups_discount()
         {
             // A row of the types ZapiszRezerwacje casts to.

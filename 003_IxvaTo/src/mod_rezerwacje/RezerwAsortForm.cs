@@ -99,12 +99,9 @@ namespace IxvaTo.mod_rezerwacje
                 int osobaID = 0;
                 int asortymentID = 0;
 
-                // A single reservation uses the row's own ID as the first value; a group uses
-                // osoba_id.
-                if (isGroup == false)
-                    osobaID = Convert.ToInt32(row["ID"]);
-                else
-                    osobaID = Convert.ToInt32(row["osoba_id"]);
+                // The row's own ID is the first value, for a single reservation and for a group,
+                // so that saving tells a stored line from a new one (0) and removes it by its ID.
+                osobaID = Convert.ToInt32(row["ID"]);
 
                 // A DBNull column gives an empty string, so a missing assortment ID stays 0.
                 if (row["asortymentID"].ToString() != "")
@@ -173,8 +170,8 @@ namespace IxvaTo.mod_rezerwacje
             string insertAsortymentGrupaSql;
             string insertAsortymentRezerwacjaSql;
             string unassignFromGroupSql;
-            // Removed IDs are deleted from Rezerwacja_Asortyment, for a single reservation and for
-            // a group alike.
+            // Removed IDs are deleted from the table the lines were read from: Rezerwacja_Asortyment
+            // for a single reservation, Asortyment_Grupy for a group.
             if (isGroup == false)
             {
                 insertAsortymentRezerwacjaSql = "insert into Rezerwacja_Asortyment(RezerwacjaID, AsortymentID, Ilosc, Nazwa, JednostkaMiary, Cena, Vat, Operator, DataOprt, RodzajID,Odwolane,Dni) values(@RezerwacjaID, @AsortymentID, @Ilosc, @Nazwa, @JednostkaMiary, @Cena, @Vat, @Operator, @DataOprt, @RodzajID,@Odwolane,@Dni)";
@@ -185,7 +182,7 @@ namespace IxvaTo.mod_rezerwacje
             {
                 insertAsortymentRezerwacjaSql = "insert into Rezerwacja_Asortyment(GrupaID, AsortymentID, Ilosc, Nazwa, JednostkaMiary, Cena, Vat, Operator, DataOprt, RodzajID,Odwolane,Dni) values(@grupaID, @AsortymentID, @Ilosc, @Nazwa, @JednostkaMiary, @Cena, @Vat, @Operator, @DataOprt, @RodzajID,@Odwolane,@Dni)";
                 insertAsortymentGrupaSql = "insert into Asortyment_Grupy(ID,grupaID,AsortymentID,ilosc,nazwa,jednostkaMiary,rodzajID,cena,dni) values(@ID, @grupaID,@AsortymentID,@ilosc,@nazwa,@JednostkaMiary,@RodzajID,@cena,@dni)";
-                unassignFromGroupSql = "DELETE FROM Rezerwacja_Asortyment WHERE ID = @ID";
+                unassignFromGroupSql = "DELETE FROM Asortyment_Grupy WHERE ID = @ID";
             }
 
             // Removals run before any insert. Each must hit exactly one row; otherwise the message
@@ -207,22 +204,16 @@ namespace IxvaTo.mod_rezerwacje
             for (int i = 0; i < asortymentList1.AsortymentDataTable.Rows.Count; i++)
             {
                 // Column 0 decides the target: zero inserts into Rezerwacja_Asortyment for this
-                // reservation, or for this group under its GrupaID; for a single reservation any
-                // other value is a line already stored and is skipped, for a group it inserts into
-                // Asortyment_Grupy with that value as grupaID.
+                // reservation, or for this group under its GrupaID; any other value is a line
+                // already stored, for a single reservation and for a group, and is skipped.
                 if (Convert.ToInt32(asortymentList1.AsortymentDataTable.Rows[i][0])==0)
                 {
                     cmd = new KwSql.Command(insertAsortymentRezerwacjaSql);
                     cmd.AddParameter("RezerwacjaID", SqlDbType.Int, this.rezerwID);
                     cmd.AddParameter("grupaID", SqlDbType.Int, this.rezerwID);
                 }
-                else if (isGroup == false)
-                    continue;
                 else
-                {
-                    cmd = new KwSql.Command(insertAsortymentGrupaSql);
-                    cmd.AddParameter("grupaID", SqlDbType.Int, asortymentList1.AsortymentDataTable.Rows[i][0]);
-                }
+                    continue;
 
                 // An empty or "-" value is stored as NULL. The mssql backend gets DBNull, any
                 // other backend gets SqlInt32.Null.
