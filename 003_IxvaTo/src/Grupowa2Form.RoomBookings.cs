@@ -22,7 +22,7 @@ namespace IxvaTo
                 "LiczbaOsob, LiczbaDzieci, DataDodania, " +
                 "OperatorId, ZgodaNaPrzetwarzanieDanych, RazemCena, KlientId, BiuroOrganizacjaId, StanowiskoPokojuId, " +
                 "BonZaliczka, KosztyAnulacji, "+
-                "DataZwolnienia, AnulacjaPowiadom, PowiadAnul, Kontener, IsCzlonekwspolny, Muzyka, QR) " +
+                "DataZwolnienia, AnulacjaPowiadom, PowiadAnul, Kontener, Czlonek2, Muzyka, QR) " +
                 "VALUES(@id, @dataod, @datado, @cenaod, " +
                 "@wplata, @platnik, @wplatak,1, @cenado," +
                 "@sposob,@typ," +
@@ -137,8 +137,8 @@ namespace IxvaTo
                 "Wplata = @wplata, WplataKlienta = @wplatak, StatusRezerwacjiId = 1, " +
                 "CenaDo = @cenado, SposobPlatnosciId = @sposob, TypKalkulacjiId = @typ, KlientId = @klientId, "+
                 "LiczbaOsob = @ile, LiczbaDzieci = @ile2, " +
-                "Powiad = @powiad, RazemCena = @razem, BiuroOrganizacjaId = @biuroorganizacjaId, StanowiskoPokojuId = @stanowiskoId, BonZaliczka = @zaliczka, KosztyAnulacji = @doFin, "+
-                "DataZwolnienia = @DataZwol, PowiadAnul = @powiad, Kontener = @Kontener, "+
+                "ZgodaNaPrzetwarzanieDanych = @zgoda, RazemCena = @razem, BiuroOrganizacjaId = @biuroorganizacjaId, StanowiskoPokojuId = @stanowiskoId, BonZaliczka = @zaliczka, KosztyAnulacji = @doFin, "+
+                "DataZwolnienia = @DataZwol, AnulacjaPowiadom = @powiad, PowiadAnul = @powiadAnul, Kontener = @Kontener, "+
                 "Czlonek2 = @Czlonek2, Muzyka = @Muzyka, QR = @QR " +
                 "WHERE RezerwacjaId = @rezerwid";
             string sql = string.Empty;
@@ -183,17 +183,17 @@ namespace IxvaTo
             cmd.AddParameter("ile", System.Data.SqlDbType.TinyInt, (byte)(int)row["LiczbaOsob"]);
             cmd.AddParameter("ile2", System.Data.SqlDbType.TinyInt, (byte)(int)row["LiczbaDzieci"]);
 
-            // The same parameter fills both Powiad and PowiadAnul in this statement, so both
-            // columns receive the per-person choice.
-            cmd.AddParameter("powiad", System.Data.SqlDbType.Bit, PerPersonRadio.Checked);
+            // As in the insert: the per-person choice, the discount box, and PowiadAnul false.
+            cmd.AddParameter("zgoda", System.Data.SqlDbType.Bit, PerPersonRadio.Checked);
+            cmd.AddParameter("powiad", System.Data.SqlDbType.Bit, hasDiscount.Checked);
+            cmd.AddParameter("powiadAnul", System.Data.SqlDbType.Bit, false);
             cmd.AddParameter("razem", System.Data.SqlDbType.Decimal, (decimal)row["RazemCena"]);
             cmd.AddParameter("klientId", System.Data.SqlDbType.Int, client.KlientID);
 
-            // The parameter names here are swapped relative to the insert: BiuroOrganizacjaId gets
-            // the status list value and StanowiskoPokojuId gets pakietID, while the insert does
-            // the reverse.
-            cmd.AddParameter("biuroorganizacjaId", System.Data.SqlDbType.TinyInt, (byte)((Item)statusList.SelectedItem).Value);
-            cmd.AddParameter("stanowiskoId", System.Data.SqlDbType.Int, pakietID);
+            // As in the insert: BiuroOrganizacjaId gets pakietID and StanowiskoPokojuId the status
+            // list value.
+            cmd.AddParameter("biuroorganizacjaId", System.Data.SqlDbType.Int, pakietID);
+            cmd.AddParameter("stanowiskoId", System.Data.SqlDbType.TinyInt, (byte)((Item)statusList.SelectedItem).Value);
 
             cmd.AddParameter("zaliczka", System.Data.SqlDbType.Decimal, zaliczka);
             cmd.AddParameter("doFin", System.Data.SqlDbType.Decimal, dofin);

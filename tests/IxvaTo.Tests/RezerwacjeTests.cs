@@ -190,6 +190,41 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void Updating_a_groups_room_booking_stores_the_form_where_its_insert_did()
+        {
+            var klient = BezKonstruktora<IxvaTo.mod_klienci.CKlient>();
+            klient.KlientID = 4;
+            var status = new System.Windows.Forms.ListBox();
+            status.Items.Add(new IxvaTo.UI.Item("", 3));
+            status.SelectedIndex = 0;
+            var naOsobe = new System.Windows.Forms.RadioButton { Checked = true };
+            var rabat = new System.Windows.Forms.CheckBox();
+            // Grupowa2Form stops in InitializeComponent (hidden text); saving a room reads these controls.
+            var f = BezKonstruktora<Grupowa2Form>(("client", klient), ("clientId", 4), ("statusList", status), ("PerPersonRadio", naOsobe),
+                ("hasDiscount", rabat), ("dailyRadio", new System.Windows.Forms.RadioButton()), ("deadlinePicker", new System.Windows.Forms.DateTimePicker { Visible = false }),
+                ("companyLookup", new System.Windows.Forms.LookupComboBox()), ("commentBox", new System.Windows.Forms.TextBox { Text = "Chór" }),
+                ("confirmedCheck", new System.Windows.Forms.CheckBox()), ("cancelledCheck", new System.Windows.Forms.CheckBox()),
+                ("NoteBox", new System.Windows.Forms.TextBox()), ("messageLabel", new System.Windows.Forms.Label()), ("captionLabel", new System.Windows.Forms.Label()));
+            var t = new DataTable();
+            foreach (string n in "RezerwacjaId PokojId SposobPlatnosciId TypKalkulacjiId LiczbaOsob LiczbaDzieci".Split(' ')) t.Columns.Add(n, typeof(int));
+            foreach (string n in "CenaDni PakietCena PakietCenaSa CenaDo RazemCena".Split(' ')) t.Columns.Add(n, typeof(decimal));
+            t.Columns.Add("DataOd", typeof(DateTime));
+            t.Columns.Add("DataDo", typeof(DateTime));
+            DataRow r = t.Rows.Add(0, 2, 1, 1, 2, 0, 100m, 0m, 0m, 0m, 100m, new DateTime(2024, 5, 3), new DateTime(2024, 5, 5));
+            object komentarz = null, zapisano = null;
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); }, () =>
+            {
+                r["RezerwacjaId"] = Wywolaj(f, "InsertReservation", r, 0m, 0m, 0m, 0m, 8);
+                komentarz = DataBase.Basic.ExecuteScalar("SELECT Czlonek2 FROM Rezerwacje");
+                naOsobe.Checked = false;
+                rabat.Checked = true;
+                zapisano = Wywolaj(f, "UpdateReservation", r, 0m, 0m, 0m, 0m, 8);
+            });
+            DataRow z = DataBase.Basic.ExecuteDataTable("SELECT ZgodaNaPrzetwarzanieDanych, AnulacjaPowiadom, PowiadAnul, BiuroOrganizacjaId, StanowiskoPokojuId FROM Rezerwacje").Rows[0];
+            Assert.Equal("Chór|True|False|True|False|8|3", komentarz + "|" + zapisano + "|" + string.Join("|", z.ItemArray));
+        }
+
+        [Fact]
         public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
         {
             var f = BezKonstruktora<Grupowa2Form>(("client", BezKonstruktora<IxvaTo.mod_klienci.CKlient>()), ("currentGroup", new CGrupowa { GrupaID = 7 }),
