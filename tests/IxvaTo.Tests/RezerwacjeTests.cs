@@ -145,6 +145,86 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_groups_stored_extra_is_not_saved_again_and_its_removal_deletes_only_it()
+        {
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Asortyment_Grupy (ID, osoba_id, grupaID, nazwa, ilosc, cena, jednostkaMiary, vat, rodzajID, dni) VALUES (5, 2, 7, 'Kolacja', 1, 30, 'szt', 8, 1, 1)");
+            DataBase.Basic.ExecuteNonQuery("INSERT INTO Rezerwacja_Asortyment (ID, RezerwacjaID, Nazwa) VALUES (2, 9, 'Parking')");
+            var pozycje = new DataTable();
+            foreach (string n in "ID ASID Lp Nazwa Pkwiu Ilosc Jednostka Netto RabatP WNetto VATP WVAT WBrutto".Split(' ')) pozycje.Columns.Add(n);
+            var lista = BezKonstruktora<AsortymentList>(("usunieteID", new System.Collections.Generic.List<long>()), ("pAsortymentList", new System.Windows.Forms.DataGridView()));
+            lista.AsortymentDataTable = pozycje;
+            var f = BezKonstruktora<RezerwAsortForm>(("asortymentList1", lista), ("rezerwID", 7), ("isGroup", true),
+                ("lb_Stanowisko", new System.Windows.Forms.Label()), ("lb_Lp", new System.Windows.Forms.Label()));
+            var zapisano = new bool[2];
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); }, () =>
+            {
+                Wywolaj(f, "PobierzAsortyment");
+                zapisano[0] = (bool)Wywolaj(f, "Zapisz");
+                // The list's removal link keeps a stored line's first value in UsunieteID.
+                lista.UsunieteID.Add(Convert.ToInt64(pozycje.Rows[0]["ID"]));
+                pozycje.Rows[0].Delete();
+                zapisano[1] = (bool)Wywolaj(f, "Zapisz");
+            });
+            Assert.Equal(new[] { true, true }, zapisano);
+            Assert.Equal(0, Convert.ToInt32(DataBase.Basic.ExecuteScalar("SELECT COUNT(*) FROM Asortyment_Grupy")));
+            Assert.Equal("Parking", DataBase.Basic.ExecuteScalar("SELECT Nazwa FROM Rezerwacja_Asortyment"));
+        }
+
+        [Fact]
+        public void A_group_booking_row_is_stored_with_its_prices_and_the_groups_discount()
+        {
+            // A row of the types ZapiszRezerwacje casts to.
+            var t = new DataTable();
+            foreach (string n in "rez_id rez_pokJest rez_pokKlimId rez_pokPakID rez_czOdwCenyAuto rez_czOdwWplAuto rez_zadatek rez_zapadl".Split(' ')) t.Columns.Add(n, typeof(int));
+            foreach (string n in "rez_osob rez_czOdwCeny rez_dziec2 rez_dziec3 rez_cena rez_cenaPodst rez_cenaNocleg rez_cenaPoSni rez_cenaTowar rez_cenaKlima rez_cenaZaOsobe".Split(' ')) t.Columns.Add(n, typeof(decimal));
+            t.Columns.Add("rez_dziec1", typeof(byte));
+            t.Columns.Add("dat_zad", typeof(DateTime));
+            t.Columns.Add("dat_max", typeof(DateTime));
+            DataRow r = t.NewRow();
+            foreach (DataColumn c in t.Columns) r[c] = c.DataType == typeof(DateTime) ? (object)new DateTime(2024, 5, 3) : Convert.ChangeType(0, c.DataType);
+            r["rez_cena"] = 250m;
+            var grupa = new CGrupowaNew { cKlient = BezKonstruktora<IxvaTo.mod_klienci.CKlient>(), rabat = 10 };
+            int id = (int)Wywolaj(grupa, "ZapiszRezerwacje", r);
+            DataRow z = DataBase.Basic.ExecuteDataTable($"SELECT rez_cena, rez_rabat FROM RezerwacjaView WHERE rez_id = {id}").Rows[0];
+            Assert.Equal(new[] { 250m, 10m }, new[] { Convert.ToDecimal(z["rez_cena"]), Convert.ToDecimal(z["rez_rabat"]) });
+        }
+
+        [Fact]
+        public void Updating_a_groups_room_booking_stores_the_form_where_its_insert_did()
+        {
+            var klient = BezKonstruktora<IxvaTo.mod_klienci.CKlient>();
+            klient.KlientID = 4;
+            var status = new System.Windows.Forms.ListBox();
+            status.Items.Add(new IxvaTo.UI.Item("", 3));
+            status.SelectedIndex = 0;
+            var naOsobe = new System.Windows.Forms.RadioButton { Checked = true };
+            var rabat = new System.Windows.Forms.CheckBox();
+            // Grupowa2Form stops in InitializeComponent (hidden text); saving a room reads these controls.
+            var f = BezKonstruktora<Grupowa2Form>(("client", klient), ("clientId", 4), ("statusList", status), ("PerPersonRadio", naOsobe),
+                ("hasDiscount", rabat), ("dailyRadio", new System.Windows.Forms.RadioButton()), ("deadlinePicker", new System.Windows.Forms.DateTimePicker { Visible = false }),
+                ("companyLookup", new System.Windows.Forms.LookupComboBox()), ("commentBox", new System.Windows.Forms.TextBox { Text = "Chór" }),
+                ("confirmedCheck", new System.Windows.Forms.CheckBox()), ("cancelledCheck", new System.Windows.Forms.CheckBox()),
+                ("NoteBox", new System.Windows.Forms.TextBox()), ("messageLabel", new System.Windows.Forms.Label()), ("captionLabel", new System.Windows.Forms.Label()));
+            var t = new DataTable();
+            foreach (string n in "RezerwacjaId PokojId SposobPlatnosciId TypKalkulacjiId LiczbaOsob LiczbaDzieci".Split(' ')) t.Columns.Add(n, typeof(int));
+            foreach (string n in "CenaDni PakietCena PakietCenaSa CenaDo RazemCena".Split(' ')) t.Columns.Add(n, typeof(decimal));
+            t.Columns.Add("DataOd", typeof(DateTime));
+            t.Columns.Add("DataDo", typeof(DateTime));
+            DataRow r = t.Rows.Add(0, 2, 1, 1, 2, 0, 100m, 0m, 0m, 0m, 100m, new DateTime(2024, 5, 3), new DateTime(2024, 5, 5));
+            object komentarz = null, zapisano = null;
+            Odpowiadaj(o => { if (Komunikat(o) != null) o.Close(); }, () =>
+            {
+                r["RezerwacjaId"] = Wywolaj(f, "InsertReservation", r, 0m, 0m, 0m, 0m, 8);
+                komentarz = DataBase.Basic.ExecuteScalar("SELECT Czlonek2 FROM Rezerwacje");
+                naOsobe.Checked = false;
+                rabat.Checked = true;
+                zapisano = Wywolaj(f, "UpdateReservation", r, 0m, 0m, 0m, 0m, 8);
+            });
+            DataRow z = DataBase.Basic.ExecuteDataTable("SELECT ZgodaNaPrzetwarzanieDanych, AnulacjaPowiadom, PowiadAnul, BiuroOrganizacjaId, StanowiskoPokojuId FROM Rezerwacje").Rows[0];
+            Assert.Equal("Chór|True|False|True|False|8|3", komentarz + "|" + zapisano + "|" + string.Join("|", z.ItemArray));
+        }
+
+        [Fact]
         public void Loading_a_groups_extra_data_before_its_lookup_checks_the_keys()
         {
             var f = BezKonstruktora<Grupowa2Form>(("client", BezKonstruktora<IxvaTo.mod_klienci.CKlient>()), ("currentGroup", new CGrupowa { GrupaID = 7 }),
