@@ -395,8 +395,9 @@ namespace IxvaTo.MelriNia
                         cmd = new QuerySql.Command(Constant.DokumentyMaxNr);
                         int typ1 = (byte)this.dok_typ;
                         // Main and advance variants share one numbering series: the partner type
-                        // is 20 above or below, e.g. Faktura 2 pairs with FakturaZal 22.
-                        int typ2 = (this.dok_typ < DokumentTyp.NullZal) ? ((int)this.dok_typ + 20) : ((int)this.dok_typ - 20);
+                        // is 20 above or below, e.g. Faktura 2 pairs with FakturaZal 22 and
+                        // FakturaKor 62 with FakturaKorZal 82.
+                        int typ2 = ((this.dok_typ < DokumentTyp.NullZal) || ((this.dok_typ >= DokumentTyp.NullKor) && (this.dok_typ < DokumentTyp.NullKorZal))) ? ((int)this.dok_typ + 20) : ((int)this.dok_typ - 20);
                         cmd.AddParameter("@dok_typ1", SqlDbType.SmallInt, (byte)typ1);
                         cmd.AddParameter("@dok_typ2", SqlDbType.SmallInt, (byte)typ2);
                     }
@@ -708,8 +709,7 @@ namespace IxvaTo.MelriNia
                 MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 return false;
             }
-            // Both branches return false, so callers cannot tell success from failure.
-            return false;
+            return true;
         }
 
         public bool ZapiszWydrukowano()
@@ -724,7 +724,7 @@ namespace IxvaTo.MelriNia
                 MessageBox.Show(Translate("Błąd ! W bazie danych nie można zapisać dokumentu !"));
                 return false;
             }
-            return false;
+            return true;
         }
 
         /// <summary>
