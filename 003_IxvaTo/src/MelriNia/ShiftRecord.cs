@@ -304,7 +304,7 @@ namespace IxvaTo.MelriNia
                     dt = DataBase.Basic.ExecuteDataTable2(command);
 
                     //Pobieram zestawienie dokumentow kasowych
-                    sql = "SELECT Concat('  No: ', dks_typNr, '/', dks_miesiacNr, '/', dks_rokNr) as dks_NrPelny, dks_data, dks_numer, dks_przychod, dks_rozchod, dks_typNr, dks_opis FROM dks_kasa "
+                    sql = "SELECT Concat('  No: ', dks_typNr, '/', dks_miesiacNr, '/', dks_rokNr) as dks_NrPelny, dks_data, dks_numer, dks_przychod, dks_rozchod, dks_korekta, dks_typNr, dks_opis FROM dks_kasa "
                 + "LEFT JOIN zpl_platnosci ON dks_id = zpl_dks_id "
                 + "WHERE dks_user_id = @usr AND dks_ignoruj = 0 AND (dks_data >= @dataS AND dks_data < @dataE) AND dks_typNr NOT IN (30, 3,4) ORDER BY dks_data ASC";
                     command = new Command(sql);
@@ -429,8 +429,7 @@ namespace IxvaTo.MelriNia
                     decimal sumaDok = przychod + rozchod + korekta;
                     dr["suma"] = sumaDok.ToString("c");
 
-                    DateTime dttest = DateTime.Parse(dr["dks_NrPelny"].ToString());
-                    dr["NrPelny"] = dttest.ToShortDateString();
+                    dr["NrPelny"] = dr["dks_NrPelny"].ToString();
                     dr["data"] = DateTime.Parse(dr["dks_data"].ToString()).ToShortDateString();
                     i++;
                 }
@@ -444,8 +443,7 @@ namespace IxvaTo.MelriNia
                 {
                     dr["lp"] = i;
                     i++;
-                    DateTime dttest = DateTime.Parse(dr["zmk_NrPelny"].ToString());
-                    dr["NrPelny"] = dttest.ToShortDateString();
+                    dr["NrPelny"] = dr["zmk_NrPelny"].ToString();
                     dr["data"] = DateTime.Parse(dr["zmk_data"].ToString()).ToShortDateString();
                 }
 
