@@ -371,9 +371,9 @@ namespace IxvaTo.MelriNia.Optima
 				{
 					dr = wares.NewRow();
 					dr["Kod"] = wara["IdElementu"];
-					// Convert.ToDecimal of DBNull gives 0, so rows let in by the DBNull test get
-					// the second VAT text.
-					if (Convert.ToDecimal(wara["Naleznosc"]) > 0)
+					// A DBNull amount counts as 0, so rows let in by the DBNull test get the
+					// second VAT text.
+					if (wara["Naleznosc"] != DBNull.Value && Convert.ToDecimal(wara["Naleznosc"]) > 0)
 					{
 						dr["Vat"] = "0.00";
 					}
@@ -913,9 +913,9 @@ namespace IxvaTo.MelriNia.Optima
 					stopkaLinia.AppendChild(stopkaLiniaDane);
 					stopkaLiniaDane.AppendChild(zawText);
 					stopkaLiniaDane = doc.CreateElement("ARB_OGOLEM");
-					// The gross total is Naleznosc plus WartoscVat, and the same total is written
-					// into both elements. Example: 73 + 23 = 96.
-					Decimal zawAkd = (Decimal)fac["Naleznosc"] + (Decimal)fac["WartoscVat"];
+					// The gross total is WartoscBrutto, net plus VAT, and the same total is
+					// written into both elements. Example: 100 + 23 = 123.
+					Decimal zawAkd = (Decimal)fac["WartoscBrutto"];
 					zawText = doc.CreateTextNode(zawAkd.ToString());
 					stopkaLinia.AppendChild(stopkaLiniaDane);
 					stopkaLiniaDane.AppendChild(zawText);
