@@ -94,6 +94,32 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void A_shared_series_numbers_a_correction_after_its_corrected_advance_and_marking_it_reports_success()
+        {
+            Sql("INSERT INTO Const_Opis1 (nazwa, opis) VALUES ('ZmianyDoSprOrgArtykulowMnoznik', '0')");
+            Settings.StaleBazy.Const_Read();
+            try
+            {
+                CDokument kor = new CDokument(CDokument.DokumentTyp.FakturaKor);
+                // No client (KlientID 0), made without its constructor: CKlient's resource set is hidden.
+                typeof(CDokument).GetField("klient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(kor, BezKonstruktora<IxvaTo.mod_klienci.CKlient>());
+                Sql("INSERT INTO Dokumenty (dok_typ, dok_nr, dok_nrroz, dok_nrpelny, dok_datawyst, dok_hotel_id) VALUES (82, 5, @p0, 'FKZ 5', @p1, 1)", kor.dok_nrroz, kor.dok_datawyst);
+                DataTable pozycje = new DataTable();
+                pozycje.Columns.Add("as_id", typeof(int));
+                AsortymentList2 lista = BezKonstruktora<AsortymentList2>(("tabDokPoz", pozycje), ("usunieteID", new System.Collections.Generic.List<long>()));
+                Assert.True(kor.Zapisz(lista, false));
+                Assert.Equal(6, kor.Dok_nr);
+                Assert.True(kor.ZapiszZafiskalizowano());
+                Assert.True(kor.ZapiszWydrukowano());
+            }
+            finally
+            {
+                Sql("DELETE FROM Const_Opis1");
+                Settings.StaleBazy.Const_Read();
+            }
+        }
+
+        [Fact]
         public void Year_list_of_invoices_takes_advances_and_sums_gross_but_leaves_other_types_and_years_out()
         {
             foreach (object[] d in new[] { new object[] { 2, 2024, 123m }, new object[] { 22, 2024, 50m }, new object[] { 1, 2024, 10m }, new object[] { 102, 2024, 7m }, new object[] { 2, 2023, 99m } })
@@ -242,6 +268,20 @@ namespace IxvaTo.Tests
         {
             Assert.True(ShiftRecord.ZapisNew(1, 500m));
             Assert.Equal(500m, decimal.Parse(Raport(() => ShiftRecord.RaportZmianowy(1, true)).Parameters["kwotaS"]));
+        }
+
+        [Fact]
+        public void Shift_report_lists_the_cash_documents_and_card_orders_of_the_shift_by_number()
+        {
+            DateTime rano = new DateTime(2024, 3, 1, 8, 0, 0);
+            Sql("INSERT INTO dzm_zmiana (dzm_user_id, dzm_hotel_id, dzm_dataS, dzm_dataE, dzm_kwotaS, dzm_kwotaE, dzm_dks_id0) VALUES (1, @p0, @p1, @p2, 0, 0, 0)", CDaneObiektu.HotelID, rano, rano.AddHours(8));
+            Sql("INSERT INTO dks_kasa (dks_typNr, dks_miesiacNr, dks_rokNr, dks_data, dks_numer, dks_przychod, dks_rozchod, dks_korekta, dks_opis, dks_user_id, dks_ignoruj) VALUES (1, 3, 2024, @p0, 7, 100, 0, -5, 'KP', 1, 0)", rano.AddHours(1));
+            Sql("INSERT INTO zmk_faktura (zmk_id, zmk_numer, zmk_miesiacNr, zmk_rokNr, zmk_data, zmk_zestawParagon, zmk_kwota, zmk_opis, zmk_user_id) VALUES (1, 8, 3, 2024, @p0, 0, 20, 'K', 1)", rano.AddHours(2));
+            Sql("INSERT INTO sop_sofp2prodb (sop_id, sop_zmk_id) VALUES (1, 1); INSERT INTO mgk_magazynK (mgk_sop_Id, mgk_skladnik) VALUES (1, 0)");
+            LocalReport raport = Raport(() => ShiftRecord.RaportZmianowy(1, true));
+            DataRow kasa = ((DataTable)raport.DataSources.Single(z => z.Name == "DokKasowe").Value).Rows[0];
+            DataRow karta = ((DataTable)raport.DataSources.Single(z => z.Name == "Karty").Value).Rows[0];
+            Assert.Equal(new object[] { "  No: 1/3/2024", 95m.ToString("c"), "  No: 8/3/2024" }, new[] { kasa["NrPelny"], kasa["suma"], karta["NrPelny"] });
         }
 
         [Fact]
