@@ -48,6 +48,26 @@ namespace IxvaTo.Tests
         }
 
         [Fact]
+        public void The_room_type_combo_offers_its_prompt_row()
+        {
+            // Stands for the prompt's resource set, which is not part of this source.
+            typeof(CPokojeGrupy).GetField("resources", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, new System.Resources.ResourceManager("IxvaTo.Strings", typeof(CPokojeGrupy).Assembly));
+            var bs = CPokojeGrupy.FillComboBox(new System.Windows.Forms.ComboBox(), true);
+            Assert.Single(bs.Cast<DataRowView>(), r => Convert.ToInt32(r["IdGrupa"]) == 0);
+        }
+
+        [Fact]
+        public void A_failed_room_list_reload_is_reported_and_not_served_later()
+        {
+            Wykonaj("INSERT INTO Pokoj (PokojId, PokojNazwa, HotelID) VALUES (7, '101', 1)");
+            CPokoje.GetDataTableL();
+            Wykonaj("ALTER TABLE Pokoj RENAME TO PokojStary");
+            Assert.ThrowsAny<Exception>(() => CPokoje.GetDataTableL());
+            Assert.ThrowsAny<Exception>(() => CPokoje.GetRow(7));
+        }
+
+        [Fact]
         public void A_package_in_use_is_zeroed_instead_of_deleted()
         {
             int wUzyciu = CPakietyCenowe.AddYieldPlanet();
@@ -78,6 +98,19 @@ namespace IxvaTo.Tests
             DataTable ceny = CPokojeCeny.GetDataTable(7, new DateTime(2030, 6, 7), new DateTime(2030, 6, 9));
             Assert.Equal(new[] { 100m, 200m, 200m }, ceny.Rows.Cast<DataRow>().Select(r => (decimal)r["OstatniaCena"]));
             Assert.Equal(220m, (decimal)ceny.Rows[2]["CenaZeSniadaniem"]);
+        }
+
+        [Fact]
+        public void Only_the_rooms_own_price_periods_apply_also_one_inside_an_old_range()
+        {
+            Wykonaj("INSERT INTO Pokoj (PokojId, PokojNazwa, OstatniaCena, CenaBezSniadania, CenaZeSniadaniem, CenaZObiadem, CenaZKolacja, HotelID) VALUES (7, '101', 100, 90, 110, 130, 140, 1)");
+            Wykonaj("INSERT INTO PokojTypCeny (TypCenyId, DataCenyOd, DataCenyDo, DniTyg, CenaZaPokoj, CenaBezSniadania, CenaZeSniadaniem, CenaZObiadem, CenaZKolacja) VALUES (7, '2020-06-02', '2020-06-03', 127, 200, 180, 220, 260, 280)");
+            Wykonaj("INSERT INTO PokojTypCeny (TypCenyId, DataCenyOd, DataCenyDo, DniTyg, CenaZaPokoj, CenaBezSniadania, CenaZeSniadaniem, CenaZObiadem, CenaZKolacja) VALUES (8, '2020-05-01', '2020-06-30', 127, 500, 500, 500, 500, 500)");
+            CPokoje.GetDataTableL();
+            // Room 7's period lies inside the old range, room 8's covers it. The first call finds no price cache, the second one does.
+            typeof(CPokojeCeny).GetField("tabelaCen", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(new[] { 100m, 200m, 200m, 100m }, CPokojeCeny.GetDataTable(7, new DateTime(2020, 6, 1), new DateTime(2020, 6, 4)).Rows.Cast<DataRow>().Select(r => (decimal)r["OstatniaCena"]));
         }
 
         [Fact]

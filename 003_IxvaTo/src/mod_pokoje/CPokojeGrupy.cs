@@ -197,10 +197,11 @@ namespace IxvaTo.mod_pokoje
       dt = CPokojeGrupy.GetTable(false);
       if (pierwszyPusty)
       {
-        // The prompt row has IdGrupa 0. It is added to the copy returned by GetTable, not to the
-        // cache.
+        // The prompt row has IdGrupa 0 and the current hotel, so the filter below keeps it. It is
+        // added to the copy returned by GetTable, not to the cache.
         DataRow dr = dt.NewRow();
         dr["idgrupa"] = 0;
+        dr["IdHotel"] = CDaneObiektu.HotelID;
         dr["nazwa"] = "- PROSZĘ WYBRAĆ " + Translate("OWNERPOSUNKOWNER") + " -";
         dr["koment"] = "";
         dr["liczbaLozekSD"] = 0;

@@ -200,14 +200,16 @@ namespace IxvaTo.mod_pokoje
             KwSql.Command cmd = new KwSql.Command(cmdText);
               
             cmd.AddParameter("HotelID",System.Data.SqlDbType.Int, Int32.Parse(hotelID));
-            // A failed query is swallowed, so the previously cached table, or null, is keyed and
-            // returned below. With null, the next line throws.
+            // A failed query drops the cached table, so GetDataTableLic asks again, and is passed
+            // on to the caller.
             try 
             { 
                 dtLic = DataBase.Basic.ExecuteDataTable(cmd); 
             } 
             catch 
             {
+                dtLic = null;
+                throw;
             }
             System.Data.DataColumn[] clines2 = new System.Data.DataColumn[1];
             clines2[0] = dtLic.Columns["PokojId"];
@@ -229,19 +231,20 @@ namespace IxvaTo.mod_pokoje
         {
             DataTable dtLic;
             // A range starting within the last 14 days, an empty cache or a forced reload always
-            // refetches every price period ending on or after today minus 14 days. The else-if
-            // below is reached only for older starts, so the cached branch after it never runs.
+            // refetches every price period ending on or after today minus 14 days, or on or after
+            // an older start. The else-if below is reached only for older starts, so the cached
+            // branch after it never runs.
             if (dtS >= DateTime.Today.AddDays(-14) || tabelaCen == null || wymus)
             {
                 KwSql.Command cmd = new KwSql.Command("SELECT * FROM PokojTypCeny WHERE DataCenyDo >= @Data");
-                cmd.AddParameter("Data", System.Data.SqlDbType.DateTime, DateTime.Today.AddDays(-14));
+                cmd.AddParameter("Data", System.Data.SqlDbType.DateTime, dtS < DateTime.Today.AddDays(-14) ? dtS : DateTime.Today.AddDays(-14));
                 tabelaCen = dtLic = DataBase.Basic.ExecuteDataTable(cmd);
             }
             else if (dtS < DateTime.Today.AddDays(-14))
             {
-                // Older ranges fetch periods containing either end of the range. A period lying
-                // wholly inside the range, touching neither end, is not returned.
-                KwSql.Command cmd = new KwSql.Command("SELECT * FROM PokojTypCeny WHERE ((@DataOd BETWEEN DataCenyOd AND DataCenyDo) OR (@DataDo BETWEEN DataCenyOd AND DataCenyDo))");
+                // Older ranges fetch periods containing either end of the range or starting
+                // inside it.
+                KwSql.Command cmd = new KwSql.Command("SELECT * FROM PokojTypCeny WHERE ((@DataOd BETWEEN DataCenyOd AND DataCenyDo) OR (@DataDo BETWEEN DataCenyOd AND DataCenyDo) OR (DataCenyOd BETWEEN @DataOd AND @DataDo))");
                 cmd.AddParameter("DataOd", System.Data.SqlDbType.DateTime, dtS);
                 cmd.AddParameter("DataDo", System.Data.SqlDbType.DateTime, dtE);
                 tabelaCen = dtLic = DataBase.Basic.ExecuteDataTable(cmd);
@@ -251,10 +254,12 @@ namespace IxvaTo.mod_pokoje
                 dtLic = tabelaCen;
             }
 
-            // Rows matching the room's price type and either range end are appended back into the
-            // same table they were selected from, so a fetched table ends up holding those rows
-            // twice. Dates are formatted into the filter with the current culture.
-            DataRow[] dataRows = tabelaCen.Select(String.Format("TypCenyId = {0} AND ((DataCenyOd <= '{1}' AND DataCenyDo >= '{1}') OR (DataCenyOd <= '{2}' AND DataCenyDo >= '{2}'))", pokojID, dtS, dtE));
+            // Rows matching the room's price type and containing either range end or starting
+            // inside the range are copied into an empty table of the same columns, so only the
+            // room's own periods are returned. Dates are formatted into the filter with the
+            // current culture.
+            DataRow[] dataRows = tabelaCen.Select(String.Format("TypCenyId = {0} AND ((DataCenyOd <= '{1}' AND DataCenyDo >= '{1}') OR (DataCenyOd <= '{2}' AND DataCenyDo >= '{2}') OR (DataCenyOd >= '{1}' AND DataCenyOd <= '{2}'))", pokojID, dtS, dtE));
+            dtLic = tabelaCen.Clone();
             foreach (DataRow dr in dataRows)
             {
                 dtLic.Rows.Add(dr.ItemArray);
